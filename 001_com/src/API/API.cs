@@ -1,0 +1,11 @@
+using System.Security;
+
+namespace API
+{
+    /// <summary>
+    /// Same shapes as QUARIZA.API; the namespaces keep them distinct types.
+    /// </summary>
+    public delegate void ResponseCallback(HttpResponse http_response);
+    public delegate void SuccessCallback(ResponseContainer rc);
+    public delegate void FailCallback(ResponseContainer rc);
+}

@@ -1,0 +1,13 @@
+namespace Facebook.Unity
+{
+    /// <summary>
+    /// AUTOMATIC is the default value.
+    /// </summary>
+    public enum ShareDialogMode
+    {
+        AUTOMATIC,
+        NATIVE,
+        WEB,
+        FEED,
+    }
+}

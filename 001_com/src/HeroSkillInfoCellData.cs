@@ -1,0 +1,23 @@
+using System;
+
+/// <summary>
+/// Cell model for HeroSkillInfoCell; isActive enables the upgrade button.
+/// </summary>
+public class HeroSkillInfoCellData
+{
+	public MsgTrait skill;
+
+	public MsgHero hero;
+
+	public bool isActive;
+
+	public Action<HeroSkillInfoCellData> callback;
+
+	public HeroSkillInfoCellData(MsgTrait skill, MsgHero hero, bool isActive, Action<HeroSkillInfoCellData> callback)
+	{
+		this.skill = skill;
+		this.hero = hero;
+		this.isActive = isActive;
+		this.callback = callback;
+	}
+}

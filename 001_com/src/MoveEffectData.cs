@@ -1,0 +1,14 @@
+using UnityEngine;
+using com.evlalix.effect;
+using DaikonForge.Tween;
+/// <summary>
+/// Movement settings (track, easing, speed) added on top of BattleEffectData.
+/// </summary>
+public class MoveEffectData : BattleEffectData{
+	public TrackType trackType;
+	public EasingType easeType;
+	public float speed;
+
+	public MoveEffectData(){}
+	public MoveEffectData(string effect, string defaultBone) : base(effect, defaultBone){}
+}

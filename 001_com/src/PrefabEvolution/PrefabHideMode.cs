@@ -1,0 +1,10 @@
+namespace PrefabEvolution {
+	/// <summary>
+	/// Open is the default value.
+	/// </summary>
+	public enum PrefabHideMode
+	{
+		Open,
+		Closed,
+	}
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// DEV is the default value, so an unset id picks that entry.
+/// </summary>
+public enum ServerId
+{
+	DEV,
+	ALPHA,
+	BETA,
+	DEFAULT
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// Refresh is the default value of an unset button type.
+/// </summary>
+public enum SpawnButtonType
+{
+	Refresh,
+	Battle,
+	Boss,
+	Skip
+}

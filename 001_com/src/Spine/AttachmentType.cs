@@ -1,0 +1,13 @@
+namespace Spine
+{
+	/// <summary>
+	/// region is the default value.
+	/// </summary>
+	public enum AttachmentType
+	  {
+		region,
+		boundingbox,
+		mesh,
+		skinnedmesh
+		}
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+namespace Spine
+{
+	/// <summary>
+	/// normal is the default value.
+	/// </summary>
+	public enum BlendMode
+	  {
+		normal,
+		additive,
+		multiply,
+		screen
+	  }
+}

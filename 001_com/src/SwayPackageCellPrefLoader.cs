@@ -1,0 +1,9 @@
+using UnityEngine;
+using valvanor.unicore;
+
+/// <summary>
+/// Empty component; it holds no logic here.
+/// </summary>
+public class SwayPackageCellPrefLoader : MonoBehaviour
+{
+}

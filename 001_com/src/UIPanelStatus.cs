@@ -1,0 +1,11 @@
+/// <summary>
+/// Order follows the panel lifecycle from Init to Hidden.
+/// </summary>
+public enum UIPanelStatus
+{
+    Init,
+    ShowBegin,
+    Showing,
+    HideBegin,
+    Hidden
+}

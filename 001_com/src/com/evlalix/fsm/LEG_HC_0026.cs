@@ -1,0 +1,19 @@
+using UnityEngine;
+using valvanor.anim;
+using Type = valvanor.anim.Sequence.Type;
+using com.evlalix.action;
+
+// 항아리
+namespace com.evlalix.fsm
+{
+  public static class LEG_HC_0026 {
+    /// <summary>
+    /// Skeleton id for the attack.
+    /// </summary>
+    public const string ATTACK_SKEL = "leg_hc_0026_h";
+    
+    public static bool Is(string heroType) {
+      return heroType.EqualsIgnoreCase("leg_hc_0026");
+    }
+  }
+}

@@ -1,0 +1,36 @@
+using UnityEngine;
+using valvanor.anim;
+using Type = valvanor.anim.Sequence.Type;
+using com.evlalix.action;
+
+namespace com.evlalix.fsm {
+public static class LEG_HC_0029 {
+  public static bool Is(string heroType) {
+    return heroType.EqualsIgnoreCase("LEG_HC_0029");
+  }
+  
+  /// <summary>
+  /// Dead heroes keep their pose; otherwise loops "idle_sk" and refreshes idle effects.
+  /// </summary>
+  public static void SetIdleAfterSkill(BattleObj obj) {
+    if (obj.hp <= 0) {
+      return;
+    }
+    obj.PlayClip("idle_sk", true);
+    obj.GetSkeleton().SetIdleEffects();
+    obj.GetSkeleton().ShowIdleEffect(obj.transform.localScale.x);
+  }
+
+  /// <summary>
+  /// SKILL is never suffixed. Otherwise "_sk" is kept while the current clip has it, e.g. "attack"
+  /// becomes "attack_sk".
+  /// </summary>
+  public static string GetClipName(string curClip, string nextClip) {
+    if (nextClip.Equals(AnimId.SKILL)) {
+      return nextClip;
+    }
+    return curClip.Contains("_sk") ? nextClip+"_sk" : nextClip;
+  }
+}
+
+}

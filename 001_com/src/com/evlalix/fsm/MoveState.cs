@@ -1,0 +1,35 @@
+using UnityEngine;
+using valvanor.anim;
+using Type = valvanor.anim.Sequence.Type;
+using com.evlalix.action;
+using DG.Tweening;
+using System;
+using com.evlalix.battlescene;
+
+namespace com.evlalix.fsm
+{
+  public class MoveState : BattleState {
+  	public MoveState() {
+    }
+    
+    /// <summary>
+    /// Idle is set before Move so the move starts from the idle pose; the context callback runs
+    /// when the move finishes.
+    /// </summary>
+    protected override void OnEnter(BattleObjContext context) {
+      GetBattleHero().Idle();
+      GetBattleHero().Move(context.movePos, context.moveDelay, context.Callback);
+    }
+    
+    protected override void OnExit(BattleObjContext context) {
+      GetBattleHero().Stop();
+    }
+ 
+    /// <summary>
+    /// Atomic, so the move runs to its end.
+    /// </summary>
+    public override bool IsAtomic() {
+      return true;
+    }
+  }
+}
