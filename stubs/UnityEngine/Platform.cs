@@ -1,0 +1,54 @@
+// Stand-in for the Unity engine's device bridges (Android's Java objects, the full-screen movie player,
+// the immediate-mode GUI): there is no device, so calls answer blank values and nothing is shown.
+using System;
+
+namespace UnityEngine
+{
+	public class AndroidJavaObject : IDisposable
+	{
+		public AndroidJavaObject(string className, params object[] args) { this.className = className; }
+		public string className { get; }
+		public void Call(string methodName, params object[] args) { }
+		public T Call<T>(string methodName, params object[] args) { return default(T); }
+		public void CallStatic(string methodName, params object[] args) { }
+		public T CallStatic<T>(string methodName, params object[] args) { return default(T); }
+		public T Get<T>(string fieldName) { return default(T); }
+		public void Set<T>(string fieldName, T val) { }
+		public T GetStatic<T>(string fieldName) { return default(T); }
+		public void SetStatic<T>(string fieldName, T val) { }
+		public void Dispose() { }
+	}
+
+	public class AndroidJavaClass : AndroidJavaObject
+	{
+		public AndroidJavaClass(string className) : base(className) { }
+	}
+
+	public static class Handheld
+	{
+		public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode, FullScreenMovieScalingMode scalingMode)
+		{
+			Debug.Log("PlayFullScreenMovie " + path);
+			return true;
+		}
+		public static void Vibrate() { }
+	}
+
+	public sealed class GUISkin : ScriptableObject
+	{
+		public Font font { get; set; }
+	}
+
+	public static class GUI
+	{
+		public static GUISkin skin { get; set; } = new GUISkin();
+	}
+
+	public static class GUILayout
+	{
+		public static void BeginHorizontal(params object[] options) { }
+		public static void EndHorizontal() { }
+		public static void Label(string text, params object[] options) { }
+		public static bool Button(string text, params object[] options) { return false; }
+	}
+}
