@@ -61,6 +61,7 @@ namespace UnityEngine
 		internal bool done, atEndOfFrame;
 		object waitingFor;
 		float wakeAt;
+		int waitFrame;
 		bool realtime;
 
 		internal Coroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
@@ -75,6 +76,7 @@ namespace UnityEngine
 		internal void Wait(object instruction)
 		{
 			waitingFor = instruction;
+			waitFrame = Time.frameCount;
 			if (instruction is WaitForSeconds s) { wakeAt = Time.time + s.seconds; realtime = false; }
 			else if (instruction is WaitForSecondsRealtime r) { wakeAt = Time.unscaledTime + r.seconds; realtime = true; }
 			else if (instruction is WaitForEndOfFrame) atEndOfFrame = true;
@@ -84,6 +86,7 @@ namespace UnityEngine
 		internal bool Ready()
 		{
 			object w = waitingFor;
+			if (waitFrame == Time.frameCount && !(w is WaitForEndOfFrame)) return false;
 			if (w is WaitForSeconds || w is WaitForSecondsRealtime) return (realtime ? Time.unscaledTime : Time.time) >= wakeAt;
 			if (w is Coroutine other) return other.done;
 			if (w is AsyncOperation op) return op.isDone;

@@ -375,18 +375,43 @@ namespace UnityEngine
 			string key = path + ":" + wanted.FullName;
 			if (prefabs.TryGetValue(key, out Object cached) && cached != null) return (GameObject)cached;
 			string name = path.Substring(path.LastIndexOf('/') + 1);
+			Type type = typeof(Component).IsAssignableFrom(wanted) && wanted != typeof(Component) && !wanted.IsAbstract
+				? wanted : FindType(name, typeof(MonoBehaviour));
 			bool wasBuildingAsset = buildingAsset;
 			buildingAsset = true;
 			try {
-				var go = new GameObject(name);
-				Type type = typeof(Component).IsAssignableFrom(wanted) && wanted != typeof(Component) && !wanted.IsAbstract
-					? wanted : FindType(name, typeof(MonoBehaviour));
-				if (type != null && type != typeof(Transform)) FillPlaceholder(go.AddComponent(type), 1);
+				GameObject go = Placeholder(name, type);
 				prefabs[key] = go;
 				return go;
 			} finally {
 				buildingAsset = wasBuildingAsset;
 			}
+		}
+
+		/// <summary>
+		/// Makes a live root object carrying the component, its null public and [SerializeField] fields of
+		/// component types filled with blank objects two levels deep; Awake runs once all is in place.
+		/// </summary>
+		public static Component CreatePlaceholder(string name, Type componentType)
+		{
+			suspendAwake++;
+			GameObject go;
+			try {
+				go = Placeholder(name, componentType);
+			} finally {
+				suspendAwake--;
+			}
+			foreach (Transform t in go.transform.SelfAndDescendants().ToList())
+				foreach (MonoBehaviour mb in t.gameObject.components.OfType<MonoBehaviour>().ToList())
+					if (t.gameObject.activeInHierarchy) Awaken(mb);
+			return go.GetComponent(componentType);
+		}
+
+		static GameObject Placeholder(string name, Type type)
+		{
+			var go = new GameObject(name);
+			if (type != null && type != typeof(Transform)) FillPlaceholder(go.AddComponent(type), 1);
+			return go;
 		}
 
 		static void FillPlaceholder(Component c, int depth)

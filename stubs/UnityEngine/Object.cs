@@ -23,20 +23,20 @@ namespace UnityEngine
 		public override bool Equals(object other) { return ReferenceEquals(this, other) || (other == null && destroyed); }
 		public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
-		static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.destroyed; }
+		static bool IsDead(Object o) { return ReferenceEquals(o, null) || o.destroyed; }
 		public static bool operator ==(Object a, Object b)
 		{
-			if (IsNull(a) || IsNull(b)) return IsNull(a) && IsNull(b);
+			if (IsDead(a) || IsDead(b)) return IsDead(a) && IsDead(b);
 			return ReferenceEquals(a, b);
 		}
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
-		public static implicit operator bool(Object o) { return !IsNull(o); }
+		public static implicit operator bool(Object o) { return !IsDead(o); }
 
 		internal Object ShallowCopy() { return (Object)MemberwiseClone(); }
 
 		public static void Destroy(Object obj) { Destroy(obj, 0f); }
-		public static void Destroy(Object obj, float t) { if (!IsNull(obj)) EngineLoop.Destroy(obj, t); }
-		public static void DestroyImmediate(Object obj) { if (!IsNull(obj)) EngineLoop.DestroyNow(obj); }
+		public static void Destroy(Object obj, float t) { if (!IsDead(obj)) EngineLoop.Destroy(obj, t); }
+		public static void DestroyImmediate(Object obj) { if (!IsDead(obj)) EngineLoop.DestroyNow(obj); }
 		public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { DestroyImmediate(obj); }
 		public static void DestroyObject(Object obj) { Destroy(obj); }
 		public static void DontDestroyOnLoad(Object target)
@@ -135,6 +135,9 @@ namespace UnityEngine
 		public Component AddComponent(Type componentType)
 		{
 			if (componentType == typeof(Transform) && ownTransform != null) return ownTransform;
+			foreach (RequireComponent r in componentType.GetCustomAttributes(typeof(RequireComponent), true))
+				foreach (Type required in new[] { r.m_Type0, r.m_Type1, r.m_Type2 })
+					if (required != null && GetComponent(required) == null && !required.IsAbstract) AddComponent(required);
 			var c = (Component)Activator.CreateInstance(componentType, true);
 			c.name = name;
 			c.owner = this;

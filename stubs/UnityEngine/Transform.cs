@@ -28,6 +28,7 @@ namespace UnityEngine
 		{
 			if (p == parentTransform) return;
 			Vector3 pos = position; Quaternion rot = rotation; Vector3 scale = lossyScale;
+			bool kept = root.gameObject.keptOnLoad;
 			var before = SelfAndDescendants().Select(t => t.gameObject).Where(g => g.activeInHierarchy).ToList();
 			parentTransform?.children.Remove(this);
 			parentTransform = p;
@@ -37,7 +38,7 @@ namespace UnityEngine
 				Vector3 ps = p == null ? Vector3.one : p.lossyScale;
 				localScale = new Vector3(Div(scale.x, ps.x), Div(scale.y, ps.y), Div(scale.z, ps.z));
 			}
-			if (p != null && gameObject.keptOnLoad) gameObject.keptOnLoad = false;
+			gameObject.keptOnLoad = p == null && kept;
 			EngineLoop.ActivationChanged(this, before);
 		}
 		static float Div(float a, float b) { return b == 0f ? a : a / b; }
@@ -71,6 +72,12 @@ namespace UnityEngine
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
 		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
 		public Vector3 TransformVector(Vector3 v) { return rotation * Vector3.Scale(lossyScale, v); }
+		public Vector3 InverseTransformVector(Vector3 v)
+		{
+			Vector3 local = Quaternion.Inverse(rotation) * v;
+			Vector3 s = lossyScale;
+			return new Vector3(Div(local.x, s.x), Div(local.y, s.y), Div(local.z, s.z));
+		}
 
 		public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
 		public void Translate(Vector3 translation, Space relativeTo)

@@ -1,0 +1,123 @@
+// The start: does the engine's part and no more. It registers each scene of SceneId with the scene's class
+// (looked up by name in the Game assembly), creates with the first scene the objects that live across
+// scenes, points the network layer at the server stand-in, loads the first scene and runs frames until
+// the target scene is reached or the time is up, printing the log and the scenes reached.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+namespace GameStart
+{
+	public class Start
+	{
+		/// <summary>Scene name and the class of its root object; null where the sources have no class for it.</summary>
+		public static readonly string[,] Scenes = {
+			{ "logo", null },
+			{ "splash", "SplashScene" },
+			{ "download", "DownloadScene" },
+			{ "login", "LoginScene" },
+			{ "grade", "GradeScene" },
+			{ "city", "CityScene" },
+			{ "explore_map", "ExploreMapScene" },
+			{ "explore", "ExploreScene" },
+			{ "dungeon_list", null },
+			{ "dungeon", null },
+			{ "battle", "BattleScene" },
+			{ "conquest", null },
+			{ "transition", "TransitionScene" },
+			{ "portal", "PortalScene" },
+			{ "colosseum", "ColosseumScene" },
+			{ "tower", "TowerScene" },
+			{ "den", "DenScene" },
+		};
+
+		/// <summary>The objects that live across scenes, made with the first scene.</summary>
+		public static readonly string[] CrossScene = {
+			"Initializer", "com.evlalix.network.LzServer", "SceneLoader", "PopupManager", "SpinePool", "HeroSkelPool", "TrackEventSender",
+		};
+
+		public string server = "http://127.0.0.1:5080";
+		public string firstScene = "splash";
+		public string targetScene;
+		public float seconds = 60f;
+
+		/// <summary>The classes not in the build yet that the run needed, by name; the run stops at the first.</summary>
+		public readonly List<string> missing = new List<string>();
+		bool crossSceneMade;
+
+		public static int Main(string[] args)
+		{
+			var start = new Start();
+			for (int i = 0; i + 1 < args.Length; i += 2) {
+				switch (args[i]) {
+					case "--server": start.server = args[i + 1]; break;
+					case "--scene": start.firstScene = args[i + 1]; break;
+					case "--until": start.targetScene = args[i + 1]; break;
+					case "--seconds": start.seconds = float.Parse(args[i + 1], System.Globalization.CultureInfo.InvariantCulture); break;
+					case "--data": Application.persistentDataPath = args[i + 1]; break;
+					default: Console.Error.WriteLine("unknown option " + args[i]); return 2;
+				}
+			}
+			if (args.Length % 2 != 0) {
+				Console.Error.WriteLine("usage: start [--server URL] [--scene FIRST] [--until SCENE] [--seconds N] [--data DIR]");
+				return 2;
+			}
+			bool reached = start.Run();
+			Console.WriteLine("scenes reached: " + string.Join(" -> ", EngineLoop.scenesLoaded));
+			if (start.missing.Count > 0) Console.WriteLine("not in the build yet: " + string.Join(", ", start.missing));
+			if (start.targetScene != null) Console.WriteLine(reached ? "reached " + start.targetScene : "did not reach " + start.targetScene);
+			return start.targetScene == null || reached ? 0 : 1;
+		}
+
+		/// <summary>Loads the first scene and runs frames; returns whether the target scene was reached.</summary>
+		public bool Run()
+		{
+			EngineLoop.Reset();
+			for (int i = 0; i < Scenes.GetLength(0); i++) {
+				string name = Scenes[i, 0], className = Scenes[i, 1];
+				EngineLoop.RegisterScene(name, () => BuildScene(name, className));
+			}
+			EngineLoop.LoadScene(firstScene);
+			int frames = (int)Math.Ceiling(seconds / EngineLoop.frameStep);
+			return EngineLoop.RunFrames(frames, () => missing.Count > 0 || Application.loadedLevelName == targetScene)
+				&& Application.loadedLevelName == targetScene;
+		}
+
+		void BuildScene(string name, string className)
+		{
+			if (className == null) {
+				Console.WriteLine("scene '" + name + "': the sources have no class for it");
+				missing.Add("(scene " + name + ")");
+				return;
+			}
+			if (!crossSceneMade) {
+				crossSceneMade = true;
+				foreach (string crossName in CrossScene) {
+					Type crossType = Find(crossName);
+					if (crossType == null) return;
+					Component made = EngineLoop.CreatePlaceholder(crossType.Name, crossType);
+					UnityEngine.Object.DontDestroyOnLoad(made.gameObject);
+					MethodInfo setAddress = crossType.GetMethod("SetAddress", new[] { typeof(string) });
+					if (setAddress != null) setAddress.Invoke(made, new object[] { server });
+				}
+			}
+			Type type = Find(className);
+			if (type == null) return;
+			var camera = new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" };
+			camera.GetComponent<Camera>().orthographic = true;
+			EngineLoop.CreatePlaceholder(className, type);
+		}
+
+		Type Find(string fullName)
+		{
+			Type type = typeof(UnityEngine.Object).Assembly.GetType(fullName);
+			if (type == null) {
+				Console.WriteLine("not in the build yet: " + fullName);
+				missing.Add(fullName);
+			}
+			return type;
+		}
+	}
+}
