@@ -1,5 +1,4 @@
 using UnityEditor;
-using UnityEditor.Callbacks;
 using UnityEngine;
 using System.Diagnostics;
 using asset.ex;

@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine's coroutine types: what a coroutine can yield and the running coroutine
 // itself; EngineLoop resumes them each frame.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -14,43 +13,12 @@ namespace UnityEngine
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
 
-	public sealed class WaitForSecondsRealtime : YieldInstruction
-	{
-		internal readonly float seconds;
-		public WaitForSecondsRealtime(float time) { seconds = time; }
-	}
-
 	public sealed class WaitForEndOfFrame : YieldInstruction { }
 	public sealed class WaitForFixedUpdate : YieldInstruction { }
-
-	public abstract class CustomYieldInstruction : IEnumerator
-	{
-		public abstract bool keepWaiting { get; }
-		public object Current { get { return null; } }
-		public bool MoveNext() { return keepWaiting; }
-		public void Reset() { }
-	}
-
-	public sealed class WaitUntil : CustomYieldInstruction
-	{
-		readonly Func<bool> predicate;
-		public WaitUntil(Func<bool> predicate) { this.predicate = predicate; }
-		public override bool keepWaiting { get { return !predicate(); } }
-	}
-
-	public sealed class WaitWhile : CustomYieldInstruction
-	{
-		readonly Func<bool> predicate;
-		public WaitWhile(Func<bool> predicate) { this.predicate = predicate; }
-		public override bool keepWaiting { get { return predicate(); } }
-	}
 
 	public class AsyncOperation : YieldInstruction
 	{
 		public bool isDone { get; internal set; } = true;
-		public float progress { get { return isDone ? 1f : 0f; } }
-		public bool allowSceneActivation { get; set; } = true;
-		public int priority { get; set; }
 	}
 
 	public sealed class Coroutine : YieldInstruction
@@ -62,7 +30,6 @@ namespace UnityEngine
 		object waitingFor;
 		float wakeAt;
 		int waitFrame;
-		bool realtime;
 
 		internal Coroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
 		{
@@ -77,8 +44,7 @@ namespace UnityEngine
 		{
 			waitingFor = instruction;
 			waitFrame = Time.frameCount;
-			if (instruction is WaitForSeconds s) { wakeAt = Time.time + s.seconds; realtime = false; }
-			else if (instruction is WaitForSecondsRealtime r) { wakeAt = Time.unscaledTime + r.seconds; realtime = true; }
+			if (instruction is WaitForSeconds s) wakeAt = Time.time + s.seconds;
 			else if (instruction is WaitForEndOfFrame) atEndOfFrame = true;
 		}
 
@@ -87,7 +53,7 @@ namespace UnityEngine
 		{
 			object w = waitingFor;
 			if (waitFrame == Time.frameCount && !(w is WaitForEndOfFrame)) return false;
-			if (w is WaitForSeconds || w is WaitForSecondsRealtime) return (realtime ? Time.unscaledTime : Time.time) >= wakeAt;
+			if (w is WaitForSeconds) return Time.time >= wakeAt;
 			if (w is Coroutine other) return other.done;
 			if (w is AsyncOperation op) return op.isDone;
 			return true;

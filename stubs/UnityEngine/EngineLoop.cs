@@ -32,7 +32,6 @@ namespace UnityEngine
 
 		/// <summary>Registers what builds the scene of that name when it is loaded.</summary>
 		public static void RegisterScene(string name, Action build) { sceneBuilders[name] = build; }
-		public static bool HasScene(string name) { return sceneBuilders.ContainsKey(name); }
 
 		/// <summary>Loads the scene now (as the frame after Application.LoadLevel would).</summary>
 		public static void LoadScene(string name)
@@ -101,7 +100,6 @@ namespace UnityEngine
 
 		internal static void Register(GameObject go) { if (!go.isAsset) sceneObjects.Add(go); }
 		internal static IEnumerable<GameObject> SceneObjects() { return sceneObjects.Where(g => !g.destroyed).ToList(); }
-		internal static int RootIndex(Transform t) { return sceneObjects.Where(g => g.transform.parent == null).ToList().IndexOf(t.gameObject); }
 		static List<MonoBehaviour> Behaviours(bool includeInactive)
 		{
 			return sceneObjects.Where(g => includeInactive || g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
@@ -425,6 +423,28 @@ namespace UnityEngine
 				Component value = isGameObject ? null : f.FieldType == typeof(Transform) ? child.transform : child.AddComponent(f.FieldType);
 				f.SetValue(c, isGameObject ? (object)child : value);
 				if (value != null && !(value is Transform) && depth < 2) FillPlaceholder(value, depth + 1);
+			}
+		}
+
+		/// <summary>
+		/// What the engine's serializer leaves in a new script: no null string, array, List or [Serializable]
+		/// class in its public and [SerializeField] fields.
+		/// </summary>
+		internal static void SetSerializedDefaults(object target, int depth)
+		{
+			foreach (FieldInfo f in SerializedFields(target.GetType())) {
+				if (f.GetValue(target) != null) continue;
+				Type t = f.FieldType;
+				object value = null;
+				if (t == typeof(string)) value = "";
+				else if (t.IsArray && t.GetArrayRank() == 1) value = Array.CreateInstance(t.GetElementType(), 0);
+				else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) value = Activator.CreateInstance(t);
+				else if (depth < 7 && t.IsClass && !t.IsAbstract && t.IsSerializable && !typeof(Object).IsAssignableFrom(t)
+					&& !(t.Namespace ?? "").StartsWith("System") && t.GetConstructor(Type.EmptyTypes) != null) {
+					value = Activator.CreateInstance(t);
+					SetSerializedDefaults(value, depth + 1);
+				}
+				if (value != null) f.SetValue(target, value);
 			}
 		}
 

@@ -1,22 +1,16 @@
 // Stand-in for the Unity engine's device bridges (Android's Java objects, the full-screen movie player,
 // the immediate-mode GUI): there is no device, so calls answer blank values and nothing is shown.
-using System;
 
 namespace UnityEngine
 {
-	public class AndroidJavaObject : IDisposable
+	public class AndroidJavaObject
 	{
 		public AndroidJavaObject(string className, params object[] args) { this.className = className; }
 		public string className { get; }
 		public void Call(string methodName, params object[] args) { }
 		public T Call<T>(string methodName, params object[] args) { return default(T); }
-		public void CallStatic(string methodName, params object[] args) { }
 		public T CallStatic<T>(string methodName, params object[] args) { return default(T); }
-		public T Get<T>(string fieldName) { return default(T); }
-		public void Set<T>(string fieldName, T val) { }
 		public T GetStatic<T>(string fieldName) { return default(T); }
-		public void SetStatic<T>(string fieldName, T val) { }
-		public void Dispose() { }
 	}
 
 	public class AndroidJavaClass : AndroidJavaObject
@@ -31,7 +25,6 @@ namespace UnityEngine
 			Debug.Log("PlayFullScreenMovie " + path);
 			return true;
 		}
-		public static void Vibrate() { }
 	}
 
 	public sealed class GUISkin : ScriptableObject
