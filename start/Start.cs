@@ -92,19 +92,16 @@ namespace GameStart
 				missing.Add("(scene " + name + ")");
 				return;
 			}
-			if (!crossSceneMade) {
-				crossSceneMade = true;
-				foreach (string crossName in CrossScene) {
-					Type crossType = Find(crossName);
-					if (crossType == null) return;
-					Component made = EngineLoop.CreatePlaceholder(crossType.Name, crossType);
-					UnityEngine.Object.DontDestroyOnLoad(made.gameObject);
-					MethodInfo setAddress = crossType.GetMethod("SetAddress", new[] { typeof(string) });
-					if (setAddress != null) setAddress.Invoke(made, new object[] { server });
-				}
-			}
 			Type type = Find(className);
-			if (type == null) return;
+			Type[] crossTypes = crossSceneMade ? new Type[0] : CrossScene.Select(Find).ToArray();
+			if (missing.Count > 0) return;
+			crossSceneMade = true;
+			foreach (Type crossType in crossTypes) {
+				Component made = EngineLoop.CreatePlaceholder(crossType.Name, crossType);
+				UnityEngine.Object.DontDestroyOnLoad(made.gameObject);
+				MethodInfo setAddress = crossType.GetMethod("SetAddress", new[] { typeof(string) });
+				if (setAddress != null) setAddress.Invoke(made, new object[] { server });
+			}
 			var camera = new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" };
 			camera.GetComponent<Camera>().orthographic = true;
 			EngineLoop.CreatePlaceholder(className, type);
@@ -113,10 +110,7 @@ namespace GameStart
 		Type Find(string fullName)
 		{
 			Type type = typeof(UnityEngine.Object).Assembly.GetType(fullName);
-			if (type == null) {
-				Console.WriteLine("not in the build yet: " + fullName);
-				missing.Add(fullName);
-			}
+			if (type == null && !missing.Contains(fullName)) missing.Add(fullName);
 			return type;
 		}
 	}
