@@ -6,6 +6,7 @@ using Thrift.Collections;
 using Thrift.Protocol;
 using Thrift.Transport;
 using LitJson;
+namespace TTypes;
 
 [Serializable]
 public class MsgAuthLogin2Response : TBase

@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Collections.Generic;
 using Thrift.Protocol;
+namespace TTypes;
 
 /// <summary>
 /// Login payload with twenty optional fields. Each field has a matching flag in __isset, and Write

@@ -8,6 +8,7 @@ using LitJson;
 #if !SILVERLIGHT
 using System.Xml.Serialization;
 #endif
+namespace TTypes;
 
 
 [Serializable]

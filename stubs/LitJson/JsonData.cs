@@ -104,10 +104,7 @@ namespace LitJson
 		}
 
 		public bool IsArray { get { return type == JsonType.Array; } }
-		public bool IsBoolean { get { return type == JsonType.Boolean; } }
 		public bool IsDouble { get { return type == JsonType.Double; } }
-		public bool IsInt { get { return type == JsonType.Int; } }
-		public bool IsLong { get { return type == JsonType.Long; } }
 		public bool IsObject { get { return type == JsonType.Object; } }
 		public bool IsString { get { return type == JsonType.String; } }
 
@@ -190,37 +187,11 @@ namespace LitJson
 			this.type = type;
 		}
 
-		public bool ContainsKey(string key)
-		{
-			EnsureDictionary();
-			return inst_object.ContainsKey(key);
-		}
-
 		public int Add(object value)
 		{
 			EnsureList();
 			inst_array.Add(ToJsonData(value));
 			return inst_array.Count - 1;
-		}
-
-		public void Clear()
-		{
-			if (type == JsonType.Object)
-			{
-				inst_object.Clear();
-				object_keys.Clear();
-			}
-			else if (type == JsonType.Array)
-			{
-				inst_array.Clear();
-			}
-		}
-
-		public bool Remove(string key)
-		{
-			EnsureDictionary();
-			object_keys.Remove(key);
-			return inst_object.Remove(key);
 		}
 
 		// Arrays enumerate their values, objects their KeyValuePair<string, JsonData> entries in order.

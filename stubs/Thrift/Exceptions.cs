@@ -5,41 +5,9 @@ namespace Thrift
 {
 	public class TException : Exception
 	{
-		public TException()
-		{
-		}
-
 		public TException(string message)
 			: base(message)
 		{
-		}
-	}
-
-	public class TApplicationException : TException
-	{
-		public enum ExceptionType
-		{
-			Unknown,
-			UnknownMethod,
-			InvalidMessageType,
-			WrongMethodName,
-			BadSequenceID,
-			MissingResult,
-			InternalError,
-			ProtocolError
-		}
-
-		protected ExceptionType type;
-
-		public TApplicationException(ExceptionType type, string message)
-			: base(message)
-		{
-			this.type = type;
-		}
-
-		public ExceptionType Type
-		{
-			get { return type; }
 		}
 	}
 }
@@ -48,11 +16,7 @@ namespace Thrift.Protocol
 {
 	public class TProtocolException : Thrift.TException
 	{
-		public const int UNKNOWN = 0;
 		public const int INVALID_DATA = 1;
-		public const int NEGATIVE_SIZE = 2;
-		public const int SIZE_LIMIT = 3;
-		public const int BAD_VERSION = 4;
 		public const int NOT_IMPLEMENTED = 5;
 
 		protected int type_;
@@ -61,11 +25,6 @@ namespace Thrift.Protocol
 			: base(message)
 		{
 			type_ = type;
-		}
-
-		public int getType()
-		{
-			return type_;
 		}
 	}
 }
@@ -76,10 +35,7 @@ namespace Thrift.Transport
 	{
 		public enum ExceptionType
 		{
-			Unknown,
 			NotOpen,
-			AlreadyOpen,
-			TimedOut,
 			EndOfFile
 		}
 
@@ -89,11 +45,6 @@ namespace Thrift.Transport
 			: base(message)
 		{
 			this.type = type;
-		}
-
-		public ExceptionType Type
-		{
-			get { return type; }
 		}
 	}
 }

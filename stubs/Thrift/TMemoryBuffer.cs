@@ -12,11 +12,6 @@ namespace Thrift.Transport
 			byteStream = new MemoryStream();
 		}
 
-		public TMemoryBuffer(byte[] buf)
-		{
-			byteStream = new MemoryStream(buf);
-		}
-
 		public override bool IsOpen
 		{
 			get { return true; }
@@ -38,11 +33,6 @@ namespace Thrift.Transport
 		public override void Write(byte[] buf, int off, int len)
 		{
 			byteStream.Write(buf, off, len);
-		}
-
-		public byte[] GetBuffer()
-		{
-			return byteStream.ToArray();
 		}
 	}
 }

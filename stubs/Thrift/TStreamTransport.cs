@@ -8,10 +8,6 @@ namespace Thrift.Transport
 		protected Stream inputStream;
 		protected Stream outputStream;
 
-		protected TStreamTransport()
-		{
-		}
-
 		public TStreamTransport(Stream inputStream, Stream outputStream)
 		{
 			this.inputStream = inputStream;
@@ -21,11 +17,6 @@ namespace Thrift.Transport
 		public Stream OutputStream
 		{
 			get { return outputStream; }
-		}
-
-		public Stream InputStream
-		{
-			get { return inputStream; }
 		}
 
 		public override bool IsOpen
