@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using valvanor.anim;
 using valvanor.log;
 using DaikonForge.Tween;
-using DaikonForge.Tween.EasingFunctions;
 using valvanor.asset;
 using com.evlalix.effect;
 using com.evlalix.phyx;

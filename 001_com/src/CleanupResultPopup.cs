@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using JsonManager = LitJson.JsonMapper;
 using DaikonForge.Tween;
-using DaikonForge.Tween.Easing;
 using UnityEngine;
 using valvanor.ngui;
 using valvanor.scene;

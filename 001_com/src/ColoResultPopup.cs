@@ -1,7 +1,6 @@
 using valvanor.ngui;
 using UnityEngine;
 using System;
-using DG.Tweening;
 using valvanor.ex;
 using dsp.ngui;
 using dryad;

@@ -4,7 +4,6 @@ using valvanor.commons;
 using System;
 using dryad;
 using valvanor.scene;
-using DG.Tweening;
 using dsp.ngui;
 using valvanor.ex;
 using com.evlalix.network;

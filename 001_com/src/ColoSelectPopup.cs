@@ -1,6 +1,5 @@
 using valvanor.ngui;
 using UnityEngine;
-using DG.Tweening;
 using valvanor.ex;
 using dsp.ngui;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using UnityEngine;
 using NGUITools = valvanor.ngui.NGUITools;
 using valvanor.ngui;
 using valvanor.commons;
-using DG.Tweening;
 using Unilova;
 using Valvanor.Unet;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using DG.Tweening;
 using System.Collections.Generic;
 using com.evlalix.network;
 

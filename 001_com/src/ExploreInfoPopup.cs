@@ -1,6 +1,5 @@
 using System;
 using DaikonForge.Tween;
-using DaikonForge.Tween.Easing;
 using UnityEngine;
 using valvanor.ngui;
 using valvanor.scene;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using DaikonForge.Tween;
-using DaikonForge.Tween.Easing;
 using valvanor.ngui;
 using com.evlalix.effect;
 using com.evlalix.network;

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using public_Types;
 
 using LitJson;
-using TapjoyUnity;
-using DortelixGA;
 using com.evlalix.network;
 
 /// <summary>

@@ -3,7 +3,6 @@ using valvanor.ngui;
 
 using LitJson;
 using public_Types;
-using DortelixGA;
 using com.evlalix.network;
 
 /// <summary>

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using DaikonForge.Tween;
-using DaikonForge.Tween.Easing;
 using com.evlalix.network;
 using com.evlalix.effect;
 using valvanor.msgml;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using SmartLocalization;
 using valvanor.ex;
 using valvanor.ngui;
 using valvanor.unet;

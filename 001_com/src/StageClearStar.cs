@@ -5,7 +5,6 @@ using com.evlalix.network;
 using valvanor.ngui;
 using valvanor.scene;
 
-using DaikonForge;
 using Hashtable = System.Collections.Hashtable;
 using ArrayList = System.Collections.ArrayList;
 

@@ -5,7 +5,6 @@ using System;
 using com.evlalix.network;
 using QUARIZAPlugin.Models;
 using QUARIZAPlugin.JSONIO;
-using jp.dena.dplplugin;
 
 /// <summary>
 /// Rotating item shop tab: slot grid, restock countdown and paid restock.

@@ -8,8 +8,6 @@ using com.privilix.riverlib;
 using com.evlalix.network;
 using com.evlalix.api;
 using DaikonForge.Tween;
-using DaikonForge.Tween.Components;
-using DaikonForge.Tween.Easing;
 using socket_game_protocol;
 
 /// <summary>

@@ -1,18 +1,10 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Bm;
-using Sfs2X;
-using Sfs2X.Logging;
-using Sfs2X.Core;
 using DaikonForge.Tween;
 
-using Sfs2X.Requests;
-using Sfs2X.Entities;
-using Sfs2X.Entities.Data;
-using Sfs2X.Exceptions;
 using valvanor.anim;
 using System;
-using DaikonForge.Tween.Components.Transform;
 using com.evlalix.network;
 
 

@@ -5,13 +5,6 @@ using System;
 
 using System.Xml.Serialization;
 using Bm;
-using Sfs2X;
-using Sfs2X.Logging;
-using Sfs2X.Core;
-using Sfs2X.Requests;
-using Sfs2X.Entities;
-using Sfs2X.Entities.Data;
-using Sfs2X.Exceptions;
 using valvanor.scene;
 using valvanor.ngui;
 using com.evlalix.network;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using DaikonForge.Tween;
-using DaikonForge.Tween.Data;
 
 namespace valvanor.anim
 {

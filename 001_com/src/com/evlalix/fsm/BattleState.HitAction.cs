@@ -7,7 +7,6 @@ using valvanor.unity;
 using valvanor.util;
 using valvanor.msg;
 using DaikonForge.Tween;
-using DaikonForge.Tween.Components;
 using correct.phyx;
 using valvanor.config;
 using valvanor.math;

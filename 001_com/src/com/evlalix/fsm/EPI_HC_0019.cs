@@ -1,7 +1,6 @@
 using UnityEngine;
 using valvanor.anim;
 using Type = valvanor.anim.Sequence.Type;
-using DG.Tweening;
 using com.evlalix.action;
 using System;
 using DaikonForge.Tween;

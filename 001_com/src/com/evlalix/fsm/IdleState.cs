@@ -1,4 +1,3 @@
-using DG.Tweening;
 using com.evlalix.action;
 using UnityEngine;
 using com.evlalix.battlescene;

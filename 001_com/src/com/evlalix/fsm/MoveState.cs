@@ -2,7 +2,6 @@ using UnityEngine;
 using valvanor.anim;
 using Type = valvanor.anim.Sequence.Type;
 using com.evlalix.action;
-using DG.Tweening;
 using System;
 using com.evlalix.battlescene;
 

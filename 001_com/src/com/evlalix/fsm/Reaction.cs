@@ -3,7 +3,6 @@ using Spine;
 using com.evlalix.action;
 using System.Collections.Generic;
 using com.evlalix.battlescene;
-using DG.Tweening;
 using valvanor.anim;
 using TTypes;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using Spine;
 using Event = Spine.Event;
 using com.evlalix.action;
-using DG.Tweening;
 using valvanor.anim;
 using TTypes;
 using JetBrains.Annotations;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using API.Dryad;
 using System.Collections.Concurrent;
-using SimpleJSON;
 using Dryad.Net;
 
 namespace com.evlalix.network 

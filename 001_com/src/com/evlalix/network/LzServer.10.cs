@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using valvanor.lz;
-using DFTween;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using valvanor.commons;

@@ -15,12 +15,9 @@ using valvanor.file;
 using valvanor.thrift;
 using valvanor.thriftserver;
 using valvanor.msgpack;
-using DG.Tweening;
 using BestHTTP;
 using DrN;
 using valvanor.http;
-using Tapjoy;
-using CodeStage.AntiCheat.Detectors;
 using ta;
 using es;
 

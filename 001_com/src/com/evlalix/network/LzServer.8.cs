@@ -11,31 +11,22 @@ using Common.Random;
 using com.evlalix.web;
 using DPLang;
 using DPPure;
-using EvlalixAnalyticsBridge;
 using GameDB;
 using global::Analytics;
 using global::Effect;
-using HighSpeedDebugger;
-using SellaRenDg.KFacebook.Client;
 using LitJson;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-using PushNotification.Api;
 using Random = UnityEngine.Random;
 using SpeechRequestNM;
 using Solid.State;
 using Session;
-using Steamworks;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using Tapjoy;
 using UI.Screens.LobbyScreen.Balloon;
 using UnityEngine;
 using UnityEngine.CrashLog;
 using UnityEngine.UI;
 using JBoost;
-using HighSpeedDebugger.VisualDebugger;
 
 namespace com.evlalix.network
 {

@@ -16,7 +16,6 @@ using com.raldenor.rosea;
 using valvanor.util;
 using com.evlalix.network.API;
 using Thrift;
-using FiveRocksIOS;
 
 namespace com.evlalix.network {
 	public partial class LzServer : MonoBehaviour, INetLayer {

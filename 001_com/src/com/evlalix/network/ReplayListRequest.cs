@@ -1,5 +1,4 @@
 using UnityEngine;
-using fastJSON;
 using com.evlalix.network.API;
 
 namespace com.evlalix.network
