@@ -1,7 +1,8 @@
 // The start: does the engine's part and no more. It registers each scene of SceneId with the scene's class
 // (looked up by name in the Game assembly), creates with the first scene the objects that live across
 // scenes, points the network layer at the server stand-in, loads the first scene and runs frames until
-// the target scene is reached or the time is up, printing the log and the scenes reached.
+// the target scene is reached or the (game) time is up, printing the log and the scenes reached. Frames keep
+// to the wall clock, so the server's answers arrive in game time as on a device; --pace off runs them flat out.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -50,6 +51,7 @@ namespace GameStart
 		public static int Main(string[] args)
 		{
 			var start = new Start();
+			EngineLoop.pace = true;
 			for (int i = 0; i + 1 < args.Length; i += 2) {
 				switch (args[i]) {
 					case "--server": start.server = args[i + 1]; break;
@@ -57,11 +59,12 @@ namespace GameStart
 					case "--until": start.targetScene = args[i + 1]; break;
 					case "--seconds": start.seconds = float.Parse(args[i + 1], System.Globalization.CultureInfo.InvariantCulture); break;
 					case "--data": Application.persistentDataPath = args[i + 1]; break;
+					case "--pace": EngineLoop.pace = args[i + 1] != "off"; break;
 					default: Console.Error.WriteLine("unknown option " + args[i]); return 2;
 				}
 			}
 			if (args.Length % 2 != 0) {
-				Console.Error.WriteLine("usage: start [--server URL] [--scene FIRST] [--until SCENE] [--seconds N] [--data DIR]");
+				Console.Error.WriteLine("usage: start [--server URL] [--scene FIRST] [--until SCENE] [--seconds N] [--data DIR] [--pace on|off]");
 				return 2;
 			}
 			bool reached = start.Run();

@@ -14,6 +14,8 @@ namespace UnityEngine
 	{
 		/// <summary>Seconds of game time that one frame lasts (before Time.timeScale).</summary>
 		public static float frameStep = 1f / 30f;
+		/// <summary>Whether a frame waits for the wall clock to catch up with game time (as a device would).</summary>
+		public static bool pace;
 		/// <summary>The names of the scenes loaded so far, in order.</summary>
 		public static readonly List<string> scenesLoaded = new List<string>();
 
@@ -25,6 +27,7 @@ namespace UnityEngine
 		static readonly Dictionary<string, Object> prefabs = new Dictionary<string, Object>();
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 		static string pendingScene;
+		static readonly System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
 		internal static bool buildingAsset;
 		static int suspendAwake;
 
@@ -53,6 +56,10 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			if (pendingScene != null) LoadScene(pendingScene);
+			if (pace) {
+				double wait = Time.unscaledTime - clock.Elapsed.TotalSeconds;
+				if (wait > 0) System.Threading.Thread.Sleep(TimeSpan.FromSeconds(wait));
+			}
 			Time.Advance(frameStep);
 			foreach (MonoBehaviour mb in Behaviours(false)) {
 				if (mb.started || !mb.isActiveAndEnabled || mb.destroyed) continue;
@@ -96,6 +103,7 @@ namespace UnityEngine
 			sceneObjects.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear(); prefabs.Clear();
 			scenesLoaded.Clear(); pendingScene = null;
 			Time.Restart();
+			clock.Restart();
 		}
 
 		internal static void Register(GameObject go) { if (!go.isAsset) sceneObjects.Add(go); }
