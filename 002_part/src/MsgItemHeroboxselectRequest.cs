@@ -1,0 +1,144 @@
+using System;
+using System.Text;
+using System.Collections.Generic;
+using Thrift;
+using Thrift.Collections;
+using Thrift.Protocol;
+using Thrift.Transport;
+using LitJson;
+
+[Serializable]
+public class MsgItemHeroboxselectRequest : TBase
+{
+  private string _card_id;
+  private string _item_type;
+
+  public MsgItemHeroboxselectRequest() {
+  }
+
+  public string Card_id
+  {
+    get
+    {
+      return _card_id;
+    }
+    set
+    {
+      __isset.card_id = true;
+      this._card_id = value;
+    }
+  }
+
+  public string Item_type
+  {
+    get
+    {
+      return _item_type;
+    }
+    set
+    {
+      __isset.item_type = true;
+      this._item_type = value;
+    }
+  }
+
+  public Isset __isset;
+  [Serializable]
+  public struct Isset {
+    public bool card_id;
+    public bool item_type;
+  }
+
+  public void Read (JsonData _value, bool use_schema)
+  {
+    string key_card_id = null;
+    if (use_schema) {
+      key_card_id = "1";
+    }else {
+      key_card_id = "card_id";
+    }
+    if (_value[key_card_id] != null) {
+      this.__isset.card_id = true;
+      Card_id = (string)_value[key_card_id];
+    }
+    string key_item_type = null;
+    if (use_schema) {
+      key_item_type = "2";
+    }else {
+      key_item_type = "item_type";
+    }
+    if (_value[key_item_type] != null) {
+      this.__isset.item_type = true;
+      Item_type = (string)_value[key_item_type];
+    }
+  }
+
+  public void Read (TProtocol iprot)
+  {
+    iprot.ReadStructBegin();
+    while (true)
+    {
+      TField field = iprot.ReadFieldBegin();
+      if (field.Type == TType.Stop) { 
+        break;
+      }
+      switch (field.ID)
+      {
+        case 1:
+          if (field.Type == TType.String) {
+            Card_id = iprot.ReadString();
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 2:
+          if (field.Type == TType.String) {
+            Item_type = iprot.ReadString();
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        default: 
+          TProtocolUtil.Skip(iprot, field.Type);
+          break;
+      }
+      iprot.ReadFieldEnd();
+    }
+    iprot.ReadStructEnd();
+  }
+
+  public void Write(TProtocol oprot) {
+    TStruct struc = new TStruct("MsgItemHeroboxselectRequest");
+    oprot.WriteStructBegin(struc);
+    TField field = new TField();
+    if (Card_id != null && __isset.card_id) {
+      field.Name = "card_id";
+      field.Type = TType.String;
+      field.ID = 1;
+      oprot.WriteFieldBegin(field);
+      oprot.WriteString(Card_id);
+      oprot.WriteFieldEnd();
+    }
+    if (Item_type != null && __isset.item_type) {
+      field.Name = "item_type";
+      field.Type = TType.String;
+      field.ID = 2;
+      oprot.WriteFieldBegin(field);
+      oprot.WriteString(Item_type);
+      oprot.WriteFieldEnd();
+    }
+    oprot.WriteFieldStop();
+    oprot.WriteStructEnd();
+  }
+
+  public override string ToString() {
+    StringBuilder __sb = new StringBuilder("MsgItemHeroboxselectRequest(");
+    __sb.Append("Card_id: ");
+    __sb.Append(Card_id);
+    __sb.Append(",Item_type: ");
+    __sb.Append(Item_type);
+    __sb.Append(")");
+    return __sb.ToString();
+  }
+
+}
