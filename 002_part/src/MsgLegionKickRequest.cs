@@ -1,0 +1,102 @@
+using System;
+using System.Text;
+using System.Collections.Generic;
+using Thrift;
+using Thrift.Collections;
+using Thrift.Protocol;
+using Thrift.Transport;
+using LitJson;
+
+[Serializable]
+public class MsgLegionKickRequest : TBase
+{
+  private string _kick_lord_id;
+
+  public MsgLegionKickRequest() {
+  }
+
+  public string Kick_lord_id
+  {
+    get
+    {
+      return _kick_lord_id;
+    }
+    set
+    {
+      __isset.kick_lord_id = true;
+      this._kick_lord_id = value;
+    }
+  }
+
+  public Isset __isset;
+  [Serializable]
+  public struct Isset {
+    public bool kick_lord_id;
+  }
+
+  public void Read (JsonData _value, bool use_schema)
+  {
+    string key_kick_lord_id = null;
+    if (use_schema) {
+      key_kick_lord_id = "1";
+    }else {
+      key_kick_lord_id = "kick_lord_id";
+    }
+    if (_value[key_kick_lord_id] != null) {
+      this.__isset.kick_lord_id = true;
+      Kick_lord_id = (string)_value[key_kick_lord_id];
+    }
+  }
+
+  public void Read (TProtocol iprot)
+  {
+    iprot.ReadStructBegin();
+    while (true)
+    {
+      TField field = iprot.ReadFieldBegin();
+      if (field.Type == TType.Stop) { 
+        break;
+      }
+      switch (field.ID)
+      {
+        case 1:
+          if (field.Type == TType.String) {
+            Kick_lord_id = iprot.ReadString();
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        default: 
+          TProtocolUtil.Skip(iprot, field.Type);
+          break;
+      }
+      iprot.ReadFieldEnd();
+    }
+    iprot.ReadStructEnd();
+  }
+
+  public void Write(TProtocol oprot) {
+    TStruct struc = new TStruct("MsgLegionKickRequest");
+    oprot.WriteStructBegin(struc);
+    TField field = new TField();
+    if (Kick_lord_id != null && __isset.kick_lord_id) {
+      field.Name = "kick_lord_id";
+      field.Type = TType.String;
+      field.ID = 1;
+      oprot.WriteFieldBegin(field);
+      oprot.WriteString(Kick_lord_id);
+      oprot.WriteFieldEnd();
+    }
+    oprot.WriteFieldStop();
+    oprot.WriteStructEnd();
+  }
+
+  public override string ToString() {
+    StringBuilder __sb = new StringBuilder("MsgLegionKickRequest(");
+    __sb.Append("Kick_lord_id: ");
+    __sb.Append(Kick_lord_id);
+    __sb.Append(")");
+    return __sb.ToString();
+  }
+
+}
