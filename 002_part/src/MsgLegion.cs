@@ -26,7 +26,7 @@ public class MsgLegion : TBase
   private int _medal_count;
   private int _member_count;
   private int _member_count_max;
-  private long _might;
+  private int _might;
   private string _name;
   private int _rank;
   private int _rank_delta;
@@ -246,7 +246,7 @@ public class MsgLegion : TBase
     }
   }
 
-  public long Might
+  public int Might
   {
     get
     {
@@ -549,7 +549,7 @@ public class MsgLegion : TBase
     }
     if (_value[key_might] != null) {
       this.__isset.might = true;
-      Might = (long)_value[key_might];
+      Might = (int)_value[key_might];
     }
     string key_name = null;
     if (use_schema) {
@@ -753,8 +753,8 @@ public class MsgLegion : TBase
           }
           break;
         case 17:
-          if (field.Type == TType.I64) {
-            Might = iprot.ReadI64();
+          if (field.Type == TType.I32) {
+            Might = iprot.ReadI32();
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -961,10 +961,10 @@ public class MsgLegion : TBase
     }
     if (__isset.might) {
       field.Name = "might";
-      field.Type = TType.I64;
+      field.Type = TType.I32;
       field.ID = 17;
       oprot.WriteFieldBegin(field);
-      oprot.WriteI64(Might);
+      oprot.WriteI32(Might);
       oprot.WriteFieldEnd();
     }
     if (Name != null && __isset.name) {

@@ -19,7 +19,7 @@ struct MsgLegion {
   14: i32 medal_count
   15: i32 member_count
   16: i32 member_count_max
-  17: i64 might
+  17: i32 might
   18: string name
   19: i32 rank
   20: i32 rank_delta
@@ -190,7 +190,7 @@ struct MsgLegionMember {
   12: i32 medal_pvp
   13: i32 medal_raid
   14: i32 medal_remains
-  15: i64 might
+  15: i32 might
   16: string name
   17: i32 peace_expires_in
   18: i32 rank
