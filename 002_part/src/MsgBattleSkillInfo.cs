@@ -1,0 +1,171 @@
+using System;
+using System.Text;
+using System.Collections.Generic;
+using Thrift;
+using Thrift.Collections;
+using Thrift.Protocol;
+using Thrift.Transport;
+using LitJson;
+
+[Serializable]
+public class MsgBattleSkillInfo : TBase
+{
+  private MsgBattleSkillActorInfo _actor_info;
+  private List<MsgBattleTargetInfo> _target_infos;
+
+  public MsgBattleSkillInfo() {
+  }
+
+  public MsgBattleSkillActorInfo Actor_info
+  {
+    get
+    {
+      return _actor_info;
+    }
+    set
+    {
+      __isset.actor_info = true;
+      this._actor_info = value;
+    }
+  }
+
+  public List<MsgBattleTargetInfo> Target_infos
+  {
+    get
+    {
+      return _target_infos;
+    }
+    set
+    {
+      __isset.target_infos = true;
+      this._target_infos = value;
+    }
+  }
+
+  public Isset __isset;
+  [Serializable]
+  public struct Isset {
+    public bool actor_info;
+    public bool target_infos;
+  }
+
+  public void Read (JsonData _value, bool use_schema)
+  {
+    string key_actor_info = null;
+    if (use_schema) {
+      key_actor_info = "1";
+    }else {
+      key_actor_info = "actor_info";
+    }
+    if (_value[key_actor_info] != null) {
+      this.__isset.actor_info = true;
+      Actor_info = new MsgBattleSkillActorInfo();
+      Actor_info.Read(_value[key_actor_info], use_schema);
+    }
+    string key_target_infos = null;
+    if (use_schema) {
+      key_target_infos = "2";
+    }else {
+      key_target_infos = "target_infos";
+    }
+    if (_value[key_target_infos] != null) {
+      this.__isset.target_infos = true;
+      Target_infos = new List<MsgBattleTargetInfo>();
+      JsonData _list1 = _value[key_target_infos];
+      for (int _i2 = 0; _i2 < _list1.Count; _i2++) {
+        MsgBattleTargetInfo _elem3;
+        _elem3 = new MsgBattleTargetInfo();
+        _elem3.Read(_list1[_i2], use_schema);
+        Target_infos.Add(_elem3);
+      }
+    }
+  }
+
+  public void Read (TProtocol iprot)
+  {
+    iprot.ReadStructBegin();
+    while (true)
+    {
+      TField field = iprot.ReadFieldBegin();
+      if (field.Type == TType.Stop) { 
+        break;
+      }
+      switch (field.ID)
+      {
+        case 1:
+          if (field.Type == TType.Struct) {
+            Actor_info = new MsgBattleSkillActorInfo();
+            Actor_info.Read(iprot);
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 2:
+          if (field.Type == TType.List) {
+            {
+              Target_infos = new List<MsgBattleTargetInfo>();
+              TList _list4 = iprot.ReadListBegin();
+              for( int _i5 = 0; _i5 < _list4.Count; ++_i5)
+              {
+                MsgBattleTargetInfo _elem6;
+                _elem6 = new MsgBattleTargetInfo();
+                _elem6.Read(iprot);
+                Target_infos.Add(_elem6);
+              }
+              iprot.ReadListEnd();
+            }
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        default: 
+          TProtocolUtil.Skip(iprot, field.Type);
+          break;
+      }
+      iprot.ReadFieldEnd();
+    }
+    iprot.ReadStructEnd();
+  }
+
+  public void Write(TProtocol oprot) {
+    TStruct struc = new TStruct("MsgBattleSkillInfo");
+    oprot.WriteStructBegin(struc);
+    TField field = new TField();
+    if (Actor_info != null && __isset.actor_info) {
+      field.Name = "actor_info";
+      field.Type = TType.Struct;
+      field.ID = 1;
+      oprot.WriteFieldBegin(field);
+      Actor_info.Write(oprot);
+      oprot.WriteFieldEnd();
+    }
+    if (Target_infos != null && __isset.target_infos) {
+      field.Name = "target_infos";
+      field.Type = TType.List;
+      field.ID = 2;
+      oprot.WriteFieldBegin(field);
+      {
+        oprot.WriteListBegin(new TList(TType.Struct, Target_infos.Count));
+        foreach (MsgBattleTargetInfo _iter7 in Target_infos)
+        {
+          _iter7.Write(oprot);
+        }
+        oprot.WriteListEnd();
+      }
+      oprot.WriteFieldEnd();
+    }
+    oprot.WriteFieldStop();
+    oprot.WriteStructEnd();
+  }
+
+  public override string ToString() {
+    StringBuilder __sb = new StringBuilder("MsgBattleSkillInfo(");
+    __sb.Append("Actor_info: ");
+    __sb.Append(Actor_info);
+    __sb.Append(",Target_infos: ");
+    __sb.Append(Target_infos);
+    __sb.Append(")");
+    return __sb.ToString();
+  }
+
+}
