@@ -12,26 +12,13 @@ namespace QUARIZA
   [Serializable]
   public class MsgAccountInfo : TBase
   {
-    private string _user_id;
     private List<MsgAccount> _accounts;
+    private bool _ad_agree;
     private List<MsgSocial> _socials;
     private bool _terms_agree;
-    private bool _ad_agree;
+    private string _user_id;
 
     public MsgAccountInfo() {
-    }
-
-    public string User_id
-    {
-      get
-      {
-        return _user_id;
-      }
-      set
-      {
-        __isset.user_id = true;
-        this._user_id = value;
-      }
     }
 
     public List<MsgAccount> Accounts
@@ -44,6 +31,19 @@ namespace QUARIZA
       {
         __isset.accounts = true;
         this._accounts = value;
+      }
+    }
+
+    public bool Ad_agree
+    {
+      get
+      {
+        return _ad_agree;
+      }
+      set
+      {
+        __isset.ad_agree = true;
+        this._ad_agree = value;
       }
     }
 
@@ -73,35 +73,31 @@ namespace QUARIZA
       }
     }
 
-    public bool Ad_agree
+    public string User_id
     {
       get
       {
-        return _ad_agree;
+        return _user_id;
       }
       set
       {
-        __isset.ad_agree = true;
-        this._ad_agree = value;
+        __isset.user_id = true;
+        this._user_id = value;
       }
     }
 
     public Isset __isset;
     [Serializable]
     public struct Isset {
-      public bool user_id;
       public bool accounts;
+      public bool ad_agree;
       public bool socials;
       public bool terms_agree;
-      public bool ad_agree;
+      public bool user_id;
     }
 
     public void Read (JsonData _value)
     {
-      if (_value["user_id"] != null) {
-        this.__isset.user_id = true;
-        User_id = (string)_value["user_id"];
-      }
       if (_value["accounts"] != null) {
         this.__isset.accounts = true;
         Accounts = new List<MsgAccount>();
@@ -112,6 +108,10 @@ namespace QUARIZA
           _elem3.Read(_list1[_i2]);
           Accounts.Add(_elem3);
         }
+      }
+      if (_value["ad_agree"] != null) {
+        this.__isset.ad_agree = true;
+        Ad_agree = (bool)_value["ad_agree"];
       }
       if (_value["socials"] != null) {
         this.__isset.socials = true;
@@ -128,9 +128,9 @@ namespace QUARIZA
         this.__isset.terms_agree = true;
         Terms_agree = (bool)_value["terms_agree"];
       }
-      if (_value["ad_agree"] != null) {
-        this.__isset.ad_agree = true;
-        Ad_agree = (bool)_value["ad_agree"];
+      if (_value["user_id"] != null) {
+        this.__isset.user_id = true;
+        User_id = (string)_value["user_id"];
       }
     }
 
@@ -146,13 +146,6 @@ namespace QUARIZA
         switch (field.ID)
         {
           case 1:
-            if (field.Type == TType.String) {
-              User_id = iprot.ReadString();
-            } else { 
-              TProtocolUtil.Skip(iprot, field.Type);
-            }
-            break;
-          case 2:
             if (field.Type == TType.List) {
               {
                 Accounts = new List<MsgAccount>();
@@ -166,6 +159,13 @@ namespace QUARIZA
                 }
                 iprot.ReadListEnd();
               }
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 2:
+            if (field.Type == TType.Bool) {
+              Ad_agree = iprot.ReadBool();
             } else { 
               TProtocolUtil.Skip(iprot, field.Type);
             }
@@ -196,8 +196,8 @@ namespace QUARIZA
             }
             break;
           case 5:
-            if (field.Type == TType.Bool) {
-              Ad_agree = iprot.ReadBool();
+            if (field.Type == TType.String) {
+              User_id = iprot.ReadString();
             } else { 
               TProtocolUtil.Skip(iprot, field.Type);
             }
@@ -215,18 +215,10 @@ namespace QUARIZA
       TStruct struc = new TStruct("MsgAccountInfo");
       oprot.WriteStructBegin(struc);
       TField field = new TField();
-      if (User_id != null && __isset.user_id) {
-        field.Name = "user_id";
-        field.Type = TType.String;
-        field.ID = 1;
-        oprot.WriteFieldBegin(field);
-        oprot.WriteString(User_id);
-        oprot.WriteFieldEnd();
-      }
       if (Accounts != null && __isset.accounts) {
         field.Name = "accounts";
         field.Type = TType.List;
-        field.ID = 2;
+        field.ID = 1;
         oprot.WriteFieldBegin(field);
         {
           oprot.WriteListBegin(new TList(TType.Struct, Accounts.Count));
@@ -236,6 +228,14 @@ namespace QUARIZA
           }
           oprot.WriteListEnd();
         }
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.ad_agree) {
+        field.Name = "ad_agree";
+        field.Type = TType.Bool;
+        field.ID = 2;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteBool(Ad_agree);
         oprot.WriteFieldEnd();
       }
       if (Socials != null && __isset.socials) {
@@ -261,12 +261,12 @@ namespace QUARIZA
         oprot.WriteBool(Terms_agree);
         oprot.WriteFieldEnd();
       }
-      if (__isset.ad_agree) {
-        field.Name = "ad_agree";
-        field.Type = TType.Bool;
+      if (User_id != null && __isset.user_id) {
+        field.Name = "user_id";
+        field.Type = TType.String;
         field.ID = 5;
         oprot.WriteFieldBegin(field);
-        oprot.WriteBool(Ad_agree);
+        oprot.WriteString(User_id);
         oprot.WriteFieldEnd();
       }
       oprot.WriteFieldStop();
@@ -275,16 +275,16 @@ namespace QUARIZA
 
     public override string ToString() {
       StringBuilder __sb = new StringBuilder("MsgAccountInfo(");
-      __sb.Append("User_id: ");
-      __sb.Append(User_id);
-      __sb.Append(",Accounts: ");
+      __sb.Append("Accounts: ");
       __sb.Append(Accounts);
+      __sb.Append(",Ad_agree: ");
+      __sb.Append(Ad_agree);
       __sb.Append(",Socials: ");
       __sb.Append(Socials);
       __sb.Append(",Terms_agree: ");
       __sb.Append(Terms_agree);
-      __sb.Append(",Ad_agree: ");
-      __sb.Append(Ad_agree);
+      __sb.Append(",User_id: ");
+      __sb.Append(User_id);
       __sb.Append(")");
       return __sb.ToString();
     }

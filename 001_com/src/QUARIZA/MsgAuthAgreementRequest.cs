@@ -13,8 +13,8 @@ namespace QUARIZA
   public class MsgAuthAgreementRequest : TBase
   {
     private string _access_token;
-    private bool _terms_agree;
     private bool _ad_agree;
+    private bool _terms_agree;
 
     public MsgAuthAgreementRequest() {
     }
@@ -32,19 +32,6 @@ namespace QUARIZA
       }
     }
 
-    public bool Terms_agree
-    {
-      get
-      {
-        return _terms_agree;
-      }
-      set
-      {
-        __isset.terms_agree = true;
-        this._terms_agree = value;
-      }
-    }
-
     public bool Ad_agree
     {
       get
@@ -58,12 +45,25 @@ namespace QUARIZA
       }
     }
 
+    public bool Terms_agree
+    {
+      get
+      {
+        return _terms_agree;
+      }
+      set
+      {
+        __isset.terms_agree = true;
+        this._terms_agree = value;
+      }
+    }
+
     public Isset __isset;
     [Serializable]
     public struct Isset {
       public bool access_token;
-      public bool terms_agree;
       public bool ad_agree;
+      public bool terms_agree;
     }
 
     public void Read (JsonData _value)
@@ -72,13 +72,13 @@ namespace QUARIZA
         this.__isset.access_token = true;
         Access_token = (string)_value["access_token"];
       }
-      if (_value["terms_agree"] != null) {
-        this.__isset.terms_agree = true;
-        Terms_agree = (bool)_value["terms_agree"];
-      }
       if (_value["ad_agree"] != null) {
         this.__isset.ad_agree = true;
         Ad_agree = (bool)_value["ad_agree"];
+      }
+      if (_value["terms_agree"] != null) {
+        this.__isset.terms_agree = true;
+        Terms_agree = (bool)_value["terms_agree"];
       }
     }
 
@@ -102,14 +102,14 @@ namespace QUARIZA
             break;
           case 2:
             if (field.Type == TType.Bool) {
-              Terms_agree = iprot.ReadBool();
+              Ad_agree = iprot.ReadBool();
             } else { 
               TProtocolUtil.Skip(iprot, field.Type);
             }
             break;
           case 3:
             if (field.Type == TType.Bool) {
-              Ad_agree = iprot.ReadBool();
+              Terms_agree = iprot.ReadBool();
             } else { 
               TProtocolUtil.Skip(iprot, field.Type);
             }
@@ -135,20 +135,20 @@ namespace QUARIZA
         oprot.WriteString(Access_token);
         oprot.WriteFieldEnd();
       }
-      if (__isset.terms_agree) {
-        field.Name = "terms_agree";
-        field.Type = TType.Bool;
-        field.ID = 2;
-        oprot.WriteFieldBegin(field);
-        oprot.WriteBool(Terms_agree);
-        oprot.WriteFieldEnd();
-      }
       if (__isset.ad_agree) {
         field.Name = "ad_agree";
         field.Type = TType.Bool;
-        field.ID = 3;
+        field.ID = 2;
         oprot.WriteFieldBegin(field);
         oprot.WriteBool(Ad_agree);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.terms_agree) {
+        field.Name = "terms_agree";
+        field.Type = TType.Bool;
+        field.ID = 3;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteBool(Terms_agree);
         oprot.WriteFieldEnd();
       }
       oprot.WriteFieldStop();
@@ -159,10 +159,10 @@ namespace QUARIZA
       StringBuilder __sb = new StringBuilder("MsgAuthAgreementRequest(");
       __sb.Append("Access_token: ");
       __sb.Append(Access_token);
-      __sb.Append(",Terms_agree: ");
-      __sb.Append(Terms_agree);
       __sb.Append(",Ad_agree: ");
       __sb.Append(Ad_agree);
+      __sb.Append(",Terms_agree: ");
+      __sb.Append(Terms_agree);
       __sb.Append(")");
       return __sb.ToString();
     }

@@ -14,8 +14,8 @@ namespace QUARIZA
   {
     private string _access_token;
     private string _account_code;
-    private string _type_provider;
     private string _provider_token;
+    private string _type_provider;
 
     public MsgAuthCodelinkRequest() {
     }
@@ -46,19 +46,6 @@ namespace QUARIZA
       }
     }
 
-    public string Type_provider
-    {
-      get
-      {
-        return _type_provider;
-      }
-      set
-      {
-        __isset.type_provider = true;
-        this._type_provider = value;
-      }
-    }
-
     public string Provider_token
     {
       get
@@ -72,13 +59,26 @@ namespace QUARIZA
       }
     }
 
+    public string Type_provider
+    {
+      get
+      {
+        return _type_provider;
+      }
+      set
+      {
+        __isset.type_provider = true;
+        this._type_provider = value;
+      }
+    }
+
     public Isset __isset;
     [Serializable]
     public struct Isset {
       public bool access_token;
       public bool account_code;
-      public bool type_provider;
       public bool provider_token;
+      public bool type_provider;
     }
 
     public void Read (JsonData _value)
@@ -91,13 +91,13 @@ namespace QUARIZA
         this.__isset.account_code = true;
         Account_code = (string)_value["account_code"];
       }
-      if (_value["type_provider"] != null) {
-        this.__isset.type_provider = true;
-        Type_provider = (string)_value["type_provider"];
-      }
       if (_value["provider_token"] != null) {
         this.__isset.provider_token = true;
         Provider_token = (string)_value["provider_token"];
+      }
+      if (_value["type_provider"] != null) {
+        this.__isset.type_provider = true;
+        Type_provider = (string)_value["type_provider"];
       }
     }
 
@@ -128,14 +128,14 @@ namespace QUARIZA
             break;
           case 3:
             if (field.Type == TType.String) {
-              Type_provider = iprot.ReadString();
+              Provider_token = iprot.ReadString();
             } else { 
               TProtocolUtil.Skip(iprot, field.Type);
             }
             break;
           case 4:
             if (field.Type == TType.String) {
-              Provider_token = iprot.ReadString();
+              Type_provider = iprot.ReadString();
             } else { 
               TProtocolUtil.Skip(iprot, field.Type);
             }
@@ -169,20 +169,20 @@ namespace QUARIZA
         oprot.WriteString(Account_code);
         oprot.WriteFieldEnd();
       }
-      if (Type_provider != null && __isset.type_provider) {
-        field.Name = "type_provider";
-        field.Type = TType.String;
-        field.ID = 3;
-        oprot.WriteFieldBegin(field);
-        oprot.WriteString(Type_provider);
-        oprot.WriteFieldEnd();
-      }
       if (Provider_token != null && __isset.provider_token) {
         field.Name = "provider_token";
         field.Type = TType.String;
-        field.ID = 4;
+        field.ID = 3;
         oprot.WriteFieldBegin(field);
         oprot.WriteString(Provider_token);
+        oprot.WriteFieldEnd();
+      }
+      if (Type_provider != null && __isset.type_provider) {
+        field.Name = "type_provider";
+        field.Type = TType.String;
+        field.ID = 4;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteString(Type_provider);
         oprot.WriteFieldEnd();
       }
       oprot.WriteFieldStop();
@@ -195,10 +195,10 @@ namespace QUARIZA
       __sb.Append(Access_token);
       __sb.Append(",Account_code: ");
       __sb.Append(Account_code);
-      __sb.Append(",Type_provider: ");
-      __sb.Append(Type_provider);
       __sb.Append(",Provider_token: ");
       __sb.Append(Provider_token);
+      __sb.Append(",Type_provider: ");
+      __sb.Append(Type_provider);
       __sb.Append(")");
       return __sb.ToString();
     }

@@ -13,8 +13,8 @@ namespace QUARIZA
   public class MsgAuthLinkRequest : TBase
   {
     private string _access_token;
-    private string _type_provider;
     private string _provider_token;
+    private string _type_provider;
 
     public MsgAuthLinkRequest() {
     }
@@ -32,19 +32,6 @@ namespace QUARIZA
       }
     }
 
-    public string Type_provider
-    {
-      get
-      {
-        return _type_provider;
-      }
-      set
-      {
-        __isset.type_provider = true;
-        this._type_provider = value;
-      }
-    }
-
     public string Provider_token
     {
       get
@@ -58,12 +45,25 @@ namespace QUARIZA
       }
     }
 
+    public string Type_provider
+    {
+      get
+      {
+        return _type_provider;
+      }
+      set
+      {
+        __isset.type_provider = true;
+        this._type_provider = value;
+      }
+    }
+
     public Isset __isset;
     [Serializable]
     public struct Isset {
       public bool access_token;
-      public bool type_provider;
       public bool provider_token;
+      public bool type_provider;
     }
 
     public void Read (JsonData _value)
@@ -72,13 +72,13 @@ namespace QUARIZA
         this.__isset.access_token = true;
         Access_token = (string)_value["access_token"];
       }
-      if (_value["type_provider"] != null) {
-        this.__isset.type_provider = true;
-        Type_provider = (string)_value["type_provider"];
-      }
       if (_value["provider_token"] != null) {
         this.__isset.provider_token = true;
         Provider_token = (string)_value["provider_token"];
+      }
+      if (_value["type_provider"] != null) {
+        this.__isset.type_provider = true;
+        Type_provider = (string)_value["type_provider"];
       }
     }
 
@@ -102,14 +102,14 @@ namespace QUARIZA
             break;
           case 2:
             if (field.Type == TType.String) {
-              Type_provider = iprot.ReadString();
+              Provider_token = iprot.ReadString();
             } else { 
               TProtocolUtil.Skip(iprot, field.Type);
             }
             break;
           case 3:
             if (field.Type == TType.String) {
-              Provider_token = iprot.ReadString();
+              Type_provider = iprot.ReadString();
             } else { 
               TProtocolUtil.Skip(iprot, field.Type);
             }
@@ -135,20 +135,20 @@ namespace QUARIZA
         oprot.WriteString(Access_token);
         oprot.WriteFieldEnd();
       }
-      if (Type_provider != null && __isset.type_provider) {
-        field.Name = "type_provider";
-        field.Type = TType.String;
-        field.ID = 2;
-        oprot.WriteFieldBegin(field);
-        oprot.WriteString(Type_provider);
-        oprot.WriteFieldEnd();
-      }
       if (Provider_token != null && __isset.provider_token) {
         field.Name = "provider_token";
         field.Type = TType.String;
-        field.ID = 3;
+        field.ID = 2;
         oprot.WriteFieldBegin(field);
         oprot.WriteString(Provider_token);
+        oprot.WriteFieldEnd();
+      }
+      if (Type_provider != null && __isset.type_provider) {
+        field.Name = "type_provider";
+        field.Type = TType.String;
+        field.ID = 3;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteString(Type_provider);
         oprot.WriteFieldEnd();
       }
       oprot.WriteFieldStop();
@@ -159,10 +159,10 @@ namespace QUARIZA
       StringBuilder __sb = new StringBuilder("MsgAuthLinkRequest(");
       __sb.Append("Access_token: ");
       __sb.Append(Access_token);
-      __sb.Append(",Type_provider: ");
-      __sb.Append(Type_provider);
       __sb.Append(",Provider_token: ");
       __sb.Append(Provider_token);
+      __sb.Append(",Type_provider: ");
+      __sb.Append(Type_provider);
       __sb.Append(")");
       return __sb.ToString();
     }

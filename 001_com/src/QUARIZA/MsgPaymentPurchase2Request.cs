@@ -13,10 +13,10 @@ namespace QUARIZA
   public class MsgPaymentPurchase2Request : TBase
   {
     private string _access_token;
-    private string _type_market;
+    private string _log_context;
     private string _product_id;
     private string _receipt;
-    private string _log_context;
+    private string _type_market;
 
     public MsgPaymentPurchase2Request() {
     }
@@ -34,16 +34,16 @@ namespace QUARIZA
       }
     }
 
-    public string Type_market
+    public string Log_context
     {
       get
       {
-        return _type_market;
+        return _log_context;
       }
       set
       {
-        __isset.type_market = true;
-        this._type_market = value;
+        __isset.log_context = true;
+        this._log_context = value;
       }
     }
 
@@ -73,16 +73,16 @@ namespace QUARIZA
       }
     }
 
-    public string Log_context
+    public string Type_market
     {
       get
       {
-        return _log_context;
+        return _type_market;
       }
       set
       {
-        __isset.log_context = true;
-        this._log_context = value;
+        __isset.type_market = true;
+        this._type_market = value;
       }
     }
 
@@ -90,10 +90,10 @@ namespace QUARIZA
     [Serializable]
     public struct Isset {
       public bool access_token;
-      public bool type_market;
+      public bool log_context;
       public bool product_id;
       public bool receipt;
-      public bool log_context;
+      public bool type_market;
     }
 
     public void Read (JsonData _value)
@@ -102,9 +102,9 @@ namespace QUARIZA
         this.__isset.access_token = true;
         Access_token = (string)_value["access_token"];
       }
-      if (_value["type_market"] != null) {
-        this.__isset.type_market = true;
-        Type_market = (string)_value["type_market"];
+      if (_value["log_context"] != null) {
+        this.__isset.log_context = true;
+        Log_context = (string)_value["log_context"];
       }
       if (_value["product_id"] != null) {
         this.__isset.product_id = true;
@@ -114,9 +114,9 @@ namespace QUARIZA
         this.__isset.receipt = true;
         Receipt = (string)_value["receipt"];
       }
-      if (_value["log_context"] != null) {
-        this.__isset.log_context = true;
-        Log_context = (string)_value["log_context"];
+      if (_value["type_market"] != null) {
+        this.__isset.type_market = true;
+        Type_market = (string)_value["type_market"];
       }
     }
 
@@ -140,7 +140,7 @@ namespace QUARIZA
             break;
           case 2:
             if (field.Type == TType.String) {
-              Type_market = iprot.ReadString();
+              Log_context = iprot.ReadString();
             } else { 
               TProtocolUtil.Skip(iprot, field.Type);
             }
@@ -161,7 +161,7 @@ namespace QUARIZA
             break;
           case 5:
             if (field.Type == TType.String) {
-              Log_context = iprot.ReadString();
+              Type_market = iprot.ReadString();
             } else { 
               TProtocolUtil.Skip(iprot, field.Type);
             }
@@ -187,12 +187,12 @@ namespace QUARIZA
         oprot.WriteString(Access_token);
         oprot.WriteFieldEnd();
       }
-      if (Type_market != null && __isset.type_market) {
-        field.Name = "type_market";
+      if (Log_context != null && __isset.log_context) {
+        field.Name = "log_context";
         field.Type = TType.String;
         field.ID = 2;
         oprot.WriteFieldBegin(field);
-        oprot.WriteString(Type_market);
+        oprot.WriteString(Log_context);
         oprot.WriteFieldEnd();
       }
       if (Product_id != null && __isset.product_id) {
@@ -211,12 +211,12 @@ namespace QUARIZA
         oprot.WriteString(Receipt);
         oprot.WriteFieldEnd();
       }
-      if (Log_context != null && __isset.log_context) {
-        field.Name = "log_context";
+      if (Type_market != null && __isset.type_market) {
+        field.Name = "type_market";
         field.Type = TType.String;
         field.ID = 5;
         oprot.WriteFieldBegin(field);
-        oprot.WriteString(Log_context);
+        oprot.WriteString(Type_market);
         oprot.WriteFieldEnd();
       }
       oprot.WriteFieldStop();
@@ -227,14 +227,14 @@ namespace QUARIZA
       StringBuilder __sb = new StringBuilder("MsgPaymentPurchase2Request(");
       __sb.Append("Access_token: ");
       __sb.Append(Access_token);
-      __sb.Append(",Type_market: ");
-      __sb.Append(Type_market);
+      __sb.Append(",Log_context: ");
+      __sb.Append(Log_context);
       __sb.Append(",Product_id: ");
       __sb.Append(Product_id);
       __sb.Append(",Receipt: ");
       __sb.Append(Receipt);
-      __sb.Append(",Log_context: ");
-      __sb.Append(Log_context);
+      __sb.Append(",Type_market: ");
+      __sb.Append(Type_market);
       __sb.Append(")");
       return __sb.ToString();
     }
