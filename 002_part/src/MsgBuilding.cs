@@ -25,7 +25,7 @@ public class MsgBuilding : TBase
   private int _need_gold;
   private int _need_level;
   private int _need_time;
-  private int _need_type;
+  private string _need_type;
   private MsgCost _repair_cost;
   private string _type_building;
 
@@ -227,7 +227,7 @@ public class MsgBuilding : TBase
     }
   }
 
-  public int Need_type
+  public string Need_type
   {
     get
     {
@@ -449,7 +449,7 @@ public class MsgBuilding : TBase
     }
     if (_value[key_need_type] != null) {
       this.__isset.need_type = true;
-      Need_type = (int)_value[key_need_type];
+      Need_type = (string)_value[key_need_type];
     }
     string key_repair_cost = null;
     if (use_schema) {
@@ -591,8 +591,8 @@ public class MsgBuilding : TBase
           }
           break;
         case 16:
-          if (field.Type == TType.I32) {
-            Need_type = iprot.ReadI32();
+          if (field.Type == TType.String) {
+            Need_type = iprot.ReadString();
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -745,12 +745,12 @@ public class MsgBuilding : TBase
       oprot.WriteI32(Need_time);
       oprot.WriteFieldEnd();
     }
-    if (__isset.need_type) {
+    if (Need_type != null && __isset.need_type) {
       field.Name = "need_type";
-      field.Type = TType.I32;
+      field.Type = TType.String;
       field.ID = 16;
       oprot.WriteFieldBegin(field);
-      oprot.WriteI32(Need_type);
+      oprot.WriteString(Need_type);
       oprot.WriteFieldEnd();
     }
     if (Repair_cost != null && __isset.repair_cost) {

@@ -31,7 +31,7 @@ public class MsgEquip : TBase
   private string _name;
   private List<string> _option_desces;
   private int _pow_bonus;
-  private int _prefix;
+  private string _prefix;
   private int _refine_need_gold;
   private int _refine_need_stone;
   private int _sell_price;
@@ -315,7 +315,7 @@ public class MsgEquip : TBase
     }
   }
 
-  public int Prefix
+  public string Prefix
   {
     get
     {
@@ -672,7 +672,7 @@ public class MsgEquip : TBase
     }
     if (_value[key_prefix] != null) {
       this.__isset.prefix = true;
-      Prefix = (int)_value[key_prefix];
+      Prefix = (string)_value[key_prefix];
     }
     string key_refine_need_gold = null;
     if (use_schema) {
@@ -916,8 +916,8 @@ public class MsgEquip : TBase
           }
           break;
         case 22:
-          if (field.Type == TType.I32) {
-            Prefix = iprot.ReadI32();
+          if (field.Type == TType.String) {
+            Prefix = iprot.ReadString();
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -1159,12 +1159,12 @@ public class MsgEquip : TBase
       oprot.WriteI32(Pow_bonus);
       oprot.WriteFieldEnd();
     }
-    if (__isset.prefix) {
+    if (Prefix != null && __isset.prefix) {
       field.Name = "prefix";
-      field.Type = TType.I32;
+      field.Type = TType.String;
       field.ID = 22;
       oprot.WriteFieldBegin(field);
-      oprot.WriteI32(Prefix);
+      oprot.WriteString(Prefix);
       oprot.WriteFieldEnd();
     }
     if (__isset.refine_need_gold) {

@@ -42,7 +42,7 @@ public class MsgHero : TBase
   private string _locked_neutral;
   private string _lord_name;
   private string _name;
-  private int _nick;
+  private string _nick;
   private int _pow;
   private int _pow_bonus;
   private int _prey_min_level;
@@ -479,7 +479,7 @@ public class MsgHero : TBase
     }
   }
 
-  public int Nick
+  public string Nick
   {
     get
     {
@@ -1091,7 +1091,7 @@ public class MsgHero : TBase
     }
     if (_value[key_nick] != null) {
       this.__isset.nick = true;
-      Nick = (int)_value[key_nick];
+      Nick = (string)_value[key_nick];
     }
     string key_pow = null;
     if (use_schema) {
@@ -1511,8 +1511,8 @@ public class MsgHero : TBase
           }
           break;
         case 33:
-          if (field.Type == TType.I32) {
-            Nick = iprot.ReadI32();
+          if (field.Type == TType.String) {
+            Nick = iprot.ReadString();
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -1918,12 +1918,12 @@ public class MsgHero : TBase
       oprot.WriteString(Name);
       oprot.WriteFieldEnd();
     }
-    if (__isset.nick) {
+    if (Nick != null && __isset.nick) {
       field.Name = "nick";
-      field.Type = TType.I32;
+      field.Type = TType.String;
       field.ID = 33;
       oprot.WriteFieldBegin(field);
-      oprot.WriteI32(Nick);
+      oprot.WriteString(Nick);
       oprot.WriteFieldEnd();
     }
     if (__isset.pow) {

@@ -16,11 +16,11 @@ public class MsgHeroBead : TBase
   private int _dest_level;
   private string _hero_grade;
   private string _hero_name;
-  private int _hero_nick;
+  private string _hero_nick;
   private string _master_id;
   private int _need_lord_lv;
-  private int _rewards;
-  private int _speech;
+  private List<MsgReward> _rewards;
+  private string _speech;
 
   public MsgHeroBead() {
   }
@@ -103,7 +103,7 @@ public class MsgHeroBead : TBase
     }
   }
 
-  public int Hero_nick
+  public string Hero_nick
   {
     get
     {
@@ -142,7 +142,7 @@ public class MsgHeroBead : TBase
     }
   }
 
-  public int Rewards
+  public List<MsgReward> Rewards
   {
     get
     {
@@ -155,7 +155,7 @@ public class MsgHeroBead : TBase
     }
   }
 
-  public int Speech
+  public string Speech
   {
     get
     {
@@ -254,7 +254,7 @@ public class MsgHeroBead : TBase
     }
     if (_value[key_hero_nick] != null) {
       this.__isset.hero_nick = true;
-      Hero_nick = (int)_value[key_hero_nick];
+      Hero_nick = (string)_value[key_hero_nick];
     }
     string key_master_id = null;
     if (use_schema) {
@@ -284,7 +284,14 @@ public class MsgHeroBead : TBase
     }
     if (_value[key_rewards] != null) {
       this.__isset.rewards = true;
-      Rewards = (int)_value[key_rewards];
+      Rewards = new List<MsgReward>();
+      JsonData _list1 = _value[key_rewards];
+      for (int _i2 = 0; _i2 < _list1.Count; _i2++) {
+        MsgReward _elem3;
+        _elem3 = new MsgReward();
+        _elem3.Read(_list1[_i2], use_schema);
+        Rewards.Add(_elem3);
+      }
     }
     string key_speech = null;
     if (use_schema) {
@@ -294,7 +301,7 @@ public class MsgHeroBead : TBase
     }
     if (_value[key_speech] != null) {
       this.__isset.speech = true;
-      Speech = (int)_value[key_speech];
+      Speech = (string)_value[key_speech];
     }
   }
 
@@ -352,8 +359,8 @@ public class MsgHeroBead : TBase
           }
           break;
         case 7:
-          if (field.Type == TType.I32) {
-            Hero_nick = iprot.ReadI32();
+          if (field.Type == TType.String) {
+            Hero_nick = iprot.ReadString();
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -373,15 +380,26 @@ public class MsgHeroBead : TBase
           }
           break;
         case 10:
-          if (field.Type == TType.I32) {
-            Rewards = iprot.ReadI32();
+          if (field.Type == TType.List) {
+            {
+              Rewards = new List<MsgReward>();
+              TList _list4 = iprot.ReadListBegin();
+              for( int _i5 = 0; _i5 < _list4.Count; ++_i5)
+              {
+                MsgReward _elem6;
+                _elem6 = new MsgReward();
+                _elem6.Read(iprot);
+                Rewards.Add(_elem6);
+              }
+              iprot.ReadListEnd();
+            }
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
           break;
         case 11:
-          if (field.Type == TType.I32) {
-            Speech = iprot.ReadI32();
+          if (field.Type == TType.String) {
+            Speech = iprot.ReadString();
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -447,12 +465,12 @@ public class MsgHeroBead : TBase
       oprot.WriteString(Hero_name);
       oprot.WriteFieldEnd();
     }
-    if (__isset.hero_nick) {
+    if (Hero_nick != null && __isset.hero_nick) {
       field.Name = "hero_nick";
-      field.Type = TType.I32;
+      field.Type = TType.String;
       field.ID = 7;
       oprot.WriteFieldBegin(field);
-      oprot.WriteI32(Hero_nick);
+      oprot.WriteString(Hero_nick);
       oprot.WriteFieldEnd();
     }
     if (Master_id != null && __isset.master_id) {
@@ -471,20 +489,27 @@ public class MsgHeroBead : TBase
       oprot.WriteI32(Need_lord_lv);
       oprot.WriteFieldEnd();
     }
-    if (__isset.rewards) {
+    if (Rewards != null && __isset.rewards) {
       field.Name = "rewards";
-      field.Type = TType.I32;
+      field.Type = TType.List;
       field.ID = 10;
       oprot.WriteFieldBegin(field);
-      oprot.WriteI32(Rewards);
+      {
+        oprot.WriteListBegin(new TList(TType.Struct, Rewards.Count));
+        foreach (MsgReward _iter7 in Rewards)
+        {
+          _iter7.Write(oprot);
+        }
+        oprot.WriteListEnd();
+      }
       oprot.WriteFieldEnd();
     }
-    if (__isset.speech) {
+    if (Speech != null && __isset.speech) {
       field.Name = "speech";
-      field.Type = TType.I32;
+      field.Type = TType.String;
       field.ID = 11;
       oprot.WriteFieldBegin(field);
-      oprot.WriteI32(Speech);
+      oprot.WriteString(Speech);
       oprot.WriteFieldEnd();
     }
     oprot.WriteFieldStop();

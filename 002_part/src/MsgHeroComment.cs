@@ -10,7 +10,7 @@ using LitJson;
 [Serializable]
 public class MsgHeroComment : TBase
 {
-  private int _comment;
+  private string _comment;
   private string _comment_id;
   private bool _is_best;
   private int _like_count;
@@ -20,7 +20,7 @@ public class MsgHeroComment : TBase
   public MsgHeroComment() {
   }
 
-  public int Comment
+  public string Comment
   {
     get
     {
@@ -119,7 +119,7 @@ public class MsgHeroComment : TBase
     }
     if (_value[key_comment] != null) {
       this.__isset.comment = true;
-      Comment = (int)_value[key_comment];
+      Comment = (string)_value[key_comment];
     }
     string key_comment_id = null;
     if (use_schema) {
@@ -185,8 +185,8 @@ public class MsgHeroComment : TBase
       switch (field.ID)
       {
         case 1:
-          if (field.Type == TType.I32) {
-            Comment = iprot.ReadI32();
+          if (field.Type == TType.String) {
+            Comment = iprot.ReadString();
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -239,12 +239,12 @@ public class MsgHeroComment : TBase
     TStruct struc = new TStruct("MsgHeroComment");
     oprot.WriteStructBegin(struc);
     TField field = new TField();
-    if (__isset.comment) {
+    if (Comment != null && __isset.comment) {
       field.Name = "comment";
-      field.Type = TType.I32;
+      field.Type = TType.String;
       field.ID = 1;
       oprot.WriteFieldBegin(field);
-      oprot.WriteI32(Comment);
+      oprot.WriteString(Comment);
       oprot.WriteFieldEnd();
     }
     if (Comment_id != null && __isset.comment_id) {

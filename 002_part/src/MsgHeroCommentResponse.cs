@@ -10,12 +10,12 @@ using LitJson;
 [Serializable]
 public class MsgHeroCommentResponse : TBase
 {
-  private int _comments;
+  private List<MsgHeroComment> _comments;
 
   public MsgHeroCommentResponse() {
   }
 
-  public int Comments
+  public List<MsgHeroComment> Comments
   {
     get
     {
@@ -44,7 +44,14 @@ public class MsgHeroCommentResponse : TBase
     }
     if (_value[key_comments] != null) {
       this.__isset.comments = true;
-      Comments = (int)_value[key_comments];
+      Comments = new List<MsgHeroComment>();
+      JsonData _list1 = _value[key_comments];
+      for (int _i2 = 0; _i2 < _list1.Count; _i2++) {
+        MsgHeroComment _elem3;
+        _elem3 = new MsgHeroComment();
+        _elem3.Read(_list1[_i2], use_schema);
+        Comments.Add(_elem3);
+      }
     }
   }
 
@@ -60,8 +67,19 @@ public class MsgHeroCommentResponse : TBase
       switch (field.ID)
       {
         case 1:
-          if (field.Type == TType.I32) {
-            Comments = iprot.ReadI32();
+          if (field.Type == TType.List) {
+            {
+              Comments = new List<MsgHeroComment>();
+              TList _list4 = iprot.ReadListBegin();
+              for( int _i5 = 0; _i5 < _list4.Count; ++_i5)
+              {
+                MsgHeroComment _elem6;
+                _elem6 = new MsgHeroComment();
+                _elem6.Read(iprot);
+                Comments.Add(_elem6);
+              }
+              iprot.ReadListEnd();
+            }
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -79,12 +97,19 @@ public class MsgHeroCommentResponse : TBase
     TStruct struc = new TStruct("MsgHeroCommentResponse");
     oprot.WriteStructBegin(struc);
     TField field = new TField();
-    if (__isset.comments) {
+    if (Comments != null && __isset.comments) {
       field.Name = "comments";
-      field.Type = TType.I32;
+      field.Type = TType.List;
       field.ID = 1;
       oprot.WriteFieldBegin(field);
-      oprot.WriteI32(Comments);
+      {
+        oprot.WriteListBegin(new TList(TType.Struct, Comments.Count));
+        foreach (MsgHeroComment _iter7 in Comments)
+        {
+          _iter7.Write(oprot);
+        }
+        oprot.WriteListEnd();
+      }
       oprot.WriteFieldEnd();
     }
     oprot.WriteFieldStop();

@@ -18,7 +18,7 @@ public class MsgHeroData : TBase
   private MsgStat _init_stat;
   private int _level_max;
   private string _name;
-  private int _nick;
+  private string _nick;
   private List<MsgTrait> _traits;
   private string _type_growth_policy;
   private string _type_pack;
@@ -131,7 +131,7 @@ public class MsgHeroData : TBase
     }
   }
 
-  public int Nick
+  public string Nick
   {
     get
     {
@@ -312,7 +312,7 @@ public class MsgHeroData : TBase
     }
     if (_value[key_nick] != null) {
       this.__isset.nick = true;
-      Nick = (int)_value[key_nick];
+      Nick = (string)_value[key_nick];
     }
     string key_traits = null;
     if (use_schema) {
@@ -444,8 +444,8 @@ public class MsgHeroData : TBase
           }
           break;
         case 9:
-          if (field.Type == TType.I32) {
-            Nick = iprot.ReadI32();
+          if (field.Type == TType.String) {
+            Nick = iprot.ReadString();
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -574,12 +574,12 @@ public class MsgHeroData : TBase
       oprot.WriteString(Name);
       oprot.WriteFieldEnd();
     }
-    if (__isset.nick) {
+    if (Nick != null && __isset.nick) {
       field.Name = "nick";
-      field.Type = TType.I32;
+      field.Type = TType.String;
       field.ID = 9;
       oprot.WriteFieldBegin(field);
-      oprot.WriteI32(Nick);
+      oprot.WriteString(Nick);
       oprot.WriteFieldEnd();
     }
     if (Traits != null && __isset.traits) {

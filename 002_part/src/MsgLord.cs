@@ -67,6 +67,7 @@ public class MsgLord : TBase
   private string _vip_id;
   private int _vip_point;
   private MsgVipPrices _vip_prices;
+  private List<string> _unlocked_buttons;
 
   public MsgLord() {
   }
@@ -812,6 +813,19 @@ public class MsgLord : TBase
     }
   }
 
+  public List<string> Unlocked_buttons
+  {
+    get
+    {
+      return _unlocked_buttons;
+    }
+    set
+    {
+      __isset.unlocked_buttons = true;
+      this._unlocked_buttons = value;
+    }
+  }
+
   public Isset __isset;
   [Serializable]
   public struct Isset {
@@ -872,6 +886,7 @@ public class MsgLord : TBase
     public bool vip_id;
     public bool vip_point;
     public bool vip_prices;
+    public bool unlocked_buttons;
   }
 
   public void Read (JsonData _value, bool use_schema)
@@ -1454,6 +1469,22 @@ public class MsgLord : TBase
       Vip_prices = new MsgVipPrices();
       Vip_prices.Read(_value[key_vip_prices], use_schema);
     }
+    string key_unlocked_buttons = null;
+    if (use_schema) {
+      key_unlocked_buttons = "60";
+    }else {
+      key_unlocked_buttons = "unlocked_buttons";
+    }
+    if (_value[key_unlocked_buttons] != null) {
+      this.__isset.unlocked_buttons = true;
+      Unlocked_buttons = new List<string>();
+      JsonData _list4 = _value[key_unlocked_buttons];
+      for (int _i5 = 0; _i5 < _list4.Count; _i5++) {
+        string _elem6;
+        _elem6 = (string)_list4[_i5];
+        Unlocked_buttons.Add(_elem6);
+      }
+    }
   }
 
   public void Read (TProtocol iprot)
@@ -1821,13 +1852,13 @@ public class MsgLord : TBase
           if (field.Type == TType.List) {
             {
               Tactics = new List<MsgTacticBooster>();
-              TList _list4 = iprot.ReadListBegin();
-              for( int _i5 = 0; _i5 < _list4.Count; ++_i5)
+              TList _list7 = iprot.ReadListBegin();
+              for( int _i8 = 0; _i8 < _list7.Count; ++_i8)
               {
-                MsgTacticBooster _elem6;
-                _elem6 = new MsgTacticBooster();
-                _elem6.Read(iprot);
-                Tactics.Add(_elem6);
+                MsgTacticBooster _elem9;
+                _elem9 = new MsgTacticBooster();
+                _elem9.Read(iprot);
+                Tactics.Add(_elem9);
               }
               iprot.ReadListEnd();
             }
@@ -1874,6 +1905,23 @@ public class MsgLord : TBase
           if (field.Type == TType.Struct) {
             Vip_prices = new MsgVipPrices();
             Vip_prices.Read(iprot);
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 60:
+          if (field.Type == TType.List) {
+            {
+              Unlocked_buttons = new List<string>();
+              TList _list10 = iprot.ReadListBegin();
+              for( int _i11 = 0; _i11 < _list10.Count; ++_i11)
+              {
+                string _elem12;
+                _elem12 = iprot.ReadString();
+                Unlocked_buttons.Add(_elem12);
+              }
+              iprot.ReadListEnd();
+            }
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -2298,9 +2346,9 @@ public class MsgLord : TBase
       oprot.WriteFieldBegin(field);
       {
         oprot.WriteListBegin(new TList(TType.Struct, Tactics.Count));
-        foreach (MsgTacticBooster _iter7 in Tactics)
+        foreach (MsgTacticBooster _iter13 in Tactics)
         {
-          _iter7.Write(oprot);
+          _iter13.Write(oprot);
         }
         oprot.WriteListEnd();
       }
@@ -2352,6 +2400,21 @@ public class MsgLord : TBase
       field.ID = 59;
       oprot.WriteFieldBegin(field);
       Vip_prices.Write(oprot);
+      oprot.WriteFieldEnd();
+    }
+    if (Unlocked_buttons != null && __isset.unlocked_buttons) {
+      field.Name = "unlocked_buttons";
+      field.Type = TType.List;
+      field.ID = 60;
+      oprot.WriteFieldBegin(field);
+      {
+        oprot.WriteListBegin(new TList(TType.String, Unlocked_buttons.Count));
+        foreach (string _iter14 in Unlocked_buttons)
+        {
+          oprot.WriteString(_iter14);
+        }
+        oprot.WriteListEnd();
+      }
       oprot.WriteFieldEnd();
     }
     oprot.WriteFieldStop();
@@ -2474,6 +2537,8 @@ public class MsgLord : TBase
     __sb.Append(Vip_point);
     __sb.Append(",Vip_prices: ");
     __sb.Append(Vip_prices);
+    __sb.Append(",Unlocked_buttons: ");
+    __sb.Append(Unlocked_buttons);
     __sb.Append(")");
     return __sb.ToString();
   }

@@ -10,17 +10,67 @@ using LitJson;
 [Serializable]
 public class MsgPrice : TBase
 {
+  private string _hero_id;
+  private int _price;
 
   public MsgPrice() {
+  }
+
+  public string Hero_id
+  {
+    get
+    {
+      return _hero_id;
+    }
+    set
+    {
+      __isset.hero_id = true;
+      this._hero_id = value;
+    }
+  }
+
+  public int Price
+  {
+    get
+    {
+      return _price;
+    }
+    set
+    {
+      __isset.price = true;
+      this._price = value;
+    }
   }
 
   public Isset __isset;
   [Serializable]
   public struct Isset {
+    public bool hero_id;
+    public bool price;
   }
 
   public void Read (JsonData _value, bool use_schema)
   {
+    string key_hero_id = null;
+    if (use_schema) {
+      key_hero_id = "1";
+    }else {
+      key_hero_id = "hero_id";
+    }
+    if (_value[key_hero_id] != null) {
+      this.__isset.hero_id = true;
+      Hero_id = (string)_value[key_hero_id];
+    }
+    string key_price = null;
+    if (use_schema) {
+      key_price = "2";
+    }else {
+      key_price = "price";
+    }
+    if (_value[key_price] != null) {
+      this.__isset.price = true;
+      Price = (int)_value[key_price];
+    }
   }
 
   public void Read (TProtocol iprot)
@@ -34,6 +84,20 @@ public class MsgPrice : TBase
       }
       switch (field.ID)
       {
+        case 1:
+          if (field.Type == TType.String) {
+            Hero_id = iprot.ReadString();
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 2:
+          if (field.Type == TType.I32) {
+            Price = iprot.ReadI32();
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
         default: 
           TProtocolUtil.Skip(iprot, field.Type);
           break;
@@ -47,12 +111,32 @@ public class MsgPrice : TBase
     TStruct struc = new TStruct("MsgPrice");
     oprot.WriteStructBegin(struc);
     TField field = new TField();
+    if (Hero_id != null && __isset.hero_id) {
+      field.Name = "hero_id";
+      field.Type = TType.String;
+      field.ID = 1;
+      oprot.WriteFieldBegin(field);
+      oprot.WriteString(Hero_id);
+      oprot.WriteFieldEnd();
+    }
+    if (__isset.price) {
+      field.Name = "price";
+      field.Type = TType.I32;
+      field.ID = 2;
+      oprot.WriteFieldBegin(field);
+      oprot.WriteI32(Price);
+      oprot.WriteFieldEnd();
+    }
     oprot.WriteFieldStop();
     oprot.WriteStructEnd();
   }
 
   public override string ToString() {
     StringBuilder __sb = new StringBuilder("MsgPrice(");
+    __sb.Append("Hero_id: ");
+    __sb.Append(Hero_id);
+    __sb.Append(",Price: ");
+    __sb.Append(Price);
     __sb.Append(")");
     return __sb.ToString();
   }

@@ -11,6 +11,7 @@ using LitJson;
 public class MsgTactic : TBase
 {
   private string _desc;
+  private string _effect;
   private bool _is_equipped;
   private string _name;
   private int _need_morale;
@@ -30,6 +31,19 @@ public class MsgTactic : TBase
     {
       __isset.desc = true;
       this._desc = value;
+    }
+  }
+
+  public string Effect
+  {
+    get
+    {
+      return _effect;
+    }
+    set
+    {
+      __isset.effect = true;
+      this._effect = value;
     }
   }
 
@@ -102,6 +116,7 @@ public class MsgTactic : TBase
   [Serializable]
   public struct Isset {
     public bool desc;
+    public bool effect;
     public bool is_equipped;
     public bool name;
     public bool need_morale;
@@ -120,6 +135,16 @@ public class MsgTactic : TBase
     if (_value[key_desc] != null) {
       this.__isset.desc = true;
       Desc = (string)_value[key_desc];
+    }
+    string key_effect = null;
+    if (use_schema) {
+      key_effect = "2";
+    }else {
+      key_effect = "effect";
+    }
+    if (_value[key_effect] != null) {
+      this.__isset.effect = true;
+      Effect = (string)_value[key_effect];
     }
     string key_is_equipped = null;
     if (use_schema) {
@@ -191,6 +216,13 @@ public class MsgTactic : TBase
             TProtocolUtil.Skip(iprot, field.Type);
           }
           break;
+        case 2:
+          if (field.Type == TType.String) {
+            Effect = iprot.ReadString();
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
         case 3:
           if (field.Type == TType.Bool) {
             Is_equipped = iprot.ReadBool();
@@ -247,6 +279,14 @@ public class MsgTactic : TBase
       oprot.WriteString(Desc);
       oprot.WriteFieldEnd();
     }
+    if (Effect != null && __isset.effect) {
+      field.Name = "effect";
+      field.Type = TType.String;
+      field.ID = 2;
+      oprot.WriteFieldBegin(field);
+      oprot.WriteString(Effect);
+      oprot.WriteFieldEnd();
+    }
     if (__isset.is_equipped) {
       field.Name = "is_equipped";
       field.Type = TType.Bool;
@@ -295,6 +335,8 @@ public class MsgTactic : TBase
     StringBuilder __sb = new StringBuilder("MsgTactic(");
     __sb.Append("Desc: ");
     __sb.Append(Desc);
+    __sb.Append(",Effect: ");
+    __sb.Append(Effect);
     __sb.Append(",Is_equipped: ");
     __sb.Append(Is_equipped);
     __sb.Append(",Name: ");

@@ -10,17 +10,67 @@ using LitJson;
 [Serializable]
 public class MsgTacticBooster : TBase
 {
+  private int _amount;
+  private string _type_tactic;
 
   public MsgTacticBooster() {
+  }
+
+  public int Amount
+  {
+    get
+    {
+      return _amount;
+    }
+    set
+    {
+      __isset.amount = true;
+      this._amount = value;
+    }
+  }
+
+  public string Type_tactic
+  {
+    get
+    {
+      return _type_tactic;
+    }
+    set
+    {
+      __isset.type_tactic = true;
+      this._type_tactic = value;
+    }
   }
 
   public Isset __isset;
   [Serializable]
   public struct Isset {
+    public bool amount;
+    public bool type_tactic;
   }
 
   public void Read (JsonData _value, bool use_schema)
   {
+    string key_amount = null;
+    if (use_schema) {
+      key_amount = "1";
+    }else {
+      key_amount = "amount";
+    }
+    if (_value[key_amount] != null) {
+      this.__isset.amount = true;
+      Amount = (int)_value[key_amount];
+    }
+    string key_type_tactic = null;
+    if (use_schema) {
+      key_type_tactic = "2";
+    }else {
+      key_type_tactic = "type_tactic";
+    }
+    if (_value[key_type_tactic] != null) {
+      this.__isset.type_tactic = true;
+      Type_tactic = (string)_value[key_type_tactic];
+    }
   }
 
   public void Read (TProtocol iprot)
@@ -34,6 +84,20 @@ public class MsgTacticBooster : TBase
       }
       switch (field.ID)
       {
+        case 1:
+          if (field.Type == TType.I32) {
+            Amount = iprot.ReadI32();
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 2:
+          if (field.Type == TType.String) {
+            Type_tactic = iprot.ReadString();
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
         default: 
           TProtocolUtil.Skip(iprot, field.Type);
           break;
@@ -47,12 +111,32 @@ public class MsgTacticBooster : TBase
     TStruct struc = new TStruct("MsgTacticBooster");
     oprot.WriteStructBegin(struc);
     TField field = new TField();
+    if (__isset.amount) {
+      field.Name = "amount";
+      field.Type = TType.I32;
+      field.ID = 1;
+      oprot.WriteFieldBegin(field);
+      oprot.WriteI32(Amount);
+      oprot.WriteFieldEnd();
+    }
+    if (Type_tactic != null && __isset.type_tactic) {
+      field.Name = "type_tactic";
+      field.Type = TType.String;
+      field.ID = 2;
+      oprot.WriteFieldBegin(field);
+      oprot.WriteString(Type_tactic);
+      oprot.WriteFieldEnd();
+    }
     oprot.WriteFieldStop();
     oprot.WriteStructEnd();
   }
 
   public override string ToString() {
     StringBuilder __sb = new StringBuilder("MsgTacticBooster(");
+    __sb.Append("Amount: ");
+    __sb.Append(Amount);
+    __sb.Append(",Type_tactic: ");
+    __sb.Append(Type_tactic);
     __sb.Append(")");
     return __sb.ToString();
   }

@@ -10,10 +10,24 @@ using LitJson;
 [Serializable]
 public class MsgVipPurchaseInfo : TBase
 {
+  private int _effect;
   private int _price;
   private int _remain_chance;
 
   public MsgVipPurchaseInfo() {
+  }
+
+  public int Effect
+  {
+    get
+    {
+      return _effect;
+    }
+    set
+    {
+      __isset.effect = true;
+      this._effect = value;
+    }
   }
 
   public int Price
@@ -45,12 +59,23 @@ public class MsgVipPurchaseInfo : TBase
   public Isset __isset;
   [Serializable]
   public struct Isset {
+    public bool effect;
     public bool price;
     public bool remain_chance;
   }
 
   public void Read (JsonData _value, bool use_schema)
   {
+    string key_effect = null;
+    if (use_schema) {
+      key_effect = "1";
+    }else {
+      key_effect = "effect";
+    }
+    if (_value[key_effect] != null) {
+      this.__isset.effect = true;
+      Effect = (int)_value[key_effect];
+    }
     string key_price = null;
     if (use_schema) {
       key_price = "2";
@@ -84,6 +109,13 @@ public class MsgVipPurchaseInfo : TBase
       }
       switch (field.ID)
       {
+        case 1:
+          if (field.Type == TType.I32) {
+            Effect = iprot.ReadI32();
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
         case 2:
           if (field.Type == TType.I32) {
             Price = iprot.ReadI32();
@@ -111,6 +143,14 @@ public class MsgVipPurchaseInfo : TBase
     TStruct struc = new TStruct("MsgVipPurchaseInfo");
     oprot.WriteStructBegin(struc);
     TField field = new TField();
+    if (__isset.effect) {
+      field.Name = "effect";
+      field.Type = TType.I32;
+      field.ID = 1;
+      oprot.WriteFieldBegin(field);
+      oprot.WriteI32(Effect);
+      oprot.WriteFieldEnd();
+    }
     if (__isset.price) {
       field.Name = "price";
       field.Type = TType.I32;
@@ -133,7 +173,9 @@ public class MsgVipPurchaseInfo : TBase
 
   public override string ToString() {
     StringBuilder __sb = new StringBuilder("MsgVipPurchaseInfo(");
-    __sb.Append("Price: ");
+    __sb.Append("Effect: ");
+    __sb.Append(Effect);
+    __sb.Append(",Price: ");
     __sb.Append(Price);
     __sb.Append(",Remain_chance: ");
     __sb.Append(Remain_chance);

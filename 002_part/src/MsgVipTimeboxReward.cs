@@ -10,13 +10,13 @@ using LitJson;
 [Serializable]
 public class MsgVipTimeboxReward : TBase
 {
-  private int _rewards;
+  private List<MsgReward> _rewards;
   private string _timebox_step;
 
   public MsgVipTimeboxReward() {
   }
 
-  public int Rewards
+  public List<MsgReward> Rewards
   {
     get
     {
@@ -59,7 +59,14 @@ public class MsgVipTimeboxReward : TBase
     }
     if (_value[key_rewards] != null) {
       this.__isset.rewards = true;
-      Rewards = (int)_value[key_rewards];
+      Rewards = new List<MsgReward>();
+      JsonData _list1 = _value[key_rewards];
+      for (int _i2 = 0; _i2 < _list1.Count; _i2++) {
+        MsgReward _elem3;
+        _elem3 = new MsgReward();
+        _elem3.Read(_list1[_i2], use_schema);
+        Rewards.Add(_elem3);
+      }
     }
     string key_timebox_step = null;
     if (use_schema) {
@@ -85,8 +92,19 @@ public class MsgVipTimeboxReward : TBase
       switch (field.ID)
       {
         case 1:
-          if (field.Type == TType.I32) {
-            Rewards = iprot.ReadI32();
+          if (field.Type == TType.List) {
+            {
+              Rewards = new List<MsgReward>();
+              TList _list4 = iprot.ReadListBegin();
+              for( int _i5 = 0; _i5 < _list4.Count; ++_i5)
+              {
+                MsgReward _elem6;
+                _elem6 = new MsgReward();
+                _elem6.Read(iprot);
+                Rewards.Add(_elem6);
+              }
+              iprot.ReadListEnd();
+            }
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -111,12 +129,19 @@ public class MsgVipTimeboxReward : TBase
     TStruct struc = new TStruct("MsgVipTimeboxReward");
     oprot.WriteStructBegin(struc);
     TField field = new TField();
-    if (__isset.rewards) {
+    if (Rewards != null && __isset.rewards) {
       field.Name = "rewards";
-      field.Type = TType.I32;
+      field.Type = TType.List;
       field.ID = 1;
       oprot.WriteFieldBegin(field);
-      oprot.WriteI32(Rewards);
+      {
+        oprot.WriteListBegin(new TList(TType.Struct, Rewards.Count));
+        foreach (MsgReward _iter7 in Rewards)
+        {
+          _iter7.Write(oprot);
+        }
+        oprot.WriteListEnd();
+      }
       oprot.WriteFieldEnd();
     }
     if (Timebox_step != null && __isset.timebox_step) {

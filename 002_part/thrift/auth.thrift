@@ -112,6 +112,7 @@ struct MsgLord {
   57: string vip_id
   58: i32 vip_point
   59: MsgVipPrices vip_prices
+  60: list<string> unlocked_buttons
 }
 
 struct MsgNotice {

@@ -16,7 +16,7 @@ struct MsgBuilding {
   13: i32 need_gold
   14: i32 need_level
   15: i32 need_time
-  16: i32 need_type
+  16: string need_type
   17: MsgCost repair_cost
   18: string type_building
 }

@@ -22,7 +22,7 @@ struct MsgEquip {
   19: string name
   20: list<string> option_desces
   21: i32 pow_bonus
-  22: i32 prefix
+  22: string prefix
   23: i32 refine_need_gold
   24: i32 refine_need_stone
   25: i32 sell_price

@@ -33,7 +33,7 @@ struct MsgHero {
   30: string locked_neutral
   31: string lord_name
   32: string name
-  33: i32 nick
+  33: string nick
   34: i32 pow
   35: i32 pow_bonus
   36: i32 prey_min_level
@@ -71,15 +71,15 @@ struct MsgHeroBead {
   4: i32 dest_level
   5: string hero_grade
   6: string hero_name
-  7: i32 hero_nick
+  7: string hero_nick
   8: string master_id
   9: i32 need_lord_lv
-  10: i32 rewards
-  11: i32 speech
+  10: list<MsgReward> rewards
+  11: string speech
 }
 
 struct MsgHeroComment {
-  1: i32 comment
+  1: string comment
   2: string comment_id
   3: bool is_best
   4: i32 like_count
@@ -93,7 +93,7 @@ struct MsgHeroCommentRequest {
 }
 
 struct MsgHeroCommentResponse {
-  1: i32 comments
+  1: list<MsgHeroComment> comments
 }
 
 struct MsgHeroCommentpageRequest {
@@ -108,7 +108,7 @@ struct MsgHeroData {
   6: MsgStat init_stat
   7: i32 level_max
   8: string name
-  9: i32 nick
+  9: string nick
   10: list<MsgTrait> traits
   11: string type_growth_policy
   12: string type_pack
@@ -162,6 +162,7 @@ struct MsgHeroLikecommentRequest {
 }
 
 struct MsgHeroLikecommentResponse {
+  1: MsgHeroComment comment
 }
 
 struct MsgHeroMasterlistResponse {

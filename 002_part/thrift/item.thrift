@@ -110,7 +110,7 @@ struct MsgItemSellRequest {
 
 struct MsgTactic {
   1: string desc
-  # 2: MsgEffect effect    (waits for MsgEffect (msg3))
+  2: string effect
   3: bool is_equipped
   4: string name
   5: i32 need_morale
@@ -119,4 +119,6 @@ struct MsgTactic {
 }
 
 struct MsgTacticBooster {
+  1: i32 amount
+  2: string type_tactic
 }

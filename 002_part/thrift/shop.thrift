@@ -15,6 +15,8 @@ struct MsgCashItem {
 }
 
 struct MsgMarketInfo {
+  1: string market_id
+  2: string product_id
 }
 
 struct MsgPackItem {
@@ -42,6 +44,8 @@ struct MsgPackPopup {
 }
 
 struct MsgPrice {
+  1: string hero_id
+  2: i32 price
 }
 
 struct MsgRuneshopbanner {

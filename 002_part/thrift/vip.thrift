@@ -32,7 +32,7 @@ struct MsgVipPrices {
 }
 
 struct MsgVipPurchaseInfo {
-  # 1: MsgEffect effect    (waits for MsgEffect (msg3))
+  1: i32 effect
   2: i32 price
   3: i32 remain_chance
 }
@@ -43,6 +43,6 @@ struct MsgVipTimeboxInfo {
 }
 
 struct MsgVipTimeboxReward {
-  1: i32 rewards
+  1: list<MsgReward> rewards
   2: string timebox_step
 }
