@@ -11,7 +11,7 @@ using LitJson;
 public class MsgEquipBag : TBase
 {
   private bool _is_open;
-  private int _item_type;
+  private string _item_type;
   private string _slot_id;
 
   public MsgEquipBag() {
@@ -30,7 +30,7 @@ public class MsgEquipBag : TBase
     }
   }
 
-  public int Item_type
+  public string Item_type
   {
     get
     {
@@ -84,7 +84,7 @@ public class MsgEquipBag : TBase
     }
     if (_value[key_item_type] != null) {
       this.__isset.item_type = true;
-      Item_type = (int)_value[key_item_type];
+      Item_type = (string)_value[key_item_type];
     }
     string key_slot_id = null;
     if (use_schema) {
@@ -117,8 +117,8 @@ public class MsgEquipBag : TBase
           }
           break;
         case 2:
-          if (field.Type == TType.I32) {
-            Item_type = iprot.ReadI32();
+          if (field.Type == TType.String) {
+            Item_type = iprot.ReadString();
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -151,12 +151,12 @@ public class MsgEquipBag : TBase
       oprot.WriteBool(Is_open);
       oprot.WriteFieldEnd();
     }
-    if (__isset.item_type) {
+    if (Item_type != null && __isset.item_type) {
       field.Name = "item_type";
-      field.Type = TType.I32;
+      field.Type = TType.String;
       field.ID = 2;
       oprot.WriteFieldBegin(field);
-      oprot.WriteI32(Item_type);
+      oprot.WriteString(Item_type);
       oprot.WriteFieldEnd();
     }
     if (Slot_id != null && __isset.slot_id) {

@@ -21,7 +21,7 @@ public class MsgQuest : TBase
   private string _quest_id;
   private string _quest_param;
   private string _quest_type;
-  private MsgRewardGain _reward;
+  private MsgReward _reward;
   private string _title;
 
   public MsgQuest() {
@@ -170,7 +170,7 @@ public class MsgQuest : TBase
     }
   }
 
-  public MsgRewardGain Reward
+  public MsgReward Reward
   {
     get
     {
@@ -334,7 +334,7 @@ public class MsgQuest : TBase
     }
     if (_value[key_reward] != null) {
       this.__isset.reward = true;
-      Reward = new MsgRewardGain();
+      Reward = new MsgReward();
       Reward.Read(_value[key_reward], use_schema);
     }
     string key_title = null;
@@ -439,7 +439,7 @@ public class MsgQuest : TBase
           break;
         case 12:
           if (field.Type == TType.Struct) {
-            Reward = new MsgRewardGain();
+            Reward = new MsgReward();
             Reward.Read(iprot);
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);

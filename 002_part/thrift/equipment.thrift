@@ -33,7 +33,7 @@ struct MsgEquip {
 
 struct MsgEquipBag {
   1: bool is_open
-  2: i32 item_type
+  2: string item_type
   3: string slot_id
 }
 

@@ -59,7 +59,7 @@ struct MsgQuest {
   9: string quest_id
   10: string quest_param
   11: string quest_type
-  12: MsgRewardGain reward
+  12: MsgReward reward
   13: string title
 }
 
