@@ -30,6 +30,7 @@ namespace UnityEngine
 		public static event LogCallback logMessageReceived;
 
 		public static void LoadLevel(string name) { EngineLoop.RequestScene(name); }
+		public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
 		public static void Quit() { Debug.Log("Application.Quit"); }
 
 		internal static void Logged(string condition, string stackTrace, LogType type) { logMessageReceived?.Invoke(condition, stackTrace, type); }

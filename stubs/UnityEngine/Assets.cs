@@ -70,6 +70,8 @@ namespace UnityEngine
 
 	public class Font : Object { }
 
+	public class Sprite : Object { }
+
 	public sealed class AnimationEvent
 	{
 		public float time { get; set; }

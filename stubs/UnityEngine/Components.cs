@@ -148,6 +148,11 @@ namespace UnityEngine
 		public void Stop() { isPlaying = false; }
 	}
 
+	public class Collider : Component
+	{
+		public bool enabled { get; set; } = true;
+	}
+
 	public class Collider2D : Behaviour
 	{
 		public bool isTrigger { get; set; }

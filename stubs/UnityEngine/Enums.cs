@@ -16,6 +16,7 @@ namespace UnityEngine
 	public enum Space { World, Self }
 	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
 	public enum TextAlignment { Left, Center, Right }
+	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
 	public enum FilterMode { Point, Bilinear, Trilinear }
 	public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
 	public enum FullScreenMovieControlMode { Full, Minimal, CancelOnInput, Hidden }
