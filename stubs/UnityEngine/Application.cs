@@ -49,7 +49,6 @@ namespace UnityEngine
 		public static float deltaTime { get; private set; }
 		public static float unscaledTime { get; private set; }
 		public static float unscaledDeltaTime { get; private set; }
-		public static float timeSinceLevelLoad { get; internal set; }
 		public static float timeScale { get; set; } = 1f;
 		public static int frameCount { get; private set; }
 
@@ -60,11 +59,10 @@ namespace UnityEngine
 			unscaledTime += step;
 			deltaTime = step * timeScale;
 			time += deltaTime;
-			timeSinceLevelLoad += deltaTime;
 		}
 		internal static void Restart()
 		{
-			time = deltaTime = unscaledTime = unscaledDeltaTime = timeSinceLevelLoad = 0f;
+			time = deltaTime = unscaledTime = unscaledDeltaTime = 0f;
 			frameCount = 0;
 			timeScale = 1f;
 		}

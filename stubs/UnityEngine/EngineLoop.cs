@@ -44,11 +44,15 @@ namespace UnityEngine
 			Application.loadedLevelName = name;
 			Application.loadedLevel = scenesLoaded.Count;
 			scenesLoaded.Add(name);
-			Time.timeSinceLevelLoad = 0f;
 			Action build;
-			if (sceneBuilders.TryGetValue(name, out build)) build();
-			else Debug.LogError("Scene '" + name + "' couldn't be loaded because it has not been added to the build settings");
-			foreach (MonoBehaviour mb in Behaviours(true)) Call(mb, "OnLevelWasLoaded", Application.loadedLevel);
+			try {
+				if (sceneBuilders.TryGetValue(name, out build)) build();
+				else Debug.LogError("Scene '" + name + "' couldn't be loaded because it has not been added to the build settings");
+			} catch (Exception e) {
+				Debug.LogException(e);
+			}
+			foreach (MonoBehaviour mb in Behaviours(false))
+				if (mb.awoken && !mb.destroyed) Call(mb, "OnLevelWasLoaded", Application.loadedLevel);
 		}
 		internal static void RequestScene(string name) { pendingScene = name; }
 

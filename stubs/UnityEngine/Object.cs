@@ -45,14 +45,7 @@ namespace UnityEngine
 		}
 
 		public static Object Instantiate(Object original) { return EngineLoop.Instantiate(original, null); }
-		public static Object Instantiate(Object original, Transform parent) { return Instantiate(original, parent, false); }
-		public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace)
-		{
-			Object clone = EngineLoop.Instantiate(original, parent);
-			if (instantiateInWorldSpace && EngineLoop.GameObjectOf(original) is GameObject src)
-				EngineLoop.GameObjectOf(clone).transform.position = src.transform.position;
-			return clone;
-		}
+		public static Object Instantiate(Object original, Transform parent) { return EngineLoop.Instantiate(original, parent); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			Object clone = EngineLoop.Instantiate(original, null);
@@ -60,18 +53,8 @@ namespace UnityEngine
 			if (t != null) { t.position = position; t.rotation = rotation; }
 			return clone;
 		}
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent)
-		{
-			Object clone = EngineLoop.Instantiate(original, parent);
-			Transform t = EngineLoop.GameObjectOf(clone)?.transform;
-			if (t != null) { t.position = position; t.rotation = rotation; }
-			return clone;
-		}
 		public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
 		public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Instantiate((Object)original, parent); }
-		public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object { return (T)Instantiate((Object)original, parent, worldPositionStays); }
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Instantiate((Object)original, position, rotation); }
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object { return (T)Instantiate((Object)original, position, rotation, parent); }
 
 		public static Object FindObjectOfType(Type type) { return FindObjectsOfType(type).FirstOrDefault(); }
 		public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
