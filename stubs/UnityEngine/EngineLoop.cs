@@ -347,25 +347,48 @@ namespace UnityEngine
 			return go;
 		}
 
-		/// <summary>Copies what the engine would serialize: public and [SerializeField] fields.</summary>
+		/// <summary>
+		/// Copies what the engine would serialize (public and [SerializeField] fields of serializable types);
+		/// references into the cloned tree point at the clones. Other fields keep what the new script set.
+		/// </summary>
 		static void CopyFields(Component from, Component to, Dictionary<Object, Object> map)
 		{
 			foreach (FieldInfo f in SerializedFields(from.GetType())) {
 				object value = f.GetValue(from);
-				if (value is Object o) value = map.TryGetValue(o, out Object mapped) ? mapped : o;
-				else if (value is Array array && !(f.FieldType.GetElementType().IsValueType)) {
-					Array copy = (Array)array.Clone();
-					for (int i = 0; i < copy.Length; i++)
-						if (copy.GetValue(i) is Object e && map.TryGetValue(e, out Object m)) copy.SetValue(m, i);
-					value = copy;
-				} else if (value is Array values) value = values.Clone();
-				else if (value is IList list && f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>)) {
-					var copy = (IList)Activator.CreateInstance(f.FieldType);
-					foreach (object e in list) copy.Add(e is Object eo && map.TryGetValue(eo, out Object m) ? m : e);
-					value = copy;
-				}
-				f.SetValue(to, value);
+				if (value == null || Copy(ref value, map, 0)) f.SetValue(to, value);
 			}
+		}
+
+		static readonly MethodInfo memberwiseClone = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
+
+		static bool Copy(ref object value, Dictionary<Object, Object> map, int depth)
+		{
+			Type type = value.GetType();
+			if (value is Object o) value = map.TryGetValue(o, out Object mapped) ? mapped : o;
+			else if (type.IsValueType || value is string) return true;
+			else if (value is Array array) {
+				Array copy = (Array)array.Clone();
+				for (int i = 0; i < copy.Length; i++) {
+					object e = copy.GetValue(i);
+					if (e != null && !e.GetType().IsValueType && Copy(ref e, map, depth + 1)) copy.SetValue(e, i);
+				}
+				value = copy;
+			} else if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>)) {
+				var copy = (IList)Activator.CreateInstance(type);
+				foreach (object item in (IList)value) {
+					object e = item;
+					copy.Add(e == null || Copy(ref e, map, depth + 1) ? e : null);
+				}
+				value = copy;
+			} else if (type.IsSerializable && !(type.Namespace ?? "").StartsWith("System") && depth < 7) {
+				object copy = memberwiseClone.Invoke(value, null);
+				foreach (FieldInfo f in SerializedFields(type)) {
+					object v = f.GetValue(copy);
+					if (v != null && Copy(ref v, map, depth + 1)) f.SetValue(copy, v);
+				}
+				value = copy;
+			} else return false;
+			return true;
 		}
 
 		internal static IEnumerable<FieldInfo> SerializedFields(Type type)
