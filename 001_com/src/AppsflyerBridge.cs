@@ -1,4 +1,3 @@
-using core.ex;
 using System.Collections.Generic;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using valvanor.log;
 
 public static class LoggingBridge 
 {

@@ -108,6 +108,10 @@ namespace DaikonForge.Tween
 			to = endIsRelative ? TweenValue<T>.Add(from, endValue) : endValue;
 		}
 
+		protected override void Finish() {
+			Assign(to);
+		}
+
 		internal override bool Step(float deltaTime) {
 			if (State != TweenState.Playing) {
 				return false;

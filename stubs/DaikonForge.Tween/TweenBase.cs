@@ -37,6 +37,11 @@ namespace DaikonForge.Tween
 
 		public TweenState State { get; protected set; }
 
+		public string Name { get; set; }
+
+		/// <summary>When true the callbacks are dropped once the tween has run to its end.</summary>
+		public bool AutoCleanup { get; set; }
+
 		/// <summary>Starts from the beginning unless already playing.</summary>
 		public TweenBase Play() {
 			if (State == TweenState.Playing) {
@@ -59,6 +64,16 @@ namespace DaikonForge.Tween
 			if (stoppedCallback != null) {
 				stoppedCallback(this);
 			}
+		}
+
+		/// <summary>Jumps a playing tween to its end and completes it.</summary>
+		public void FastForward() {
+			if (State != TweenState.Playing && State != TweenState.Paused) {
+				return;
+			}
+			TweenManager.Instance.Unregister(this);
+			Finish();
+			Complete();
 		}
 
 		/// <summary>Stops without callbacks and goes back to the start.</summary>
@@ -108,6 +123,9 @@ namespace DaikonForge.Tween
 
 		protected abstract void Reset();
 
+		/// <summary>Moves to the end state (FastForward then completes the tween).</summary>
+		protected abstract void Finish();
+
 		protected virtual void Start() {
 		}
 
@@ -125,6 +143,12 @@ namespace DaikonForge.Tween
 			}
 			if (stoppedCallback != null) {
 				stoppedCallback(this);
+			}
+			if (AutoCleanup) {
+				stoppedCallback = null;
+				startedCallback = null;
+				loopCompletedCallback = null;
+				TweenCompleted = null;
 			}
 		}
 	}

@@ -93,6 +93,20 @@ namespace DaikonForge.Tween
 			}
 		}
 
+		/// <summary>Runs every tween still to come to its end, in order.</summary>
+		protected override void Finish() {
+			foreach (TweenBase t in running.ToArray()) {
+				t.FastForward();
+			}
+			running.Clear();
+			int first = mode == TweenGroupMode.Concurrent ? tweens.Count : current;
+			for (int i = first; i < tweens.Count; i++) {
+				tweens[i].Begin();
+				tweens[i].FastForward();
+			}
+			current = tweens.Count;
+		}
+
 		internal override bool Step(float deltaTime) {
 			if (State != TweenState.Playing) {
 				return false;
