@@ -1,4 +1,3 @@
-using valvanor.collection.ex;
 public static class Compatibility
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using Jalvotix;
 
 public class HeroStatType : EnumClass<HeroStatType>
 {

@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using UnityEngine;
+using valvanor.asset;
+using valvanor.util;
+using Xunit;
+
+[Collection("UnityEngine")]
+public class FrameworkTests
+{
+    [Fact]
+    public void CsvRowsAreReadIntoTheTableClass()
+    {
+        string csv = "cardId,wikiType,heroGrade,onTavern,onGuard\n"
+            + "hero_a,hero,3,TRUE,FALSE\n"
+            + "\"hero_b\",\"mon,ster\",5,false,1\n"
+            + "\n"
+            + "after_blank,hero,4,false,false\n";
+        List<HeroWikiInfo> rows = new SpreadSheet(Encoding.UTF8.GetBytes(csv)).GetRows<HeroWikiInfo>();
+
+        Assert.Equal(2, rows.Count);
+        Assert.Equal("hero_a", rows[0].cardId);
+        Assert.True(rows[0].onTavern);
+        Assert.False(rows[0].onGuard);
+        Assert.Equal("mon,ster", rows[1].wikiType);
+        Assert.Equal("5", rows[1].heroGrade);
+        Assert.True(rows[1].onGuard);
+    }
+
+    [Fact]
+    public void AnEventReachesItsListenerUntilItDeregisters()
+    {
+        List<object> got = new List<object>();
+        Action<object> listener = o => got.Add(o);
+        EventComponent.RegisterListener("test.changed", listener);
+        EventComponent.SendEvent("test.changed", 7);
+        EventComponent.SendEvent("test.other", 8);
+        EventComponent.DeregisterListener("test.changed", listener);
+        EventComponent.SendEvent("test.changed", 9);
+
+        Assert.Equal(new List<object> { 7 }, got);
+    }
+
+    [Fact]
+    public void ATimerFiresOnceAfterItsTime()
+    {
+        EngineLoop.Reset();
+        int fired = 0;
+        float firedAt = -1;
+        GameObject o = new GameObject("timer");
+        TimerControl.CreateTimer(o, () => { fired++; firedAt = Time.time; }, 1f, false).Begin();
+        EngineLoop.RunFrames(120);
+
+        Assert.Equal(1, fired);
+        Assert.InRange(firedAt, 1f, 1.2f);
+    }
+}
