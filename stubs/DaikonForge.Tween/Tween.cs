@@ -63,6 +63,10 @@ namespace DaikonForge.Tween
 			return this;
 		}
 
+		public Tween<T> SetEasing(EasingType easingType) {
+			return SetEasing(TweenEasingFunctions.GetFunction(easingType));
+		}
+
 		public Tween<T> SetLoopType(TweenLoopType loopType) {
 			this.loopType = loopType;
 			return this;
