@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using valvanor.scene;
 using com.evlalix.core;
 using UnityEngine;
-using ExLib.Util.Scheduler;
 using com.evlalix.network;
 using com.evlalix.tiny;
 using Message = com.evlalix.tiny.Message;

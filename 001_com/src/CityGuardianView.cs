@@ -2,7 +2,6 @@ using com.evlalix.smartengine;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using EvveLin;
 using com.evlalix.bioxpedia;
 using com.evlalix.network;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using valvanor.ngui;
-using DPE.Dialog.Internal;
 using System.Collections.Generic;
 using public_Types;
 

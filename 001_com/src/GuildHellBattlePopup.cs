@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using com.evlalix.network;
-using TClient.Unity;
 using UnityEngine;
 using valvanor.ngui;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.Collections;
-using Loyalty.Hero;
 using valvanor.log;
 using valvanor.unicorn;
 using com.evlalix.network;

@@ -4,7 +4,6 @@ using UnityEngine;
 using System;
 using valvanor.layout;
 using com.evlalix.network;
-using UniT.Coroutine;
 using System.Linq;
 using valvanor.ngui;
 using valvanor.scene;

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using Nora;
 using System;
 using UnityEngine;
 using com.evlalix.network;

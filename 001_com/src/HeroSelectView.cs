@@ -3,7 +3,6 @@ using System.Collections;
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Nora;
 using com.evlalix.network;
 using com.unilova;
 using valvanor.ngui;

@@ -1,7 +1,6 @@
 using System;
 using com.evlalix.network;
 using valvanor.scene;
-using UnityCommon;
 
 /// <summary>
 /// Read-only hero popup with just an OK button that closes it.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using valvanor.anim;
 using com.evlalix.network;
-using Gas;
 
 [ExecuteInEditMode]
 public class PortalCloud : MonoBehaviour {

@@ -6,7 +6,6 @@ using valvanor.anim;
 using valvanor.util;
 using valvanor.unet;
 using com.evlalix.network;
-using Gas;
 using valvanor.msg;
 
 public class PortalCloudGroup : MonoBehaviour {

@@ -8,7 +8,6 @@ using com.evlalix.network;
 using valvanor.commons;
 using com.evlalix.core;
 using QUARIZA;
-using Toy;
 using com.evlalix.tiger.data.core;
 
 [RequireComponent(typeof(UIWindow))]

@@ -4,7 +4,6 @@ using UnityEngine;
 using System.Collections.Generic;
 
 using QUARIZA;
-using TNetSdk;
 using LitJson;
 using com.evlalix.network;
 

@@ -6,9 +6,7 @@ using core.ex;
 using QUARIZAPlugin.JSONIO;
 using QUARIZAPlugin.Models;
 using dr.data;
-using Stats.TT;
 using TapjoyUnity;
-using UnityCommonUIModule.Static;
 using UnityEngine;
 
 /// <summary>

@@ -4,7 +4,6 @@ using UnityEngine;
 using valvanor;
 using valvanor.scene;
 using valvanor.ngui;
-using UnityCommonUIModule.Static;
 
 /// <summary>
 /// Cell for one slot. With isShop it buys through the expansion shop and reports analytics;

@@ -6,7 +6,6 @@ using valvanor.unicore;
 using valvanor.ngui;
 using config.ex;
 using System;
-using GalraRex.Thrift.Runtime;
 using LitJson;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using com.evlalix.network;
-using States;
 using UnityEngine;
 
 public class TooltipHelpLoader : MonoBehaviour {

@@ -5,7 +5,6 @@ using UnityEngine;
 using Thrift.Protocol;
 using Thrift.Transport;
 using LitJson;
-using UniLova;
 
 namespace API
 {

@@ -9,7 +9,6 @@ using FormatException = System.FormatException;
 using LitJson;
 using System.Security.Cryptography.X509Certificates;
 using API;
-using GameDataEditor;
 
 namespace API
 {

@@ -1,4 +1,3 @@
-using Hoplon.Serialization;
 
 namespace com.evlalix.network {
     /// <summary>

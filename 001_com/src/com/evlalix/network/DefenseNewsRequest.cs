@@ -2,7 +2,6 @@ using UnityEngine;
 using com.evlalix.network;
 using API;
 using System;
-using NetworkLib;
 
 namespace com.evlalix.network {
 	/// <summary>

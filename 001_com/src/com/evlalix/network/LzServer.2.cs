@@ -6,8 +6,6 @@ using System.Collections.Generic;
 
 using UnityEngine;
 
-using GameMessage;
-using Constants;
 using QUARIZA;
 using valvanor.commons;
 using valvanor.netcore;

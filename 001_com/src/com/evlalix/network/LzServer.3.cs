@@ -16,7 +16,6 @@ using valvanor.thrift;
 using valvanor.thriftserver;
 using valvanor.msgpack;
 using BestHTTP;
-using DrN;
 using valvanor.http;
 using ta;
 using es;

@@ -1,32 +1,21 @@
-using Elvivex.BifrostLayer;
-using Elvivex.ResourceDownloader;
-using AssetKraken;
 using com.evlalix;
 using com.evlalix.bridge;
 using com.evlalix.data;
 using com.evlalix.effect;
 using com.evlalix.element;
 using com.evlalix.localization;
-using Common.Random;
 using com.evlalix.web;
-using DPLang;
-using DPPure;
-using GameDB;
 using global::Analytics;
 using global::Effect;
 using LitJson;
 using Random = UnityEngine.Random;
-using SpeechRequestNM;
 using Solid.State;
-using Session;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using UI.Screens.LobbyScreen.Balloon;
 using UnityEngine;
 using UnityEngine.CrashLog;
 using UnityEngine.UI;
-using JBoost;
 
 namespace com.evlalix.network
 {

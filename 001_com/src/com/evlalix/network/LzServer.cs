@@ -1,13 +1,11 @@
 using UnityEngine;
 using System.Text;
-using QS;
 using System.Collections.Generic;
 using System;
 using valvanor.log;
 using valvanor.collection;
 using System.Reflection;
 using valvanor.unicore;
-using QuestStage;
 using QUARIZA.Json;
 using QUARIZA.Data;
 using JsonData = QUARIZA.Json.JsonData;
