@@ -1,3 +1,4 @@
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -15,7 +16,7 @@ public class SpinePoolTests
         SpinePool pool = new GameObject("SpinePool").AddComponent<SpinePool>();
         Transform view = new GameObject("view").transform;
         SkeletonDataAsset data = ScriptableObject.CreateInstance<SkeletonDataAsset>();
-        data.skeletonJSON = new TextAsset(SKELETON);
+        data.skeletonJSON = LoadText("hero", SKELETON);
         GameObject figure = new GameObject("hero");
         figure.SetActive(false);
         SkeletonAnimation hero = figure.AddComponent<SkeletonAnimation>();
@@ -40,5 +41,21 @@ public class SpinePoolTests
         Assert.Equal(1, done);
         Assert.NotSame(first.Skeleton, second.Skeleton);
         Assert.Null(first.AnimationName);
+    }
+
+    /// <summary>A text asset as the engine reads it from res/ of the data folder.</summary>
+    static TextAsset LoadText(string name, string text)
+    {
+        string dataPath = Application.dataPath;
+        string folder = Path.Combine(Path.GetTempPath(), "spinepool-" + System.Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(folder, "res"));
+        File.WriteAllText(Path.Combine(folder, "res", name + ".json"), text);
+        try {
+            Application.dataPath = folder;
+            return Resources.Load<TextAsset>(name);
+        } finally {
+            Application.dataPath = dataPath;
+            Directory.Delete(folder, true);
+        }
     }
 }
