@@ -1,0 +1,91 @@
+using System;
+using UnityEngine;
+
+namespace com.evlalix.effect
+{
+    /// <summary>
+    /// A particle effect placed in a screen: it loads its prefab (by CDN URL) or uses the element
+    /// under it, and plays it in the world or over the UI.
+    /// </summary>
+    public class ParticleLoader : MonoBehaviour
+    {
+        /// <summary>
+        /// The render queue the UI is drawn at; an effect over the UI is drawn above it.
+        /// </summary>
+        public const int UI_RENDER_QUEUE = 3000;
+        public string url;
+        public ParticleElement element;
+        public int depth;
+
+        private ParticleElement GetElement()
+        {
+            if (element == null)
+            {
+                element = GetComponentInChildren<ParticleElement>(true);
+            }
+            if (element == null && !string.IsNullOrEmpty(url))
+            {
+                Cdn.Cache.GetAsset<GameObject>(url, o =>
+                {
+                    if (o != null)
+                    {
+                        GameObject copy = Instantiate(o);
+                        copy.transform.parent = transform;
+                        copy.transform.localPosition = Vector3.zero;
+                        element = copy.GetComponentEx<ParticleElement>();
+                    }
+                });
+            }
+            if (element == null)
+            {
+                element = gameObject.AddComponent<ParticleElement>();
+            }
+            return element;
+        }
+
+        public bool IsPlaying()
+        {
+            return element != null && element.IsPlaying();
+        }
+
+        public void Play()
+        {
+            Play(null);
+        }
+
+        public void Play(Action callback)
+        {
+            gameObject.SetActive(true);
+            GetElement().Play(callback);
+        }
+
+        public void PlayUI()
+        {
+            PlayUI(depth, null);
+        }
+
+        public void PlayUI(Action callback)
+        {
+            PlayUI(depth, callback);
+        }
+
+        /// <summary>
+        /// Plays over the UI, the depth above the UI's render queue.
+        /// </summary>
+        public void PlayUI(int depth, Action callback = null)
+        {
+            gameObject.SetActive(true);
+            ParticleElement e = GetElement();
+            e.SetRenderQueue(UI_RENDER_QUEUE + depth);
+            e.Play(callback);
+        }
+
+        public void Stop()
+        {
+            if (element != null)
+            {
+                element.Stop();
+            }
+        }
+    }
+}
