@@ -2,7 +2,6 @@ using UnityEngine;
 using com.evlalix.network;
 using DaikonForge.Tween;
 using com.evlalix.fsm;
-using Defines;
 
 public class BattleSceneConfig : SingletonBehaviour<BattleSceneConfig> {
     public float totalAttackDelay;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using DaikonForge.Tween;
-using UnityEngineEx;
 
 [ExecuteInEditMode]
 [RequireComponent(typeof(Camera))]

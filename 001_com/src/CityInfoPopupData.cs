@@ -1,4 +1,3 @@
-using evlalix.item;
 
 /// <summary>
 /// Holds a title and a description.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using valvanor.platform;
 using valvanor.log;
 using valvanor.asset;
 namespace asset.ex
