@@ -14,6 +14,8 @@ namespace UnityEngine
 	{
 		/// <summary>Seconds of game time that one frame lasts (before Time.timeScale).</summary>
 		public static float frameStep = 1f / 30f;
+		/// <summary>Whether a frame waits for the wall clock to catch up with game time (as a device would).</summary>
+		public static bool pace;
 		/// <summary>The names of the scenes loaded so far, in order.</summary>
 		public static readonly List<string> scenesLoaded = new List<string>();
 
@@ -25,6 +27,7 @@ namespace UnityEngine
 		static readonly Dictionary<string, Object> prefabs = new Dictionary<string, Object>();
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 		static string pendingScene;
+		static readonly System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
 		internal static bool buildingAsset;
 		static int suspendAwake;
 
@@ -32,7 +35,6 @@ namespace UnityEngine
 
 		/// <summary>Registers what builds the scene of that name when it is loaded.</summary>
 		public static void RegisterScene(string name, Action build) { sceneBuilders[name] = build; }
-		public static bool HasScene(string name) { return sceneBuilders.ContainsKey(name); }
 
 		/// <summary>Loads the scene now (as the frame after Application.LoadLevel would).</summary>
 		public static void LoadScene(string name)
@@ -54,6 +56,10 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			if (pendingScene != null) LoadScene(pendingScene);
+			if (pace) {
+				double wait = Time.unscaledTime - clock.Elapsed.TotalSeconds;
+				if (wait > 0) System.Threading.Thread.Sleep(TimeSpan.FromSeconds(wait));
+			}
 			Time.Advance(frameStep);
 			foreach (MonoBehaviour mb in Behaviours(false)) {
 				if (mb.started || !mb.isActiveAndEnabled || mb.destroyed) continue;
@@ -97,11 +103,11 @@ namespace UnityEngine
 			sceneObjects.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear(); prefabs.Clear();
 			scenesLoaded.Clear(); pendingScene = null;
 			Time.Restart();
+			clock.Restart();
 		}
 
 		internal static void Register(GameObject go) { if (!go.isAsset) sceneObjects.Add(go); }
 		internal static IEnumerable<GameObject> SceneObjects() { return sceneObjects.Where(g => !g.destroyed).ToList(); }
-		internal static int RootIndex(Transform t) { return sceneObjects.Where(g => g.transform.parent == null).ToList().IndexOf(t.gameObject); }
 		static List<MonoBehaviour> Behaviours(bool includeInactive)
 		{
 			return sceneObjects.Where(g => includeInactive || g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
@@ -425,6 +431,28 @@ namespace UnityEngine
 				Component value = isGameObject ? null : f.FieldType == typeof(Transform) ? child.transform : child.AddComponent(f.FieldType);
 				f.SetValue(c, isGameObject ? (object)child : value);
 				if (value != null && !(value is Transform) && depth < 2) FillPlaceholder(value, depth + 1);
+			}
+		}
+
+		/// <summary>
+		/// What the engine's serializer leaves in a new script: no null string, array, List or [Serializable]
+		/// class in its public and [SerializeField] fields.
+		/// </summary>
+		internal static void SetSerializedDefaults(object target, int depth)
+		{
+			foreach (FieldInfo f in SerializedFields(target.GetType())) {
+				if (f.GetValue(target) != null) continue;
+				Type t = f.FieldType;
+				object value = null;
+				if (t == typeof(string)) value = "";
+				else if (t.IsArray && t.GetArrayRank() == 1) value = Array.CreateInstance(t.GetElementType(), 0);
+				else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) value = Activator.CreateInstance(t);
+				else if (depth < 7 && t.IsClass && !t.IsAbstract && t.IsSerializable && !typeof(Object).IsAssignableFrom(t)
+					&& !(t.Namespace ?? "").StartsWith("System") && t.GetConstructor(Type.EmptyTypes) != null) {
+					value = Activator.CreateInstance(t);
+					SetSerializedDefaults(value, depth + 1);
+				}
+				if (value != null) f.SetValue(target, value);
 			}
 		}
 
