@@ -42,7 +42,7 @@ public static class StringEx
     /// <summary>
     /// The enum value named by the text in any case; an unknown or empty text gives the default.
     /// </summary>
-    public static T ParseEnum<T>(string s) where T : struct
+    public static T ParseEnum<T>(this string s) where T : struct
     {
         T value;
         if (s != null && Enum.TryParse<T>(s.Trim(), true, out value))

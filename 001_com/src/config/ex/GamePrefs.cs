@@ -13,9 +13,14 @@ namespace config.ex
     /// </summary>
     public static class GamePrefs
     {
+        /// <summary>
+        /// Whether a value of any kind is saved under the key.
+        /// </summary>
         public static bool HasKey(string key)
         {
-            return PlayerPrefs.HasKey(key);
+            const string absent = "\u0000";
+            return PlayerPrefs.GetInt(key, int.MinValue) != int.MinValue || PlayerPrefs.GetInt(key, int.MaxValue) != int.MaxValue
+                || PlayerPrefs.GetString(key, absent) != absent;
         }
 
         public static void Remove(string key)
@@ -26,7 +31,7 @@ namespace config.ex
 
         public static bool GetBool(string key, bool def)
         {
-            return PlayerPrefs.HasKey(key) ? PlayerPrefs.GetInt(key, def ? 1 : 0) != 0 : def;
+            return HasKey(key) ? PlayerPrefs.GetInt(key, def ? 1 : 0) != 0 : def;
         }
 
         public static bool GetBool(object key, bool def)
@@ -66,9 +71,14 @@ namespace config.ex
             SetInt(key.ToString(), value);
         }
 
+        /// <summary>
+        /// Floats are kept as invariant text.
+        /// </summary>
         public static float GetFloat(string key, float def)
         {
-            return PlayerPrefs.GetFloat(key, def);
+            float f;
+            string s = PlayerPrefs.GetString(key, null);
+            return s != null && float.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out f) ? f : def;
         }
 
         public static float GetFloat(object key, float def)
@@ -78,7 +88,7 @@ namespace config.ex
 
         public static void SetFloat(string key, float value)
         {
-            PlayerPrefs.SetFloat(key, value);
+            PlayerPrefs.SetString(key, value.ToString("R", CultureInfo.InvariantCulture));
             PlayerPrefs.Save();
         }
 

@@ -31,7 +31,7 @@ namespace com.evlalix.effect
         }
 
         /// <summary>
-        /// The longest start delay plus duration among the systems; looping ones don't count.
+        /// The longest duration among the systems; looping ones don't count.
         /// </summary>
         public float EstimateDuration()
         {
@@ -40,7 +40,7 @@ namespace com.evlalix.effect
             {
                 if (!ps.loop)
                 {
-                    d = Math.Max(d, ps.startDelay + ps.duration);
+                    d = Math.Max(d, ps.duration);
                 }
             }
             return d;

@@ -1,0 +1,11 @@
+/// <summary>
+/// What a price is paid in.
+/// </summary>
+public enum CostType
+{
+    NONE,
+    GOLD,
+    FOOD,
+    RUNE,
+    LP
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// How a battle effect is made for several targets: one for each.
+/// </summary>
+public enum EffectGenType
+{
+    each
+}

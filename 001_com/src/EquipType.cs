@@ -1,0 +1,9 @@
+/// <summary>
+/// The kinds of equipment, ALL standing for any kind in filters.
+/// </summary>
+public enum EquipType
+{
+    ALL,
+    WEAPON,
+    ARMOR
+}
