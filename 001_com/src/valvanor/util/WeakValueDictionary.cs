@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace valvanor.collection
+namespace valvanor.util
 {
     /// <summary>
     /// A dictionary that holds its values weakly: a value nothing else refers to may be collected,
