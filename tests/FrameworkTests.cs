@@ -29,6 +29,23 @@ public class FrameworkTests
     }
 
     [Fact]
+    public void TheLexiconGivesTheTextOfTheLanguageElseOfTheMotherLanguage()
+    {
+        string root = System.IO.Path.Combine(AppContext.BaseDirectory, "../../../../res/table/");
+        Message.Clear();
+        Message.AddLexicon(System.IO.File.ReadAllBytes(root + "lexicon.csv"));
+        Message.AddAltLexicon(Encoding.UTF8.GetBytes("id,English\nOK,Alt OK\nLEVEL,Level {0}\n"));
+        Message.SetMotherLanguage(SystemLanguage.English);
+        Message.SetLanguage(SystemLanguage.Korean);
+
+        Assert.Equal("확인", Message.Get("OK"));
+        Assert.Equal("Level 3", Message.Get("LEVEL", 3));
+        Assert.Equal("NO_SUCH_KEY", Message.Get("NO_SUCH_KEY"));
+        Message.SetLanguage(SystemLanguage.English);
+        Assert.Equal("OK", Message.Get("OK"));
+    }
+
+    [Fact]
     public void AnEventReachesItsListenerUntilItDeregisters()
     {
         List<object> got = new List<object>();
