@@ -4,6 +4,7 @@
 public enum UIPanelStatus
 {
     Init,
+    Initial = Init,
     ShowBegin,
     Showing,
     HideBegin,

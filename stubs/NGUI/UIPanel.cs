@@ -62,7 +62,6 @@ public class UIPanel : UIRect
 	protected virtual void OnDisable() { list.Remove(this); }
 
 	public Vector2 GetViewSize() { return hasClipping ? new Vector2(mClipRange.z, mClipRange.w) : new Vector2(Screen.width, Screen.height); }
-	public int GetMaxRenderQueue() { return startingRenderQueue + list.Count; }
 	public bool IsVisible(UIWidget w) { return w != null && w.isVisible; }
 	public bool IsVisible(Vector3 worldPos) { return true; }
 	public void Refresh() { }
