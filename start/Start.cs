@@ -34,7 +34,7 @@ namespace GameStart
 			{ "den", "DenScene" },
 		};
 
-		/// <summary>The objects that live across scenes, made with the first scene.</summary>
+		/// <summary>The objects that live across scenes, made with the first scene under the kept root "singleton" that the code looks up.</summary>
 		public static readonly string[] CrossScene = {
 			"Initializer", "com.evlalix.network.LzServer", "SceneLoader", "PopupManager", "SpinePool", "HeroSkelPool", "TrackEventSender",
 		};
@@ -99,9 +99,10 @@ namespace GameStart
 			Type[] crossTypes = crossSceneMade ? new Type[0] : CrossScene.Select(Find).ToArray();
 			if (missing.Count > 0) return;
 			crossSceneMade = true;
+			var root = new GameObject("singleton");
+			UnityEngine.Object.DontDestroyOnLoad(root);
 			foreach (Type crossType in crossTypes) {
-				Component made = EngineLoop.CreatePlaceholder(crossType.Name, crossType);
-				UnityEngine.Object.DontDestroyOnLoad(made.gameObject);
+				Component made = EngineLoop.CreatePlaceholder(crossType.Name, crossType, root.transform);
 				MethodInfo setAddress = crossType.GetMethod("SetAddress", new[] { typeof(string) });
 				if (setAddress != null) setAddress.Invoke(made, new object[] { server });
 			}

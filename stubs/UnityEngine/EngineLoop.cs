@@ -422,15 +422,17 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Makes a live root object carrying the component, its null public and [SerializeField] fields of
-		/// component types filled with blank objects two levels deep; Awake runs once all is in place.
+		/// Makes a live object (under the parent, or a root) carrying the component, its null public and
+		/// [SerializeField] fields of component types filled with blank objects two levels deep; Awake runs
+		/// once all is in place.
 		/// </summary>
-		public static Component CreatePlaceholder(string name, Type componentType)
+		public static Component CreatePlaceholder(string name, Type componentType, Transform parent = null)
 		{
 			suspendAwake++;
 			GameObject go;
 			try {
 				go = Placeholder(name, componentType);
+				if (parent != null) go.transform.SetParent(parent, false);
 			} finally {
 				suspendAwake--;
 			}
