@@ -20,7 +20,8 @@ namespace UnityEngine
 			?? Path.Combine(Path.GetTempPath(), "game-client-data");
 		public static string loadedLevelName { get; internal set; } = "";
 		public static int loadedLevel { get; internal set; }
-		public static RuntimePlatform platform { get; set; } = RuntimePlatform.Android;
+		/// <summary>The host is no device: a desktop player, so the device SDK bridges take their not-supported paths.</summary>
+		public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
 		public static bool isEditor { get { return false; } }
 		public static bool isPlaying { get { return true; } }
 		public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
@@ -182,13 +183,11 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static bool isDebugBuild { get; set; } = true;
-		/// <summary>Whether the log goes to the console (it always goes to Application.logMessageReceived).</summary>
-		public static bool toConsole = true;
 
 		static void Write(LogType type, object message, string stackTrace = "")
 		{
 			string text = message == null ? "Null" : message.ToString();
-			if (toConsole) Console.WriteLine(type == LogType.Log ? text : type + ": " + text);
+			Console.WriteLine(type == LogType.Log ? text : type + ": " + text);
 			Application.Logged(text, stackTrace, type);
 		}
 		public static void Log(object message) { Write(LogType.Log, message); }
