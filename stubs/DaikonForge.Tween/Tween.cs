@@ -63,6 +63,10 @@ namespace DaikonForge.Tween
 			return this;
 		}
 
+		public Tween<T> SetEasing(EasingType easingType) {
+			return SetEasing(TweenEasingFunctions.GetFunction(easingType));
+		}
+
 		public Tween<T> SetLoopType(TweenLoopType loopType) {
 			this.loopType = loopType;
 			return this;
@@ -106,6 +110,10 @@ namespace DaikonForge.Tween
 		protected override void Start() {
 			from = hasStartValue || getter == null ? startValue : getter();
 			to = endIsRelative ? TweenValue<T>.Add(from, endValue) : endValue;
+		}
+
+		protected override void Finish() {
+			Assign(to);
 		}
 
 		internal override bool Step(float deltaTime) {
