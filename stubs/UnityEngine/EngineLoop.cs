@@ -106,6 +106,7 @@ namespace UnityEngine
 			foreach (GameObject go in sceneObjects.Where(g => g.transform.parent == null).ToList()) DestroyNow(go);
 			sceneObjects.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear(); prefabs.Clear();
 			scenesLoaded.Clear(); pendingScene = null;
+			Application.loadedLevelName = "";
 			Time.Restart();
 			clock.Restart();
 		}
