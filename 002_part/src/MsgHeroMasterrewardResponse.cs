@@ -10,11 +10,25 @@ using LitJson;
 [Serializable]
 public class MsgHeroMasterrewardResponse : TBase
 {
+  private MsgAlert _alert;
   private List<string> _new_master_ids;
   private List<string> _proceeding_master_ids;
   private List<string> _rewarded_master_ids;
 
   public MsgHeroMasterrewardResponse() {
+  }
+
+  public MsgAlert Alert
+  {
+    get
+    {
+      return _alert;
+    }
+    set
+    {
+      __isset.alert = true;
+      this._alert = value;
+    }
   }
 
   public List<string> New_master_ids
@@ -59,6 +73,7 @@ public class MsgHeroMasterrewardResponse : TBase
   public Isset __isset;
   [Serializable]
   public struct Isset {
+    public bool alert;
     public bool new_master_ids;
     public bool proceeding_master_ids;
     public bool rewarded_master_ids;
@@ -66,6 +81,17 @@ public class MsgHeroMasterrewardResponse : TBase
 
   public void Read (JsonData _value, bool use_schema)
   {
+    string key_alert = null;
+    if (use_schema) {
+      key_alert = "1";
+    }else {
+      key_alert = "alert";
+    }
+    if (_value[key_alert] != null) {
+      this.__isset.alert = true;
+      Alert = new MsgAlert();
+      Alert.Read(_value[key_alert], use_schema);
+    }
     string key_new_master_ids = null;
     if (use_schema) {
       key_new_master_ids = "2";
@@ -127,6 +153,14 @@ public class MsgHeroMasterrewardResponse : TBase
       }
       switch (field.ID)
       {
+        case 1:
+          if (field.Type == TType.Struct) {
+            Alert = new MsgAlert();
+            Alert.Read(iprot);
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
         case 2:
           if (field.Type == TType.List) {
             {
@@ -191,6 +225,14 @@ public class MsgHeroMasterrewardResponse : TBase
     TStruct struc = new TStruct("MsgHeroMasterrewardResponse");
     oprot.WriteStructBegin(struc);
     TField field = new TField();
+    if (Alert != null && __isset.alert) {
+      field.Name = "alert";
+      field.Type = TType.Struct;
+      field.ID = 1;
+      oprot.WriteFieldBegin(field);
+      Alert.Write(oprot);
+      oprot.WriteFieldEnd();
+    }
     if (New_master_ids != null && __isset.new_master_ids) {
       field.Name = "new_master_ids";
       field.Type = TType.List;
@@ -242,7 +284,9 @@ public class MsgHeroMasterrewardResponse : TBase
 
   public override string ToString() {
     StringBuilder __sb = new StringBuilder("MsgHeroMasterrewardResponse(");
-    __sb.Append("New_master_ids: ");
+    __sb.Append("Alert: ");
+    __sb.Append(Alert);
+    __sb.Append(",New_master_ids: ");
     __sb.Append(New_master_ids);
     __sb.Append(",Proceeding_master_ids: ");
     __sb.Append(Proceeding_master_ids);

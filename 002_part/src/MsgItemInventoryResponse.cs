@@ -13,6 +13,7 @@ public class MsgItemInventoryResponse : TBase
   private List<MsgEquipBag> _bags;
   private List<MsgGem> _gems;
   private List<MsgItem> _items;
+  private List<MsgBagUnlock> _unlock_conditions;
 
   public MsgItemInventoryResponse() {
   }
@@ -56,12 +57,26 @@ public class MsgItemInventoryResponse : TBase
     }
   }
 
+  public List<MsgBagUnlock> Unlock_conditions
+  {
+    get
+    {
+      return _unlock_conditions;
+    }
+    set
+    {
+      __isset.unlock_conditions = true;
+      this._unlock_conditions = value;
+    }
+  }
+
   public Isset __isset;
   [Serializable]
   public struct Isset {
     public bool bags;
     public bool gems;
     public bool items;
+    public bool unlock_conditions;
   }
 
   public void Read (JsonData _value, bool use_schema)
@@ -117,6 +132,23 @@ public class MsgItemInventoryResponse : TBase
         Items.Add(_elem9);
       }
     }
+    string key_unlock_conditions = null;
+    if (use_schema) {
+      key_unlock_conditions = "4";
+    }else {
+      key_unlock_conditions = "unlock_conditions";
+    }
+    if (_value[key_unlock_conditions] != null) {
+      this.__isset.unlock_conditions = true;
+      Unlock_conditions = new List<MsgBagUnlock>();
+      JsonData _list10 = _value[key_unlock_conditions];
+      for (int _i11 = 0; _i11 < _list10.Count; _i11++) {
+        MsgBagUnlock _elem12;
+        _elem12 = new MsgBagUnlock();
+        _elem12.Read(_list10[_i11], use_schema);
+        Unlock_conditions.Add(_elem12);
+      }
+    }
   }
 
   public void Read (TProtocol iprot)
@@ -134,13 +166,13 @@ public class MsgItemInventoryResponse : TBase
           if (field.Type == TType.List) {
             {
               Bags = new List<MsgEquipBag>();
-              TList _list10 = iprot.ReadListBegin();
-              for( int _i11 = 0; _i11 < _list10.Count; ++_i11)
+              TList _list13 = iprot.ReadListBegin();
+              for( int _i14 = 0; _i14 < _list13.Count; ++_i14)
               {
-                MsgEquipBag _elem12;
-                _elem12 = new MsgEquipBag();
-                _elem12.Read(iprot);
-                Bags.Add(_elem12);
+                MsgEquipBag _elem15;
+                _elem15 = new MsgEquipBag();
+                _elem15.Read(iprot);
+                Bags.Add(_elem15);
               }
               iprot.ReadListEnd();
             }
@@ -152,13 +184,13 @@ public class MsgItemInventoryResponse : TBase
           if (field.Type == TType.List) {
             {
               Gems = new List<MsgGem>();
-              TList _list13 = iprot.ReadListBegin();
-              for( int _i14 = 0; _i14 < _list13.Count; ++_i14)
+              TList _list16 = iprot.ReadListBegin();
+              for( int _i17 = 0; _i17 < _list16.Count; ++_i17)
               {
-                MsgGem _elem15;
-                _elem15 = new MsgGem();
-                _elem15.Read(iprot);
-                Gems.Add(_elem15);
+                MsgGem _elem18;
+                _elem18 = new MsgGem();
+                _elem18.Read(iprot);
+                Gems.Add(_elem18);
               }
               iprot.ReadListEnd();
             }
@@ -170,13 +202,31 @@ public class MsgItemInventoryResponse : TBase
           if (field.Type == TType.List) {
             {
               Items = new List<MsgItem>();
-              TList _list16 = iprot.ReadListBegin();
-              for( int _i17 = 0; _i17 < _list16.Count; ++_i17)
+              TList _list19 = iprot.ReadListBegin();
+              for( int _i20 = 0; _i20 < _list19.Count; ++_i20)
               {
-                MsgItem _elem18;
-                _elem18 = new MsgItem();
-                _elem18.Read(iprot);
-                Items.Add(_elem18);
+                MsgItem _elem21;
+                _elem21 = new MsgItem();
+                _elem21.Read(iprot);
+                Items.Add(_elem21);
+              }
+              iprot.ReadListEnd();
+            }
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 4:
+          if (field.Type == TType.List) {
+            {
+              Unlock_conditions = new List<MsgBagUnlock>();
+              TList _list22 = iprot.ReadListBegin();
+              for( int _i23 = 0; _i23 < _list22.Count; ++_i23)
+              {
+                MsgBagUnlock _elem24;
+                _elem24 = new MsgBagUnlock();
+                _elem24.Read(iprot);
+                Unlock_conditions.Add(_elem24);
               }
               iprot.ReadListEnd();
             }
@@ -204,9 +254,9 @@ public class MsgItemInventoryResponse : TBase
       oprot.WriteFieldBegin(field);
       {
         oprot.WriteListBegin(new TList(TType.Struct, Bags.Count));
-        foreach (MsgEquipBag _iter19 in Bags)
+        foreach (MsgEquipBag _iter25 in Bags)
         {
-          _iter19.Write(oprot);
+          _iter25.Write(oprot);
         }
         oprot.WriteListEnd();
       }
@@ -219,9 +269,9 @@ public class MsgItemInventoryResponse : TBase
       oprot.WriteFieldBegin(field);
       {
         oprot.WriteListBegin(new TList(TType.Struct, Gems.Count));
-        foreach (MsgGem _iter20 in Gems)
+        foreach (MsgGem _iter26 in Gems)
         {
-          _iter20.Write(oprot);
+          _iter26.Write(oprot);
         }
         oprot.WriteListEnd();
       }
@@ -234,9 +284,24 @@ public class MsgItemInventoryResponse : TBase
       oprot.WriteFieldBegin(field);
       {
         oprot.WriteListBegin(new TList(TType.Struct, Items.Count));
-        foreach (MsgItem _iter21 in Items)
+        foreach (MsgItem _iter27 in Items)
         {
-          _iter21.Write(oprot);
+          _iter27.Write(oprot);
+        }
+        oprot.WriteListEnd();
+      }
+      oprot.WriteFieldEnd();
+    }
+    if (Unlock_conditions != null && __isset.unlock_conditions) {
+      field.Name = "unlock_conditions";
+      field.Type = TType.List;
+      field.ID = 4;
+      oprot.WriteFieldBegin(field);
+      {
+        oprot.WriteListBegin(new TList(TType.Struct, Unlock_conditions.Count));
+        foreach (MsgBagUnlock _iter28 in Unlock_conditions)
+        {
+          _iter28.Write(oprot);
         }
         oprot.WriteListEnd();
       }
@@ -254,6 +319,8 @@ public class MsgItemInventoryResponse : TBase
     __sb.Append(Gems);
     __sb.Append(",Items: ");
     __sb.Append(Items);
+    __sb.Append(",Unlock_conditions: ");
+    __sb.Append(Unlock_conditions);
     __sb.Append(")");
     return __sb.ToString();
   }

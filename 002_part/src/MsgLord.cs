@@ -13,7 +13,9 @@ public class MsgLord : TBase
   private int _action_point;
   private int _action_point_max;
   private int _action_point_recovers_in;
+  private MsgAlert _alert;
   private int _arena_win_count;
+  private List<MsgBooster> _boosters;
   private bool _can_disarm_with_lp;
   private string _card_id;
   private string _desc;
@@ -111,6 +113,19 @@ public class MsgLord : TBase
     }
   }
 
+  public MsgAlert Alert
+  {
+    get
+    {
+      return _alert;
+    }
+    set
+    {
+      __isset.alert = true;
+      this._alert = value;
+    }
+  }
+
   public int Arena_win_count
   {
     get
@@ -121,6 +136,19 @@ public class MsgLord : TBase
     {
       __isset.arena_win_count = true;
       this._arena_win_count = value;
+    }
+  }
+
+  public List<MsgBooster> Boosters
+  {
+    get
+    {
+      return _boosters;
+    }
+    set
+    {
+      __isset.boosters = true;
+      this._boosters = value;
     }
   }
 
@@ -832,7 +860,9 @@ public class MsgLord : TBase
     public bool action_point;
     public bool action_point_max;
     public bool action_point_recovers_in;
+    public bool alert;
     public bool arena_win_count;
+    public bool boosters;
     public bool can_disarm_with_lp;
     public bool card_id;
     public bool desc;
@@ -921,6 +951,17 @@ public class MsgLord : TBase
       this.__isset.action_point_recovers_in = true;
       Action_point_recovers_in = (int)_value[key_action_point_recovers_in];
     }
+    string key_alert = null;
+    if (use_schema) {
+      key_alert = "4";
+    }else {
+      key_alert = "alert";
+    }
+    if (_value[key_alert] != null) {
+      this.__isset.alert = true;
+      Alert = new MsgAlert();
+      Alert.Read(_value[key_alert], use_schema);
+    }
     string key_arena_win_count = null;
     if (use_schema) {
       key_arena_win_count = "5";
@@ -930,6 +971,23 @@ public class MsgLord : TBase
     if (_value[key_arena_win_count] != null) {
       this.__isset.arena_win_count = true;
       Arena_win_count = (int)_value[key_arena_win_count];
+    }
+    string key_boosters = null;
+    if (use_schema) {
+      key_boosters = "6";
+    }else {
+      key_boosters = "boosters";
+    }
+    if (_value[key_boosters] != null) {
+      this.__isset.boosters = true;
+      Boosters = new List<MsgBooster>();
+      JsonData _list1 = _value[key_boosters];
+      for (int _i2 = 0; _i2 < _list1.Count; _i2++) {
+        MsgBooster _elem3;
+        _elem3 = new MsgBooster();
+        _elem3.Read(_list1[_i2], use_schema);
+        Boosters.Add(_elem3);
+      }
     }
     string key_can_disarm_with_lp = null;
     if (use_schema) {
@@ -1400,12 +1458,12 @@ public class MsgLord : TBase
     if (_value[key_tactics] != null) {
       this.__isset.tactics = true;
       Tactics = new List<MsgTacticBooster>();
-      JsonData _list1 = _value[key_tactics];
-      for (int _i2 = 0; _i2 < _list1.Count; _i2++) {
-        MsgTacticBooster _elem3;
-        _elem3 = new MsgTacticBooster();
-        _elem3.Read(_list1[_i2], use_schema);
-        Tactics.Add(_elem3);
+      JsonData _list4 = _value[key_tactics];
+      for (int _i5 = 0; _i5 < _list4.Count; _i5++) {
+        MsgTacticBooster _elem6;
+        _elem6 = new MsgTacticBooster();
+        _elem6.Read(_list4[_i5], use_schema);
+        Tactics.Add(_elem6);
       }
     }
     string key_villains_fame = null;
@@ -1478,11 +1536,11 @@ public class MsgLord : TBase
     if (_value[key_unlocked_buttons] != null) {
       this.__isset.unlocked_buttons = true;
       Unlocked_buttons = new List<string>();
-      JsonData _list4 = _value[key_unlocked_buttons];
-      for (int _i5 = 0; _i5 < _list4.Count; _i5++) {
-        string _elem6;
-        _elem6 = (string)_list4[_i5];
-        Unlocked_buttons.Add(_elem6);
+      JsonData _list7 = _value[key_unlocked_buttons];
+      for (int _i8 = 0; _i8 < _list7.Count; _i8++) {
+        string _elem9;
+        _elem9 = (string)_list7[_i8];
+        Unlocked_buttons.Add(_elem9);
       }
     }
   }
@@ -1519,9 +1577,35 @@ public class MsgLord : TBase
             TProtocolUtil.Skip(iprot, field.Type);
           }
           break;
+        case 4:
+          if (field.Type == TType.Struct) {
+            Alert = new MsgAlert();
+            Alert.Read(iprot);
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
         case 5:
           if (field.Type == TType.I32) {
             Arena_win_count = iprot.ReadI32();
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 6:
+          if (field.Type == TType.List) {
+            {
+              Boosters = new List<MsgBooster>();
+              TList _list10 = iprot.ReadListBegin();
+              for( int _i11 = 0; _i11 < _list10.Count; ++_i11)
+              {
+                MsgBooster _elem12;
+                _elem12 = new MsgBooster();
+                _elem12.Read(iprot);
+                Boosters.Add(_elem12);
+              }
+              iprot.ReadListEnd();
+            }
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -1852,13 +1936,13 @@ public class MsgLord : TBase
           if (field.Type == TType.List) {
             {
               Tactics = new List<MsgTacticBooster>();
-              TList _list7 = iprot.ReadListBegin();
-              for( int _i8 = 0; _i8 < _list7.Count; ++_i8)
+              TList _list13 = iprot.ReadListBegin();
+              for( int _i14 = 0; _i14 < _list13.Count; ++_i14)
               {
-                MsgTacticBooster _elem9;
-                _elem9 = new MsgTacticBooster();
-                _elem9.Read(iprot);
-                Tactics.Add(_elem9);
+                MsgTacticBooster _elem15;
+                _elem15 = new MsgTacticBooster();
+                _elem15.Read(iprot);
+                Tactics.Add(_elem15);
               }
               iprot.ReadListEnd();
             }
@@ -1913,12 +1997,12 @@ public class MsgLord : TBase
           if (field.Type == TType.List) {
             {
               Unlocked_buttons = new List<string>();
-              TList _list10 = iprot.ReadListBegin();
-              for( int _i11 = 0; _i11 < _list10.Count; ++_i11)
+              TList _list16 = iprot.ReadListBegin();
+              for( int _i17 = 0; _i17 < _list16.Count; ++_i17)
               {
-                string _elem12;
-                _elem12 = iprot.ReadString();
-                Unlocked_buttons.Add(_elem12);
+                string _elem18;
+                _elem18 = iprot.ReadString();
+                Unlocked_buttons.Add(_elem18);
               }
               iprot.ReadListEnd();
             }
@@ -1963,12 +2047,35 @@ public class MsgLord : TBase
       oprot.WriteI32(Action_point_recovers_in);
       oprot.WriteFieldEnd();
     }
+    if (Alert != null && __isset.alert) {
+      field.Name = "alert";
+      field.Type = TType.Struct;
+      field.ID = 4;
+      oprot.WriteFieldBegin(field);
+      Alert.Write(oprot);
+      oprot.WriteFieldEnd();
+    }
     if (__isset.arena_win_count) {
       field.Name = "arena_win_count";
       field.Type = TType.I32;
       field.ID = 5;
       oprot.WriteFieldBegin(field);
       oprot.WriteI32(Arena_win_count);
+      oprot.WriteFieldEnd();
+    }
+    if (Boosters != null && __isset.boosters) {
+      field.Name = "boosters";
+      field.Type = TType.List;
+      field.ID = 6;
+      oprot.WriteFieldBegin(field);
+      {
+        oprot.WriteListBegin(new TList(TType.Struct, Boosters.Count));
+        foreach (MsgBooster _iter19 in Boosters)
+        {
+          _iter19.Write(oprot);
+        }
+        oprot.WriteListEnd();
+      }
       oprot.WriteFieldEnd();
     }
     if (__isset.can_disarm_with_lp) {
@@ -2346,9 +2453,9 @@ public class MsgLord : TBase
       oprot.WriteFieldBegin(field);
       {
         oprot.WriteListBegin(new TList(TType.Struct, Tactics.Count));
-        foreach (MsgTacticBooster _iter13 in Tactics)
+        foreach (MsgTacticBooster _iter20 in Tactics)
         {
-          _iter13.Write(oprot);
+          _iter20.Write(oprot);
         }
         oprot.WriteListEnd();
       }
@@ -2409,9 +2516,9 @@ public class MsgLord : TBase
       oprot.WriteFieldBegin(field);
       {
         oprot.WriteListBegin(new TList(TType.String, Unlocked_buttons.Count));
-        foreach (string _iter14 in Unlocked_buttons)
+        foreach (string _iter21 in Unlocked_buttons)
         {
-          oprot.WriteString(_iter14);
+          oprot.WriteString(_iter21);
         }
         oprot.WriteListEnd();
       }
@@ -2429,8 +2536,12 @@ public class MsgLord : TBase
     __sb.Append(Action_point_max);
     __sb.Append(",Action_point_recovers_in: ");
     __sb.Append(Action_point_recovers_in);
+    __sb.Append(",Alert: ");
+    __sb.Append(Alert);
     __sb.Append(",Arena_win_count: ");
     __sb.Append(Arena_win_count);
+    __sb.Append(",Boosters: ");
+    __sb.Append(Boosters);
     __sb.Append(",Can_disarm_with_lp: ");
     __sb.Append(Can_disarm_with_lp);
     __sb.Append(",Card_id: ");

@@ -56,9 +56,9 @@ struct MsgLord {
   1: i32 action_point
   2: i32 action_point_max
   3: i32 action_point_recovers_in
-  # 4: MsgAlert alert    (waits for MsgAlert (not in the build yet))
+  4: MsgAlert alert
   5: i32 arena_win_count
-  # 6: list<MsgBooster> boosters    (waits for MsgBooster (msg3))
+  6: list<MsgBooster> boosters
   7: bool can_disarm_with_lp
   8: string card_id
   9: string desc

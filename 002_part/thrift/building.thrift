@@ -76,7 +76,7 @@ struct MsgBuildingRoulettelistResponse {
 }
 
 struct MsgBuildingTavernResponse {
-  # 1: MsgSearch search    (waits for MsgSearch (msg2))
+  1: MsgSearch search
 }
 
 struct MsgProduction {

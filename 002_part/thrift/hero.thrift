@@ -177,7 +177,7 @@ struct MsgHeroMasterrewardRequest {
 }
 
 struct MsgHeroMasterrewardResponse {
-  # 1: MsgAlert alert    (waits for MsgAlert (not in the build yet))
+  1: MsgAlert alert
   2: list<string> new_master_ids
   3: list<string> proceeding_master_ids
   4: list<string> rewarded_master_ids

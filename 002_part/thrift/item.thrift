@@ -97,7 +97,7 @@ struct MsgItemInventoryResponse {
   1: list<MsgEquipBag> bags
   2: list<MsgGem> gems
   3: list<MsgItem> items
-  # 4: list<MsgBagUnlock> unlock_conditions    (waits for MsgBagUnlock (msg3))
+  4: list<MsgBagUnlock> unlock_conditions
 }
 
 struct MsgItemRecoverlistResponse {
