@@ -70,6 +70,7 @@ public class MsgLord : TBase
   private int _vip_point;
   private MsgVipPrices _vip_prices;
   private List<string> _unlocked_buttons;
+  private int _villains_fame_best;
 
   public MsgLord() {
   }
@@ -854,6 +855,19 @@ public class MsgLord : TBase
     }
   }
 
+  public int Villains_fame_best
+  {
+    get
+    {
+      return _villains_fame_best;
+    }
+    set
+    {
+      __isset.villains_fame_best = true;
+      this._villains_fame_best = value;
+    }
+  }
+
   public Isset __isset;
   [Serializable]
   public struct Isset {
@@ -917,6 +931,7 @@ public class MsgLord : TBase
     public bool vip_point;
     public bool vip_prices;
     public bool unlocked_buttons;
+    public bool villains_fame_best;
   }
 
   public void Read (JsonData _value, bool use_schema)
@@ -1543,6 +1558,16 @@ public class MsgLord : TBase
         Unlocked_buttons.Add(_elem9);
       }
     }
+    string key_villains_fame_best = null;
+    if (use_schema) {
+      key_villains_fame_best = "61";
+    }else {
+      key_villains_fame_best = "villains_fame_best";
+    }
+    if (_value[key_villains_fame_best] != null) {
+      this.__isset.villains_fame_best = true;
+      Villains_fame_best = (int)_value[key_villains_fame_best];
+    }
   }
 
   public void Read (TProtocol iprot)
@@ -2006,6 +2031,13 @@ public class MsgLord : TBase
               }
               iprot.ReadListEnd();
             }
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 61:
+          if (field.Type == TType.I32) {
+            Villains_fame_best = iprot.ReadI32();
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -2524,6 +2556,14 @@ public class MsgLord : TBase
       }
       oprot.WriteFieldEnd();
     }
+    if (__isset.villains_fame_best) {
+      field.Name = "villains_fame_best";
+      field.Type = TType.I32;
+      field.ID = 61;
+      oprot.WriteFieldBegin(field);
+      oprot.WriteI32(Villains_fame_best);
+      oprot.WriteFieldEnd();
+    }
     oprot.WriteFieldStop();
     oprot.WriteStructEnd();
   }
@@ -2650,6 +2690,8 @@ public class MsgLord : TBase
     __sb.Append(Vip_prices);
     __sb.Append(",Unlocked_buttons: ");
     __sb.Append(Unlocked_buttons);
+    __sb.Append(",Villains_fame_best: ");
+    __sb.Append(Villains_fame_best);
     __sb.Append(")");
     return __sb.ToString();
   }

@@ -113,6 +113,7 @@ struct MsgLord {
   58: i32 vip_point
   59: MsgVipPrices vip_prices
   60: list<string> unlocked_buttons
+  61: i32 villains_fame_best
 }
 
 struct MsgNotice {
