@@ -12,6 +12,7 @@ public class MsgUrlSetting : TBase
 {
   private string _cafe_url;
   private string _kr_cafe_url;
+  private List<MsgNoticeBanner> _notice_banners;
 
   public MsgUrlSetting() {
   }
@@ -42,11 +43,25 @@ public class MsgUrlSetting : TBase
     }
   }
 
+  public List<MsgNoticeBanner> Notice_banners
+  {
+    get
+    {
+      return _notice_banners;
+    }
+    set
+    {
+      __isset.notice_banners = true;
+      this._notice_banners = value;
+    }
+  }
+
   public Isset __isset;
   [Serializable]
   public struct Isset {
     public bool cafe_url;
     public bool kr_cafe_url;
+    public bool notice_banners;
   }
 
   public void Read (JsonData _value, bool use_schema)
@@ -71,6 +86,23 @@ public class MsgUrlSetting : TBase
       this.__isset.kr_cafe_url = true;
       Kr_cafe_url = (string)_value[key_kr_cafe_url];
     }
+    string key_notice_banners = null;
+    if (use_schema) {
+      key_notice_banners = "3";
+    }else {
+      key_notice_banners = "notice_banners";
+    }
+    if (_value[key_notice_banners] != null) {
+      this.__isset.notice_banners = true;
+      Notice_banners = new List<MsgNoticeBanner>();
+      JsonData _list1 = _value[key_notice_banners];
+      for (int _i2 = 0; _i2 < _list1.Count; _i2++) {
+        MsgNoticeBanner _elem3;
+        _elem3 = new MsgNoticeBanner();
+        _elem3.Read(_list1[_i2], use_schema);
+        Notice_banners.Add(_elem3);
+      }
+    }
   }
 
   public void Read (TProtocol iprot)
@@ -94,6 +126,24 @@ public class MsgUrlSetting : TBase
         case 2:
           if (field.Type == TType.String) {
             Kr_cafe_url = iprot.ReadString();
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 3:
+          if (field.Type == TType.List) {
+            {
+              Notice_banners = new List<MsgNoticeBanner>();
+              TList _list4 = iprot.ReadListBegin();
+              for( int _i5 = 0; _i5 < _list4.Count; ++_i5)
+              {
+                MsgNoticeBanner _elem6;
+                _elem6 = new MsgNoticeBanner();
+                _elem6.Read(iprot);
+                Notice_banners.Add(_elem6);
+              }
+              iprot.ReadListEnd();
+            }
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -127,6 +177,21 @@ public class MsgUrlSetting : TBase
       oprot.WriteString(Kr_cafe_url);
       oprot.WriteFieldEnd();
     }
+    if (Notice_banners != null && __isset.notice_banners) {
+      field.Name = "notice_banners";
+      field.Type = TType.List;
+      field.ID = 3;
+      oprot.WriteFieldBegin(field);
+      {
+        oprot.WriteListBegin(new TList(TType.Struct, Notice_banners.Count));
+        foreach (MsgNoticeBanner _iter7 in Notice_banners)
+        {
+          _iter7.Write(oprot);
+        }
+        oprot.WriteListEnd();
+      }
+      oprot.WriteFieldEnd();
+    }
     oprot.WriteFieldStop();
     oprot.WriteStructEnd();
   }
@@ -137,6 +202,8 @@ public class MsgUrlSetting : TBase
     __sb.Append(Cafe_url);
     __sb.Append(",Kr_cafe_url: ");
     __sb.Append(Kr_cafe_url);
+    __sb.Append(",Notice_banners: ");
+    __sb.Append(Notice_banners);
     __sb.Append(")");
     return __sb.ToString();
   }

@@ -139,5 +139,5 @@ struct MsgPushSetting {
 struct MsgUrlSetting {
   1: string cafe_url
   2: string kr_cafe_url
-  # 3: list<MsgNoticeBanner> notice_banners    (waits for MsgNoticeBanner (not in the build yet))
+  3: list<MsgNoticeBanner> notice_banners
 }

@@ -58,7 +58,7 @@ struct MsgItemChaoscubehistoryRequest {
 }
 
 struct MsgItemChaoscubehistoryResponse {
-  # 1: list<MsgChaosCubeWinner> winners    (waits for MsgChaosCubeWinner (not in the build yet))
+  1: list<MsgChaosCubeWinner> winners
 }
 
 struct MsgItemChaoscubeinfoResponse {
