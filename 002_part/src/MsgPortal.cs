@@ -10,14 +10,14 @@ using LitJson;
 [Serializable]
 public class MsgPortal : TBase
 {
-  private List<MsgEffect> _effects;
+  private List<MsgPortalEffect> _effects;
   private int _lose_count;
   private int _win_count;
 
   public MsgPortal() {
   }
 
-  public List<MsgEffect> Effects
+  public List<MsgPortalEffect> Effects
   {
     get
     {
@@ -74,11 +74,11 @@ public class MsgPortal : TBase
     }
     if (_value[key_effects] != null) {
       this.__isset.effects = true;
-      Effects = new List<MsgEffect>();
+      Effects = new List<MsgPortalEffect>();
       JsonData _list1 = _value[key_effects];
       for (int _i2 = 0; _i2 < _list1.Count; _i2++) {
-        MsgEffect _elem3;
-        _elem3 = new MsgEffect();
+        MsgPortalEffect _elem3;
+        _elem3 = new MsgPortalEffect();
         _elem3.Read(_list1[_i2], use_schema);
         Effects.Add(_elem3);
       }
@@ -119,12 +119,12 @@ public class MsgPortal : TBase
         case 1:
           if (field.Type == TType.List) {
             {
-              Effects = new List<MsgEffect>();
+              Effects = new List<MsgPortalEffect>();
               TList _list4 = iprot.ReadListBegin();
               for( int _i5 = 0; _i5 < _list4.Count; ++_i5)
               {
-                MsgEffect _elem6;
-                _elem6 = new MsgEffect();
+                MsgPortalEffect _elem6;
+                _elem6 = new MsgPortalEffect();
                 _elem6.Read(iprot);
                 Effects.Add(_elem6);
               }
@@ -168,7 +168,7 @@ public class MsgPortal : TBase
       oprot.WriteFieldBegin(field);
       {
         oprot.WriteListBegin(new TList(TType.Struct, Effects.Count));
-        foreach (MsgEffect _iter7 in Effects)
+        foreach (MsgPortalEffect _iter7 in Effects)
         {
           _iter7.Write(oprot);
         }

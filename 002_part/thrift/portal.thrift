@@ -16,7 +16,7 @@ struct MsgNegoTalk {
 }
 
 struct MsgPortal {
-  1: list<MsgEffect> effects
+  1: list<MsgPortalEffect> effects
   2: i32 lose_count
   3: i32 win_count
 }
@@ -36,6 +36,11 @@ struct MsgPortalAttackResponse {
   6: string report_id
   7: MsgScene scene
   8: MsgPortalSpot spot
+}
+
+struct MsgPortalEffect {
+  1: MsgEffect effect
+  2: i32 value
 }
 
 struct MsgPortalNegoinfoResponse {
