@@ -23,6 +23,7 @@ public class MsgRandomShip : TBase
   private List<MsgHero> _heroes;
   private int _time_limit;
   private int _expires_in;
+  private string _battle_id;
 
   public MsgRandomShip() {
   }
@@ -196,6 +197,19 @@ public class MsgRandomShip : TBase
     }
   }
 
+  public string Battle_id
+  {
+    get
+    {
+      return _battle_id;
+    }
+    set
+    {
+      __isset.battle_id = true;
+      this._battle_id = value;
+    }
+  }
+
   public Isset __isset;
   [Serializable]
   public struct Isset {
@@ -212,6 +226,7 @@ public class MsgRandomShip : TBase
     public bool heroes;
     public bool time_limit;
     public bool expires_in;
+    public bool battle_id;
   }
 
   public void Read (JsonData _value, bool use_schema)
@@ -354,6 +369,16 @@ public class MsgRandomShip : TBase
       this.__isset.expires_in = true;
       Expires_in = (int)_value[key_expires_in];
     }
+    string key_battle_id = null;
+    if (use_schema) {
+      key_battle_id = "14";
+    }else {
+      key_battle_id = "battle_id";
+    }
+    if (_value[key_battle_id] != null) {
+      this.__isset.battle_id = true;
+      Battle_id = (string)_value[key_battle_id];
+    }
   }
 
   public void Read (TProtocol iprot)
@@ -466,6 +491,13 @@ public class MsgRandomShip : TBase
         case 13:
           if (field.Type == TType.I32) {
             Expires_in = iprot.ReadI32();
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 14:
+          if (field.Type == TType.String) {
+            Battle_id = iprot.ReadString();
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -594,6 +626,14 @@ public class MsgRandomShip : TBase
       oprot.WriteI32(Expires_in);
       oprot.WriteFieldEnd();
     }
+    if (Battle_id != null && __isset.battle_id) {
+      field.Name = "battle_id";
+      field.Type = TType.String;
+      field.ID = 14;
+      oprot.WriteFieldBegin(field);
+      oprot.WriteString(Battle_id);
+      oprot.WriteFieldEnd();
+    }
     oprot.WriteFieldStop();
     oprot.WriteStructEnd();
   }
@@ -626,6 +666,8 @@ public class MsgRandomShip : TBase
     __sb.Append(Time_limit);
     __sb.Append(",Expires_in: ");
     __sb.Append(Expires_in);
+    __sb.Append(",Battle_id: ");
+    __sb.Append(Battle_id);
     __sb.Append(")");
     return __sb.ToString();
   }

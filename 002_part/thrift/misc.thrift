@@ -44,8 +44,11 @@ struct MsgDeposit {
 struct MsgDismantle {
 }
 
+// PortalInfoPopup reads Effect and Value on the elements of MsgPortal.Effects (a list of MsgEffect).
 struct MsgEffect {
   1: i32 expires_in
+  2: MsgEffect effect
+  3: i32 value
 }
 
 struct MsgEmblem {
@@ -125,6 +128,7 @@ struct MsgRandomShip {
   11: list<MsgHero> heroes
   12: i32 time_limit
   13: i32 expires_in
+  14: string battle_id
 }
 
 struct MsgSaloonIndexResponse {
