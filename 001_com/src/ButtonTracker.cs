@@ -1,6 +1,5 @@
 using UnityEngine;
 using valvanor.ngui;
-using valvanor.commons;
 using UnityEngine.Sprites;
 
 /// <summary>

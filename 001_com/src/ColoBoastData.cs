@@ -1,6 +1,5 @@
 using UnityEngine;
 using QUARIZA;
-using valvanor.comunity;
 
 /// <summary>
 /// Holds the two social entries and two friends for an arena boast; assignment only, with no

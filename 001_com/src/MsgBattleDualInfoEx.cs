@@ -1,6 +1,5 @@
 using System;
 
-using Lorvolin.Thrift;
 
 public static class MsgBattleDualInfoEx
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using Lorvolin.Thrift;
 
 public static class MsgBattlePartyInfoEx
 {
