@@ -72,4 +72,42 @@ public class FrameworkTests
         Assert.Equal(1, fired);
         Assert.InRange(firedAt, 1f, 1.2f);
     }
+
+    [Fact]
+    public void ASequencePlaysItsStepsInOrderAndWaitsForItsDelays()
+    {
+        EngineLoop.Reset();
+        List<string> log = new List<string>();
+        Action continueB = null;
+        valvanor.anim.Sequence seq = new valvanor.anim.Sequence(true);
+        seq.Add(() => log.Add("a"));
+        seq.Add(c => { log.Add("b"); continueB = c; });
+        seq.AddConcurrent(() => log.Add("b2"));
+        seq.Delay(1f);
+        seq.Add(() => log.Add("c"));
+        seq.Play(() => log.Add("end"));
+
+        EngineLoop.RunFrames(60);
+        Assert.Equal(new[] { "a", "b", "b2" }, log);
+        continueB();
+        EngineLoop.RunFrames(15);
+        Assert.Equal(new[] { "a", "b", "b2" }, log);
+        EngineLoop.RunFrames(30);
+        Assert.Equal(new[] { "a", "b", "b2", "c", "end" }, log);
+        Assert.False(seq.IsPlaying());
+    }
+
+    [Fact]
+    public void AStoppedSequenceNeverCallsBack()
+    {
+        EngineLoop.Reset();
+        bool ended = false;
+        valvanor.anim.Sequence seq = new valvanor.anim.Sequence(true);
+        seq.Delay(0.5f);
+        seq.Play(() => ended = true);
+        seq.Stop();
+        EngineLoop.RunFrames(60);
+
+        Assert.False(ended);
+    }
 }

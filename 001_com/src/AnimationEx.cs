@@ -38,6 +38,27 @@ public static class AnimationEx
         PlayEx(anim, clipName, callback);
     }
 
+    /// <summary>
+    /// Calls back once, the next time the animation stops playing.
+    /// </summary>
+    public static void AddOneShotCallback(this Animation anim, Action<Animation> callback)
+    {
+        TurnRunner.Get().StartCoroutine(WaitStop(anim, callback));
+    }
+
+    private static IEnumerator WaitStop(Animation anim, Action<Animation> callback)
+    {
+        while (anim != null && !anim.isPlaying)
+        {
+            yield return null;
+        }
+        while (anim != null && anim.isPlaying)
+        {
+            yield return null;
+        }
+        callback(anim);
+    }
+
     private static IEnumerator WaitEnd(Animation anim, string clipName, Action<string> callback)
     {
         yield return null;

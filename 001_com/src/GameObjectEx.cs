@@ -21,6 +21,11 @@ public static class GameObjectEx
         }
     }
 
+    public static void ActiveEx(this Component c, bool active)
+    {
+        c.SetActiveEx(active);
+    }
+
     /// <summary>
     /// The component on the object, added when it has none.
     /// </summary>

@@ -14,4 +14,9 @@ public static class ICollectionEx
     {
         return c != null && c.Count > 0;
     }
+
+    public static bool NotEmpty<T>(this ICollection<T> c)
+    {
+        return c.IsNotEmpty();
+    }
 }

@@ -15,6 +15,11 @@ public static class ObjectEx
         return uo is object && uo == null;
     }
 
+    public static bool IsNotNull(this object o)
+    {
+        return !o.IsNull();
+    }
+
     public static bool EqualsEx(this object o, object that)
     {
         return object.Equals(o, that);

@@ -7,10 +7,10 @@ namespace valvanor.anim
     /// </summary>
     public class CallbackTurn : SeqTurn
     {
-        private readonly Action<Action> action;
+        private readonly Sequence.Act action;
         private Action callback;
 
-        public CallbackTurn(Action<Action> action)
+        public CallbackTurn(Sequence.Act action)
         {
             this.action = action;
         }

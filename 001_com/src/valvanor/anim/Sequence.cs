@@ -12,6 +12,11 @@ namespace valvanor.anim
     /// </summary>
     public class Sequence : SeqTurn
     {
+        /// <summary>
+        /// A step given the continuation to call when it has ended.
+        /// </summary>
+        public delegate void Act(Action callback);
+
         private readonly List<List<SeqTurn>> steps = new List<List<SeqTurn>>();
         private readonly bool scaledTime;
         private int index;
@@ -19,6 +24,7 @@ namespace valvanor.anim
         private int run;
         private bool playing;
         private bool skipping;
+        private bool waitForAll = true;
         private Action callback;
         private List<SeqTurn> current = new List<SeqTurn>();
 
@@ -42,7 +48,7 @@ namespace valvanor.anim
             return Add(new ActionTurn(action));
         }
 
-        public Sequence Add(Action<Action> action)
+        public Sequence Add(Act action)
         {
             return Add(new CallbackTurn(action));
         }
@@ -62,7 +68,7 @@ namespace valvanor.anim
             return AddConcurrent(new ActionTurn(action));
         }
 
-        public Sequence AddConcurrent(Action<Action> action)
+        public Sequence AddConcurrent(Act action)
         {
             return AddConcurrent(new CallbackTurn(action));
         }
@@ -73,6 +79,23 @@ namespace valvanor.anim
         public Sequence Delay(float seconds)
         {
             return Add(new DelayTurn(seconds, scaledTime));
+        }
+
+        /// <summary>
+        /// Whether steps played together all have to end before the sequence goes on (the
+        /// default), or the first one to end is enough.
+        /// </summary>
+        public void WaitForAll(bool all)
+        {
+            waitForAll = all;
+        }
+
+        /// <summary>
+        /// A mark that Skip does not pass: the steps after it play in full.
+        /// </summary>
+        public Sequence AddNoSkip()
+        {
+            return Add(new NoSkipMark());
         }
 
         public bool IsEmpty()
@@ -180,8 +203,12 @@ namespace valvanor.anim
                 return;
             }
             List<SeqTurn> turns = new List<SeqTurn>(steps[index]);
+            if (turns.Count == 1 && turns[0] is NoSkipMark)
+            {
+                skipping = false;
+            }
             current = turns;
-            pending = turns.Count;
+            pending = waitForAll ? turns.Count : Math.Min(1, turns.Count);
             foreach (SeqTurn t in turns)
             {
                 bool done = false;
@@ -192,7 +219,7 @@ namespace valvanor.anim
                         return;
                     }
                     done = true;
-                    if (--pending == 0)
+                    if (--pending == 0 && r == run)
                     {
                         PlayNext(r);
                     }
@@ -211,6 +238,13 @@ namespace valvanor.anim
         public override string ToString()
         {
             return "Sequence(" + steps.Count + ")";
+        }
+
+        private class NoSkipMark : ActionTurn
+        {
+            public NoSkipMark() : base(null)
+            {
+            }
         }
     }
 }
