@@ -14,6 +14,8 @@ namespace UnityEngine
 	{
 		/// <summary>Seconds of game time that one frame lasts (before Time.timeScale).</summary>
 		public static float frameStep = 1f / 30f;
+		/// <summary>Whether a frame waits for the wall clock to catch up with game time (as a device would).</summary>
+		public static bool pace;
 		/// <summary>The names of the scenes loaded so far, in order.</summary>
 		public static readonly List<string> scenesLoaded = new List<string>();
 
@@ -25,6 +27,7 @@ namespace UnityEngine
 		static readonly Dictionary<string, Object> prefabs = new Dictionary<string, Object>();
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 		static string pendingScene;
+		static readonly System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
 		internal static bool buildingAsset;
 		static int suspendAwake;
 
@@ -32,7 +35,6 @@ namespace UnityEngine
 
 		/// <summary>Registers what builds the scene of that name when it is loaded.</summary>
 		public static void RegisterScene(string name, Action build) { sceneBuilders[name] = build; }
-		public static bool HasScene(string name) { return sceneBuilders.ContainsKey(name); }
 
 		/// <summary>Loads the scene now (as the frame after Application.LoadLevel would).</summary>
 		public static void LoadScene(string name)
@@ -42,11 +44,15 @@ namespace UnityEngine
 			Application.loadedLevelName = name;
 			Application.loadedLevel = scenesLoaded.Count;
 			scenesLoaded.Add(name);
-			Time.timeSinceLevelLoad = 0f;
 			Action build;
-			if (sceneBuilders.TryGetValue(name, out build)) build();
-			else Debug.LogError("Scene '" + name + "' couldn't be loaded because it has not been added to the build settings");
-			foreach (MonoBehaviour mb in Behaviours(true)) Call(mb, "OnLevelWasLoaded", Application.loadedLevel);
+			try {
+				if (sceneBuilders.TryGetValue(name, out build)) build();
+				else Debug.LogError("Scene '" + name + "' couldn't be loaded because it has not been added to the build settings");
+			} catch (Exception e) {
+				Debug.LogException(e);
+			}
+			foreach (MonoBehaviour mb in Behaviours(false))
+				if (mb.awoken && !mb.destroyed) Call(mb, "OnLevelWasLoaded", Application.loadedLevel);
 		}
 		internal static void RequestScene(string name) { pendingScene = name; }
 
@@ -54,6 +60,10 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			if (pendingScene != null) LoadScene(pendingScene);
+			if (pace) {
+				double wait = Time.unscaledTime - clock.Elapsed.TotalSeconds;
+				if (wait > 0) System.Threading.Thread.Sleep(TimeSpan.FromSeconds(wait));
+			}
 			Time.Advance(frameStep);
 			foreach (MonoBehaviour mb in Behaviours(false)) {
 				if (mb.started || !mb.isActiveAndEnabled || mb.destroyed) continue;
@@ -97,11 +107,11 @@ namespace UnityEngine
 			sceneObjects.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear(); prefabs.Clear();
 			scenesLoaded.Clear(); pendingScene = null;
 			Time.Restart();
+			clock.Restart();
 		}
 
 		internal static void Register(GameObject go) { if (!go.isAsset) sceneObjects.Add(go); }
 		internal static IEnumerable<GameObject> SceneObjects() { return sceneObjects.Where(g => !g.destroyed).ToList(); }
-		internal static int RootIndex(Transform t) { return sceneObjects.Where(g => g.transform.parent == null).ToList().IndexOf(t.gameObject); }
 		static List<MonoBehaviour> Behaviours(bool includeInactive)
 		{
 			return sceneObjects.Where(g => includeInactive || g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
@@ -337,25 +347,48 @@ namespace UnityEngine
 			return go;
 		}
 
-		/// <summary>Copies what the engine would serialize: public and [SerializeField] fields.</summary>
+		/// <summary>
+		/// Copies what the engine would serialize (public and [SerializeField] fields of serializable types);
+		/// references into the cloned tree point at the clones. Other fields keep what the new script set.
+		/// </summary>
 		static void CopyFields(Component from, Component to, Dictionary<Object, Object> map)
 		{
 			foreach (FieldInfo f in SerializedFields(from.GetType())) {
 				object value = f.GetValue(from);
-				if (value is Object o) value = map.TryGetValue(o, out Object mapped) ? mapped : o;
-				else if (value is Array array && !(f.FieldType.GetElementType().IsValueType)) {
-					Array copy = (Array)array.Clone();
-					for (int i = 0; i < copy.Length; i++)
-						if (copy.GetValue(i) is Object e && map.TryGetValue(e, out Object m)) copy.SetValue(m, i);
-					value = copy;
-				} else if (value is Array values) value = values.Clone();
-				else if (value is IList list && f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>)) {
-					var copy = (IList)Activator.CreateInstance(f.FieldType);
-					foreach (object e in list) copy.Add(e is Object eo && map.TryGetValue(eo, out Object m) ? m : e);
-					value = copy;
-				}
-				f.SetValue(to, value);
+				if (value == null || Copy(ref value, map, 0)) f.SetValue(to, value);
 			}
+		}
+
+		static readonly MethodInfo memberwiseClone = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
+
+		static bool Copy(ref object value, Dictionary<Object, Object> map, int depth)
+		{
+			Type type = value.GetType();
+			if (value is Object o) value = map.TryGetValue(o, out Object mapped) ? mapped : o;
+			else if (type.IsValueType || value is string) return true;
+			else if (value is Array array) {
+				Array copy = (Array)array.Clone();
+				for (int i = 0; i < copy.Length; i++) {
+					object e = copy.GetValue(i);
+					if (e != null && !e.GetType().IsValueType && Copy(ref e, map, depth + 1)) copy.SetValue(e, i);
+				}
+				value = copy;
+			} else if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>)) {
+				var copy = (IList)Activator.CreateInstance(type);
+				foreach (object item in (IList)value) {
+					object e = item;
+					copy.Add(e == null || Copy(ref e, map, depth + 1) ? e : null);
+				}
+				value = copy;
+			} else if (type.IsSerializable && !(type.Namespace ?? "").StartsWith("System") && depth < 7) {
+				object copy = memberwiseClone.Invoke(value, null);
+				foreach (FieldInfo f in SerializedFields(type)) {
+					object v = f.GetValue(copy);
+					if (v != null && Copy(ref v, map, depth + 1)) f.SetValue(copy, v);
+				}
+				value = copy;
+			} else return false;
+			return true;
 		}
 
 		internal static IEnumerable<FieldInfo> SerializedFields(Type type)
@@ -425,6 +458,28 @@ namespace UnityEngine
 				Component value = isGameObject ? null : f.FieldType == typeof(Transform) ? child.transform : child.AddComponent(f.FieldType);
 				f.SetValue(c, isGameObject ? (object)child : value);
 				if (value != null && !(value is Transform) && depth < 2) FillPlaceholder(value, depth + 1);
+			}
+		}
+
+		/// <summary>
+		/// What the engine's serializer leaves in a new script: no null string, array, List or [Serializable]
+		/// class in its public and [SerializeField] fields.
+		/// </summary>
+		internal static void SetSerializedDefaults(object target, int depth)
+		{
+			foreach (FieldInfo f in SerializedFields(target.GetType())) {
+				if (f.GetValue(target) != null) continue;
+				Type t = f.FieldType;
+				object value = null;
+				if (t == typeof(string)) value = "";
+				else if (t.IsArray && t.GetArrayRank() == 1) value = Array.CreateInstance(t.GetElementType(), 0);
+				else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) value = Activator.CreateInstance(t);
+				else if (depth < 7 && t.IsClass && !t.IsAbstract && t.IsSerializable && !typeof(Object).IsAssignableFrom(t)
+					&& !(t.Namespace ?? "").StartsWith("System") && t.GetConstructor(Type.EmptyTypes) != null) {
+					value = Activator.CreateInstance(t);
+					SetSerializedDefaults(value, depth + 1);
+				}
+				if (value != null) f.SetValue(target, value);
 			}
 		}
 
