@@ -106,6 +106,7 @@ namespace UnityEngine
 			foreach (GameObject go in sceneObjects.Where(g => g.transform.parent == null).ToList()) DestroyNow(go);
 			sceneObjects.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear(); prefabs.Clear();
 			scenesLoaded.Clear(); pendingScene = null;
+			Application.loadedLevelName = "";
 			Time.Restart();
 			clock.Restart();
 		}
@@ -422,15 +423,17 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Makes a live root object carrying the component, its null public and [SerializeField] fields of
-		/// component types filled with blank objects two levels deep; Awake runs once all is in place.
+		/// Makes a live object (under the parent, or a root) carrying the component, its null public and
+		/// [SerializeField] fields of component types filled with blank objects two levels deep; Awake runs
+		/// once all is in place.
 		/// </summary>
-		public static Component CreatePlaceholder(string name, Type componentType)
+		public static Component CreatePlaceholder(string name, Type componentType, Transform parent = null)
 		{
 			suspendAwake++;
 			GameObject go;
 			try {
 				go = Placeholder(name, componentType);
+				if (parent != null) go.transform.SetParent(parent, false);
 			} finally {
 				suspendAwake--;
 			}
