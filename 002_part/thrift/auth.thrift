@@ -56,9 +56,9 @@ struct MsgLord {
   1: i32 action_point
   2: i32 action_point_max
   3: i32 action_point_recovers_in
-  # 4: MsgAlert alert    (waits for MsgAlert (not in the build yet))
+  4: MsgAlert alert
   5: i32 arena_win_count
-  # 6: list<MsgBooster> boosters    (waits for MsgBooster (msg3))
+  6: list<MsgBooster> boosters
   7: bool can_disarm_with_lp
   8: string card_id
   9: string desc
@@ -113,6 +113,7 @@ struct MsgLord {
   58: i32 vip_point
   59: MsgVipPrices vip_prices
   60: list<string> unlocked_buttons
+  61: i32 villains_fame_best
 }
 
 struct MsgNotice {
@@ -138,5 +139,5 @@ struct MsgPushSetting {
 struct MsgUrlSetting {
   1: string cafe_url
   2: string kr_cafe_url
-  # 3: list<MsgNoticeBanner> notice_banners    (waits for MsgNoticeBanner (not in the build yet))
+  3: list<MsgNoticeBanner> notice_banners
 }
