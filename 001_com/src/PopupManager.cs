@@ -7,17 +7,10 @@ using core.ex;
 using valvanor.util;
 using log=valvanor.log.LogManager;
 using valvanor.log;
-using res.ex;
-using res;
 using ui;
-using ui.ex;
-using input;
 using input.ex;
-using valvanor.commons;
-using TRAN;
 using TTypes;
 using com.evlalix.network;
-using TEventListener = TranscendenceListener;
 
 /// <summary>
 /// Singleton that funnels popup requests from EventComponent events into queues and drains at most

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System;
 using valvanor;
-using valvanor.commons;
-using valvanor.unicorn;
 
 /// <summary>
 /// Drives a label and progress bar from its own copy of a TimerData, and disables itself once the

@@ -4,18 +4,10 @@ using System.Collections.Generic;
 using System;
 using valvanor.ngui;
 using valvanor.scene;
-using valvanor.variant;
-using valvanor.unityex;
-using valvanor.assetpackage;
-using valvanor.commonpopup;
-using net;
 using input.ex;
 using com.evlalix.network;
-using util.type;
 using valvanor.log;
-using com.evlalix.AssetPackage;
 using com.evlalix.effect;
-using com.evlalix.network.localization;
 
 /// <summary>
 /// Top bar controller; needs a ButtonHandler on the same object because every button callback is
