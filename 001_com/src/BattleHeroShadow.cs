@@ -1,6 +1,4 @@
-using Effect;
 using UnityEngine;
-using valvanor.math;
 
 [ExecuteInEditMode]
 public class BattleHeroShadow : MonoBehaviour {
