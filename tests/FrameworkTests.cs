@@ -110,4 +110,78 @@ public class FrameworkTests
 
         Assert.False(ended);
     }
+
+    [Fact]
+    public void TheDownloaderBringsTheCatalogFilesIntoTheCacheThatTablesReadFrom()
+    {
+        EngineLoop.Reset();
+        string cdn = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fw-cdn-" + Guid.NewGuid().ToString("N"));
+        string data = cdn + "-data";
+        System.IO.Directory.CreateDirectory(cdn + "/res/table");
+        System.IO.File.WriteAllText(cdn + "/res/catalog.txt", "res/table/tip.csv\n");
+        System.IO.File.WriteAllText(cdn + "/res/table/tip.csv", "id,tip\nt1,TIP_1\n");
+        string oldData = Application.persistentDataPath;
+        Application.persistentDataPath = data;
+        try
+        {
+            Cdn.SetCdnServer(cdn);
+            Cdn.Cache.ToLocal();
+            CdnDownloader downloader = new GameObject("download").AddComponent<CdnDownloader>();
+            Exception result = new Exception("not called");
+            downloader.Download("7", e => result = e);
+            DateTime until = DateTime.Now.AddSeconds(10);
+            while ((result != null && result.Message == "not called") && DateTime.Now < until)
+            {
+                EngineLoop.Frame();
+                System.Threading.Thread.Sleep(5);
+            }
+
+            Assert.Null(result);
+            Assert.Equal(DownloadStep.END, downloader.GetStep());
+            System.IO.File.Delete(cdn + "/res/table/tip.csv");
+            byte[] bytes = null;
+            Cdn.Cache.GetBytes("${CDN}/res/table/tip.csv", b => bytes = b);
+            Assert.Equal("t1", new SpreadSheet(bytes).GetRows<TipLikeRow>()[0].id);
+        }
+        finally
+        {
+            Application.persistentDataPath = oldData;
+            Cdn.SetCdnServer("");
+            System.IO.Directory.Delete(cdn, true);
+            System.IO.Directory.Delete(data, true);
+        }
+    }
+
+    class TipLikeRow
+    {
+        [SpreadSheetColumn("A")] public string id;
+    }
+
+    [Fact]
+    public void GoingBackReturnsToTheSceneLeftAndSkipsExcludedOnes()
+    {
+        EngineLoop.Reset();
+        foreach (string s in new[] { "city", "explore", "login" })
+        {
+            EngineLoop.RegisterScene(s, () => { });
+        }
+        SceneStack.Clear();
+        SceneStack.AddExclude("login");
+        EngineLoop.LoadScene("login");
+        new GameObject("loader").AddComponent<SceneLoader>();
+        List<string> released = new List<string>();
+        SingletonBehaviour<SceneLoader>.Instance.AddOneShotPreCallback(s => released.Add(s));
+
+        SceneLoader.Load("city");
+        EngineLoop.RunFrames(2);
+        SceneLoader.Load("explore", true);
+        EngineLoop.RunFrames(2);
+        Assert.Equal("city", SceneStack.PeekPreviousScene());
+        SceneLoader.PreviousScene(null);
+        EngineLoop.RunFrames(2);
+
+        Assert.Equal("city", Application.loadedLevelName);
+        Assert.False(SceneStack.HasPreviousScene());
+        Assert.Equal(new[] { "city" }, released);
+    }
 }
