@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using valvanor.util;
+using config.ex;
 using com.evlalix.network;
 
 public class NoticeView : MonoBehaviour {

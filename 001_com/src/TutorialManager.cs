@@ -17,7 +17,6 @@ using valvanor.asset;
 using valvanor.local;
 using valvanor.log;
 using FocusActData = TutorialActionTableInfo;
-using TalkData = TutorialTalkTableInfo;
 using Component = UnityEngine.Component;
 using GameObject = UnityEngine.GameObject;
 using Object = UnityEngine.Object;
