@@ -39,6 +39,20 @@ public static class UIPanelEx
 		}
 	}
 
+	/// <summary>The first render queue the panel's draw calls use.</summary>
+	public static int GetMinRenderQueue(this UIPanel panel)
+	{
+		return panel.startingRenderQueue;
+	}
+
+	/// <summary>The size in screen pixels of what the panel shows.</summary>
+	public static Vector2 GetScreenSize(this UIPanel panel)
+	{
+		Vector2 size = panel.GetViewSize();
+		float adjust = UIRoot.GetPixelSizeAdjustment(panel.gameObject);
+		return adjust > 0f ? size / adjust : size;
+	}
+
 	/// <summary>The last render queue the panel's draw calls use.</summary>
 	public static int GetMaxRenderQueue(this UIPanel panel)
 	{

@@ -8,6 +8,7 @@ public class UIPanel : UIRect
 {
 	public enum RenderQueue { Automatic, StartAt, Explicit }
 	public delegate void OnClippingMoved(UIPanel panel);
+	public delegate void OnGeometryUpdated();
 
 	public static List<UIPanel> list = new List<UIPanel>();
 
@@ -27,6 +28,7 @@ public class UIPanel : UIRect
 	public bool alwaysOnScreen;
 	public bool softBorderPadding = true;
 	public OnClippingMoved onClipMove;
+	public OnGeometryUpdated onGeometryUpdated;
 
 	public override float alpha { get { return mAlpha; } set { mAlpha = Mathf.Clamp01(value); } }
 	public override float finalAlpha { get { UIPanel p = parentPanel; return p != null ? p.finalAlpha * mAlpha : mAlpha; } }
@@ -64,7 +66,7 @@ public class UIPanel : UIRect
 	public Vector2 GetViewSize() { return hasClipping ? new Vector2(mClipRange.z, mClipRange.w) : new Vector2(Screen.width, Screen.height); }
 	public bool IsVisible(UIWidget w) { return w != null && w.isVisible; }
 	public bool IsVisible(Vector3 worldPos) { return true; }
-	public void Refresh() { }
+	public void Refresh() { if (onGeometryUpdated != null) onGeometryUpdated(); }
 	public void RebuildAllDrawCalls() { }
 	public void SetDirty() { }
 	public void SetRect(float x, float y, float width, float height) { mClipRange = new Vector4(x, y, width, height); }

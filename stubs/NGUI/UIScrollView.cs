@@ -105,6 +105,7 @@ public class UIScrollView : MonoBehaviour
 		MoveRelative(transform.InverseTransformPoint(absolute) - transform.InverseTransformPoint(Vector3.zero));
 	}
 
+	public void UpdatePosition() { UpdateScrollbars(false); }
 	public void Scroll(float delta) { }
 	public void Press(bool pressed)
 	{

@@ -126,6 +126,7 @@ public class UIWidget : UIRect
 	}
 	public void ResizeCollider() { }
 	public virtual void MarkAsChanged() { }
+	public void RemoveFromPanel() { panel = null; }
 	public virtual void MakePixelPerfect() { }
 	public void CheckLayer() { }
 	public Bounds CalculateBounds() { return new Bounds(Vector3.zero, new Vector3(mWidth, mHeight, 0f)); }
