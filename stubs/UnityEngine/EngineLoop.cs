@@ -381,7 +381,7 @@ namespace UnityEngine
 					copy.Add(e == null || Copy(ref e, map, depth + 1) ? e : null);
 				}
 				value = copy;
-			} else if (type.IsSerializable && !(type.Namespace ?? "").StartsWith("System") && depth < 7) {
+			} else if (type.IsDefined(typeof(SerializableAttribute), false) && !(type.Namespace ?? "").StartsWith("System") && depth < 7) {
 				object copy = memberwiseClone.Invoke(value, null);
 				foreach (FieldInfo f in SerializedFields(type)) {
 					object v = f.GetValue(copy);
@@ -396,7 +396,7 @@ namespace UnityEngine
 		{
 			for (Type t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					if ((f.IsPublic || f.IsDefined(typeof(SerializeField), true)) && !f.IsInitOnly && !f.IsNotSerialized
+					if ((f.IsPublic || f.IsDefined(typeof(SerializeField), true)) && !f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute), false)
 						&& !typeof(Delegate).IsAssignableFrom(f.FieldType))
 						yield return f;
 		}
@@ -477,7 +477,7 @@ namespace UnityEngine
 				if (t == typeof(string)) value = "";
 				else if (t.IsArray && t.GetArrayRank() == 1) value = Array.CreateInstance(t.GetElementType(), 0);
 				else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) value = Activator.CreateInstance(t);
-				else if (depth < 7 && t.IsClass && !t.IsAbstract && t.IsSerializable && !typeof(Object).IsAssignableFrom(t)
+				else if (depth < 7 && t.IsClass && !t.IsAbstract && t.IsDefined(typeof(SerializableAttribute), false) && !typeof(Object).IsAssignableFrom(t)
 					&& !(t.Namespace ?? "").StartsWith("System") && t.GetConstructor(Type.EmptyTypes) != null) {
 					value = Activator.CreateInstance(t);
 					SetSerializedDefaults(value, depth + 1);
