@@ -59,6 +59,7 @@ public class MsgHero : TBase
   private int _unit_max;
   private int _villain_fame;
   private int _villain_grade;
+  private string _type_unit;
 
   public MsgHero() {
   }
@@ -700,6 +701,19 @@ public class MsgHero : TBase
     }
   }
 
+  public string Type_unit
+  {
+    get
+    {
+      return _type_unit;
+    }
+    set
+    {
+      __isset.type_unit = true;
+      this._type_unit = value;
+    }
+  }
+
   public Isset __isset;
   [Serializable]
   public struct Isset {
@@ -752,6 +766,7 @@ public class MsgHero : TBase
     public bool unit_max;
     public bool villain_fame;
     public bool villain_grade;
+    public bool type_unit;
   }
 
   public void Read (JsonData _value, bool use_schema)
@@ -1262,6 +1277,16 @@ public class MsgHero : TBase
       this.__isset.villain_grade = true;
       Villain_grade = (int)_value[key_villain_grade];
     }
+    string key_type_unit = null;
+    if (use_schema) {
+      key_type_unit = "50";
+    }else {
+      key_type_unit = "type_unit";
+    }
+    if (_value[key_type_unit] != null) {
+      this.__isset.type_unit = true;
+      Type_unit = (string)_value[key_type_unit];
+    }
   }
 
   public void Read (TProtocol iprot)
@@ -1638,6 +1663,13 @@ public class MsgHero : TBase
         case 49:
           if (field.Type == TType.I32) {
             Villain_grade = iprot.ReadI32();
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 50:
+          if (field.Type == TType.String) {
+            Type_unit = iprot.ReadString();
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -2061,6 +2093,14 @@ public class MsgHero : TBase
       oprot.WriteI32(Villain_grade);
       oprot.WriteFieldEnd();
     }
+    if (Type_unit != null && __isset.type_unit) {
+      field.Name = "type_unit";
+      field.Type = TType.String;
+      field.ID = 50;
+      oprot.WriteFieldBegin(field);
+      oprot.WriteString(Type_unit);
+      oprot.WriteFieldEnd();
+    }
     oprot.WriteFieldStop();
     oprot.WriteStructEnd();
   }
@@ -2165,6 +2205,8 @@ public class MsgHero : TBase
     __sb.Append(Villain_fame);
     __sb.Append(",Villain_grade: ");
     __sb.Append(Villain_grade);
+    __sb.Append(",Type_unit: ");
+    __sb.Append(Type_unit);
     __sb.Append(")");
     return __sb.ToString();
   }

@@ -116,6 +116,12 @@ struct MsgLord {
   61: i32 villains_fame_best
 }
 
+struct MsgLordCityResponse {
+}
+
+struct MsgLordIndexResponse {
+}
+
 struct MsgNotice {
   1: string body
   2: bool is_new

@@ -50,6 +50,7 @@ struct MsgHero {
   47: i32 unit_max
   48: i32 villain_fame
   49: i32 villain_grade
+  50: string type_unit
 }
 
 struct MsgHeroAssignequipRequest {

@@ -108,6 +108,9 @@ struct MsgItemRecoverlistResponse {
 struct MsgItemSellRequest {
 }
 
+struct MsgItemSellResponse {
+}
+
 struct MsgTactic {
   1: string desc
   2: string effect
