@@ -16,7 +16,7 @@ public class MsgBuilding : TBase
   private int _dp;
   private int _dp_for_next;
   private int _dp_pct;
-  private double _durability;
+  private int _durability;
   private int _durability_max;
   private bool _is_max;
   private int _level;
@@ -110,7 +110,7 @@ public class MsgBuilding : TBase
     }
   }
 
-  public double Durability
+  public int Durability
   {
     get
     {
@@ -359,7 +359,7 @@ public class MsgBuilding : TBase
     }
     if (_value[key_durability] != null) {
       this.__isset.durability = true;
-      Durability = (double)_value[key_durability];
+      Durability = (int)_value[key_durability];
     }
     string key_durability_max = null;
     if (use_schema) {
@@ -528,8 +528,8 @@ public class MsgBuilding : TBase
           }
           break;
         case 7:
-          if (field.Type == TType.Double) {
-            Durability = iprot.ReadDouble();
+          if (field.Type == TType.I32) {
+            Durability = iprot.ReadI32();
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -675,10 +675,10 @@ public class MsgBuilding : TBase
     }
     if (__isset.durability) {
       field.Name = "durability";
-      field.Type = TType.Double;
+      field.Type = TType.I32;
       field.ID = 7;
       oprot.WriteFieldBegin(field);
-      oprot.WriteDouble(Durability);
+      oprot.WriteI32(Durability);
       oprot.WriteFieldEnd();
     }
     if (__isset.durability_max) {

@@ -7,7 +7,7 @@ struct MsgBuilding {
   4: i32 dp
   5: i32 dp_for_next
   6: i32 dp_pct
-  7: double durability
+  7: i32 durability
   8: i32 durability_max
   9: bool is_max
   10: i32 level
