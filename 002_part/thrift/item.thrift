@@ -66,7 +66,7 @@ struct MsgItemChaoscubeinfoResponse {
 }
 
 struct MsgItemExpansionrefreshResponse {
-  # 1: MsgExpansionShop expansion_shop    (waits for MsgExpansionShop (msg3))
+  1: MsgExpansionShop expansion_shop
   2: MsgLord lord_simple
 }
 
