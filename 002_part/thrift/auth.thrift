@@ -3,7 +3,13 @@
 struct MsgAdsTapjoyRequest {
 }
 
+struct MsgAdsTapjoyResponse {
+}
+
 struct MsgAdsUnityRequest {
+}
+
+struct MsgAdsUnityResponse {
 }
 
 struct MsgAuthAccountinfodpRequest {
@@ -19,8 +25,14 @@ struct MsgAuthBannerpreventRequest {
 struct MsgAuthCgpRequest {
 }
 
+struct MsgAuthCgpResponse {
+}
+
 struct MsgAuthChangedescResponse {
   1: MsgLord lord
+}
+
+struct MsgAuthCityResponse {
 }
 
 struct MsgAuthNoticeResponse {
@@ -38,6 +50,9 @@ struct MsgAuthRecommenderRequest {
 
 struct MsgAuthRecommenderResponse {
   1: MsgLord lord
+}
+
+struct MsgAuthRecommendrewardinfoResponse {
 }
 
 struct MsgAuthRecommendrewardreceiveRequest {

@@ -52,6 +52,12 @@ struct MsgBuildingInfoResponse {
   2: MsgResource resource
 }
 
+struct MsgBuildingKnighthallResponse {
+}
+
+struct MsgBuildingLordinfoResponse {
+}
+
 struct MsgBuildingRepairRequest {
   1: string type_building
 }

@@ -100,6 +100,9 @@ struct MsgHeroCommentResponse {
 struct MsgHeroCommentpageRequest {
 }
 
+struct MsgHeroCommentpageResponse {
+}
+
 struct MsgHeroData {
   1: i32 atk
   2: string card_id
@@ -194,7 +197,13 @@ struct MsgHeroMastersingleResponse {
 struct MsgHeroNewoptionRequest {
 }
 
+struct MsgHeroNewoptionResponse {
+}
+
 struct MsgHeroOpentraitRequest {
+}
+
+struct MsgHeroOpentraitResponse {
 }
 
 struct MsgHeroRefineequipcancelRequest {
@@ -202,6 +211,9 @@ struct MsgHeroRefineequipcancelRequest {
 }
 
 struct MsgHeroRefineequipcancelResponse {
+}
+
+struct MsgHeroRefineequipinfoResponse {
 }
 
 struct MsgHeroRenameRequest {
@@ -214,6 +226,9 @@ struct MsgHeroRenameResponse {
 }
 
 struct MsgHeroResetoptionRequest {
+}
+
+struct MsgHeroResetoptionResponse {
 }
 
 struct MsgHeroResettraitinfoRequest {
@@ -293,6 +308,9 @@ struct MsgHeroWikilist2Response {
   1: list<MsgHeroWiki> achieve_wikies
   2: list<MsgHeroWiki> collect_wikies
   3: list<MsgHeroWikiCollection> collections
+}
+
+struct MsgHeroWikilistResponse {
 }
 
 struct MsgHeroWikisingleRequest {

@@ -35,6 +35,9 @@ struct MsgItemBagRequest {
 struct MsgItemBuyruneRequest {
 }
 
+struct MsgItemBuyruneResponse {
+}
+
 struct MsgItemBuytacticRequest {
   1: i32 amount
   2: string type_tactic
