@@ -44,11 +44,8 @@ struct MsgDeposit {
 struct MsgDismantle {
 }
 
-// PortalInfoPopup reads Effect and Value on the elements of MsgPortal.Effects (a list of MsgEffect).
 struct MsgEffect {
   1: i32 expires_in
-  2: MsgEffect effect
-  3: i32 value
 }
 
 struct MsgEmblem {
