@@ -1,6 +1,5 @@
 using valvanor.ngui;
 using UnityEngine;
-using valvanor.commons;
 
 public class DropDownCell : UIGridCell {
   public UILabel label;

@@ -1,7 +1,5 @@
 using UnityEngine;
-using valvanor.ex;
 using valvanor.ngui;
-using valvanor.commons;
 
 /// <summary>
 /// One banner cell; tapping it, or Update's rotation calling OnBtn, selects it and shows its

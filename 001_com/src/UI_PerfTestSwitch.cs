@@ -1,6 +1,5 @@
 using UnityEngine;
 using valvanor.ngui;
-using valvanor.commons;
 public class PerfButtonCell : UIGridCell {
   public UIButton button;
   public UILabel label;
