@@ -12,7 +12,6 @@ namespace DaikonForge.Tween
 	{
 		Idle,
 		Playing,
-		Paused,
 		Stopped
 	}
 
@@ -56,7 +55,7 @@ namespace DaikonForge.Tween
 
 		/// <summary>Stops a playing tween where it is and raises the stopped callback.</summary>
 		public virtual void Stop() {
-			if (State != TweenState.Playing && State != TweenState.Paused) {
+			if (State != TweenState.Playing) {
 				return;
 			}
 			State = TweenState.Stopped;
@@ -68,7 +67,7 @@ namespace DaikonForge.Tween
 
 		/// <summary>Jumps a playing tween to its end and completes it.</summary>
 		public void FastForward() {
-			if (State != TweenState.Playing && State != TweenState.Paused) {
+			if (State != TweenState.Playing) {
 				return;
 			}
 			TweenManager.Instance.Unregister(this);

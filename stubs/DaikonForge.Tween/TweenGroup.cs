@@ -52,7 +52,7 @@ namespace DaikonForge.Tween
 
 		/// <summary>Stops the tweens still running, then the group.</summary>
 		public override void Stop() {
-			if (State != TweenState.Playing && State != TweenState.Paused) {
+			if (State != TweenState.Playing) {
 				return;
 			}
 			foreach (TweenBase t in running.ToArray()) {
