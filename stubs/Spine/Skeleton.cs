@@ -17,13 +17,13 @@ namespace Spine
 		}
 	}
 
+	/// <summary>One texture page of an atlas; the texture loader puts the texture in rendererObject.</summary>
 	public class AtlasPage
 	{
 		public string name;
-		public TextureWrap uWrap = TextureWrap.ClampToEdge;
-		public TextureWrap vWrap = TextureWrap.ClampToEdge;
+		public TextureWrap uWrap;
+		public TextureWrap vWrap;
 		public object rendererObject;
-		public int width, height;
 	}
 
 	public class BoneData
