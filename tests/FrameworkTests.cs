@@ -72,4 +72,116 @@ public class FrameworkTests
         Assert.Equal(1, fired);
         Assert.InRange(firedAt, 1f, 1.2f);
     }
+
+    [Fact]
+    public void ASequencePlaysItsStepsInOrderAndWaitsForItsDelays()
+    {
+        EngineLoop.Reset();
+        List<string> log = new List<string>();
+        Action continueB = null;
+        valvanor.anim.Sequence seq = new valvanor.anim.Sequence(true);
+        seq.Add(() => log.Add("a"));
+        seq.Add(c => { log.Add("b"); continueB = c; });
+        seq.AddConcurrent(() => log.Add("b2"));
+        seq.Delay(1f);
+        seq.Add(() => log.Add("c"));
+        seq.Play(() => log.Add("end"));
+
+        EngineLoop.RunFrames(60);
+        Assert.Equal(new[] { "a", "b", "b2" }, log);
+        continueB();
+        EngineLoop.RunFrames(15);
+        Assert.Equal(new[] { "a", "b", "b2" }, log);
+        EngineLoop.RunFrames(30);
+        Assert.Equal(new[] { "a", "b", "b2", "c", "end" }, log);
+        Assert.False(seq.IsPlaying());
+    }
+
+    [Fact]
+    public void AStoppedSequenceNeverCallsBack()
+    {
+        EngineLoop.Reset();
+        bool ended = false;
+        valvanor.anim.Sequence seq = new valvanor.anim.Sequence(true);
+        seq.Delay(0.5f);
+        seq.Play(() => ended = true);
+        seq.Stop();
+        EngineLoop.RunFrames(60);
+
+        Assert.False(ended);
+    }
+
+    [Fact]
+    public void TheDownloaderBringsTheCatalogFilesIntoTheCacheThatTablesReadFrom()
+    {
+        EngineLoop.Reset();
+        string cdn = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fw-cdn-" + Guid.NewGuid().ToString("N"));
+        string data = cdn + "-data";
+        System.IO.Directory.CreateDirectory(cdn + "/res/table");
+        System.IO.File.WriteAllText(cdn + "/res/catalog.txt", "res/table/tip.csv\n");
+        System.IO.File.WriteAllText(cdn + "/res/table/tip.csv", "id,tip\nt1,TIP_1\n");
+        string oldData = Application.persistentDataPath;
+        Application.persistentDataPath = data;
+        try
+        {
+            Cdn.SetCdnServer(cdn);
+            Cdn.Cache.ToLocal();
+            CdnDownloader downloader = new GameObject("download").AddComponent<CdnDownloader>();
+            Exception result = new Exception("not called");
+            downloader.Download("7", e => result = e);
+            DateTime until = DateTime.Now.AddSeconds(10);
+            while ((result != null && result.Message == "not called") && DateTime.Now < until)
+            {
+                EngineLoop.Frame();
+                System.Threading.Thread.Sleep(5);
+            }
+
+            Assert.Null(result);
+            Assert.Equal(DownloadStep.END, downloader.GetStep());
+            System.IO.File.Delete(cdn + "/res/table/tip.csv");
+            byte[] bytes = null;
+            Cdn.Cache.GetBytes("${CDN}/res/table/tip.csv", b => bytes = b);
+            Assert.Equal("t1", new SpreadSheet(bytes).GetRows<TipLikeRow>()[0].id);
+        }
+        finally
+        {
+            Application.persistentDataPath = oldData;
+            Cdn.SetCdnServer("");
+            System.IO.Directory.Delete(cdn, true);
+            System.IO.Directory.Delete(data, true);
+        }
+    }
+
+    class TipLikeRow
+    {
+        [SpreadSheetColumn("A")] public string id;
+    }
+
+    [Fact]
+    public void GoingBackReturnsToTheSceneLeftAndSkipsExcludedOnes()
+    {
+        EngineLoop.Reset();
+        foreach (string s in new[] { "city", "explore", "login" })
+        {
+            EngineLoop.RegisterScene(s, () => { });
+        }
+        SceneStack.Clear();
+        SceneStack.AddExclude("login");
+        EngineLoop.LoadScene("login");
+        new GameObject("loader").AddComponent<SceneLoader>();
+        List<string> released = new List<string>();
+        SingletonBehaviour<SceneLoader>.Instance.AddOneShotPreCallback(s => released.Add(s));
+
+        SceneLoader.Load("city");
+        EngineLoop.RunFrames(2);
+        SceneLoader.Load("explore", true);
+        EngineLoop.RunFrames(2);
+        Assert.Equal("city", SceneStack.PeekPreviousScene());
+        SceneLoader.PreviousScene(null);
+        EngineLoop.RunFrames(2);
+
+        Assert.Equal("city", Application.loadedLevelName);
+        Assert.False(SceneStack.HasPreviousScene());
+        Assert.Equal(new[] { "city" }, released);
+    }
 }

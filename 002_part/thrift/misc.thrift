@@ -125,6 +125,7 @@ struct MsgRandomShip {
   11: list<MsgHero> heroes
   12: i32 time_limit
   13: i32 expires_in
+  14: string battle_id
 }
 
 struct MsgSaloonIndexResponse {
