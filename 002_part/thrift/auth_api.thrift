@@ -26,3 +26,23 @@ struct MsgAuthPlanetlistRequest {
 struct MsgAuthPlanetlistResponse {
   1: list<MsgPlanet> planet_list
 }
+
+struct MsgAuthAccountinfohspRequest {
+}
+
+struct MsgAuthAccountinfohspResponse {
+}
+
+struct MsgAuthPingResponse {
+}
+
+struct MsgAuthPlanetchangeRequest {
+}
+
+struct MsgAuthSignuphspRequest {
+}
+
+struct MsgAuthSignuphspResponse {
+  1: string access_key
+  2: string secret_key
+}

@@ -33,6 +33,15 @@ namespace Thrift.Protocol
 			reader = new LookaheadReader(this);
 		}
 
+		/// <summary>Makes a JSON protocol over a transport (the API client's way of getting one).</summary>
+		public class Factory
+		{
+			public TProtocol GetProtocol(TTransport trans)
+			{
+				return new TJSONProtocol(trans);
+			}
+		}
+
 		// Separators between the values of the current JSON array or object.
 		protected class JSONBaseContext
 		{

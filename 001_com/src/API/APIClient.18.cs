@@ -82,7 +82,7 @@ namespace API {
 		/// Sends "arena"/"resetcool" with no body. The reply lands in callback_arena_resetcool,
 		/// which uses the handlers stored here.
 		/// </summary>
-		public void arena_resetcool(APIClient.SuccessCallback success_callback, APIClient.FailCallback fail_callback) {
+		public void arena_resetcool(SuccessCallback success_callback, FailCallback fail_callback) {
 			// Both handlers live in instance fields shared by every request on this client. If a
 			// second request starts before this reply arrives, the reply goes to the second
 			// request's handlers. Callers that need separate handling must wait for each reply
@@ -139,7 +139,7 @@ namespace API {
 		/// Sends "arena"/"buy" with no body. It replaces any handlers left by an earlier call that
 		/// is still waiting for its reply.
 		/// </summary>
-		public void arena_buy(APIClient.SuccessCallback success_callback, APIClient.FailCallback fail_callback) {
+		public void arena_buy(SuccessCallback success_callback, FailCallback fail_callback) {
 			this._success_callback = success_callback;
 			this._fail_callback = fail_callback;
 			this._send("arena", "buy", null, callback_arena_buy, false);
@@ -190,7 +190,7 @@ namespace API {
 		/// Stores the handlers, serialises the scout request to JSON text, and sends it as
 		/// "arena"/"scout". The reply is handled by callback_arena_scout.
 		/// </summary>
-		public void arena_scout(MsgArenaScoutRequest request, APIClient.SuccessCallback success_callback, APIClient.FailCallback fail_callback) {
+		public void arena_scout(MsgArenaScoutRequest request, SuccessCallback success_callback, FailCallback fail_callback) {
 			this._success_callback = success_callback;
 			this._fail_callback = fail_callback;
 			// Only the output side of the transport is used. The empty input stream is there
@@ -257,7 +257,7 @@ namespace API {
 		/// <summary>
 		/// Sends "conquest"/"defense" with no request body.
 		/// </summary>
-		public void conquest_defense(APIClient.SuccessCallback success_callback, APIClient.FailCallback fail_callback) {
+		public void conquest_defense(SuccessCallback success_callback, FailCallback fail_callback) {
 			this._success_callback = success_callback;
 			this._fail_callback = fail_callback;
 			this._send("conquest", "defense", null, callback_conquest_defense, false);
@@ -307,7 +307,7 @@ namespace API {
 		/// <summary>
 		/// Sends "conquest"/"offense" with no request body.
 		/// </summary>
-		public void conquest_offense(APIClient.SuccessCallback success_callback, APIClient.FailCallback fail_callback) {
+		public void conquest_offense(SuccessCallback success_callback, FailCallback fail_callback) {
 			this._success_callback = success_callback;
 			this._fail_callback = fail_callback;
 			this._send("conquest", "offense", null, callback_conquest_offense, false);
@@ -357,7 +357,7 @@ namespace API {
 		/// Serialises the setparty request the same way as the other request-carrying calls. The
 		/// stream must be rewound before it is read.
 		/// </summary>
-		public void conquest_setparty(MsgConquestSetpartyRequest request, APIClient.SuccessCallback success_callback, APIClient.FailCallback fail_callback) {
+		public void conquest_setparty(MsgConquestSetpartyRequest request, SuccessCallback success_callback, FailCallback fail_callback) {
 			this._success_callback = success_callback;
 			this._fail_callback = fail_callback;
 			System.IO.MemoryStream outstream = new System.IO.MemoryStream();
@@ -415,7 +415,7 @@ namespace API {
 		/// <summary>
 		/// Sends "conquest"/"retreatparty" with no body.
 		/// </summary>
-		public void conquest_retreatparty(APIClient.SuccessCallback success_callback, APIClient.FailCallback fail_callback) {
+		public void conquest_retreatparty(SuccessCallback success_callback, FailCallback fail_callback) {
 			this._success_callback = success_callback;
 			this._fail_callback = fail_callback;
 			this._send("conquest", "retreatparty", null, callback_conquest_retreatparty, false);
@@ -465,7 +465,7 @@ namespace API {
 		/// Serialises and sends the conquest scout request. A null request throws here, before any
 		/// handler runs.
 		/// </summary>
-		public void conquest_scout(MsgConquestScoutRequest request, APIClient.SuccessCallback success_callback, APIClient.FailCallback fail_callback) {
+		public void conquest_scout(MsgConquestScoutRequest request, SuccessCallback success_callback, FailCallback fail_callback) {
 			this._success_callback = success_callback;
 			this._fail_callback = fail_callback;
 			System.IO.MemoryStream outstream = new System.IO.MemoryStream();
@@ -521,7 +521,7 @@ namespace API {
 		/// <summary>
 		/// Serialises the attack request to Thrift JSON and sends it as "conquest"/"attack".
 		/// </summary>
-		public void conquest_attack(MsgConquestAttackRequest request, APIClient.SuccessCallback success_callback, APIClient.FailCallback fail_callback) {
+		public void conquest_attack(MsgConquestAttackRequest request, SuccessCallback success_callback, FailCallback fail_callback) {
 			this._success_callback = success_callback;
 			this._fail_callback = fail_callback;
 			System.IO.MemoryStream outstream = new System.IO.MemoryStream();
@@ -577,7 +577,7 @@ namespace API {
 		/// <summary>
 		/// Sends "conquest"/"reward" with no body.
 		/// </summary>
-		public void conquest_reward(APIClient.SuccessCallback success_callback, APIClient.FailCallback fail_callback) {
+		public void conquest_reward(SuccessCallback success_callback, FailCallback fail_callback) {
 			this._success_callback = success_callback;
 			this._fail_callback = fail_callback;
 			this._send("conquest", "reward", null, callback_conquest_reward, false);
@@ -627,7 +627,7 @@ namespace API {
 		/// Serialises the history request. Each call builds fresh streams, so nothing carries over
 		/// between calls.
 		/// </summary>
-		public void conquest_history(MsgConquestHistoryRequest request, APIClient.SuccessCallback success_callback, APIClient.FailCallback fail_callback) {
+		public void conquest_history(MsgConquestHistoryRequest request, SuccessCallback success_callback, FailCallback fail_callback) {
 			this._success_callback = success_callback;
 			this._fail_callback = fail_callback;
 			System.IO.MemoryStream outstream = new System.IO.MemoryStream();
@@ -683,7 +683,7 @@ namespace API {
 		/// <summary>
 		/// Serialises and sends the forthistory request.
 		/// </summary>
-		public void conquest_forthistory(MsgConquestForthistoryRequest request, APIClient.SuccessCallback success_callback, APIClient.FailCallback fail_callback) {
+		public void conquest_forthistory(MsgConquestForthistoryRequest request, SuccessCallback success_callback, FailCallback fail_callback) {
 			this._success_callback = success_callback;
 			this._fail_callback = fail_callback;
 			System.IO.MemoryStream outstream = new System.IO.MemoryStream();
@@ -739,7 +739,7 @@ namespace API {
 		/// <summary>
 		/// Serialises and sends the ranking request.
 		/// </summary>
-		public void conquest_ranking(MsgConquestRankingRequest request, APIClient.SuccessCallback success_callback, APIClient.FailCallback fail_callback) {
+		public void conquest_ranking(MsgConquestRankingRequest request, SuccessCallback success_callback, FailCallback fail_callback) {
 			this._success_callback = success_callback;
 			this._fail_callback = fail_callback;
 			System.IO.MemoryStream outstream = new System.IO.MemoryStream();
@@ -795,7 +795,7 @@ namespace API {
 		/// <summary>
 		/// Sends "portal"/"index" with no body.
 		/// </summary>
-		public void portal_index(APIClient.SuccessCallback success_callback, APIClient.FailCallback fail_callback) {
+		public void portal_index(SuccessCallback success_callback, FailCallback fail_callback) {
 			this._success_callback = success_callback;
 			this._fail_callback = fail_callback;
 			this._send("portal", "index", null, callback_portal_index, false);
@@ -844,7 +844,7 @@ namespace API {
 		/// <summary>
 		/// Serialises and sends the portal scout request.
 		/// </summary>
-		public void portal_scout(MsgPortalScoutRequest request, APIClient.SuccessCallback success_callback, APIClient.FailCallback fail_callback) {
+		public void portal_scout(MsgPortalScoutRequest request, SuccessCallback success_callback, FailCallback fail_callback) {
 			this._success_callback = success_callback;
 			this._fail_callback = fail_callback;
 			System.IO.MemoryStream outstream = new System.IO.MemoryStream();
@@ -900,7 +900,7 @@ namespace API {
 		/// <summary>
 		/// Serialises and sends the portal attack request.
 		/// </summary>
-		public void portal_attack(MsgPortalAttackRequest request, APIClient.SuccessCallback success_callback, APIClient.FailCallback fail_callback) {
+		public void portal_attack(MsgPortalAttackRequest request, SuccessCallback success_callback, FailCallback fail_callback) {
 			this._success_callback = success_callback;
 			this._fail_callback = fail_callback;
 			System.IO.MemoryStream outstream = new System.IO.MemoryStream();
@@ -956,7 +956,7 @@ namespace API {
 		/// <summary>
 		/// Serialises and sends the portal retreat request.
 		/// </summary>
-		public void portal_retreat(MsgPortalRetreatRequest request, APIClient.SuccessCallback success_callback, APIClient.FailCallback fail_callback) {
+		public void portal_retreat(MsgPortalRetreatRequest request, SuccessCallback success_callback, FailCallback fail_callback) {
 			this._success_callback = success_callback;
 			this._fail_callback = fail_callback;
 			System.IO.MemoryStream outstream = new System.IO.MemoryStream();

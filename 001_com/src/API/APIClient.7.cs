@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Security.Cryptography;
-using System.Runtime.Remoting.Messaging;
 using BestHTTP;
 using LitJson;
 using Thrift;

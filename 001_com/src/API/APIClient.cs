@@ -85,7 +85,7 @@ namespace API {
             return text;
         }
 
-        private void _call_fail_callback(string type, HttpResponse http_response, ResponseContainer rc, Exception e)
+        private void _call_fail_callback(string type, HttpResponse http_response, ResponseContainer rc, Exception e = null)
         {
             if (!Debug.isDebugBuild || e == null)
                 rc.message = string.Format("type:{0}, status_code:{1}, error:{2}", type, http_response.StatusCode, http_response.getError());

@@ -5,10 +5,7 @@ using Thrift.Collections;
 using Thrift.Protocol;
 using Thrift.Transport;
 
-using Auth;
-using Auth.Type;
 using LitJson;
-using UnilovaCore;
 
 namespace API
 {

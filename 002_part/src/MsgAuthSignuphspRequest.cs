@@ -1,0 +1,63 @@
+using System;
+using System.Text;
+using System.Collections.Generic;
+using Thrift;
+using Thrift.Collections;
+using Thrift.Protocol;
+using Thrift.Transport;
+using LitJson;
+
+namespace TTypes
+{
+  [Serializable]
+  public class MsgAuthSignuphspRequest : TBase
+  {
+
+    public MsgAuthSignuphspRequest() {
+    }
+
+    public Isset __isset;
+    [Serializable]
+    public struct Isset {
+    }
+
+    public void Read (JsonData _value, bool use_schema)
+    {
+    }
+
+    public void Read (TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true)
+      {
+        TField field = iprot.ReadFieldBegin();
+        if (field.Type == TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("MsgAuthSignuphspRequest");
+      oprot.WriteStructBegin(struc);
+      TField field = new TField();
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+    public override string ToString() {
+      StringBuilder __sb = new StringBuilder("MsgAuthSignuphspRequest(");
+      __sb.Append(")");
+      return __sb.ToString();
+    }
+
+  }
+}

@@ -1,0 +1,60 @@
+using System;
+using System.Text;
+using System.Collections.Generic;
+using Thrift;
+using Thrift.Collections;
+using Thrift.Protocol;
+using Thrift.Transport;
+using LitJson;
+
+[Serializable]
+public class MsgBuildingKnighthallResponse : TBase
+{
+
+  public MsgBuildingKnighthallResponse() {
+  }
+
+  public Isset __isset;
+  [Serializable]
+  public struct Isset {
+  }
+
+  public void Read (JsonData _value, bool use_schema)
+  {
+  }
+
+  public void Read (TProtocol iprot)
+  {
+    iprot.ReadStructBegin();
+    while (true)
+    {
+      TField field = iprot.ReadFieldBegin();
+      if (field.Type == TType.Stop) { 
+        break;
+      }
+      switch (field.ID)
+      {
+        default: 
+          TProtocolUtil.Skip(iprot, field.Type);
+          break;
+      }
+      iprot.ReadFieldEnd();
+    }
+    iprot.ReadStructEnd();
+  }
+
+  public void Write(TProtocol oprot) {
+    TStruct struc = new TStruct("MsgBuildingKnighthallResponse");
+    oprot.WriteStructBegin(struc);
+    TField field = new TField();
+    oprot.WriteFieldStop();
+    oprot.WriteStructEnd();
+  }
+
+  public override string ToString() {
+    StringBuilder __sb = new StringBuilder("MsgBuildingKnighthallResponse(");
+    __sb.Append(")");
+    return __sb.ToString();
+  }
+
+}
