@@ -61,7 +61,7 @@ public class GameServerTests : IDisposable
     T Game<T>(string path, TBase request) where T : TBase, new()
     {
         HttpResponse response = Post(path, "2016-10-25", request);
-        Assert.Equal(200, response.StatusCode);
+        Assert.True(response.StatusCode == 200, response.getData());
         var message = new T();
         ((dynamic)message).Read(JsonMapper.ToObject(response.getData()), true);
         return message;
@@ -125,10 +125,29 @@ public class GameServerTests : IDisposable
         rename.Hero_id = "nobody";
         HttpResponse unknown = Post("/hero/rename", "2016-10-25", rename);
         Assert.Equal(250, unknown.StatusCode);
-        Assert.Equal("EC_HERO", (string)JsonMapper.ToObject(unknown.getData())["msg_code"]);
+        Assert.Equal("EC_NOT_FOUND", (string)JsonMapper.ToObject(unknown.getData())["msg_code"]);
 
         HttpResponse forged = Post("/hero/index", "2016-10-25", null, "not-the-secret");
         Assert.Equal(250, forged.StatusCode);
+    }
+
+    [Fact]
+    public void ADevelopmentIsATaskThatRaisesTheBuildingOnceOver()
+    {
+        LogIn();
+        var develop = new MsgBuildingDevelopRequest();
+        develop.Type = "FARM";
+        develop.Hero_id = "hero-1";
+        MsgTask task = Game<MsgBuildingDevelopResponse>("/building/develop", develop).Task;
+        Assert.Equal("FARM", task.Target_id);
+        Assert.Equal(250, Post("/building/develop", "2016-10-25", develop).StatusCode);
+
+        var finish = new MsgTaskDevelopRequest();
+        finish.Task_id = task.Id;
+        Assert.Equal(250, Post("/task/develop", "2016-10-25", finish).StatusCode);
+        finish.Is_quick = true;
+        Assert.Equal(2, Game<MsgTaskDevelopResponse>("/task/develop", finish).Building.Level);
+        Assert.Empty(Game<MsgTaskIndexResponse>("/task/index", null).Tasks);
     }
 
     [Fact]

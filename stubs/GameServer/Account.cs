@@ -49,6 +49,10 @@ namespace GameServer
 		readonly Dictionary<string, object> state = new Dictionary<string, object>();
 		readonly Dictionary<string, Action<TBase, TBase>> changes;
 		readonly Dictionary<string, string> saves = new Dictionary<string, string>();
+		// When each task ends; its Due_to goes out as the seconds left.
+		readonly Dictionary<string, DateTime> taskEnds = new Dictionary<string, DateTime>();
+		int taskSeq;
+		public int DevelopSeconds = 60;
 
 		public string ServerAddress;
 		public string CdnAddress;
@@ -83,7 +87,7 @@ namespace GameServer
 			hero.Level = 1;
 			hero.Level_max = 30;
 			hero.Hp = hero.Hp_max = 100;
-			hero.Status_hero = "IDLE";
+			hero.Status_hero = "USUAL";
 			lord.Head_hero_id = hero.Id;
 
 			var buildings = new List<MsgBuilding>();
@@ -135,6 +139,9 @@ namespace GameServer
 				{ "auth/pushsetting", (q, r) => PushSetting((MsgAuthPushsettingRequest)q) },
 				{ "trigger/setsave", (q, r) => saves[((MsgTriggerSetsaveRequest)q).Episode_id] = ((MsgTriggerSetsaveRequest)q).Save_data },
 				{ "item/use", (q, r) => UseItem((MsgItemUseRequest)q) },
+				{ "building/develop", (q, r) => Develop((MsgBuildingDevelopRequest)q, (MsgBuildingDevelopResponse)r) },
+				{ "task/develop", (q, r) => Developed((MsgTaskDevelopRequest)q, (MsgTaskDevelopResponse)r) },
+				{ "building/repair", (q, r) => Building(((MsgBuildingRepairRequest)q).Type_building).Durability = Building(((MsgBuildingRepairRequest)q).Type_building).Durability_max },
 				{ "package/index", (q, r) => Package(((MsgPackageIndexRequest)q).Client_version, (MsgPackageIndexResponse)r) },
 				{ "package/index2", (q, r) => Package2((MsgPackageIndex2Request)q, (MsgPackageIndex2Response)r) },
 			};
@@ -143,6 +150,8 @@ namespace GameServer
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
 		public List<MsgHero> Heroes { get { return (List<MsgHero>)state["Heroes"]; } }
 		public List<MsgItem> Items { get { return (List<MsgItem>)state["Items"]; } }
+		public List<MsgTask> Tasks { get { return (List<MsgTask>)state["Tasks"]; } }
+		public List<MsgBuilding> Buildings { get { return (List<MsgBuilding>)state["Buildings"]; } }
 
 		static string FirstCardId(string resFolder)
 		{
@@ -189,6 +198,10 @@ namespace GameServer
 		public TBase Answer(string control, string action, TBase request)
 		{
 			string key = control + "/" + action;
+			foreach (MsgTask task in Tasks)
+			{
+				task.Due_to = Math.Max(0, (int)Math.Ceiling((taskEnds[task.Id] - DateTime.UtcNow).TotalSeconds));
+			}
 			Type type = ResponseType(control, action);
 			TBase response = type == null ? null : Build(type, request);
 			Action<TBase, TBase> change;
@@ -256,30 +269,34 @@ namespace GameServer
 
 		/// <summary>
 		/// The element that a string field of the request names: the request's "Hero_id" names the
-		/// MsgHero whose Id it is; a field of the same name in both ("Type_building") names the
-		/// element holding the same value.
+		/// MsgHero whose Id it is, its "Type" the MsgBuilding whose Type_building it is; a field of
+		/// the same name in both ("Type_building") names the element holding the same value. The
+		/// element's own id naming no element is an error.
 		/// </summary>
 		static object Named(IList list, Type elementType, TBase request)
 		{
-			string idName = elementType.Name.Substring(3) + "_id";
+			string element = elementType.Name.Substring(3).ToLowerInvariant();
 			foreach (PropertyInfo field in Fields(request.GetType()).Where(p => p.PropertyType == typeof(string)))
 			{
 				var id = (string)field.GetValue(request);
-				if (id == null)
+				bool key = field.Name.Equals(element + "_id", StringComparison.OrdinalIgnoreCase);
+				PropertyInfo match = key ? elementType.GetProperty("Id")
+					: field.Name == "Type" ? elementType.GetProperty("Type") ?? elementType.GetProperty("Type_" + element)
+					: elementType.GetProperty(field.Name);
+				if (id == null || match == null || match.PropertyType != typeof(string) || field.Name == "Name")
 				{
 					continue;
 				}
-				PropertyInfo match = field.Name.Equals(idName, StringComparison.OrdinalIgnoreCase) ? elementType.GetProperty("Id") : elementType.GetProperty(field.Name);
-				if (match == null || match.PropertyType != typeof(string))
+				foreach (object held in list)
 				{
-					continue;
-				}
-				foreach (object element in list)
-				{
-					if (id == (string)match.GetValue(element))
+					if (id == (string)match.GetValue(held))
 					{
-						return element;
+						return held;
 					}
+				}
+				if (key)
+				{
+					throw new GameError("EC_NOT_FOUND", "No " + element + " " + id);
 				}
 			}
 			return null;
@@ -359,6 +376,58 @@ namespace GameServer
 				throw new GameError("EC_HERO", "No hero " + id);
 			}
 			return hero;
+		}
+
+		MsgBuilding Building(string type)
+		{
+			MsgBuilding building = Buildings.Find(b => b.Type_building == type);
+			if (building == null)
+			{
+				throw new GameError("EC_BUILDING", "No building " + type);
+			}
+			return building;
+		}
+
+		/// <summary>Starts the development of a building by a hero: a DEVELOP task that ends after DevelopSeconds.</summary>
+		void Develop(MsgBuildingDevelopRequest request, MsgBuildingDevelopResponse response)
+		{
+			MsgBuilding building = Building(request.Type);
+			MsgHero hero = Hero(request.Hero_id);
+			if (Tasks.Exists(t => t.Target_id == building.Type_building || t.Hero_id == hero.Id))
+			{
+				throw new GameError("EC_TASK_BUSY", "Already at work");
+			}
+			var task = new MsgTask();
+			task.Id = "task-" + (++taskSeq);
+			task.Type_task = "DEVELOP";
+			task.Target_id = building.Type_building;
+			task.Hero_id = hero.Id;
+			task.Time_total = task.Due_to = DevelopSeconds;
+			taskEnds[task.Id] = DateTime.UtcNow.AddSeconds(DevelopSeconds);
+			Tasks.Add(task);
+			response.Task = task;
+			response.Building = building;
+			response.Hero = hero;
+		}
+
+		/// <summary>Ends a DEVELOP task, at once when quick: the building goes up a level and the hero is free.</summary>
+		void Developed(MsgTaskDevelopRequest request, MsgTaskDevelopResponse response)
+		{
+			MsgTask task = Tasks.Find(t => t.Id == request.Task_id && t.Type_task == "DEVELOP");
+			if (task == null)
+			{
+				throw new GameError("EC_TASK", "No task " + request.Task_id);
+			}
+			if (!request.Is_quick && taskEnds[task.Id] > DateTime.UtcNow)
+			{
+				throw new GameError("EC_TASK_RUNNING", "The task is not over");
+			}
+			Tasks.Remove(task);
+			taskEnds.Remove(task.Id);
+			MsgBuilding building = Building(task.Target_id);
+			building.Level++;
+			response.Building = building;
+			response.Hero = Hero(task.Hero_id);
 		}
 
 		void PushSetting(MsgAuthPushsettingRequest request)
