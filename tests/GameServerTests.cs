@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using API;
@@ -11,15 +10,14 @@ using Thrift.Transport;
 using UnityEngine;
 using Xunit;
 
-// The server stand-in started in-process on a free port, spoken to as the client speaks: requests
-// written with TJSONProtocol, posted through API.HttpRequest with the fields and signature that
-// APIClient._send makes, answers read by the messages' own Read.
+// The server stand-in started in-process on a free port. The game side is spoken to through the
+// client's own API.APIClient; the platform side (its client not in the build yet) with the fields
+// that QUARIZA's APIClient posts, through API.HttpRequest.
 [Collection("UnityEngine")]
 public class GameServerTests : IDisposable
 {
     readonly GameServer.Server server = new GameServer.Server(0, GameServer.Program.FindRes());
-    string accessKey = "";
-    string secretKey = "";
+    APIClient api;
 
     public GameServerTests()
     {
@@ -32,6 +30,14 @@ public class GameServerTests : IDisposable
         server.Dispose();
     }
 
+    static void Wait(Func<bool> done)
+    {
+        for (int i = 0; i < 500 && !done(); i++) {
+            Thread.Sleep(10);
+            EngineLoop.Frame();
+        }
+    }
+
     static string ThriftJson(TBase message)
     {
         var transport = new TStreamTransport(new MemoryStream(), new MemoryStream());
@@ -39,41 +45,37 @@ public class GameServerTests : IDisposable
         return Encoding.UTF8.GetString(((MemoryStream)transport.OutputStream).ToArray());
     }
 
-    HttpResponse Post(string path, string protocolVer, TBase request, string secret = null)
+    HttpResponse Post(string path, Dictionary<string, string> fields)
     {
-        string param = request == null ? null : ThriftJson(request);
-        var fields = new Dictionary<string, string> { { "proto", "json" }, { "protocol_ver", protocolVer } };
-        if (param != null) fields["params"] = param;
-        if (accessKey != "") fields["access_key"] = accessKey;
-        fields["ctime"] = "1700000000";
-        fields["salt"] = "0.5";
-        string signed = (secret ?? secretKey) + fields["ctime"] + fields["salt"] + param;
-        fields["signature"] = Convert.ToBase64String(SHA1.HashData(Encoding.UTF8.GetBytes(signed)));
         HttpResponse got = null;
         new HttpClient().send(new HttpRequest("http://127.0.0.1:" + server.Port + path, fields, r => got = r), 5000);
-        for (int i = 0; i < 500 && got == null; i++) {
-            Thread.Sleep(10);
-            EngineLoop.Frame();
-        }
+        Wait(() => got != null);
         return got;
-    }
-
-    T Game<T>(string path, TBase request) where T : TBase, new()
-    {
-        HttpResponse response = Post(path, "2016-10-25", request);
-        Assert.True(response.StatusCode == 200, response.getData());
-        var message = new T();
-        ((dynamic)message).Read(JsonMapper.ToObject(response.getData()), true);
-        return message;
     }
 
     T Platform<T>(string path, TBase request) where T : TBase, new()
     {
-        HttpResponse response = Post(path, "2014-12-19", request);
+        var fields = new Dictionary<string, string> { { "proto", "json" }, { "protocol_ver", "2014-12-19" }, { "params", ThriftJson(request) } };
+        HttpResponse response = Post(path, fields);
         Assert.Equal(200, response.StatusCode);
         var message = new T();
         ((dynamic)message).Read(JsonMapper.ToObject(response.getData()));
         return message;
+    }
+
+    ResponseContainer Call(Action<SuccessCallback, FailCallback> send)
+    {
+        ResponseContainer got = null;
+        send(rc => got = rc, rc => got = rc);
+        Wait(() => got != null);
+        return got;
+    }
+
+    T Game<T>(Action<SuccessCallback, FailCallback> send) where T : class, TBase
+    {
+        ResponseContainer rc = Call(send);
+        Assert.True(rc.payload is T, rc.http_status_code + " " + rc.msg_code + " " + rc.message);
+        return (T)rc.payload;
     }
 
     void LogIn()
@@ -84,16 +86,15 @@ public class GameServerTests : IDisposable
         var guest = new QUARIZA.MsgAuthSignupRequest();
         guest.Type_provider = "GUEST";
         string token = Platform<QUARIZA.MsgAuthSignupResponse>("/auth/signup", guest).Access_token;
+
+        api = new APIClient(server.Address);
         var planets = new TTypes.MsgAuthPlanetlistRequest();
         planets.Dp_access_token = token;
-        MsgPlanet planet = Game<TTypes.MsgAuthPlanetlistResponse>("/auth/planetlist", planets).Planet_list[0];
+        MsgPlanet planet = Game<TTypes.MsgAuthPlanetlistResponse>((s, f) => api.auth_planetlist(planets, s, f)).Planet_list[0];
         var signup = new TTypes.MsgAuthSignupdpRequest();
         signup.Access_token = token;
         signup.Planet_id = planet.Id;
-        var keys = Game<TTypes.MsgAuthSignupdpResponse>("/auth/signupdp", signup);
-        Assert.True(keys.Is_new);
-        accessKey = keys.Access_key;
-        secretKey = keys.Secret_key;
+        Assert.True(Game<TTypes.MsgAuthSignupdpResponse>((s, f) => api.auth_signupdp(signup, s, f)).Is_new);
     }
 
     [Fact]
@@ -102,7 +103,7 @@ public class GameServerTests : IDisposable
         LogIn();
         var login = new TTypes.MsgAuthLogin2Request();
         login.Utc_offset = 32400;
-        var res = Game<TTypes.MsgAuthLogin2Response>("/auth/login2", login);
+        var res = Game<TTypes.MsgAuthLogin2Response>((s, f) => api.auth_login2(login, s, f));
 
         Assert.Equal("Lord", res.Lord.Name);
         Assert.Equal(res.Lord.Head_hero_id, res.Heroes[0].Id);
@@ -119,16 +120,17 @@ public class GameServerTests : IDisposable
         var rename = new MsgHeroRenameRequest();
         rename.Hero_id = "hero-1";
         rename.New_nick = "Blade";
-        Assert.Equal("Blade", Game<MsgHeroRenameResponse>("/hero/rename", rename).Hero.Nick);
-        Assert.Equal("Blade", Game<MsgHeroIndexResponse>("/hero/index", null).Heroes[0].Nick);
+        Assert.Equal("Blade", Game<MsgHeroRenameResponse>((s, f) => api.hero_rename(rename, s, f)).Hero.Nick);
+        Assert.Equal("Blade", Game<MsgHeroIndexResponse>((s, f) => api.hero_index(new MsgHeroIndexRequest(), s, f)).Heroes[0].Nick);
 
         rename.Hero_id = "nobody";
-        HttpResponse unknown = Post("/hero/rename", "2016-10-25", rename);
-        Assert.Equal(250, unknown.StatusCode);
-        Assert.Equal("EC_NOT_FOUND", (string)JsonMapper.ToObject(unknown.getData())["msg_code"]);
+        ResponseContainer unknown = Call((s, f) => api.hero_rename(rename, s, f));
+        Assert.Equal(250, unknown.http_status_code);
+        Assert.Equal("EC_NOT_FOUND", unknown.msg_code);
 
-        HttpResponse forged = Post("/hero/index", "2016-10-25", null, "not-the-secret");
-        Assert.Equal(250, forged.StatusCode);
+        var forged = new Dictionary<string, string> { { "proto", "json" }, { "protocol_ver", "2016-10-25" }, { "access_key", api.access_key },
+            { "ctime", "1700000000" }, { "salt", "0.5" }, { "signature", "not-signed" } };
+        Assert.Equal(250, Post("/hero/index", forged).StatusCode);
     }
 
     [Fact]
@@ -138,22 +140,21 @@ public class GameServerTests : IDisposable
         var develop = new MsgBuildingDevelopRequest();
         develop.Type = "FARM";
         develop.Hero_id = "hero-1";
-        MsgTask task = Game<MsgBuildingDevelopResponse>("/building/develop", develop).Task;
+        MsgTask task = Game<MsgBuildingDevelopResponse>((s, f) => api.building_develop(develop, s, f)).Task;
         Assert.Equal("FARM", task.Target_id);
-        Assert.Equal(250, Post("/building/develop", "2016-10-25", develop).StatusCode);
+        Assert.Equal("EC_TASK_BUSY", Call((s, f) => api.building_develop(develop, s, f)).msg_code);
 
         var finish = new MsgTaskDevelopRequest();
         finish.Task_id = task.Id;
-        Assert.Equal(250, Post("/task/develop", "2016-10-25", finish).StatusCode);
+        Assert.Equal("EC_TASK_RUNNING", Call((s, f) => api.task_develop(finish, s, f)).msg_code);
         finish.Is_quick = true;
-        Assert.Equal(2, Game<MsgTaskDevelopResponse>("/task/develop", finish).Building.Level);
-        Assert.Empty(Game<MsgTaskIndexResponse>("/task/index", null).Tasks);
+        Assert.Equal(2, Game<MsgTaskDevelopResponse>((s, f) => api.task_develop(finish, s, f)).Building.Level);
+        Assert.Empty(Game<MsgTaskIndexResponse>((s, f) => api.task_index(s, f)).Tasks);
     }
 
     [Fact]
     public void APurchaseIsNeverPaid()
     {
-        LogIn();
         var purchase = new QUARIZA.MsgPaymentPurchase2Request();
         purchase.Product_id = "rune_100";
         purchase.Receipt = "receipt";
