@@ -303,10 +303,10 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// Gives every empty string, list, map and record field an empty value; records, and the
-		/// records in lists, are filled in turn.
+		/// Gives every empty string, list, map and record field an empty value (a record the state's
+		/// one of its type where it holds one); records, and the records in lists, are filled in turn.
 		/// </summary>
-		static void Fill(object message, int depth, HashSet<Type> path)
+		void Fill(object message, int depth, HashSet<Type> path)
 		{
 			foreach (PropertyInfo property in Fields(message.GetType()))
 			{
@@ -324,7 +324,7 @@ namespace GameServer
 					}
 					else if (typeof(TBase).IsAssignableFrom(type) && depth < FILL_DEPTH && !path.Contains(type) && type.GetConstructor(Type.EmptyTypes) != null)
 					{
-						value = Activator.CreateInstance(type);
+						value = state.Values.FirstOrDefault(held => held.GetType() == type) ?? Activator.CreateInstance(type);
 						property.SetValue(message, value);
 					}
 				}
