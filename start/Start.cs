@@ -77,6 +77,8 @@ namespace GameStart
 		/// <summary>Loads the first scene and runs frames; returns whether the target scene was reached.</summary>
 		public bool Run()
 		{
+			// The CDN files come from the server stand-in too, unless the CDN setting names another place.
+			if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("CDN"))) Environment.SetEnvironmentVariable("CDN", server);
 			EngineLoop.Reset();
 			for (int i = 0; i < Scenes.GetLength(0); i++) {
 				string name = Scenes[i, 0], className = Scenes[i, 1];
