@@ -120,7 +120,10 @@ public abstract class EnumClass<T> where T : EnumClass<T>
         return id;
     }
 
-    public static explicit operator string(EnumClass<T> e)
+    /// <summary>
+    /// A value stands for its id where text is wanted: compared with or passed as a string.
+    /// </summary>
+    public static implicit operator string(EnumClass<T> e)
     {
         return e == null ? null : e.id;
     }
