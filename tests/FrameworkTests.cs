@@ -184,4 +184,27 @@ public class FrameworkTests
         Assert.False(SceneStack.HasPreviousScene());
         Assert.Equal(new[] { "city" }, released);
     }
+
+    [Fact]
+    public void PrefsKeepListsDictionariesAndEnumsAndFallBackForAbsentKeys()
+    {
+        string key = "fw-test-" + Guid.NewGuid().ToString("N");
+        config.ex.GamePrefs.SetList(key, new List<int> { 3, 1, 2 }, ",");
+        config.ex.GamePrefs.SetDictionary(key + "d", new Dictionary<string, long> { { "a", 5 } }, "/");
+        config.ex.GamePrefs.SetFloat(key + "f", 1.5f);
+
+        Assert.Equal(new List<int> { 3, 1, 2 }, config.ex.GamePrefs.GetList(key, int.Parse, null));
+        Assert.Equal(5L, config.ex.GamePrefs.GetDictionary(key + "d", k => k, long.Parse)["a"]);
+        Assert.Equal(1.5f, config.ex.GamePrefs.GetFloat(key + "f", 0f));
+        Assert.Equal(SystemLanguage.Korean, config.ex.GamePrefs.GetEnum(key + "e", SystemLanguage.Korean));
+        Assert.True(config.ex.GamePrefs.GetBool(key + "b", true));
+        Assert.False(config.ex.GamePrefs.HasKey(key + "b"));
+        config.ex.GamePrefs.SetBool(key + "b", false);
+        Assert.False(config.ex.GamePrefs.GetBool(key + "b", true));
+        config.ex.GamePrefs.Remove(key + "b");
+        Assert.False(config.ex.GamePrefs.HasKey(key + "b"));
+        config.ex.GamePrefs.Remove(key);
+        config.ex.GamePrefs.Remove(key + "d");
+        config.ex.GamePrefs.Remove(key + "f");
+    }
 }
