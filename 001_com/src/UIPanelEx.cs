@@ -53,6 +53,13 @@ public static class UIPanelEx
 		return adjust > 0f ? size / adjust : size;
 	}
 
+	/// <summary>The screen size of the panel the object is drawn in (the screen without one).</summary>
+	public static Vector2 GetScreenSize(this GameObject go)
+	{
+		UIPanel panel = go.GetComponentInParent<UIPanel>();
+		return panel != null ? GetScreenSize(panel) : new Vector2(Screen.width, Screen.height);
+	}
+
 	/// <summary>The last render queue the panel's draw calls use.</summary>
 	public static int GetMaxRenderQueue(this UIPanel panel)
 	{
