@@ -15,6 +15,19 @@ namespace Spine
 
 		public ExposedList(int capacity) : base(capacity) {
 		}
+
+		/// <summary>The elements as an array.</summary>
+		public T[] Items {
+			get { return ToArray(); }
+		}
+
+		public new ExposedList<TOutput> ConvertAll<TOutput>(Converter<T, TOutput> converter) {
+			var list = new ExposedList<TOutput>(Count);
+			foreach (T item in this) {
+				list.Add(converter(item));
+			}
+			return list;
+		}
 	}
 
 	/// <summary>One texture page of an atlas; the texture loader puts the texture in rendererObject.</summary>
