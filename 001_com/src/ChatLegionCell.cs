@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using valvanor.ngui;
 using UnityEngine;
 using com.evlalix.network;

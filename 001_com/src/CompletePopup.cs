@@ -2,10 +2,8 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 using com.evlalix.network;
-using com.evlalix.network.msg;
 using com.evlalix.effect;
 
-using valvanor.commons;
 using valvanor.ngui;
 using valvanor.scene;
 using valvanor.util;

@@ -1,4 +1,3 @@
-using API = com.evlalix.lzapi;
 
 /// <summary>
 /// Holds either a reward with a premium flag, or a new and an old pioneer request; the unused pair

@@ -15,7 +15,7 @@ namespace QUARIZA
         /// Null and empty message or data both become string.Empty, so consumers never see null in
         /// these fields.
         /// </summary>
-        public Result(Status status=Status.OK, string message=null, string data=null)
+        public Result(Status status=Status.OK, string message=null, string json=null)
         {
             this.status = status;
 			this.message = string.Empty;
@@ -24,8 +24,8 @@ namespace QUARIZA
             if (!string.IsNullOrEmpty(message))
                 this.message = message;
             
-            if(!string.IsNullOrEmpty(data))
-				this.data = data;
+            if(!string.IsNullOrEmpty(json))
+				this.data = json;
 
         }
 

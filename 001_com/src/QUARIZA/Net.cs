@@ -152,7 +152,7 @@ namespace QUARIZA
 
                 string j = json.ToJson();
 
-                return new Result(res.Status_game == "UPDATE_REQUIRED" ? Status.UpdateRequired : Status.UpdateNew, null, j);
+                return new Result(res.Status_game == "UPDATE_REQUIRED" ? Status.HasUpdate : Status.HasUpdateSoft, null, j);
             }
             else
             {

@@ -1,3 +1,4 @@
+using API;
 namespace QUARIZA.API
 {
     /// <summary>

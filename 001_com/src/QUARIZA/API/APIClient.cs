@@ -6,6 +6,7 @@ using System;
 using LitJson;
 using UnityEngine;
 using System.Collections.Generic;
+using API;
 
 namespace QUARIZA.API
 {
@@ -177,7 +178,7 @@ namespace QUARIZA.API
 			if (_params != null)
 				query_params.Add("params", _params);
 
-			var http_request = new HttpRequest(url, query_params, response_callback);
+			var http_request = new HttpRequest(url, query_params, new global::API.ResponseCallback(response_callback));
 
 			// The timeout stays at -1 until TimeoutInMillisecs is set, and it is passed to the
 			// client unchanged.

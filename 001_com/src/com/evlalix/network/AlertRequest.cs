@@ -1,13 +1,6 @@
 using UnityEngine;
-using valvanor.unet;
-using valvanor.commons;
-using valvanor.ex;
 using com.evlalix;
-using com.evlalix.stage;
 using com.evlalix.network;
-using com.evlalix.service;
-using valvanor.zw;
-using Gzip = valvanor.zw.Gzip;
 
 
 namespace com.evlalix.network{

@@ -1,4 +1,3 @@
-using com.evlalix.network.protocol;
 using API;
 using Thrift.Protocol;
 

@@ -1,4 +1,4 @@
-using com.evlalix.network.API;
+using API;
 
 namespace com.evlalix.network
 {

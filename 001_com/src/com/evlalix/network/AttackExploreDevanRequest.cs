@@ -1,14 +1,6 @@
 using UnityEngine;
 using com.evlalix;
-using com.evlalix.stage;
 using com.evlalix.network;
-using com.evlalix.service;
-using valvanor.zw;
-using Gzip = valvanor.zw.Gzip;
-using valvanor.unet;
-using valvanor.ex;
-using valvanor.commons;
-using valvanor.ext;
 
 namespace com.evlalix.network {
 	/// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using API = dryad.api;
 
 namespace com.evlalix.network
 {

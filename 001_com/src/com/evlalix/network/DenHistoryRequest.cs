@@ -1,6 +1,4 @@
 using valvanor.ngui;
-using Solid.Action;
-using Solid.Scene;
 using UnityEngine;
 
 namespace com.evlalix.network

@@ -1,5 +1,3 @@
-using Solid.Action;
-using valvanor.commons;
 
 namespace com.evlalix.network
 {

@@ -1,5 +1,3 @@
-using valvanor.commons;
-using Solid.Action;
 
 namespace com.evlalix.network {
     class DenSlotRetreatRequest : PayloadRequest<MsgDenRetreatResponse> {

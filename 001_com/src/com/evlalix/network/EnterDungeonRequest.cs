@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using API = dryad.api;
 
 namespace com.evlalix.network
 {

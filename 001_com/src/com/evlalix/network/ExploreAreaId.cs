@@ -1,4 +1,3 @@
-using com.valvanor.general.unity;
 
 namespace com.evlalix.network
 {

@@ -1,7 +1,4 @@
 using UnityEngine;
-using com.privilix.riverlib;
-using socket_game_protocol;
-using com.evlalix.model;
 using API;
 
 namespace com.evlalix.network {

@@ -1,4 +1,3 @@
-using valvanor.commons;
 
 namespace com.evlalix.network {
     /// <summary>

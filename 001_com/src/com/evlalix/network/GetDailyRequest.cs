@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.evlalix.network;
-using valvanor.ex;
 
 namespace com.evlalix.network {
 	/// <summary>

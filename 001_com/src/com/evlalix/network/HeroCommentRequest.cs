@@ -1,7 +1,5 @@
-using TNetwork;
 using API;
 using System;
-using TEngine;
 
 namespace com.evlalix.network {
 	/// <summary>

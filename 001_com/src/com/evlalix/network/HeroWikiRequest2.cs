@@ -1,6 +1,4 @@
-using TNetwork;
 using API;
-using TEngine;
 
 namespace com.evlalix.network {
 	/// <summary>

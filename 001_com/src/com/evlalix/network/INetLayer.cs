@@ -1,4 +1,3 @@
-using Thrift_Ext;
 using QUARIZA;
 using System;
 using System.Collections.Generic;

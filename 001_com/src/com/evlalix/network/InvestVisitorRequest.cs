@@ -1,5 +1,5 @@
 using valvanor.ngui;
-using com.evlalix.network.API;
+using API;
 
 namespace com.evlalix.network
 {

@@ -1,7 +1,5 @@
 using UnityEngine;
-using API.Dryad;
 using System.Collections.Concurrent;
-using Dryad.Net;
 
 namespace com.evlalix.network 
 {

@@ -1,20 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using valvanor.lz;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using valvanor.commons;
 using config.ex;
-using com.valvanor.platform;
-using Solid.States;
-using valvanor.protobuf;
-using valvanor.exception;
-using valvanor.rx;
 using API;
 using valvanor.log;
 using valvanor.collection;
-using bitshifter.log;
 
 namespace com.evlalix.network
 {

@@ -18,7 +18,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.CrashLog;
 using TapjoyUnity;
-using THero = TBattle.Hero;
 using System.Text;
 namespace com.evlalix.network
 {

@@ -7,8 +7,6 @@ using System.Collections.Generic;
 using UnityEngine;
 
 using QUARIZA;
-using valvanor.commons;
-using valvanor.netcore;
 using valvanor.log;
 using valvanor.util;
 
@@ -16,68 +14,36 @@ namespace com.evlalix.network
 {
     public partial class LzServer : MonoBehaviour, INetLayer
     {
-        string serverAddress;
-
-        TimeLimitData<MsgQuestListResponse> questList;
-
-        TimeLimitData<MsgPrisonListResponse> prison;
-
-        TimeLimitData<MsgAuthAlertResponse> alert2;
-
-        TimeLimitData<MsgLegionIndexResponse> legionIndex;
-
-        TimeLimitData<MsgLegionMylegionResponse> myLegion;
 
 
-        TimeLimitData<List<MsgLegion>> legionRank;
 
-        TimeLimitData<MsgItemInventoryResponse> inven;
 
-        TimeLimitData<MsgMissionQuestindexResponse> missionQuestRes;
 
-        TimeLimitData<MsgHeroSellinfoResponse> heroPriceRes;
 
-        private MsgLord lord;
 
-        private MsgDenSlotLordInfo bov;
 
-        private HeroMap heroMap;
 
-        private MsgCity city;
 
-        private List<MsgVip> vip;
 
-        private List<MsgPackPopup> pack_popups;
 
-        private List<MsgVipTimeboxInfo> timebox_info;
 
-        private string status_review;
 
-        private bool hasAttendReward;
 
-        private bool hasAttendEvent;
 
-        private List<MsgEquip> equipItems;
 
-        private List<MsgVisitor> visitorList;
 
-        private MsgSearch heroSearchOptions;
 
-        private TimerControl timer_mqs;
 
-        private List<Friend> dpFriends;
 
-        readonly Dictionary<BuildingId, MsgBuilding> buildings = new Dictionary<BuildingId, MsgBuilding>();
-        private TaskMap taskMap;
 
-        Dictionary<ExpandType, MsgExpandPair> expandInfo;
 
-        private Dictionary<string, MsgParty> parties;
-        private Dictionary<string, MsgParty> heroPartyMap;
 
-        private LRUCache<BattleReportData> battleReports;
 
-        public static readonly Loggerx log = Loggerx.GetLogger("Net.LzServer");
+
+
+
+
+
 
         private void UpdatePrison(MsgPrisonInfo size) {
             MsgPrisonListResponse res = prison.Get();

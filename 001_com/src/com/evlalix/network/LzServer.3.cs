@@ -4,21 +4,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Linq;
-using valvanor.commons;
-using valvanor.format;
 using valvanor.unicore;
-using valvanor.math;
-using valvanor.rx;
-using valvanor.localnotification;
-using valvanor.socialkit;
-using valvanor.file;
-using valvanor.thrift;
-using valvanor.thriftserver;
-using valvanor.msgpack;
 using BestHTTP;
-using valvanor.http;
-using ta;
-using es;
 
 namespace com.evlalix.network {
 	public partial class LzServer : MonoBehaviour, INetLayer {

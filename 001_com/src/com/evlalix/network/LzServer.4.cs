@@ -3,14 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using valvanor;
-using valvanor.commons;
 using valvanor.log;
 using UnityEngine;
-using lz.base2;
-using lz.system;
-using lz.ui;
-using lz.ui.explore;
-using lz.story;
 
 namespace com.evlalix.network {
 	public partial class LzServer : MonoBehaviour, INetLayer {

@@ -2,23 +2,9 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using valvanor.commons;
-using valvanor.unicommon;
-using valvanor.binding;
 using valvanor.log;
-using EVLALIX.TABLE;
-using valvanor.msgdata;
 using System.Linq;
-using valvanor.repoman;
-using com.evlalix.network.message;
 using com.evlalix.network;
-using valvanor.repoman.thrift;
-using valvanor.unicorn;
-using valvanor.unicorn.loader;
-using valvanor.network;
-using valvanor.thrift.transport;
-using valvanor.thrift.protocol;
-using valvanor.unicommon;
 
 namespace com.evlalix.network{
     public partial class LzServer : MonoBehaviour, INetLayer{

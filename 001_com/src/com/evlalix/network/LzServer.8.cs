@@ -1,15 +1,7 @@
 using com.evlalix;
-using com.evlalix.bridge;
-using com.evlalix.data;
 using com.evlalix.effect;
-using com.evlalix.element;
-using com.evlalix.localization;
-using com.evlalix.web;
-using global::Analytics;
-using global::Effect;
 using LitJson;
 using Random = UnityEngine.Random;
-using Solid.State;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

@@ -5,7 +5,6 @@ using UnityEngine;
 
 using LitJson;
 
-using com.unilova;
 
 
 namespace com.evlalix.network
@@ -15,20 +14,7 @@ namespace com.evlalix.network
 /// caches and player state from the response, then invokes the caller's callback, with errors
 /// routed to OpenErrorPopup unless noted.
 /// </summary>
-public class LzServer : UnityEngine.MonoBehaviour, INetLayer {
-    TimeLimitData<MsgFriendList2Response> friend;
-    TimeLimitData<MsgQuestListResponse> questList;
-    TimeLimitData<MsgItemInventoryResponse> inven;
-    MsgLord lord;
-    MsgSetting setting;
-    int chatChannel;
-    MsgSearch heroSearchOptions;
-    List<MsgDungeon> dungeonList;
-    string time_box_step;
-    Dictionary<string, List<MsgSpawn>> dungeonSpawnsMap;
-    Dictionary<string, MsgHeroUnitupgradeinfoResponse> unitUpgradeMap;
-    Dictionary<string, MsgHeroResettraitinfoResponse> traitResetInfo;
-    ChatHistory chat;
+public partial class LzServer : UnityEngine.MonoBehaviour, INetLayer {
 
     public void ShareReport(string message, string reportId, System.Action callback, ErrorCallback errorCallback = null) {
         new ShareBattleReportRequest(this, message, reportId).Send(

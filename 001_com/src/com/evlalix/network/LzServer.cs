@@ -6,13 +6,9 @@ using valvanor.log;
 using valvanor.collection;
 using System.Reflection;
 using valvanor.unicore;
-using QUARIZA.Json;
-using QUARIZA.Data;
-using JsonData = QUARIZA.Json.JsonData;
-using QUARIZA.Core;
-using com.raldenor.rosea;
+using QUARIZA;
 using valvanor.util;
-using com.evlalix.network.API;
+using API;
 using Thrift;
 
 namespace com.evlalix.network {

@@ -1,7 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using valvanor.commons;
-using valvanor.net;
 using API;
 using UnityEngine;
 

@@ -1,9 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Solid.Thrift.Types;
-using Solid.Thrift.Messages;
-using WorldMapStrings = StringMaps.WorldMapStrings;
 
 namespace com.evlalix.network
 {

@@ -4,7 +4,6 @@ using valvanor.threading;
 
 using UnityEngine;
 
-using API = com.evlalix.lzapi;
 
 namespace com.evlalix.network {
 	/// <summary>

@@ -9,7 +9,6 @@ using valvanor.threading;
 
 using UnityEngine;
 
-using API = com.evlalix.lzapi;
 
 namespace com.evlalix.network {
 

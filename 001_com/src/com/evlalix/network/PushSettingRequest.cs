@@ -1,4 +1,3 @@
-using API = com.evlalix.lzapi;
 
 namespace com.evlalix.network {
 	/// <summary>

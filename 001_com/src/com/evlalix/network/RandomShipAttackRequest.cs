@@ -1,9 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using com.privilix.riverlib;
-using socket_game_protocol;
 using API;
-using com.evlalix.model;
 
 namespace com.evlalix.network {
   /// <summary>

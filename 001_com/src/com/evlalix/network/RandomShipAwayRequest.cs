@@ -1,6 +1,4 @@
 using UnityEngine;
-using com.privilix.riverlib;
-using socket_game_protocol;
 using API;
 
 namespace com.evlalix.network {

@@ -1,4 +1,3 @@
-using API = dryad.api;
 using UnityEngine;
 
 namespace com.evlalix.network

@@ -1,5 +1,4 @@
 using API;
-using Logic;
 
 namespace com.evlalix.network
 {

@@ -1,5 +1,5 @@
 using UnityEngine;
-using com.evlalix.network.API;
+using API;
 
 namespace com.evlalix.network
 {

@@ -1,6 +1,5 @@
 using System;
 using Thrift.Collections;
-using UnilovaCore;
 
 namespace com.evlalix.network
 {

@@ -1,7 +1,6 @@
 using LitJson;
 using API;
 using com.evlalix.network;
-using valvanor.commons;
 
 namespace com.evlalix.network {
 	/// <summary>

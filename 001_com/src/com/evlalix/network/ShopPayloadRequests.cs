@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using com.evlalix.network.API;
+using API;
 
 namespace com.evlalix.network {
 

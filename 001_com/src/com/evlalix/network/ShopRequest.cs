@@ -1,6 +1,5 @@
 using Thrift.Collections;
 
-using API = com.evlalix.lzapi;
 using valvanor.threading;
 
 namespace com.evlalix.network {

@@ -1,4 +1,3 @@
-using API = com.evlalix.lzapi;
 using QUARIZA;
 
 namespace com.evlalix.network {

@@ -1,5 +1,4 @@
 using API;
-using TNetwork;
 
 namespace com.evlalix.network
 {

@@ -1,5 +1,3 @@
-using api;
-using com.evlalix.protocol;
 
 namespace com.evlalix.network
 {

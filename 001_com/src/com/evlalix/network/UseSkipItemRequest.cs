@@ -2,7 +2,6 @@ using System;
 
 using UnityEngine;
 
-using Lorvolin.Thrift;
 
 namespace com.evlalix.network
 {
