@@ -64,6 +64,8 @@ public class FieldData
 
 	public MsgField Field { get { return field; } }
 	public List<MsgSpawn> Spawns { get { return spawns; } }
+	/// <summary>The explore area the field lies in, from its id.</summary>
+	public string Area_id { get { return ExploreAreaId.GetAreaIdToText(field.Field_id); } }
 
 	MsgLandPioneerRequest req;
 	MsgLandPioneerRequest oldReq;

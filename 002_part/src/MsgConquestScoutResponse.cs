@@ -76,6 +76,34 @@ public class MsgConquestScoutResponse : TBase
   }
 
 
+  private MsgFort _fort;
+  public MsgFort Fort
+  {
+    get
+    {
+      return _fort;
+    }
+    set
+    {
+      __isset.fort = true;
+      this._fort = value;
+    }
+  }
+
+  private MsgConquest _conquest_other;
+  public MsgConquest Conquest_other
+  {
+    get
+    {
+      return _conquest_other;
+    }
+    set
+    {
+      __isset.conquest_other = true;
+      this._conquest_other = value;
+    }
+  }
+
   public Isset __isset;
   [Serializable]
   public struct Isset {
@@ -83,6 +111,8 @@ public class MsgConquestScoutResponse : TBase
     public bool areas;
     public bool parties;
     public bool need_morale;
+    public bool fort;
+    public bool conquest_other;
   }
 
   public MsgConquestScoutResponse() {
@@ -131,6 +161,16 @@ public class MsgConquestScoutResponse : TBase
       // The int cast needs a value LitJson holds as an int; a JSON value such as 2.5 or "3"
       // throws.
       Need_morale = (int)_value[need_morale_v_a_l_u_e];
+    }
+    string fort_key = use_schema ? "5" : "fort";
+    if (_value[fort_key] != null) {
+      Fort = new MsgFort();
+      Fort.Read(_value[fort_key], use_schema);
+    }
+    string conquest_other_key = use_schema ? "6" : "conquest_other";
+    if (_value[conquest_other_key] != null) {
+      Conquest_other = new MsgConquest();
+      Conquest_other.Read(_value[conquest_other_key], use_schema);
     }
   }
 
@@ -199,6 +239,22 @@ public class MsgConquestScoutResponse : TBase
             TProtocolUtil.Skip(iprot, field.Type);
           }
           break;
+        case 5:
+          if (field.Type == TType.Struct) {
+            Fort = new MsgFort();
+            Fort.Read(iprot);
+          } else {
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 6:
+          if (field.Type == TType.Struct) {
+            Conquest_other = new MsgConquest();
+            Conquest_other.Read(iprot);
+          } else {
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
         default: 
           TProtocolUtil.Skip(iprot, field.Type);
           break;
@@ -260,6 +316,22 @@ public class MsgConquestScoutResponse : TBase
       field.ID = 4;
       oprot.WriteFieldBegin(field);
       oprot.WriteI32(Need_morale);
+      oprot.WriteFieldEnd();
+    }
+    if (Fort != null && __isset.fort) {
+      field.Name = "fort";
+      field.Type = TType.Struct;
+      field.ID = 5;
+      oprot.WriteFieldBegin(field);
+      Fort.Write(oprot);
+      oprot.WriteFieldEnd();
+    }
+    if (Conquest_other != null && __isset.conquest_other) {
+      field.Name = "conquest_other";
+      field.Type = TType.Struct;
+      field.ID = 6;
+      oprot.WriteFieldBegin(field);
+      Conquest_other.Write(oprot);
       oprot.WriteFieldEnd();
     }
     oprot.WriteFieldStop();

@@ -131,6 +131,34 @@ public class MsgLandPioneerResponse : TBase
   }
 
 
+  private List<MsgHero> _new_heroes;
+  public List<MsgHero> New_heroes
+  {
+    get
+    {
+      return _new_heroes;
+    }
+    set
+    {
+      __isset.new_heroes = true;
+      this._new_heroes = value;
+    }
+  }
+
+  private List<MsgItem> _inventory_added_items;
+  public List<MsgItem> Inventory_added_items
+  {
+    get
+    {
+      return _inventory_added_items;
+    }
+    set
+    {
+      __isset.inventory_added_items = true;
+      this._inventory_added_items = value;
+    }
+  }
+
   public Isset __isset;
   [Serializable]
   public struct Isset {
@@ -140,6 +168,8 @@ public class MsgLandPioneerResponse : TBase
     public bool spawns;
     public bool field;
     public bool party_heroes;
+    public bool new_heroes;
+    public bool inventory_added_items;
   }
 
   public void Read (JsonData _v_a_l_u_e, bool use_schema)
@@ -223,6 +253,26 @@ public class MsgLandPioneerResponse : TBase
         __elem11 = new MsgHero();
         __elem11.Read(__list9[__i10], use_schema);
         this._party_heroes.Add(__elem11);
+      }
+    }
+    string new_heroes_key = use_schema ? "7" : "new_heroes";
+    if (_v_a_l_u_e[new_heroes_key] != null) {
+      New_heroes = new List<MsgHero>();
+      JsonData _list_new_heroes = _v_a_l_u_e[new_heroes_key];
+      for (int _i = 0; _i < _list_new_heroes.Count; ++_i) {
+        MsgHero _elem = new MsgHero();
+        _elem.Read(_list_new_heroes[_i], use_schema);
+        New_heroes.Add(_elem);
+      }
+    }
+    string inventory_added_items_key = use_schema ? "8" : "inventory_added_items";
+    if (_v_a_l_u_e[inventory_added_items_key] != null) {
+      Inventory_added_items = new List<MsgItem>();
+      JsonData _list_inventory_added_items = _v_a_l_u_e[inventory_added_items_key];
+      for (int _i = 0; _i < _list_inventory_added_items.Count; ++_i) {
+        MsgItem _elem = new MsgItem();
+        _elem.Read(_list_inventory_added_items[_i], use_schema);
+        Inventory_added_items.Add(_elem);
       }
     }
   }
@@ -320,6 +370,34 @@ public class MsgLandPioneerResponse : TBase
             TProtocolUtil.Skip(iprot, field.Type);
           }
           break;
+        case 7:
+          if (field.Type == TType.List) {
+            New_heroes = new List<MsgHero>();
+            TList _list = iprot.ReadListBegin();
+            for (int _i = 0; _i < _list.Count; ++_i) {
+              MsgHero _elem = new MsgHero();
+              _elem.Read(iprot);
+              New_heroes.Add(_elem);
+            }
+            iprot.ReadListEnd();
+          } else {
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 8:
+          if (field.Type == TType.List) {
+            Inventory_added_items = new List<MsgItem>();
+            TList _list = iprot.ReadListBegin();
+            for (int _i = 0; _i < _list.Count; ++_i) {
+              MsgItem _elem = new MsgItem();
+              _elem.Read(iprot);
+              Inventory_added_items.Add(_elem);
+            }
+            iprot.ReadListEnd();
+          } else {
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
         default: 
           TProtocolUtil.Skip(iprot, field.Type);
           break;
@@ -400,6 +478,30 @@ public class MsgLandPioneerResponse : TBase
         }
         oprot.WriteListEnd();
       }
+      oprot.WriteFieldEnd();
+    }
+    if (New_heroes != null && __isset.new_heroes) {
+      field.Name = "new_heroes";
+      field.Type = TType.List;
+      field.ID = 7;
+      oprot.WriteFieldBegin(field);
+      oprot.WriteListBegin(new TList(TType.Struct, New_heroes.Count));
+      foreach (MsgHero _iter in New_heroes) {
+        _iter.Write(oprot);
+      }
+      oprot.WriteListEnd();
+      oprot.WriteFieldEnd();
+    }
+    if (Inventory_added_items != null && __isset.inventory_added_items) {
+      field.Name = "inventory_added_items";
+      field.Type = TType.List;
+      field.ID = 8;
+      oprot.WriteFieldBegin(field);
+      oprot.WriteListBegin(new TList(TType.Struct, Inventory_added_items.Count));
+      foreach (MsgItem _iter in Inventory_added_items) {
+        _iter.Write(oprot);
+      }
+      oprot.WriteListEnd();
       oprot.WriteFieldEnd();
     }
     oprot.WriteFieldStop();
@@ -588,12 +690,87 @@ public class MsgLandRecallResponse : TBase
   }
 
 
+  private MsgScene _scene;
+  public MsgScene Scene
+  {
+    get
+    {
+      return _scene;
+    }
+    set
+    {
+      __isset.scene = true;
+      this._scene = value;
+    }
+  }
+
+  private MsgLord _lord_simple;
+  public MsgLord Lord_simple
+  {
+    get
+    {
+      return _lord_simple;
+    }
+    set
+    {
+      __isset.lord_simple = true;
+      this._lord_simple = value;
+    }
+  }
+
+  private List<MsgHero> _heroes;
+  public List<MsgHero> Heroes
+  {
+    get
+    {
+      return _heroes;
+    }
+    set
+    {
+      __isset.heroes = true;
+      this._heroes = value;
+    }
+  }
+
+  private MsgField _field;
+  public MsgField Field
+  {
+    get
+    {
+      return _field;
+    }
+    set
+    {
+      __isset.field = true;
+      this._field = value;
+    }
+  }
+
+  private MsgCity _city;
+  public MsgCity City
+  {
+    get
+    {
+      return _city;
+    }
+    set
+    {
+      __isset.city = true;
+      this._city = value;
+    }
+  }
+
   public Isset __isset;
   [Serializable]
   public struct Isset {
     public bool lord;
     public bool recalled_heroes;
     public bool parties;
+    public bool scene;
+    public bool lord_simple;
+    public bool heroes;
+    public bool field;
+    public bool city;
   }
 
   public void Read (JsonData _v_a_l_u_e, bool use_schema)
@@ -641,6 +818,36 @@ public class MsgLandRecallResponse : TBase
         __elem29.Read(__list27[__i28], use_schema);
         this._parties.Add(__elem29);
       }
+    }
+    string scene_key = use_schema ? "4" : "scene";
+    if (_v_a_l_u_e[scene_key] != null) {
+      Scene = new MsgScene();
+      Scene.Read(_v_a_l_u_e[scene_key], use_schema);
+    }
+    string lord_simple_key = use_schema ? "5" : "lord_simple";
+    if (_v_a_l_u_e[lord_simple_key] != null) {
+      Lord_simple = new MsgLord();
+      Lord_simple.Read(_v_a_l_u_e[lord_simple_key], use_schema);
+    }
+    string heroes_key = use_schema ? "6" : "heroes";
+    if (_v_a_l_u_e[heroes_key] != null) {
+      Heroes = new List<MsgHero>();
+      JsonData _list_heroes = _v_a_l_u_e[heroes_key];
+      for (int _i = 0; _i < _list_heroes.Count; ++_i) {
+        MsgHero _elem = new MsgHero();
+        _elem.Read(_list_heroes[_i], use_schema);
+        Heroes.Add(_elem);
+      }
+    }
+    string field_key = use_schema ? "7" : "field";
+    if (_v_a_l_u_e[field_key] != null) {
+      Field = new MsgField();
+      Field.Read(_v_a_l_u_e[field_key], use_schema);
+    }
+    string city_key = use_schema ? "8" : "city";
+    if (_v_a_l_u_e[city_key] != null) {
+      City = new MsgCity();
+      City.Read(_v_a_l_u_e[city_key], use_schema);
     }
   }
 
@@ -702,6 +909,52 @@ public class MsgLandRecallResponse : TBase
             TProtocolUtil.Skip(iprot, field.Type);
           }
           break;
+        case 4:
+          if (field.Type == TType.Struct) {
+            Scene = new MsgScene();
+            Scene.Read(iprot);
+          } else {
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 5:
+          if (field.Type == TType.Struct) {
+            Lord_simple = new MsgLord();
+            Lord_simple.Read(iprot);
+          } else {
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 6:
+          if (field.Type == TType.List) {
+            Heroes = new List<MsgHero>();
+            TList _list = iprot.ReadListBegin();
+            for (int _i = 0; _i < _list.Count; ++_i) {
+              MsgHero _elem = new MsgHero();
+              _elem.Read(iprot);
+              Heroes.Add(_elem);
+            }
+            iprot.ReadListEnd();
+          } else {
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 7:
+          if (field.Type == TType.Struct) {
+            Field = new MsgField();
+            Field.Read(iprot);
+          } else {
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 8:
+          if (field.Type == TType.Struct) {
+            City = new MsgCity();
+            City.Read(iprot);
+          } else {
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
         default: 
           TProtocolUtil.Skip(iprot, field.Type);
           break;
@@ -751,6 +1004,50 @@ public class MsgLandRecallResponse : TBase
         }
         oprot.WriteListEnd();
       }
+      oprot.WriteFieldEnd();
+    }
+    if (Scene != null && __isset.scene) {
+      field.Name = "scene";
+      field.Type = TType.Struct;
+      field.ID = 4;
+      oprot.WriteFieldBegin(field);
+      Scene.Write(oprot);
+      oprot.WriteFieldEnd();
+    }
+    if (Lord_simple != null && __isset.lord_simple) {
+      field.Name = "lord_simple";
+      field.Type = TType.Struct;
+      field.ID = 5;
+      oprot.WriteFieldBegin(field);
+      Lord_simple.Write(oprot);
+      oprot.WriteFieldEnd();
+    }
+    if (Heroes != null && __isset.heroes) {
+      field.Name = "heroes";
+      field.Type = TType.List;
+      field.ID = 6;
+      oprot.WriteFieldBegin(field);
+      oprot.WriteListBegin(new TList(TType.Struct, Heroes.Count));
+      foreach (MsgHero _iter in Heroes) {
+        _iter.Write(oprot);
+      }
+      oprot.WriteListEnd();
+      oprot.WriteFieldEnd();
+    }
+    if (Field != null && __isset.field) {
+      field.Name = "field";
+      field.Type = TType.Struct;
+      field.ID = 7;
+      oprot.WriteFieldBegin(field);
+      Field.Write(oprot);
+      oprot.WriteFieldEnd();
+    }
+    if (City != null && __isset.city) {
+      field.Name = "city";
+      field.Type = TType.Struct;
+      field.ID = 8;
+      oprot.WriteFieldBegin(field);
+      City.Write(oprot);
       oprot.WriteFieldEnd();
     }
     oprot.WriteFieldStop();

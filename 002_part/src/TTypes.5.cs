@@ -20,6 +20,90 @@ public class MsgConquestAttackResponse : Thrift.Protocol.TBase
     /// fields. Assigning 0 to Attack_count_bonus still sends it, while never assigning it sends
     /// nothing.
     /// </summary>
+    private string _fort_id;
+    public string Fort_id
+    {
+      get
+      {
+        return _fort_id;
+      }
+      set
+      {
+        __isset.fort_id = true;
+        this._fort_id = value;
+      }
+    }
+
+    private string _id;
+    public string Id
+    {
+      get
+      {
+        return _id;
+      }
+      set
+      {
+        __isset.id = true;
+        this._id = value;
+      }
+    }
+
+    private MsgFort _fort;
+    public MsgFort Fort
+    {
+      get
+      {
+        return _fort;
+      }
+      set
+      {
+        __isset.fort = true;
+        this._fort = value;
+      }
+    }
+
+    private string _type_fort;
+    public string Type_fort
+    {
+      get
+      {
+        return _type_fort;
+      }
+      set
+      {
+        __isset.type_fort = true;
+        this._type_fort = value;
+      }
+    }
+
+    private MsgConquest _conquest_other;
+    public MsgConquest Conquest_other
+    {
+      get
+      {
+        return _conquest_other;
+      }
+      set
+      {
+        __isset.conquest_other = true;
+        this._conquest_other = value;
+      }
+    }
+
+    private string _result;
+    public string Result
+    {
+      get
+      {
+        return _result;
+      }
+      set
+      {
+        __isset.result = true;
+        this._result = value;
+      }
+    }
+
     public Isset __isset;
 
     /// <summary>
@@ -35,6 +119,12 @@ public class MsgConquestAttackResponse : Thrift.Protocol.TBase
         public bool heroes;
         public bool scene;
         public bool attack_count_bonus;
+      public bool fort_id;
+      public bool id;
+      public bool fort;
+      public bool type_fort;
+      public bool conquest_other;
+      public bool result;
     }
 
     public MsgConquestAttackResponse() {
@@ -200,6 +290,32 @@ public class MsgConquestAttackResponse : Thrift.Protocol.TBase
         // another JSON type does not convert here.
         this._attack_count_bonus = (int) _v_a_l_u_e[__n_a_m_e];
       }
+      string fort_id_key = use_schema ? "8" : "fort_id";
+      if (_v_a_l_u_e[fort_id_key] != null) {
+        Fort_id = (string)_v_a_l_u_e[fort_id_key];
+      }
+      string id_key = use_schema ? "9" : "id";
+      if (_v_a_l_u_e[id_key] != null) {
+        Id = (string)_v_a_l_u_e[id_key];
+      }
+      string fort_key = use_schema ? "10" : "fort";
+      if (_v_a_l_u_e[fort_key] != null) {
+        Fort = new MsgFort();
+        Fort.Read(_v_a_l_u_e[fort_key], use_schema);
+      }
+      string type_fort_key = use_schema ? "11" : "type_fort";
+      if (_v_a_l_u_e[type_fort_key] != null) {
+        Type_fort = (string)_v_a_l_u_e[type_fort_key];
+      }
+      string conquest_other_key = use_schema ? "12" : "conquest_other";
+      if (_v_a_l_u_e[conquest_other_key] != null) {
+        Conquest_other = new MsgConquest();
+        Conquest_other.Read(_v_a_l_u_e[conquest_other_key], use_schema);
+      }
+      string result_key = use_schema ? "13" : "result";
+      if (_v_a_l_u_e[result_key] != null) {
+        Result = (string)_v_a_l_u_e[result_key];
+      }
     }
     /// <summary>
     /// Reads fields until the Stop marker. Fields may arrive in any order. If an ID repeats, its
@@ -299,6 +415,50 @@ public class MsgConquestAttackResponse : Thrift.Protocol.TBase
             break;
           // Unknown field IDs are skipped, so a peer may send fields this class does not define
           // without breaking the read.
+          case 8:
+            if (field.Type == TType.String) {
+              Fort_id = iprot.ReadString();
+            } else {
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 9:
+            if (field.Type == TType.String) {
+              Id = iprot.ReadString();
+            } else {
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 10:
+            if (field.Type == TType.Struct) {
+              Fort = new MsgFort();
+              Fort.Read(iprot);
+            } else {
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 11:
+            if (field.Type == TType.String) {
+              Type_fort = iprot.ReadString();
+            } else {
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 12:
+            if (field.Type == TType.Struct) {
+              Conquest_other = new MsgConquest();
+              Conquest_other.Read(iprot);
+            } else {
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 13:
+            if (field.Type == TType.String) {
+              Result = iprot.ReadString();
+            } else {
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
           default:
             TProtocolUtil.Skip(iprot, field.Type);
             break;
@@ -397,6 +557,54 @@ public class MsgConquestAttackResponse : Thrift.Protocol.TBase
       }
       // The Stop marker ends the struct. The reader's loop relies on it to know where this
       // struct's fields end.
+      if (Fort_id != null && __isset.fort_id) {
+        field.Name = "fort_id";
+        field.Type = TType.String;
+        field.ID = 8;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteString(Fort_id);
+        oprot.WriteFieldEnd();
+      }
+      if (Id != null && __isset.id) {
+        field.Name = "id";
+        field.Type = TType.String;
+        field.ID = 9;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteString(Id);
+        oprot.WriteFieldEnd();
+      }
+      if (Fort != null && __isset.fort) {
+        field.Name = "fort";
+        field.Type = TType.Struct;
+        field.ID = 10;
+        oprot.WriteFieldBegin(field);
+        Fort.Write(oprot);
+        oprot.WriteFieldEnd();
+      }
+      if (Type_fort != null && __isset.type_fort) {
+        field.Name = "type_fort";
+        field.Type = TType.String;
+        field.ID = 11;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteString(Type_fort);
+        oprot.WriteFieldEnd();
+      }
+      if (Conquest_other != null && __isset.conquest_other) {
+        field.Name = "conquest_other";
+        field.Type = TType.Struct;
+        field.ID = 12;
+        oprot.WriteFieldBegin(field);
+        Conquest_other.Write(oprot);
+        oprot.WriteFieldEnd();
+      }
+      if (Result != null && __isset.result) {
+        field.Name = "result";
+        field.Type = TType.String;
+        field.ID = 13;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteString(Result);
+        oprot.WriteFieldEnd();
+      }
       oprot.WriteFieldStop();
       oprot.WriteStructEnd();
     }

@@ -288,6 +288,41 @@ namespace com.evlalix.network
                 }
             }
         }
+        /// <summary>
+        /// Stores the parties a reply names, keeping the other parties as they are.
+        /// </summary>
+        private void UpdatePara(List<MsgParty> list) {
+            if(list == null) return;
+            foreach(MsgParty party in list) {
+                UpdatePart(party);
+            }
+        }
+        /// <summary>
+        /// Stores one party under its field and points its heroes at it.
+        /// </summary>
+        private void UpdatePart(MsgParty party) {
+            if(party == null) return;
+            parties[party.Field_id] = party;
+            foreach(string heroId in party.Hero_ids) {
+                heroPartyMap[heroId] = party;
+            }
+        }
+        /// <summary>
+        /// The enemies are the lords of revengable reports: once revenged (or gone) a lord's
+        /// reports are revengable no more.
+        /// </summary>
+        private void RemoveEnemy(string enemyId) {
+            MsgReportIndexResponse index = reports.Get();
+            if(index == null || index.Reports == null) return;
+            foreach(MsgReport report in index.Reports) {
+                if(report.Link_id == enemyId) {
+                    report.Is_revengable = false;
+                }
+            }
+        }
+        private void InvalidateEnemies() {
+            reports.Invalidate(false);
+        }
         private void SetExpandInfo(List<MsgExpandPair> list) {
             foreach(MsgExpandPair p in list) {
                 var type = EnumClass<ExpandType>.Parse(p.Type_expand);
