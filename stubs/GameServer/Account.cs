@@ -48,7 +48,6 @@ namespace GameServer
 		public string SecretKey;
 		readonly Dictionary<string, object> state = new Dictionary<string, object>();
 		readonly Dictionary<string, Action<TBase, TBase>> changes;
-		readonly Dictionary<string, string> saves = new Dictionary<string, string>();
 		// When each task ends; its Due_to goes out as the seconds left.
 		readonly Dictionary<string, DateTime> taskEnds = new Dictionary<string, DateTime>();
 		int taskSeq;
@@ -137,7 +136,7 @@ namespace GameServer
 				{ "hero/protect", (q, r) => Hero(((MsgHeroProtectRequest)q).Hero_id).Is_protected = ((MsgHeroProtectRequest)q).Is_protected },
 				{ "hero/setheadhero", (q, r) => Lord.Head_hero_id = Hero(((MsgHeroSetheadheroRequest)q).Hero_id).Id },
 				{ "auth/pushsetting", (q, r) => PushSetting((MsgAuthPushsettingRequest)q) },
-				{ "trigger/setsave", (q, r) => saves[((MsgTriggerSetsaveRequest)q).Episode_id] = ((MsgTriggerSetsaveRequest)q).Save_data },
+				{ "trigger/setsave", (q, r) => Save((MsgTriggerSetsaveRequest)q) },
 				{ "item/use", (q, r) => UseItem((MsgItemUseRequest)q) },
 				{ "building/develop", (q, r) => Develop((MsgBuildingDevelopRequest)q, (MsgBuildingDevelopResponse)r) },
 				{ "task/develop", (q, r) => Developed((MsgTaskDevelopRequest)q, (MsgTaskDevelopResponse)r) },
@@ -428,6 +427,20 @@ namespace GameServer
 			building.Level++;
 			response.Building = building;
 			response.Hero = Hero(task.Hero_id);
+		}
+
+		/// <summary>Keeps an episode's save data; the login answer hands the episodes back.</summary>
+		void Save(MsgTriggerSetsaveRequest request)
+		{
+			var episodes = (List<MsgEpisode>)state["Episodes"];
+			MsgEpisode episode = episodes.Find(e => e.Id == request.Episode_id);
+			if (episode == null)
+			{
+				episode = new MsgEpisode();
+				episode.Id = request.Episode_id;
+				episodes.Add(episode);
+			}
+			episode.Save_data = request.Save_data;
 		}
 
 		void PushSetting(MsgAuthPushsettingRequest request)
