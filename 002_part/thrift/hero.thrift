@@ -50,6 +50,7 @@ struct MsgHero {
   47: i32 unit_max
   48: i32 villain_fame
   49: i32 villain_grade
+  50: string type_unit
 }
 
 struct MsgHeroAssignequipRequest {
@@ -97,6 +98,9 @@ struct MsgHeroCommentResponse {
 }
 
 struct MsgHeroCommentpageRequest {
+}
+
+struct MsgHeroCommentpageResponse {
 }
 
 struct MsgHeroData {
@@ -193,7 +197,13 @@ struct MsgHeroMastersingleResponse {
 struct MsgHeroNewoptionRequest {
 }
 
+struct MsgHeroNewoptionResponse {
+}
+
 struct MsgHeroOpentraitRequest {
+}
+
+struct MsgHeroOpentraitResponse {
 }
 
 struct MsgHeroRefineequipcancelRequest {
@@ -201,6 +211,9 @@ struct MsgHeroRefineequipcancelRequest {
 }
 
 struct MsgHeroRefineequipcancelResponse {
+}
+
+struct MsgHeroRefineequipinfoResponse {
 }
 
 struct MsgHeroRenameRequest {
@@ -213,6 +226,9 @@ struct MsgHeroRenameResponse {
 }
 
 struct MsgHeroResetoptionRequest {
+}
+
+struct MsgHeroResetoptionResponse {
 }
 
 struct MsgHeroResettraitinfoRequest {
@@ -292,6 +308,9 @@ struct MsgHeroWikilist2Response {
   1: list<MsgHeroWiki> achieve_wikies
   2: list<MsgHeroWiki> collect_wikies
   3: list<MsgHeroWikiCollection> collections
+}
+
+struct MsgHeroWikilistResponse {
 }
 
 struct MsgHeroWikisingleRequest {

@@ -35,6 +35,9 @@ struct MsgItemBagRequest {
 struct MsgItemBuyruneRequest {
 }
 
+struct MsgItemBuyruneResponse {
+}
+
 struct MsgItemBuytacticRequest {
   1: i32 amount
   2: string type_tactic
@@ -66,7 +69,7 @@ struct MsgItemChaoscubeinfoResponse {
 }
 
 struct MsgItemExpansionrefreshResponse {
-  # 1: MsgExpansionShop expansion_shop    (waits for MsgExpansionShop (msg3))
+  1: MsgExpansionShop expansion_shop
   2: MsgLord lord_simple
 }
 
@@ -106,6 +109,9 @@ struct MsgItemRecoverlistResponse {
 }
 
 struct MsgItemSellRequest {
+}
+
+struct MsgItemSellResponse {
 }
 
 struct MsgTactic {
