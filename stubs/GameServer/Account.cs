@@ -197,6 +197,7 @@ namespace GameServer
 		public TBase Answer(string control, string action, TBase request)
 		{
 			string key = control + "/" + action;
+			((List<MsgPlanet>)state["Planet_list"])[0].Lord_level = Lord.Level;
 			foreach (MsgTask task in Tasks)
 			{
 				task.Due_to = Math.Max(0, (int)Math.Ceiling((taskEnds[task.Id] - DateTime.UtcNow).TotalSeconds));
