@@ -1,18 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Text;
 using System.Threading;
 using API;
 using LitJson;
 using Thrift.Protocol;
-using Thrift.Transport;
 using UnityEngine;
 using Xunit;
 
-// The server stand-in started in-process on a free port. The game side is spoken to through the
-// client's own API.APIClient; the platform side (its client not in the build yet) with the fields
-// that QUARIZA's APIClient posts, through API.HttpRequest.
+// The server stand-in started in-process on a free port, spoken to through the client's own API
+// clients: QUARIZA.API.APIClient for the platform, API.APIClient for the game.
 [Collection("UnityEngine")]
 public class GameServerTests : IDisposable
 {
@@ -38,13 +34,6 @@ public class GameServerTests : IDisposable
         }
     }
 
-    static string ThriftJson(TBase message)
-    {
-        var transport = new TStreamTransport(new MemoryStream(), new MemoryStream());
-        message.Write(new TJSONProtocol(transport));
-        return Encoding.UTF8.GetString(((MemoryStream)transport.OutputStream).ToArray());
-    }
-
     HttpResponse Post(string path, Dictionary<string, string> fields)
     {
         HttpResponse got = null;
@@ -53,14 +42,13 @@ public class GameServerTests : IDisposable
         return got;
     }
 
-    T Platform<T>(string path, TBase request) where T : TBase, new()
+    T Platform<T>(Action<QUARIZA.API.SuccessCallback, QUARIZA.API.FailCallback> send) where T : class, TBase
     {
-        var fields = new Dictionary<string, string> { { "proto", "json" }, { "protocol_ver", "2014-12-19" }, { "params", ThriftJson(request) } };
-        HttpResponse response = Post(path, fields);
-        Assert.Equal(200, response.StatusCode);
-        var message = new T();
-        ((dynamic)message).Read(JsonMapper.ToObject(response.getData()));
-        return message;
+        QUARIZA.API.ResponseContainer got = null;
+        send(rc => got = rc, rc => got = rc);
+        Wait(() => got != null);
+        Assert.True(got.payload is T, got.app_code + " " + got.message);
+        return (T)got.payload;
     }
 
     ResponseContainer Call(Action<SuccessCallback, FailCallback> send)
@@ -80,12 +68,13 @@ public class GameServerTests : IDisposable
 
     void LogIn()
     {
-        var prepare = Platform<QUARIZA.MsgAuthPrepareResponse>("/auth/prepare", new QUARIZA.MsgAuthPrepareRequest());
+        var platform = new QUARIZA.API.APIClient(server.Address);
+        var prepare = Platform<QUARIZA.MsgAuthPrepareResponse>((s, f) => platform.auth_prepare(new QUARIZA.MsgAuthPrepareRequest(), s, f));
         Assert.Equal("INSERVICE", prepare.Status_game);
         Assert.Contains(prepare.Game_info.Client_infos, i => i.Name == "address" && i.Body.Contains(server.Address));
         var guest = new QUARIZA.MsgAuthSignupRequest();
         guest.Type_provider = "GUEST";
-        string token = Platform<QUARIZA.MsgAuthSignupResponse>("/auth/signup", guest).Access_token;
+        string token = Platform<QUARIZA.MsgAuthSignupResponse>((s, f) => platform.auth_signup(guest, s, f)).Access_token;
 
         api = new APIClient(server.Address);
         var planets = new TTypes.MsgAuthPlanetlistRequest();
@@ -158,7 +147,8 @@ public class GameServerTests : IDisposable
         var purchase = new QUARIZA.MsgPaymentPurchase2Request();
         purchase.Product_id = "rune_100";
         purchase.Receipt = "receipt";
-        var res = Platform<QUARIZA.MsgPaymentPurchase2Response>("/payment/purchase2", purchase);
+        var platform = new QUARIZA.API.APIClient(server.Address);
+        var res = Platform<QUARIZA.MsgPaymentPurchase2Response>((s, f) => platform.payment_purchase2(purchase, s, f));
         Assert.Equal("INVALID", res.Status);
         Assert.Empty(res.Payments);
     }
