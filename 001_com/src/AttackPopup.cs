@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using valvanor.scene;
-using com.evlalix.core;
 using UnityEngine;
 using com.evlalix.network;
-using com.evlalix.tiny;
 using Message = com.evlalix.tiny.Message;
-using valvanor.commons;
 using config.ex;
 using core.ex;
 

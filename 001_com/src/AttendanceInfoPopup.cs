@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.evlalix.util;
 using com.evlalix.network;
 using System;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using com.evlalix.network;
-using com.evlalix.util;
 using UnityEngine;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using com.evlalix.network.Multilingual;
-using valvanor.commonjson;
 using valvanor.scene;
 using UnityEngine;
 

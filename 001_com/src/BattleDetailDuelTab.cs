@@ -1,7 +1,6 @@
 using System;
 using com.evlalix.network.Multilingual;
 using valvanor.ngui;
-using valvanor.commonjson;
 using UnityEngine;
 using valvanor.scene;
 

@@ -2,10 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using com.evlalix.network.Multilingual;
-using com.evlalix.tools;
 using UnityEngine;
 using com.evlalix.network;
-using valvanor.commonjson;
 using valvanor.ngui;
 
 /// <summary>

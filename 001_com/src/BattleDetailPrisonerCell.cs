@@ -1,4 +1,3 @@
-using valvanor.commonjson;
 using valvanor.ngui;
 using UnityEngine;
 

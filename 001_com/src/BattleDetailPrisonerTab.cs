@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using com.evlalix.network.Multilingual;
 using com.evlalix.network;
 using valvanor.ngui;
-using valvanor.commonjson;
 using UnityEngine;
 
 /// <summary>

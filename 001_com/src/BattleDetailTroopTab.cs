@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using com.evlalix.network.Multilingual;
-using valvanor.commonjson;
 using valvanor.ngui;
 using UnityEngine;
 using System.Linq;

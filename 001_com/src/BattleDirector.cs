@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using com.evlalix.effect;
-using valvanor.asset.config;
 using com.evlalix.fsm;
-using com.evlalix.battle;
 using asset.ex;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using valvanor.msgdata;
 using valvanor.asset;
 using com.evlalix.fsm;
 using System;

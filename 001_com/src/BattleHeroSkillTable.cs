@@ -1,5 +1,4 @@
 using UnityEngine;
-using valvanor.msgdata;
 using valvanor.asset;
 
 public class BattleHeroSkillTable : IndexTable<BattleHeroSkillTable, BattleHeroSkill>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using valvanor.commonjson;
 using com.evlalix.network;
 using com.evlalix.network.Multilingual;
 

@@ -8,9 +8,7 @@ using com.evlalix.effect;
 using System;
 using DaikonForge.Tween;
 using valvanor.anim;
-using Defines;
 using valvanor.ngui;
-using Tutorial;
 
 [RequireComponent(typeof(ButtonHandler))]
 public class BattleScene : SceneBase

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Defines;
 
 public class BattleSkillEnv : MonoBehaviour {
     public valvanor.scene.ObjSwitch fgSwitch;

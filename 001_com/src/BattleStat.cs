@@ -1,6 +1,5 @@
 using UnityEngine;
 using valvanor.ngui;
-using valvanor.comunity;
 
 //*
 // 전투 통계

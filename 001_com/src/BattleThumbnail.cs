@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using com.evlalix.effect;
 using UnityEngine;
 using valvanor.ngui;
-using Data;
 
 public class BattleThumbnail : UIGridCell
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using socket_game_protocol;
 using DaikonForge.Tween;
 
 /// <summary>

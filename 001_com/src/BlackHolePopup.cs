@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using socket_game_protocol;
-using valvanor.commons;
 using valvanor.ngui;
 using com.evlalix.network;
 

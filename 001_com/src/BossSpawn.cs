@@ -1,11 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using valvanor.commons;
 using com.evlalix.network;
-using com.evlalix.model;
-using com.evlalix.api;
-using socket_game_protocol;
 
 [RequireComponent(typeof(UIButton))]
 public class BossSpawn : MonoBehaviour {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using valvanor.commons;
 
 /// <summary>
 /// Fixed set of bottom menu button ids. Portal and station reuse the CityId names so they match the

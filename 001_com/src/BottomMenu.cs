@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Timers;
 using com.evlalix.network;
 using config.ex;
-using valvanor.commons;
-using valvanor.ex;
 using valvanor.scene;
 using valvanor.unicore;
 using UnityEngine;

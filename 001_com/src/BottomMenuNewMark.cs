@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.evlalix.network;
-using valvanor.commons;
 
 /// <summary>
 /// Shows the new-mail mark on the mail button when the menu is open, or on the total mark when

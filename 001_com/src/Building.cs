@@ -4,7 +4,6 @@ using System.Linq;
 using UnityEngine;
 using valvanor.log;
 using com.evlalix.effect;
-using com.evlalix.bioxpedia;
 using com.evlalix.network;
 using valvanor.ngui;
 using valvanor.scene;

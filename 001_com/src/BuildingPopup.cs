@@ -2,10 +2,8 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 using LitJson;
-using Unilova;
 using com.evlalix.network;
 using valvanor.ngui;
-using valvanor.msgbox;
 using valvanor.scene;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using com.evlalix.network;
 using valvanor.ngui;
-using valvanor.res;
 using valvanor.scene;
 using UnityEngine;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 
 using com.evlalix.network;
-using com.evlalix.core;
 using valvanor.util;
 using valvanor.ngui;
 using valvanor.scene;

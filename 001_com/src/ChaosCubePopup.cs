@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using com.evlalix.network;
 using valvanor.ngui;
 using valvanor.util;
-using valvanor.assetbundle;
 
 /// <summary>
 /// Pairs a cube with its position in the list; the position drives colours in the cells.

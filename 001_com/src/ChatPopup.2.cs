@@ -1,6 +1,5 @@
 using UnityEngine;
 using valvanor.ngui;
-using com.evlalix.akk.Thrift.Common;
 using config.ex;
 using System;
 using com.evlalix.network;

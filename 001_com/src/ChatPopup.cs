@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using valvanor.collection;
-using valvanor.commons;
 using valvanor.ngui;
 using com.evlalix.network;
 using UnityEngine;

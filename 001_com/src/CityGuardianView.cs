@@ -1,8 +1,6 @@
-using com.evlalix.smartengine;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using com.evlalix.bioxpedia;
 using com.evlalix.network;
 
 public class CityGuardianView : MonoBehaviour {

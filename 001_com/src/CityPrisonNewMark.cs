@@ -1,5 +1,4 @@
 using UnityEngine;
-using valvanor.unet;
 using com.evlalix.network;
 
 /// <summary>

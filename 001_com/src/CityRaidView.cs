@@ -3,9 +3,6 @@ using UnityEngine;
 using valvanor.log;
 using valvanor.scene;
 using com.evlalix.network;
-using valvanor.commons;
-using valvanor.proc;
-using valvanor.unet;
 using valvanor.util;
 
 /// <summary>

@@ -10,7 +10,6 @@ using com.evlalix.network;
 using Network = com.evlalix.network.Net;
 using com.evlalix.effect;
 using valvanor.anim;
-using valvanor.anim.targets;
 
 /// <summary>
 /// Result screen after a sweep: sends a reward event, plays the win animation, then slides in the

@@ -1,5 +1,4 @@
 using UnityEngine;
-using SolidUI;
 using valvanor.ngui;
 using com.evlalix.network;
 

@@ -1,9 +1,7 @@
 using System;
 using UnityEngine;
-using SolidUI;
 using valvanor.ngui;
 using System.Collections.Generic;
-using TNetwork;
 
 /// <summary>
 /// Row for one collection showing its collected fraction and a mark when it can be claimed.

@@ -1,8 +1,5 @@
 using UnityEngine;
-using TEngine;
-using TNetwork;
 using valvanor.ngui;
-using SolidUI;
 
 /// <summary>
 /// Reward entry for a collection; claimed rewards show grey text.

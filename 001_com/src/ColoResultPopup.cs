@@ -1,13 +1,8 @@
 using valvanor.ngui;
 using UnityEngine;
 using System;
-using valvanor.ex;
-using dsp.ngui;
-using dryad;
-using valvanor.commons;
 using valvanor.scene;
 using UnityEngine.UI;
-using dryad.data;
 using com.evlalix.network;
 
 /// <summary>

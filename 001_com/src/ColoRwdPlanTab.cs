@@ -1,11 +1,7 @@
 using UnityEngine;
 using valvanor.ngui;
-using valvanor.commons;
 using System;
-using dryad;
 using valvanor.scene;
-using dsp.ngui;
-using valvanor.ex;
 using com.evlalix.network;
 
 /// <summary>

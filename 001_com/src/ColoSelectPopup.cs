@@ -1,15 +1,9 @@
 using valvanor.ngui;
 using UnityEngine;
-using valvanor.ex;
-using dsp.ngui;
 using System.Collections.Generic;
-using dryad;
-using valvanor.commons;
-using dryad.data;
 using System.Linq;
 using UnityEngine.Assertions;
 using LitJson;
-using dryad.protocol;
 using System;
 using TypeC = dryad.protocol.TypeC;
 using valvanor.scene;

@@ -2,12 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using valvanor.ngui;
-using dryad;
 using valvanor.scene;
-using valvanor.ex;
-using dryad.web;
-using dryad.account;
-using dryad.data;
 using com.evlalix.network;
 
 public class ColoSocialCell : UILazyGridCell

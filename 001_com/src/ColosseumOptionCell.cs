@@ -1,9 +1,6 @@
 using UnityEngine;
 using NGUITools = valvanor.ngui.NGUITools;
 using valvanor.ngui;
-using valvanor.commons;
-using Unilova;
-using Valvanor.Unet;
 
 /// <summary>
 /// Grid cell for one colosseum reward option; its container must be a ColoOptionPopup, which

@@ -5,7 +5,6 @@ using com.evlalix.network;
 using com.evlalix.network.msg;
 using com.evlalix.effect;
 
-using valvanor.commons;
 using valvanor.ngui;
 using valvanor.scene;
 using valvanor.util;

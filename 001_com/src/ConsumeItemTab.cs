@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections.Generic;
 using System.Collections.Generic;
 using System.Collections.Generic;
-using DragonFangTD;
 using com.evlalix.network;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using com.evlalix.data;
 using com.evlalix.network;
 using valvanor.asset;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using valvanor.ngui;
-using valvanor.commons;
 using com.evlalix.network;
 /// <summary>
 /// Picks the game server address; selection is made from LoginServerCell rows.

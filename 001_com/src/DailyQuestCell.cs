@@ -1,8 +1,6 @@
 using UnityEngine;
 using System;
 using valvanor.ngui;
-using valvanor.msghandler;
-using Logic;
 using valvanor.scene;
 using com.evlalix.effect;
 using com.evlalix.network;

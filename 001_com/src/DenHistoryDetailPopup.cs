@@ -1,8 +1,6 @@
 using System;
 using com.evlalix.network;
 using valvanor.ngui;
-using Solid.Action;
-using Solid.Scene;
 using UnityEngine;
 
 [RequireComponent(typeof (UIWindow))]

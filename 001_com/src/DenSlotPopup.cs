@@ -2,9 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using evlalix;
 using valvanor.ngui;
-using valvanor.commons;
 using com.evlalix.network;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using com.evlalix.network;
-using com.evlalix.senum;
 using valvanor.anim;
 using UnityEngine;
 

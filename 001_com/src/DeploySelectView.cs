@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using valvanor.ngui;
-using valvanor.commons;
 using UnityEngine.Serialization;
 using com.evlalix.network;
 

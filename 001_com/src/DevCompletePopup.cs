@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using valvanor.effect;
 using valvanor.ngui;
 using valvanor.util;
 using valvanor.scene;

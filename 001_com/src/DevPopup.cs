@@ -3,9 +3,7 @@ using System;
 using UnityEngine;
 using valvanor.ngui;
 
-using evlalix;
 using com.evlalix.network;
-using valvanor.commons;
 
 [RequireComponent(typeof(UIWindow))]
 public class DevPopup : PopupBase

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using quariza;
 using input.ex;
 using valvanor.asset;
 using valvanor.log;
@@ -9,9 +8,6 @@ using valvanor.ngui;
 using UnityEngine;
 using valvanor.util;
 using core.ex;
-using valvanor.commons;
-using valvanor.unilova;
-using valvanor.msgpack;
 
 [RequireComponent(typeof(CdnDownloader))]
 public class DownloadScene: SceneBase

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System;
-using valvanor.ex;
 using valvanor.log;
-using valvanor.commons;
 using valvanor.util;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using valvanor.commons;
 
 /// <summary>
 /// Placed on the drag source. It shows a drag hint and fires trigger when the drag ends over its

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using valvanor.ngui;
-using valvanor.commons;
 using valvanor.scene;
 using com.evlalix.network;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using DragonFangTD;
 
 /// <summary>
 /// Lazy grid cell for one piece of equipment; an empty slot hides the icon.

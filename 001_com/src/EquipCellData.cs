@@ -1,4 +1,3 @@
-using DragonFangTD;
 
 /// <summary>
 /// Grid data for one equipment slot; equality and hash use only the equipment id.

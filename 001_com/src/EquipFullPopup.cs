@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using gs;
 using com.evlalix.network;
 
 /// <summary>

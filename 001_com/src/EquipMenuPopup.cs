@@ -4,7 +4,6 @@ using System;
 using com.evlalix.network;
 using valvanor.ngui;
 using valvanor.ui;
-using valvanor.commons;
 
 /// <summary>
 /// Seed passed to EquipMenuPopup.Open and rebuilt after each equip change; sel names the slot to

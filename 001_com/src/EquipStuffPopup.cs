@@ -1,4 +1,3 @@
-using DragonFangTD;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.Serialization;
 using valvanor.ngui;
-using Cdn;
 
 /// <summary>
 /// Equipment thumbnail with frame, enchant level, name, grade and up to three gem slots. texGem

@@ -1,5 +1,4 @@
 using com.evlalix.network;
-using valvanor.commons;
 using valvanor.log;
 using valvanor.ngui;
 using UnityEngine;

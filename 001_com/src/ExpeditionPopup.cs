@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using com.evlalix.network;
-using dryad.api;
 using valvanor.ngui;
 using UnityEngine;
 using valvanor.scene;

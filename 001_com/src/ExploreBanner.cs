@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using com.evlalix.network;
-using dryad.api;
-using valvanor.commons;
 using valvanor.log;
 using UnityEngine;
 using valvanor.scene;

@@ -1,6 +1,5 @@
 using com.evlalix.network;
 using DaikonForge.Tween;
-using valvanor.commons;
 using valvanor.ngui;
 using System;
 using UnityEngine;

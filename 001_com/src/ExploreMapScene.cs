@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using valvanor.ngui;
 using input.ex;
 using valvanor.scene;
-using valvanor.msg;
 using System;
 using DaikonForge.Tween;
 using valvanor.scene.ui;

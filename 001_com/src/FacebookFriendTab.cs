@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using valvanor.ngui;
 using valvanor.scene;
 using LitJson;
-using Medal;
 using com.evlalix.network;
 
 /// <summary>

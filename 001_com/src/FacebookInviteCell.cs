@@ -1,7 +1,6 @@
 using UnityEngine;
 using valvanor.ngui;
 using System.Collections.Generic;
-using public_Types;
 
 using LitJson;
 using com.evlalix.network;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using valvanor.ngui;
 using valvanor.scene;
-using Medal;
 using com.evlalix.network;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using valvanor.ngui;
 using valvanor.scene;
-using Medal;
 
 /// <summary>
 /// Informational popup with no server data; GetContents just completes at once.

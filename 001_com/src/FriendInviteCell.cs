@@ -2,7 +2,6 @@ using UnityEngine;
 using valvanor.ngui;
 
 using LitJson;
-using public_Types;
 using com.evlalix.network;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using valvanor.ngui;
 using valvanor.scene;
-using Medal;
 using System.Collections.Generic;
 using com.evlalix.network;
 

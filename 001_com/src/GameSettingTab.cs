@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using valvanor.asset;
-using valvanor.msg;
 using Pref = valvanor.conf.PrefId;
 using valvanor.ngui;
 using QUARIZA;
 using com.evlalix.network;
-using valvanor.commons;
-using com.evlalix.core;
 [RequireComponent(typeof(ButtonHandler))]
 public class GameSettingTab : UITab
 {

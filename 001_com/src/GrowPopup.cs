@@ -1,6 +1,5 @@
 using com.evlalix.effect;
 using com.evlalix.network;
-using valvanor.tween;
 using UnityEngine;
 
 /// <summary>

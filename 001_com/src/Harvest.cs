@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using com.evlalix.network;
-using valvanor.commons;
 using UnityEngine;
 
 /**

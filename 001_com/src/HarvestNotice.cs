@@ -1,7 +1,6 @@
 using com.evlalix.network;
 using com.evlalix.network.msg;
 using UnityEngine;
-using valvanor.commons;
 using valvanor.log;
 using valvanor.ngui;
 using valvanor.util;

@@ -1,9 +1,7 @@
-using com.jalvovan.kof.cards;
 using System;
 using valvanor.ngui;
 using UnityEngine;
 using valvanor.ui;
-using valvanor.commons;
 using valvanor.scene;
 using com.evlalix.network;
 

@@ -2,10 +2,8 @@ using UnityEngine;
 using System.Collections.Generic;
 using valvanor.ui;
 using valvanor.ngui;
-using valvanor.commons;
 using com.evlalix.network;
 using System;
-using com.jalvovan.kof.cards;
 using valvanor.scene;
 
 public class HeroDetailView : MonoBehaviour

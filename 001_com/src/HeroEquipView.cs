@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.evlalix.network;
-using valvanor.commons;
 using System.Collections.Generic;
 using valvanor.ui;
 using valvanor.scene;

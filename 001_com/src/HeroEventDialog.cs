@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using valvanor.commons;
 using UnityEngine.UI;
 
 /// <summary>

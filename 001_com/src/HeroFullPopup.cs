@@ -3,11 +3,8 @@ using com.evlalix.network;
 using QUARIZA.Core;
 using System;
 using UnityEngine.SocialPlatforms;
-using valvanor.commons;
 using valvanor.ui;
 using QUARIZA.Utils;
-using com.evlalix.ssc;
-using Effect;
 
 
 /// <summary>

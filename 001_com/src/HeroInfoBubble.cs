@@ -1,6 +1,5 @@
 using com.evlalix.network;
 using valvanor.ngui;
-using valvanor.res;
 using UnityEngine;
 
 public class HeroInfoBubble : MonoBehaviour {

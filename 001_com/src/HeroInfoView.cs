@@ -1,10 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using DryadMath;
-using com.evlalix.data;
 using com.evlalix.network;
-using valvanor.commons;
 using valvanor.ngui;
 using valvanor.scene;
 

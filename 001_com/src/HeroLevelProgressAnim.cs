@@ -1,6 +1,5 @@
 using UnityEngine;
 using valvanor.ngui;
-using valvanor.res;
 using com.evlalix.network;
 
 /// <summary>

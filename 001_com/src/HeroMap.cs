@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Collections;
 using valvanor.log;
-using valvanor.unicorn;
 using com.evlalix.network;
 
 [System.Serializable]

@@ -1,11 +1,9 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using valvanor.commons;
 using valvanor.ngui;
 using valvanor.scene;
 using com.evlalix.network;
-using com.evlalix.view;
 
 public class HeroNewSelectCell : UILazyGridCell {
     private HeroNewSelectCellData data;

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using System;
-using valvanor.layout;
 using com.evlalix.network;
 using System.Linq;
 using valvanor.ngui;

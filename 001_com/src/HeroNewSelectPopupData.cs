@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using com.evlalix.core;
 using com.evlalix.network;
 
 /// <summary>

@@ -2,10 +2,8 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using valvanor.msgml;
 using valvanor.ngui;
 using valvanor.unicore;
-using com.evlalix.core;
 using com.evlalix.network;
 
 /// <summary>

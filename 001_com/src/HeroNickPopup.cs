@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using valvanor.ngui;
-using valvanor.www;
 using com.evlalix.network;
 
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using valvanor.msgml;
 using valvanor.ngui;
 using com.evlalix.network;
 

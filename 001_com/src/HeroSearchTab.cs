@@ -1,7 +1,5 @@
 using System.Linq;
 using com.evlalix.network;
-using com.evlalix.senum;
-using valvanor.commons;
 using valvanor.scene;
 using UnityEngine;
 

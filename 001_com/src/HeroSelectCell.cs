@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using DaikonForge.Tween;
 using com.evlalix.network;
 using com.evlalix.effect;
-using valvanor.msgml;
 using valvanor.ngui;
 
 /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System;
 using UnityEngine;
 using com.evlalix.network;
-using com.unilova;
 using valvanor.ngui;
 
 

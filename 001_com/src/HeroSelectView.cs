@@ -4,7 +4,6 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using com.evlalix.network;
-using com.unilova;
 using valvanor.ngui;
 
 // 영웅 알바 선택 컨트롤

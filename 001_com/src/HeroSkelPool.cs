@@ -1,12 +1,10 @@
 using UnityEngine;
-using valvanor.commonsio;
 using valvanor.unicore;
 using valvanor.anim;
 using System.Collections.Generic;
 using System;
 using valvanor.log;
 using com.evlalix.network;
-using dcshop;
 
 /// <summary>
 /// Caches hero skeletons. pool holds idle instances, at most one per hero type and CAPACITY1 in

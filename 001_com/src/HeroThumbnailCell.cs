@@ -2,7 +2,6 @@ using UnityEngine;
 using valvanor.ngui;
 using valvanor.anim;
 using valvanor.scene;
-using valvanor.unilova;
 
 [RequireComponent(typeof(HeroThumbnail), typeof(UIButton))]
 public class HeroThumbnailCell : UIGridCell

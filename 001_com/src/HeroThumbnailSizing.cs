@@ -2,8 +2,6 @@ using UnityEngine;
 using valvanor.ngui;
 using valvanor.anim;
 using valvanor.scene;
-using valvanor.unilova;
-using valvanor.math;
 
 /// <summary>
 /// Scales a cell between two reference markers according to its horizontal position, giving a

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using valvanor.ngui;
-using valvanor.commons;
 using com.evlalix.network;
 
 [RequireComponent(typeof(HeroThumbnail))]

@@ -4,7 +4,6 @@ using UnityEngine;
 using com.evlalix;
 using valvanor.scene;
 using valvanor.ngui;
-using com.evlalix.rtbattle;
 
 /// <summary>
 /// 영웅 뽑기 결과팝업 

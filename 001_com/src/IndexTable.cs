@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System;
-using valvanor.collection.ex;
 using System.Collections;
 using valvanor.asset;
-using valvanor.asset.config;
 
 /// <summary>
 /// A singleton table read from spreadsheets. Init must call Load, and can call it for several files

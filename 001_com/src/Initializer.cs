@@ -7,8 +7,6 @@ using valvanor.unicore;
 using valvanor.asset;
 using valvanor.util;
 using asset_ex = asset.ex;
-using effect.ex;
-using ngui.ex;
 using com.evlalix.effect;
 using com.evlalix.network;
 

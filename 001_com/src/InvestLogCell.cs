@@ -1,7 +1,6 @@
 using UnityEngine;
 using valvanor.ngui;
 using valvanor.scene;
-using valvanor.unityex;
 using com.evlalix.network;
 
 public class InvestLogCell : UIGridCell

@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using System;
 
 using System.Xml.Serialization;
-using Bm;
 using valvanor.scene;
-using valvanor.msg;
 using com.evlalix.network;
 
 /// <summary>
