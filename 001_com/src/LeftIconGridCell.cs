@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using com.evlalix.netclient;
 using com.evlalix.network;
 using com.evlalix.effect;
 using valvanor.util;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using com.evlalix.akk.Thrift.Common;
 using com.evlalix.network;
 
 /// <summary>

@@ -2,7 +2,6 @@ using com.evlalix.network;
 using valvanor.ngui;
 using valvanor.scene;
 using UnityEngine;
-using valvanor.share;
 
 public class LegionOrganizeTab : UITab {
 	public UIButton okButton;

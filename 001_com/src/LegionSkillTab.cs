@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using TNetwork;
-using TEngine;
 using valvanor.ngui;
-using SolidUI;
 using com.evlalix.network;
 
 /// <summary>

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using valvanor.ngui;
 using valvanor.scene;
-using SolidUI;
 using com.evlalix.network;
 
 /// <summary>

@@ -1,9 +1,6 @@
 using System;
 using UnityEngine;
-using TNetwork;
-using TEngine;
 using valvanor.ngui;
-using SolidUI;
 
 /// <summary>
 /// Shows only the active skills from the shared skill response; the grid is filled once per load.

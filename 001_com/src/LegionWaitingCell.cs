@@ -1,8 +1,5 @@
 using UnityEngine;
-using TEngine;
-using TNetwork;
 using valvanor.ngui;
-using SolidUI;
 
 /// <summary>
 /// One row per pending join request, with accept, decline and profile buttons.

@@ -1,10 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using TEngine;
-using TNetwork;
 using valvanor.ngui;
-using SolidUI;
 using com.evlalix.network;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using valvanor.ngui;
-using Logic;
 using valvanor.scene;
 
 /// <summary>

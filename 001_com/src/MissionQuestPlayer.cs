@@ -3,7 +3,6 @@ using System;
 
 using com.evlalix.network;
 using UnityEngine;
-using valvanor.ex;
 using valvanor.commons;
 
 /// <summary>

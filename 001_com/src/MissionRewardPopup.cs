@@ -1,4 +1,3 @@
-using valvanor.localnotification;
 using UnityEngine;
 
 public class MissionRewardPopup : PopupBase

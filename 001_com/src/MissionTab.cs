@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
-using bastosEx;
-using cappuccino;
 using com.evlalix.network;
-using Effect;
 using valvanor.ngui;
 using valvanor.scene;
-using Solid.Action;
-using Solid.Binder;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using Lorvolin.Thrift;
 
 public static class MsgArenaEx
 {

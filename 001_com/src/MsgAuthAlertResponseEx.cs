@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using com.evlalix.network;
-using Lorvolin.Thrift;
 
 public static class MsgAuthAlertResponseEx
 {

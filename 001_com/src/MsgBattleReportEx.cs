@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using system;
 using UnityEngine;
 using core;
 using core.ex;
-using cambria;
 using com.evlalix.network;
 using valvanor.commons;
 using valvanor.log;

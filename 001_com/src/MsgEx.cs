@@ -1,11 +1,5 @@
 using System.Collections.Generic;
-using valvanor.unet;
-using com.valvanor.unet;
 using valvanor.util;
-using com.evlalix.rest.msg;
-using com.evlalix.rest;
-using valvanor.rest;
-using com.evlalix.config;
 using com.evlalix.network;
 using valvanor.log;
 using valvanor;

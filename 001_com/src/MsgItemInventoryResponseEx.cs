@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using valvanor.rest;
-using com.evlalix.rest.msg;
 
 public static class MsgItemInventoryResponseEx
 {

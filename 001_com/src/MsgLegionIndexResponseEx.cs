@@ -1,10 +1,4 @@
-using valvanor.unet;
-using com.valvanor.unet;
 using valvanor.util;
-using com.evlalix.rest.msg;
-using com.evlalix.rest;
-using valvanor.rest;
-using com.evlalix.config;
 using com.evlalix.network;
 
 public static class MsgLegionIndexResponseEx

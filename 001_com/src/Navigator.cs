@@ -1,5 +1,4 @@
 using UnityEngine;
-using valvanor.ex;
 using valvanor.log;
 using input.ex;
 using com.evlalix.network;

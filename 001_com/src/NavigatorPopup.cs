@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using valvanor.ex;
 using valvanor.ngui;
-using valvanor.unet;
 
 /// <summary>
 /// Lists guide actions for one condition, or every action when opened with the test id.

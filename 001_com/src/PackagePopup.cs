@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using com.evlalix.network;
 using API;
 using TTypes;
-using Solid.State;
 
 /// <summary>
 /// Shows the given packs one at a time. Each close or checkbox tap moves on to the next pack, and

@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using valvanor.ngui;
 using valvanor.anim;
 using valvanor.util;
-using valvanor.unet;
 using com.evlalix.network;
-using valvanor.msg;
 
 public class PortalCloudGroup : MonoBehaviour {
 	public string cloudId;

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using com.evlalix.network;
 using config.ex;
-using com.game.util;
 using valvanor.util;
 using Message = com.game.util.Message;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using valvanor.commonjson;
 using valvanor.ngui;
 
 /// <summary>

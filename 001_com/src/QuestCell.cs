@@ -1,7 +1,6 @@
 using System;
 using com.evlalix.effect;
 using com.evlalix.network;
-using Logic;
 using valvanor.ngui;
 using valvanor.scene;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Logic;
 
 /// <summary>
 /// Holds the quest lists by tab. The constructor sets general and colosseum to the same list until

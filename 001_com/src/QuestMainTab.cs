@@ -1,5 +1,4 @@
 using UnityEngine;
-using Logic;
 using valvanor.ngui;
 using valvanor.scene;
 using com.evlalix.effect;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using valvanor.ngui;
-using Logic;
 using com.evlalix.network;
 
 

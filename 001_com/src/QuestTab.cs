@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Logic;
 using System.Collections;
 using valvanor.ngui;
 using System.Collections.Generic;

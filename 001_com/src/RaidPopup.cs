@@ -3,10 +3,8 @@ using valvanor.scene;
 using valvanor.ngui;
 using com.evlalix.network;
 using UnityEngine;
-using org.unilova.map;
 using valvanor.log;
 using valvanor.asset;
-using valvanor.locale;
 
 /// <summary>
 /// Popup for the guild raid screen. It shows one of three views picked from the server's raid

@@ -2,7 +2,6 @@ using UnityEngine;
 using valvanor.ngui;
 using com.evlalix.network;
 using valvanor.log;
-using valvanor.locale;
 using valvanor.scene;
 using valvanor.asset;
 

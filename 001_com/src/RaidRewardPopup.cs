@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using com.evlalix.network;
 using valvanor.ngui;
 using valvanor.log;
-using valvanor.locale;
 using UnityEngine;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using Logic;
 using valvanor.ngui;
 using valvanor.scene;
 using UnityEngine;

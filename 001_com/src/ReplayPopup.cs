@@ -1,7 +1,6 @@
 using UnityEngine;
 using valvanor.ngui;
 using com.evlalix.network;
-using valvanor.unilova;
 using System.Collections.Generic;
 using valvanor.log;
 using valvanor.scene;

@@ -1,6 +1,4 @@
 using UnityEngine;
-using com.evlalix.iris.ui;
-using com.valvanor.sscmanager;
 
 public class RescueFailPopup : PopupBase
 {

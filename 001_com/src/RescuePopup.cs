@@ -1,12 +1,8 @@
 using UnityEngine;
-using com.valvanor.sscmanager;
 using valvanor.ngui;
 using valvanor.scene;
-using valvanor.mdata;
 using valvanor.log;
 using com.evlalix.network;
-using com.evlalix.iris.ui;
-using valvanor.decimalnumber;
 
 /// <summary>
 /// Rescue reward popup.

@@ -1,8 +1,5 @@
 using UnityEngine;
-using com.evlalix.iris.ui;
-using com.valvanor.sscmanager;
 using valvanor.ngui;
-using valvanor.mdata;
 
 /// <summary>
 /// Rescue reward popup.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using evlalix.task;
 using com.evlalix.network;
 
 [RequireComponent(typeof(UIWindow))]

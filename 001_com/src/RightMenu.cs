@@ -1,6 +1,4 @@
 using UnityEngine;
-using scene;
-using scene.ex;
 using valvanor.ngui;
 using com.evlalix.network;
 

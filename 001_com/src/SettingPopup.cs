@@ -1,14 +1,11 @@
 using System;
 using UnityEngine;
-using valvanor.popup;
 using valvanor.ngui;
 using Random=UnityEngine.Random;
 using Pref=valvanor.conf.PrefId;
 using com.evlalix.network;
 using valvanor.commons;
-using com.evlalix.core;
 using QUARIZA;
-using com.evlalix.tiger.data.core;
 
 [RequireComponent(typeof(UIWindow))]
 public class SettingPopup : PopupBase

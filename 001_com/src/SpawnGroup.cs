@@ -1,7 +1,6 @@
 using UnityEngine;
 using valvanor.log;
 using com.evlalix.network;
-using valvanor.mdata;
 
 /// <summary>
 /// Each value carries the string name it was constructed with; several differ from the field name,

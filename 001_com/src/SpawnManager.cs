@@ -9,7 +9,6 @@ using valvanor.util;
 using valvanor.log;
 using com.evlalix.network;
 using valvanor.collection;
-using valvanor.ext;
 
 /// <summary>
 /// Drives the explore row: lays out one ExploreSpawn per MsgSpawn at cellSizeX spacing, overlays

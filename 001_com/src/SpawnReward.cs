@@ -1,4 +1,3 @@
-using com.evlalix.core;
 using com.evlalix.effect;
 using DaikonForge.Tween;
 using UnityEngine;

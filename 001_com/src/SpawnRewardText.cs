@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.evlalix.core;
 
 public class SpawnRewardText : MonoBehaviour
 {

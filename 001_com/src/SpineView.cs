@@ -1,7 +1,6 @@
 using UnityEngine;
 using valvanor.log;
 using System;
-using valvanor.diag;
 using valvanor.asset;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using valvanor.ex;
 using valvanor.ngui;
 using com.evlalix.network;
 using System.Collections.Generic;

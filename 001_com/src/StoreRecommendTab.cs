@@ -7,7 +7,6 @@ using QUARIZA;
 using LitJson;
 using com.evlalix.network;
 
-using UI;
 
 [RequireComponent (typeof(ButtonHandler))]
 public class StoreRecommendTab : UITab {

@@ -5,7 +5,6 @@ using com.evlalix.network;
 using core.ex;
 using QUARIZAPlugin.JSONIO;
 using QUARIZAPlugin.Models;
-using dr.data;
 using TapjoyUnity;
 using UnityEngine;
 

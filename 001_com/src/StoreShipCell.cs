@@ -1,5 +1,4 @@
 using com.evlalix.network;
-using dr.data;
 using UnityEngine;
 using valvanor;
 using valvanor.scene;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using valvanor;
-using dr.data;
 using System;
 using com.evlalix.network;
 using QUARIZAPlugin.Models;

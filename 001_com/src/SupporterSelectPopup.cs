@@ -4,11 +4,8 @@ using System.Collections.Generic;
 using System;
 using valvanor.ui;
 using valvanor.ngui;
-using com.privilix.riverlib;
 using com.evlalix.network;
-using com.evlalix.api;
 using DaikonForge.Tween;
-using socket_game_protocol;
 
 /// <summary>
 /// Popup for choosing one lent hero for the last party slot: either the NPC supporter or a guild

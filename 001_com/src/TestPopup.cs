@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using valvanor.ngui;
 using valvanor.scene;
-using valvanor.msg;
 using valvanor.commons;
 
 /// <summary>

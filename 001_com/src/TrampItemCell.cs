@@ -1,5 +1,4 @@
 using UnityEngine;
-using dcshop;
 
 /// <summary>
 /// One row of the wandering merchant's shop; the cell shows either the locked or the unlocked

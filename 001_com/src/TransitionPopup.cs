@@ -3,7 +3,6 @@ using valvanor.ngui;
 using System;
 using valvanor.threading;
 using valvanor.commons;
-using valvanor.events;
 
 
 public class TransitionPopup : PopupBase

@@ -3,7 +3,6 @@ using System;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using valvanor.scene;
-using valvanor.diag;
 using com.evlalix.network;
 
 

@@ -3,7 +3,6 @@ using System.Text;
 using System.Collections.Generic;
 using valvanor.log;
 using System.Linq;
-using valvanor.unicorn;
 using com.evlalix.network;
 using valvanor.util;
 

@@ -4,9 +4,7 @@ using System.Linq;
 using valvanor;
 using valvanor.ngui;
 using UnityEngine;
-using com.elnerix.mw.message;
 using com.evlalix.network;
-using _Event;
 using config;
 using valvanor.scene;
 

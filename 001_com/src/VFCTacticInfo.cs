@@ -3,11 +3,8 @@ using UnityEngine;
 using valvanor;
 using valvanor.ngui;
 using valvanor.scene;
-using valvanor.msgbox;
-using com.elnerix.mw.message;
 using com.evlalix.network;
 using config;
-using _Event;
 
 public class VFCTacticInfo : MonoBehaviour
 {

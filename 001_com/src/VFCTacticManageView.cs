@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using com.elnerix.mw.message;
 using com.evlalix.network;
 using config.ex;
 using valvanor;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using valvanor.ex;
 using config.ex;
 using com.evlalix.network;
 using com.evlalix.network.message;

@@ -1,5 +1,4 @@
 using System;
-using valvanor.ex;
 using UnityEngine;
 using com.evlalix.network;
 using com.evlalix.network.message;

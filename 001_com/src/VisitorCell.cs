@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using Bm;
 using DaikonForge.Tween;
 
 using valvanor.anim;

@@ -3,7 +3,6 @@ using UnityEngine.SceneManagement;
 using System;
 
 using System.Xml.Serialization;
-using Bm;
 using valvanor.scene;
 
 [RequireComponent(typeof(UIWindow))]

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System;
 
 using System.Xml.Serialization;
-using Bm;
 using valvanor.scene;
 using valvanor.ngui;
 using com.evlalix.network;

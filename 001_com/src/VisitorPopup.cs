@@ -1,10 +1,8 @@
-using dbg;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using valvanor.ngui;
 using valvanor.scene;
-using valvanor.msgmap;
 using com.evlalix.network;
 
 /// <summary>

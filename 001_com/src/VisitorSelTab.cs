@@ -1,5 +1,4 @@
 using valvanor.ngui;
-using valvanor.unicache;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using valvanor.log;
-using valvanor.msgmap;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -8,7 +8,7 @@ using Thrift.Transport;
 using LitJson;
 
 [Serializable]
-public class MsgMissionQuest : TBase
+public partial class MsgMissionQuest : TBase
 {
   private string _accept_scene_id;
   private string _complete_scene_id;

@@ -1,5 +1,7 @@
 # Message classes of the quest area, fields as the callers use them.
 
+# MsgMissionQuest.cs is made `partial` by hand after generation: thriftgen makes no nested types,
+# and the nested enum MsgMissionQuest.STATUS stands in MsgMissionQuest.STATUS.cs beside it.
 struct MsgMissionQuest {
   1: string accept_scene_id
   2: string complete_scene_id

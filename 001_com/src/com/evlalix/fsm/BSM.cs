@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using valvanor.log;
-using Solid.State;
 
 namespace com.evlalix.fsm
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using UnityEngine;
 using com.evlalix.network;
 using config;
-using message;
 using valvanor.anim;
 using valvanor.log;
 using valvanor.util;

@@ -3,17 +3,9 @@ using System;
 using System.Collections.Generic;
 using com.evlalix.effect;
 using valvanor.anim;
-using valvanor.unity;
 using valvanor.util;
-using valvanor.msg;
 using DaikonForge.Tween;
-using correct.phyx;
-using valvanor.config;
-using valvanor.math;
 using valvanor.collection;
-using valvanor.unilova.thrift;
-using evlalix.report;
-using evlalix.scene.battle;
 using TTypes;
 
 namespace com.evlalix.fsm

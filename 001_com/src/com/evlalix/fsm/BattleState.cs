@@ -9,7 +9,6 @@ public class BattleTurn {
 }	// BattleTurn
 namespace com.evlalix.fsm {
 using UnityEngine;
-using Solid.State;
 using valvanor.log;
 
 public abstract class BattleState : ISolidState {

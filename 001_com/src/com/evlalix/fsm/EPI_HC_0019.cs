@@ -1,10 +1,8 @@
 using UnityEngine;
 using valvanor.anim;
 using Type = valvanor.anim.Sequence.Type;
-using com.evlalix.action;
 using System;
 using DaikonForge.Tween;
-using com.evlalix.battlescene;
 
 namespace com.evlalix.fsm
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.evlalix.action;
 
 namespace com.evlalix.fsm {
 /// <summary>

@@ -1,6 +1,4 @@
-using com.evlalix.action;
 using UnityEngine;
-using com.evlalix.battlescene;
 
 namespace com.evlalix.fsm {
   public class IdleState : FreeState {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using valvanor.anim;
 using Type = valvanor.anim.Sequence.Type;
-using com.evlalix.action;
 
 namespace com.evlalix.fsm {
 public static class LEG_HC_0003 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using valvanor.anim;
 using Type = valvanor.anim.Sequence.Type;
-using com.evlalix.action;
 
 // 항아리
 namespace com.evlalix.fsm

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using valvanor.anim;
 using Type = valvanor.anim.Sequence.Type;
-using com.evlalix.action;
 
 namespace com.evlalix.fsm
 {

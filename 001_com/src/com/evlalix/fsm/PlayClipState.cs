@@ -1,5 +1,3 @@
-  using com.evlalix.action;
-  using com.evlalix.battlescene;
   
   namespace com.evlalix.fsm
   {

@@ -1,8 +1,6 @@
 using UnityEngine;
 using Spine;
-using com.evlalix.action;
 using System.Collections.Generic;
-using com.evlalix.battlescene;
 using valvanor.anim;
 using TTypes;
 

@@ -1,9 +1,7 @@
 using UnityEngine;
 using valvanor.anim;
 using Type = valvanor.anim.Sequence.Type;
-using com.evlalix.action;
 using System;
-using com.evlalix.battlescene;
 
 namespace com.evlalix.fsm {
 public class ReviveState : AttackState {

@@ -1,11 +1,9 @@
 using UnityEngine;
 using Spine;
-using com.evlalix.action;
 using Animation = Spine.Animation;
 using Event = Spine.Event;
 using System.Collections.Generic;
 using DaikonForge.Tween;
-using com.evlalix.battlescene;
 
 namespace com.evlalix.fsm {
   /// <summary>

@@ -1,11 +1,9 @@
 using UnityEngine;
 using Spine;
 using Event = Spine.Event;
-using com.evlalix.action;
 using valvanor.anim;
 using TTypes;
 using JetBrains.Annotations;
-using com.evlalix.battlescene;
 
 namespace com.evlalix.fsm {
 // pool에서 꺼낸 spine에 event를 연결해서 재생한다

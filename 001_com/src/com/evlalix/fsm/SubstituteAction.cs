@@ -1,9 +1,7 @@
 using UnityEngine;
-using com.evlalix.action;
 using TTypes;
 using valvanor.anim;
 using System;
-using com.evlalix.battlescene;
 
 namespace com.evlalix.fsm {
 public class SubstituteAction {

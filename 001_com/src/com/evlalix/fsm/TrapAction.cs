@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using com.evlalix.action;
 using TTypes;
 
 namespace com.evlalix.fsm {

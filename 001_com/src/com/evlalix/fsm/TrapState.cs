@@ -1,6 +1,5 @@
   using valvanor.anim;
   using Type = valvanor.anim.Sequence.Type;
-  using com.evlalix.action;
   using System;
   
   namespace com.evlalix.fsm {

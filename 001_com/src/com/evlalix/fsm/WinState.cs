@@ -1,7 +1,6 @@
 using UnityEngine;
 using Spine;
 using Event = Spine.Event;
-using com.evlalix.action;
 
 namespace com.evlalix.fsm {
 public class WinState : BattleState {
