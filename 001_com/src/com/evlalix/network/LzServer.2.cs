@@ -7,8 +7,6 @@ using System.Collections.Generic;
 using UnityEngine;
 
 using QUARIZA;
-using valvanor.commons;
-using valvanor.netcore;
 using valvanor.log;
 using valvanor.util;
 
@@ -16,68 +14,36 @@ namespace com.evlalix.network
 {
     public partial class LzServer : MonoBehaviour, INetLayer
     {
-        string serverAddress;
-
-        TimeLimitData<MsgQuestListResponse> questList;
-
-        TimeLimitData<MsgPrisonListResponse> prison;
-
-        TimeLimitData<MsgAuthAlertResponse> alert2;
-
-        TimeLimitData<MsgLegionIndexResponse> legionIndex;
-
-        TimeLimitData<MsgLegionMylegionResponse> myLegion;
 
 
-        TimeLimitData<List<MsgLegion>> legionRank;
 
-        TimeLimitData<MsgItemInventoryResponse> inven;
 
-        TimeLimitData<MsgMissionQuestindexResponse> missionQuestRes;
 
-        TimeLimitData<MsgHeroSellinfoResponse> heroPriceRes;
 
-        private MsgLord lord;
 
-        private MsgDenSlotLordInfo bov;
 
-        private HeroMap heroMap;
 
-        private MsgCity city;
 
-        private List<MsgVip> vip;
 
-        private List<MsgPackPopup> pack_popups;
 
-        private List<MsgVipTimeboxInfo> timebox_info;
 
-        private string status_review;
 
-        private bool hasAttendReward;
 
-        private bool hasAttendEvent;
 
-        private List<MsgEquip> equipItems;
 
-        private List<MsgVisitor> visitorList;
 
-        private MsgSearch heroSearchOptions;
 
-        private TimerControl timer_mqs;
 
-        private List<Friend> dpFriends;
 
-        readonly Dictionary<BuildingId, MsgBuilding> buildings = new Dictionary<BuildingId, MsgBuilding>();
-        private TaskMap taskMap;
 
-        Dictionary<ExpandType, MsgExpandPair> expandInfo;
 
-        private Dictionary<string, MsgParty> parties;
-        private Dictionary<string, MsgParty> heroPartyMap;
 
-        private LRUCache<BattleReportData> battleReports;
 
-        public static readonly Loggerx log = Loggerx.GetLogger("Net.LzServer");
+
+
+
+
+
 
         private void UpdatePrison(MsgPrisonInfo size) {
             MsgPrisonListResponse res = prison.Get();
@@ -321,6 +287,41 @@ namespace com.evlalix.network
                     }
                 }
             }
+        }
+        /// <summary>
+        /// Stores the parties a reply names, keeping the other parties as they are.
+        /// </summary>
+        private void UpdatePara(List<MsgParty> list) {
+            if(list == null) return;
+            foreach(MsgParty party in list) {
+                UpdatePart(party);
+            }
+        }
+        /// <summary>
+        /// Stores one party under its field and points its heroes at it.
+        /// </summary>
+        private void UpdatePart(MsgParty party) {
+            if(party == null) return;
+            parties[party.Field_id] = party;
+            foreach(string heroId in party.Hero_ids) {
+                heroPartyMap[heroId] = party;
+            }
+        }
+        /// <summary>
+        /// The enemies are the lords of revengable reports: once revenged (or gone) a lord's
+        /// reports are revengable no more.
+        /// </summary>
+        private void RemoveEnemy(string enemyId) {
+            MsgReportIndexResponse index = reports.Get();
+            if(index == null || index.Reports == null) return;
+            foreach(MsgReport report in index.Reports) {
+                if(report.Link_id == enemyId) {
+                    report.Is_revengable = false;
+                }
+            }
+        }
+        private void InvalidateEnemies() {
+            reports.Invalidate(false);
         }
         private void SetExpandInfo(List<MsgExpandPair> list) {
             foreach(MsgExpandPair p in list) {
