@@ -207,4 +207,36 @@ public class FrameworkTests
         config.ex.GamePrefs.Remove(key + "d");
         config.ex.GamePrefs.Remove(key + "f");
     }
+
+    [Fact]
+    public void SceneEventsChangeTheMusicUnlessTheMusicIsSwitchedOff()
+    {
+        string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fw-audio-" + Guid.NewGuid().ToString("N"));
+        System.IO.Directory.CreateDirectory(dir + "/res/table");
+        System.IO.File.WriteAllText(dir + "/res/table/audio.csv", "eventId,bgm,sfx\ncity,bgm_city,\ncity.market,,sfx_market\n");
+        string oldData = Application.persistentDataPath;
+        Application.persistentDataPath = dir + "/data";
+        try
+        {
+            Cdn.SetCdnServer(dir);
+            AudioTable table = Singleton<AudioTable>.Instance;
+            table.Reload();
+            AudioBridge.Play(valvanor.asset.AudioEvent.bgm_on, "bgm");
+            table.Play("city");
+            table.Play("city.market");
+            Assert.Equal("bgm_city", AudioBridge.GetPlaying("bgm"));
+            Assert.Equal("sfx_market", AudioBridge.GetPlaying("sfx"));
+
+            AudioBridge.Play(valvanor.asset.AudioEvent.bgm_off, "bgm");
+            table.Play("city");
+            Assert.Null(AudioBridge.GetPlaying("bgm"));
+        }
+        finally
+        {
+            Application.persistentDataPath = oldData;
+            Cdn.SetCdnServer("");
+            AudioBridge.Play(valvanor.asset.AudioEvent.bgm_on, "bgm");
+            System.IO.Directory.Delete(dir, true);
+        }
+    }
 }

@@ -46,6 +46,7 @@ public static class AudioBridge
             case AudioEvent.bgm_off:
             case AudioEvent.effect_off:
                 groupOn[group] = false;
+                StopIn(group);
                 break;
             default:
                 if (IsOn(group))
@@ -54,6 +55,39 @@ public static class AudioBridge
                 }
                 break;
         }
+    }
+
+    private static readonly Dictionary<string, string> current = new Dictionary<string, string>();
+
+    /// <summary>
+    /// Starts a sound in a group (the music replaces the music playing); nothing starts in a
+    /// group that is off.
+    /// </summary>
+    public static void PlayIn(string sound, string group)
+    {
+        if (string.IsNullOrEmpty(sound) || !IsOn(group))
+        {
+            return;
+        }
+        current[group] = sound;
+        Play(sound);
+    }
+
+    /// <summary>
+    /// Stops what plays in the group; the group stays on.
+    /// </summary>
+    public static void StopIn(string group)
+    {
+        current.Remove(group);
+    }
+
+    /// <summary>
+    /// The sound playing in the group, or null.
+    /// </summary>
+    public static string GetPlaying(string group)
+    {
+        string s;
+        return current.TryGetValue(group, out s) ? s : null;
     }
 
     public static bool IsOn(string group)
