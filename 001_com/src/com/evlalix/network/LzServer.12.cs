@@ -24,7 +24,7 @@ namespace com.evlalix.network
     private Action<T> notifyAction;
     private DeepEquals compare;
 
-    public TimeLimitData(TimeSpan refreshInterval, Action<T> refreshAction, Action<T> notifyAction) {
+    public TimeLimitData(TimeSpan refreshInterval, Action<T> refreshAction = null, Action<T> notifyAction = null) {
       this.refreshInterval = refreshInterval;
       setAction = refreshAction;
       this.notifyAction = notifyAction;
@@ -95,7 +95,7 @@ namespace com.evlalix.network
       return DateTime.Now.Subtract(modTime) < refreshInterval;
     }
 
-    public void Invalidate(bool notify) {
+    public void Invalidate(bool notify = true) {
       // Expiry only resets the timestamp. The cached value stays readable through Get.
       modTime = new DateTime(0L);
       if(notify) {

@@ -45,6 +45,8 @@ namespace com.evlalix.network
 
 
 
+        private List<Friend> dpFriends;
+
         private void UpdatePrison(MsgPrisonInfo size) {
             MsgPrisonListResponse res = prison.Get();
             if(res != null && res.Prisoners != null && size != null && res.Prisoners.Count != size.Prisoner_max) {
@@ -213,7 +215,7 @@ namespace com.evlalix.network
                 AddEvent("new_itemrefresh", null);
         }
 
-        private void SetEquipItems(List<MsgEquip> i, object fiveRocksEventName) {
+        private void SetEquipItems(List<MsgEquip> i, object fiveRocksEventName = null) {
 #if !NO_TRACK
             if(equipItems != null && fiveRocksEventName != null) {            // 캐시 로딩은 Event처리 하지 않음.
                 List<MsgEquip> newItems = new List<MsgEquip>();

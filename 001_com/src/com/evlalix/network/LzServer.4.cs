@@ -152,7 +152,7 @@ namespace com.evlalix.network {
 		/// marks the mission cache stale, and its id is raised as a second insert_quest event after
 		/// the main quest one.
 		/// </summary>
-		public void RefreshAlert(System.Action<MsgAuthAlertResponse> callback, ErrorCallback errorCallback = null) {
+		public void RefreshAlert(System.Action<MsgAuthAlertResponse> callback = null, ErrorCallback errorCallback = null) {
 			if(alert2.IsValid()) {
 				callback.Call(alert2.Get());
 			}

@@ -28,7 +28,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -52,7 +52,7 @@ namespace com.evlalix.network
                 callback.Call();
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
         
@@ -190,7 +190,7 @@ namespace com.evlalix.network
                 }
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -202,7 +202,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -215,7 +215,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -227,7 +227,7 @@ namespace com.evlalix.network
                 callback.Call(this.lord);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -244,7 +244,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
 
         }
@@ -269,7 +269,7 @@ namespace com.evlalix.network
                 });
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -292,7 +292,7 @@ namespace com.evlalix.network
                 });
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -306,7 +306,7 @@ namespace com.evlalix.network
                 this.TrackEvent(TrackCategory.SHOP, TrackEventName.BUY, "EXPANSION_REFRESH", null, 1L);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -333,7 +333,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -350,7 +350,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -417,7 +417,7 @@ namespace com.evlalix.network
                     this.SendHeroPickLog("Tutorial", res.Hero_pick.Pick_results);
                 }, delegate(int c, string m, string mc)
                 {
-                    this.OpenErrorPopup(c, m, mc, errorCallback);
+                    OpenErrorPopup(c, m, mc, errorCallback);
                 });
             }
             else
@@ -431,7 +431,7 @@ namespace com.evlalix.network
                     this.SendHeroPickLog("Shop", res.Pick_results);
                 }, delegate(int c, string m, string mc)
                 {
-                    this.OpenErrorPopup(c, m, mc, errorCallback);
+                    OpenErrorPopup(c, m, mc, errorCallback);
                 });
             }
         }
@@ -482,7 +482,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -520,7 +520,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -578,7 +578,7 @@ namespace com.evlalix.network
                     callback.Call(this.visitorList);
                 }, delegate (int c, string m, string mc)
                 {
-                    this.OpenErrorPopup(c, m, mc, errorCallback);
+                    OpenErrorPopup(c, m, mc, errorCallback);
                 });
             } 
         }
@@ -595,7 +595,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -622,7 +622,7 @@ namespace com.evlalix.network
                 DortelixLogBridge.SendActionLog("villain", "enchant", res.Hero.Grade, string.Empty, 0);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -651,7 +651,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -666,7 +666,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -688,7 +688,7 @@ namespace com.evlalix.network
                 DortelixLogBridge.SendActionLog("villain", "persuade", prisoner.Grade, "gold", 0);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -705,7 +705,7 @@ namespace com.evlalix.network
                 DortelixLogBridge.SendActionLog("villain", "persuade", prisoner.Grade, "rune", 0);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
         public void KickOffPrisoner(string prisonerId, Action<MsgPrisonListResponse> callback, ErrorCallback errorCallback = null)
@@ -717,7 +717,7 @@ namespace com.evlalix.network
                 callback.Call(this.prison.Get());
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -750,7 +750,7 @@ namespace com.evlalix.network
                 SendBattleLog(res.Report);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -770,7 +770,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -783,7 +783,7 @@ namespace com.evlalix.network
                 AddEvent("den.changed", null);
             }, delegate (int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -796,7 +796,7 @@ namespace com.evlalix.network
                 // The enemy is removed locally on success, and the enemies cache is kept.
                 this.RemoveEnemy(req.Enemy_id);
                 this.UpdateHeroes(res.Heroes);
-                this.UpdatePrisoners(res.Prisoners);
+                this.UpdatePrison(res.Prisoners, null);
                 this.InvalidateEquipItems();
                 this.SetScene(res.Scene);
                 this.AddReport(res.Report_id, res.Report);
@@ -818,7 +818,7 @@ namespace com.evlalix.network
                             break;
                         }
                 }
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
     }

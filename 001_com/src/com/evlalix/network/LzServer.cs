@@ -6,7 +6,7 @@ using valvanor.log;
 using valvanor.collection;
 using System.Reflection;
 using valvanor.unicore;
-using QUARIZA;
+using static QUARIZA.Core;
 using valvanor.util;
 using API;
 using Thrift;
@@ -130,7 +130,6 @@ namespace com.evlalix.network {
 		private MultiMap<Type, Request> requests = new MultiMap<Type, Request>();
 		private Dispatcher<object> dispatcher = new Dispatcher<object>(false);
 		private ChatHistory chat = new ChatHistory();
-		private List<Friend> dpFriends;
 		private MultiKeyMap<string, string, MsgTriggerIndexchapterResponse> chapterInfo = new MultiKeyMap<string, string, MsgTriggerIndexchapterResponse>();
 		private bool joinGuild;
 		internal void AddRequest(Request req) {
@@ -467,7 +466,7 @@ namespace com.evlalix.network {
 		/// every delta and change check below compares the two. On the very first call oldLord
 		/// stays null, so no level, VIP or resource events fire.
 		/// </summary>
-		public void SetLord(MsgLord l, object fiveRocksParam1, object fiveRocksParam2 = null, bool isNow = false) {
+		public void SetLord(MsgLord l, object fiveRocksParam1 = null, object fiveRocksParam2 = null, bool isNow = false) {
 			if (lord != null) {
 				oldLord = (MsgLord)lord.Clone ();
 			}
@@ -615,7 +614,7 @@ namespace com.evlalix.network {
 		/// entry is replaced entirely; a valid one is updated in place, so references that other
 		/// code holds stay current.
 		/// </summary>
-		private void SetExploreField(MsgField field, List<MsgSpawn> spawns) {
+		private void SetExploreField(MsgField field, List<MsgSpawn> spawns = null) {
 			FieldData oldField = this.exploreFieldMap.Get(field.Field_id);
 			if(field.Devan_invader != null) {
 				ResetHeroesHp(field.Devan_invader.Heroes);

@@ -189,4 +189,70 @@ class HeroMasteryListReqeust : PayloadRequest<MsgHeroMasterlistResponse>
 	{
 	}
 }
+/// <summary>
+/// The social friends to boast to, and the reward for it.
+/// </summary>
+class BoastListRequest : PayloadRequest<MsgFriendBoastlistResponse>
+{
+	private MsgFriendBoastlistRequest req;
+
+	internal BoastListRequest(LzServer server, string socialType) : base(server)
+	{
+		req = new MsgFriendBoastlistRequest(){ Social_type = socialType };
+	}
+
+	protected override void Send(APIClient api)
+	{
+		api.friend_boastlist(req, ApiCallback, ErrorCallback);
+	}
+
+	protected override void Preprocess(MsgFriendBoastlistResponse payload)
+	{
+	}
+}
+
+/// <summary>
+/// Boasts to one social friend's lord and takes the reward.
+/// </summary>
+class BoastRewardRequest : PayloadRequest<MsgFriendBoastResponse>
+{
+	private MsgFriendBoastRequest req;
+
+	internal BoastRewardRequest(LzServer server, string socialType, string lordId) : base(server)
+	{
+		req = new MsgFriendBoastRequest(){ Social_type = socialType, Target_lord_id = lordId };
+	}
+
+	protected override void Send(APIClient api)
+	{
+		api.friend_boast(req, ApiCallback, ErrorCallback);
+	}
+
+	protected override void Preprocess(MsgFriendBoastResponse payload)
+	{
+	}
+}
+
+/// <summary>
+/// The lords of the given ids, as members with their times in local time.
+/// </summary>
+class LordInfoRequest : PayloadRequest<MsgFriendInfoResponse>
+{
+	private MsgFriendInfoRequest req;
+
+	internal LordInfoRequest(LzServer server, System.Collections.Generic.List<string> lordIds) : base(server)
+	{
+		req = new MsgFriendInfoRequest(){ Target_lord_ids = lordIds };
+	}
+
+	protected override void Send(APIClient api)
+	{
+		api.friend_info(req, ApiCallback, ErrorCallback);
+	}
+
+	protected override void Preprocess(MsgFriendInfoResponse payload)
+	{
+		payload.Friends.ForEachEx((MsgLegionMember f)=>f.ToLocalTime());
+	}
+}
 }
