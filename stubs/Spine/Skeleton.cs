@@ -15,15 +15,28 @@ namespace Spine
 
 		public ExposedList(int capacity) : base(capacity) {
 		}
+
+		/// <summary>The elements as an array.</summary>
+		public T[] Items {
+			get { return ToArray(); }
+		}
+
+		public new ExposedList<TOutput> ConvertAll<TOutput>(Converter<T, TOutput> converter) {
+			var list = new ExposedList<TOutput>(Count);
+			foreach (T item in this) {
+				list.Add(converter(item));
+			}
+			return list;
+		}
 	}
 
+	/// <summary>One texture page of an atlas; the texture loader puts the texture in rendererObject.</summary>
 	public class AtlasPage
 	{
 		public string name;
-		public TextureWrap uWrap = TextureWrap.ClampToEdge;
-		public TextureWrap vWrap = TextureWrap.ClampToEdge;
+		public TextureWrap uWrap;
+		public TextureWrap vWrap;
 		public object rendererObject;
-		public int width, height;
 	}
 
 	public class BoneData
