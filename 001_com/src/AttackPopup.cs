@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using valvanor.scene;
 using UnityEngine;
 using com.evlalix.network;
-using Message = com.evlalix.tiny.Message;
 using config.ex;
 using core.ex;
 

@@ -159,8 +159,8 @@ public class AttendancePopup : PopupBase {
     public override PopupLayer GetLayer(){
         return PopupLayer.PRIORITY2;
     }
-    public override TopCanvas.TopMenu.UI_MODE GetUiMode(){
-        return TopCanvas.TopMenu.UI_MODE.BACK_BUTTON;
+    public override TopMenu.UI_MODE GetUiMode(){
+        return TopMenu.UI_MODE.BACK_BUTTON;
     }
     protected override void OnFocusImpl(bool focus, object triggerObj) {
     }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using TopMenu = TopCanvas.TopMenu;
 
 /// <summary>
 /// Barrack popup.

@@ -1,6 +1,7 @@
 using valvanor.ngui;
 using UnityEngine;
 using com.evlalix.network;
+using System.Collections.Generic;
 
 /// <summary>
 /// Keeps the last 100 legion and channel messages; head and tail mark the edges of the loaded

@@ -5,7 +5,6 @@ using System.Linq;
 using UnityEngine.Assertions;
 using LitJson;
 using System;
-using TypeC = dryad.protocol.TypeC;
 using valvanor.scene;
 using valvanor.util;
 using com.evlalix.network;

@@ -5,7 +5,6 @@ using valvanor.ngui;
 using valvanor.scene;
 using com.evlalix.network;
 using Network = com.evlalix.network.Net;
-using ActionResult = com.evlalix.network.ActionResult;
 
 /// <summary>
 /// Map tile for one area: spine art, lock state, party heroes, event tickets, quest markers and

@@ -5,6 +5,9 @@ using valvanor.ngui;
 using valvanor.scene;
 using LitJson;
 using com.evlalix.network;
+using FacebookFriendCell = KakaoFriendCell;
+using FacebookFriendCellData = KakaoFriendCellData;
+using FacebookFriendComparer = KakaoFriendComparer;
 
 /// <summary>
 /// Tab listing social-network friends ranked by rank, fame or name, with the player's own entry

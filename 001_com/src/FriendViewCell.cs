@@ -2,6 +2,9 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 using com.evlalix.network;
+using FacebookFriendCell = KakaoFriendCell;
+using FacebookFriendCellData = KakaoFriendCellData;
+using FacebookFriendComparer = KakaoFriendComparer;
 using valvanor.ngui;
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using valvanor.ngui;
 using UnityEngine;
-using Message = valvanor.msg.Message;
 
 /**
  * UIWidget 확장 메소드

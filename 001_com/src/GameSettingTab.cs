@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using valvanor.asset;
-using Pref = valvanor.conf.PrefId;
+using Pref = global::PrefId;
 using valvanor.ngui;
 using QUARIZA;
 using com.evlalix.network;
