@@ -188,8 +188,8 @@ public class NewbieAttendancePopup : PopupBase {
         return PopupLayer.PRIORITY2;
     }
 
-    public override TopCanvas.TopMenu.UI_MODE GetUiMode(){
-        return TopCanvas.TopMenu.UI_MODE.STAY;
+    public override TopMenu.UI_MODE GetUiMode(){
+        return TopMenu.UI_MODE.STAY;
     }
 
     protected override void OnFocusImpl(bool focus, object triggerObj) {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using TopMenu = TopCanvas.TopMenu;
 
 [RequireComponent(typeof(UIWindow))]
 public class RankingPopup : PopupBase
@@ -20,7 +19,7 @@ public class RankingPopup : PopupBase
     protected override void SetContents(){}
 
     protected override void PostClose() {}
-    public override TopCanvas.TopMenu.UI_MODE GetUiMode()
+    public override TopMenu.UI_MODE GetUiMode()
     {
         return TopMenu.UI_MODE.BACK_BUTTON;
     }

@@ -2,6 +2,7 @@ using System;
 using com.evlalix.network;
 using valvanor;
 using valvanor.ngui;
+using valvanor.scene;
 using UnityEngine;
 
 [RequireComponent(typeof(UIWindow))]

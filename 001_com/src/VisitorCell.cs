@@ -3,6 +3,7 @@ using UnityEngine.SceneManagement;
 using DaikonForge.Tween;
 
 using valvanor.anim;
+using valvanor.scene;
 using System;
 using com.evlalix.network;
 

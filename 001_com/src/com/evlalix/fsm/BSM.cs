@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using valvanor.log;
+using Solid.State;
 
 namespace com.evlalix.fsm
 {

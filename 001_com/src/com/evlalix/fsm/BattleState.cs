@@ -9,6 +9,7 @@ public class BattleTurn {
 }	// BattleTurn
 namespace com.evlalix.fsm {
 using UnityEngine;
+using Solid.State;
 using valvanor.log;
 
 public abstract class BattleState : ISolidState {

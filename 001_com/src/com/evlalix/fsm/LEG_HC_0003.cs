@@ -1,6 +1,5 @@
 using UnityEngine;
 using valvanor.anim;
-using Type = valvanor.anim.Sequence.Type;
 
 namespace com.evlalix.fsm {
 public static class LEG_HC_0003 {

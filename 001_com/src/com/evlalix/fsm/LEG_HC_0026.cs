@@ -1,6 +1,5 @@
 using UnityEngine;
 using valvanor.anim;
-using Type = valvanor.anim.Sequence.Type;
 
 // 항아리
 namespace com.evlalix.fsm

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using valvanor.anim;
-using Type = valvanor.anim.Sequence.Type;
 
 namespace com.evlalix.fsm
 {

@@ -1,5 +1,4 @@
   using valvanor.anim;
-  using Type = valvanor.anim.Sequence.Type;
   using System;
   
   namespace com.evlalix.fsm {
