@@ -25,6 +25,14 @@ public static class ObjectEx
         return object.Equals(o, that);
     }
 
+    /// <summary>
+    /// The text of a value: an EnumClass's id, a string as it is, any other value's ToString; null stays null.
+    /// </summary>
+    public static string ToText(this object o)
+    {
+        return o == null ? null : o.ToString();
+    }
+
     public static void DestroyEx(this Object o)
     {
         if (o != null)

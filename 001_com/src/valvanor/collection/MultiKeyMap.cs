@@ -46,6 +46,14 @@ namespace valvanor.collection
             return key1 != null && map.TryGetValue(key1, out slot) ? slot : null;
         }
 
+        /// <summary>
+        /// The values under the first key, as GetSlot.
+        /// </summary>
+        public IDictionary<K2, V> this[K1 key1]
+        {
+            get { return GetSlot(key1); }
+        }
+
         public bool Remove(K1 key1, K2 key2)
         {
             Dictionary<K2, V> slot;
