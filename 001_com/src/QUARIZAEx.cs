@@ -60,7 +60,7 @@ public static class QUARIZAEx
 	public static bool CanLogIn(this Status status)
 	{
 		// HasUpdate allows login only in the editor, while HasUpdateSoft always does.
-		return status == Status.None || status == Status.InReview || (core.ex.Platform.isEditor && status == Status.HasUpdate) || status == Status.HasUpdateSoft;
+		return status == Status.OK || status == Status.InReview || (core.ex.Platform.isEditor && status == Status.HasUpdate) || status == Status.HasUpdateSoft;
 	}
 
 	public static void GetUserInfo(Action<Friend> callback)
