@@ -10,6 +10,7 @@ using UnityEngine;
 public class HeroVictimView : MonoBehaviour, HeroSelectCallback {
 	static public readonly Loggerx log = LogManager.GetLogger(typeof(HeroVictimView));
 	public UIGridLayout heroGrid;
+    public event System.Action<MsgHero> heroSelectCallback;
 	
 	List<MsgHero> heroes;
     MsgHeroTraininfoResponse train;
