@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 using com.evlalix.network;
-using com.evlalix.network.msg;
 using com.evlalix.effect;
 
 using valvanor.ngui;

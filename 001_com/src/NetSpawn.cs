@@ -1,13 +1,11 @@
 using System;
-using com.evlalix.network;
 
 /// <summary>
-/// Server access for the spawns of one field, as the spawn manager and boss spawns use it;
-/// ExploreNetSpawn serves the explore fields.
+/// Where a spawn scene's spawns come from and are cleared through (ExploreNetSpawn for an explore
+/// field): the members the spawn views call.
 /// </summary>
 public interface NetSpawn
 {
     void ClearSpawn(MsgSpawn spawn, string heroId, Action<MsgLandPioneerResponse> callback, Action errorCallback);
-
     MsgParty GetParty();
 }

@@ -3,14 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using valvanor;
-using valvanor.commons;
 using valvanor.log;
 using UnityEngine;
-using lz.base2;
-using lz.system;
-using lz.ui;
-using lz.ui.explore;
-using lz.story;
 
 namespace com.evlalix.network {
 	public partial class LzServer : MonoBehaviour, INetLayer {
@@ -158,7 +152,7 @@ namespace com.evlalix.network {
 		/// marks the mission cache stale, and its id is raised as a second insert_quest event after
 		/// the main quest one.
 		/// </summary>
-		public void RefreshAlert(System.Action<MsgAuthAlertResponse> callback, ErrorCallback errorCallback = null) {
+		public void RefreshAlert(System.Action<MsgAuthAlertResponse> callback = null, ErrorCallback errorCallback = null) {
 			if(alert2.IsValid()) {
 				callback.Call(alert2.Get());
 			}

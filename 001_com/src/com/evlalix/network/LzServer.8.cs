@@ -1,15 +1,7 @@
 using com.evlalix;
-using com.evlalix.bridge;
-using com.evlalix.data;
 using com.evlalix.effect;
-using com.evlalix.element;
-using com.evlalix.localization;
-using com.evlalix.web;
-using global::Analytics;
-using global::Effect;
 using LitJson;
 using Random = UnityEngine.Random;
-using Solid.State;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -36,7 +28,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -60,7 +52,7 @@ namespace com.evlalix.network
                 callback.Call();
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
         
@@ -198,7 +190,7 @@ namespace com.evlalix.network
                 }
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -210,7 +202,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -223,7 +215,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -235,7 +227,7 @@ namespace com.evlalix.network
                 callback.Call(this.lord);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -252,7 +244,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
 
         }
@@ -277,7 +269,7 @@ namespace com.evlalix.network
                 });
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -300,7 +292,7 @@ namespace com.evlalix.network
                 });
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -314,7 +306,7 @@ namespace com.evlalix.network
                 this.TrackEvent(TrackCategory.SHOP, TrackEventName.BUY, "EXPANSION_REFRESH", null, 1L);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -341,7 +333,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -358,7 +350,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -425,7 +417,7 @@ namespace com.evlalix.network
                     this.SendHeroPickLog("Tutorial", res.Hero_pick.Pick_results);
                 }, delegate(int c, string m, string mc)
                 {
-                    this.OpenErrorPopup(c, m, mc, errorCallback);
+                    OpenErrorPopup(c, m, mc, errorCallback);
                 });
             }
             else
@@ -439,7 +431,7 @@ namespace com.evlalix.network
                     this.SendHeroPickLog("Shop", res.Pick_results);
                 }, delegate(int c, string m, string mc)
                 {
-                    this.OpenErrorPopup(c, m, mc, errorCallback);
+                    OpenErrorPopup(c, m, mc, errorCallback);
                 });
             }
         }
@@ -490,7 +482,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -528,7 +520,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -586,7 +578,7 @@ namespace com.evlalix.network
                     callback.Call(this.visitorList);
                 }, delegate (int c, string m, string mc)
                 {
-                    this.OpenErrorPopup(c, m, mc, errorCallback);
+                    OpenErrorPopup(c, m, mc, errorCallback);
                 });
             } 
         }
@@ -603,7 +595,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -630,7 +622,7 @@ namespace com.evlalix.network
                 DortelixLogBridge.SendActionLog("villain", "enchant", res.Hero.Grade, string.Empty, 0);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -659,7 +651,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -674,7 +666,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -696,7 +688,7 @@ namespace com.evlalix.network
                 DortelixLogBridge.SendActionLog("villain", "persuade", prisoner.Grade, "gold", 0);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -713,7 +705,7 @@ namespace com.evlalix.network
                 DortelixLogBridge.SendActionLog("villain", "persuade", prisoner.Grade, "rune", 0);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
         public void KickOffPrisoner(string prisonerId, Action<MsgPrisonListResponse> callback, ErrorCallback errorCallback = null)
@@ -725,7 +717,7 @@ namespace com.evlalix.network
                 callback.Call(this.prison.Get());
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -758,7 +750,7 @@ namespace com.evlalix.network
                 SendBattleLog(res.Report);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -778,7 +770,7 @@ namespace com.evlalix.network
                 callback.Call(res);
             }, delegate(int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -791,7 +783,7 @@ namespace com.evlalix.network
                 AddEvent("den.changed", null);
             }, delegate (int c, string m, string mc)
             {
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
 
@@ -804,7 +796,7 @@ namespace com.evlalix.network
                 // The enemy is removed locally on success, and the enemies cache is kept.
                 this.RemoveEnemy(req.Enemy_id);
                 this.UpdateHeroes(res.Heroes);
-                this.UpdatePrisoners(res.Prisoners);
+                this.UpdatePrison(res.Prisoners, null);
                 this.InvalidateEquipItems();
                 this.SetScene(res.Scene);
                 this.AddReport(res.Report_id, res.Report);
@@ -826,7 +818,7 @@ namespace com.evlalix.network
                             break;
                         }
                 }
-                this.OpenErrorPopup(c, m, mc, errorCallback);
+                OpenErrorPopup(c, m, mc, errorCallback);
             });
         }
     }
