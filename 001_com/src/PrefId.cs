@@ -1,5 +1,4 @@
 using config.ex;
-using valvanor.commons;
 using UnityEngine;
 
 /// <summary>
