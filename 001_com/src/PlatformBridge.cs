@@ -1,4 +1,5 @@
 using UnityEngine;
+using valvanor.commons;
 
 public static class PlatformBridge
 {
