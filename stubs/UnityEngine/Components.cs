@@ -164,6 +164,11 @@ namespace UnityEngine
 		public Vector2 size { get; set; } = Vector2.one;
 	}
 
+	public class CircleCollider2D : Collider2D
+	{
+		public float radius { get; set; } = 0.5f;
+	}
+
 	public class CharacterController : Component
 	{
 		public Vector3 center { get; set; }
