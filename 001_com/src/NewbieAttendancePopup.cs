@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using com.evlalix.effect;
 using com.evlalix.network;
-using com.evlalix.util;
 using UnityEngine;
 
 /// <summary>
@@ -189,8 +188,8 @@ public class NewbieAttendancePopup : PopupBase {
         return PopupLayer.PRIORITY2;
     }
 
-    public override TopCanvas.TopMenu.UI_MODE GetUiMode(){
-        return TopCanvas.TopMenu.UI_MODE.STAY;
+    public override TopMenu.UI_MODE GetUiMode(){
+        return TopMenu.UI_MODE.STAY;
     }
 
     protected override void OnFocusImpl(bool focus, object triggerObj) {

@@ -1,9 +1,9 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using Bm;
 using DaikonForge.Tween;
 
 using valvanor.anim;
+using valvanor.scene;
 using System;
 using com.evlalix.network;
 

@@ -1,6 +1,4 @@
   using valvanor.anim;
-  using Type = valvanor.anim.Sequence.Type;
-  using com.evlalix.action;
   using System;
   
   namespace com.evlalix.fsm {
