@@ -838,9 +838,9 @@ public class AttackPopup:PopupBase {
 		PopupManager.Open<AttackPopup>(data);
 	}
 
-	public override valvanor.scene.TopMenu.UI_MODE GetUiMode()
+	public override TopMenu.UI_MODE GetUiMode()
 	{
-		return valvanor.scene.TopMenu.UI_MODE.HIDE;
+		return TopMenu.UI_MODE.HIDE;
 	}
 
 	/// <summary>

@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using com.evlalix.network;
+using valvanor.ngui;
 
 /// <summary>
 /// 영웅장비 선택창

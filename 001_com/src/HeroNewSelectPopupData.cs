@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using com.evlalix.network;
+using valvanor.ngui;
 
 /// <summary>
 /// Bundle of everything a hero picker needs: which heroes to list, how each is filtered, how many

@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using com.evlalix.network;
+using valvanor.ngui;
 
 [RequireComponent(typeof(UIWindow))]
 public class StuffPopup : PopupBase
