@@ -144,6 +144,12 @@ public static class GameEx
         UILabelEx.SetText(label, Message.Get("4928", humanStr));
 	}
 
+	/// <summary>The time passed in its largest unit only, e.g. "3m" ago.</summary>
+	public static void SetSimpleTimeAgo(this UILabel label, TimeSpan passed)
+	{
+		UILabelEx.SetText(label, Message.Get("4928", TimeUtil.ToHumanText(passed.Ticks, 1)));
+	}
+
 	/// <summary>
 	/// A levelMax of -1 means there is no cap to compare against, so the level is shown plain. At
 	/// the cap the level is shown in a different colour.
