@@ -100,7 +100,7 @@ public class NetSyncBlocker : MonoBehaviour {
         });
     }
 
-    public static void Hide(object k) {
+    public static void Hide(object k = null) {
         EventComponent.SendEvent(NetSyncBlocker.BLOCK_NET, new BlockInfo() {
             key= k
         });
