@@ -1,62 +1,20 @@
 using System;
 
 /// <summary>
-/// Null-safe array helpers; arrays are copied, never changed in place.
+/// Helpers over arrays as the game files call them on widget and texture arrays; a null array acts
+/// as an empty one.
 /// </summary>
 public static class ArrayEx
 {
-    public static bool IsEmpty<T>(this T[] a)
+    public static void ForEach<T>(this T[] array, Action<T> action)
     {
-        return a == null || a.Length == 0;
-    }
-
-    public static bool IsNotEmpty<T>(this T[] a)
-    {
-        return a != null && a.Length > 0;
-    }
-
-    public static bool Contains<T>(this T[] a, T value)
-    {
-        return FindIndex(a, value) >= 0;
-    }
-
-    public static int FindIndex<T>(this T[] a, T value)
-    {
-        return a == null ? -1 : Array.IndexOf(a, value);
-    }
-
-    public static int FindIndex<T>(this T[] a, Predicate<T> match)
-    {
-        return a == null ? -1 : Array.FindIndex(a, match);
-    }
-
-    /// <summary>
-    /// A copy without the element at the index.
-    /// </summary>
-    public static T[] Remove<T>(this T[] a, int index)
-    {
-        T[] result = new T[a.Length - 1];
-        Array.Copy(a, 0, result, 0, index);
-        Array.Copy(a, index + 1, result, index, a.Length - index - 1);
-        return result;
-    }
-
-    /// <summary>
-    /// A copy with the other array's elements appended.
-    /// </summary>
-    public static T[] Add<T>(this T[] a, params T[] more)
-    {
-        if (a == null)
+        if (array == null)
         {
-            a = new T[0];
+            return;
         }
-        if (more == null || more.Length == 0)
+        foreach (T t in array)
         {
-            return a;
+            action(t);
         }
-        T[] result = new T[a.Length + more.Length];
-        a.CopyTo(result, 0);
-        more.CopyTo(result, a.Length);
-        return result;
     }
 }
