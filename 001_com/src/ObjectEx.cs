@@ -65,12 +65,4 @@ public static class ObjectEx
         }
         return o;
     }
-
-    /// <summary>
-    /// The object's text as a key or for display (an enum's name, an EnumClass's id); null gives "".
-    /// </summary>
-    public static string ToText(this object o)
-    {
-        return o == null ? string.Empty : o.ToString();
-    }
 }
