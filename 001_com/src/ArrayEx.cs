@@ -59,4 +59,19 @@ public static class ArrayEx
         more.CopyTo(result, a.Length);
         return result;
     }
+
+    /// <summary>
+    /// Runs the action on each element; a null array acts as an empty one.
+    /// </summary>
+    public static void ForEach<T>(this T[] a, Action<T> action)
+    {
+        if (a == null)
+        {
+            return;
+        }
+        foreach (T t in a)
+        {
+            action(t);
+        }
+    }
 }
