@@ -1,6 +1,6 @@
 // The start: does the engine's part and no more. It registers each scene of SceneId with the scene's class
 // (looked up by name in the Game assembly), creates with the first scene the objects that live across
-// scenes, points the network layer at the server stand-in, loads the first scene and runs frames until
+// scenes, points the platform setting and the network layer at the server stand-in, loads the first scene and runs frames until
 // the target scene is reached or the (game) time is up, printing the log and the scenes reached. Frames keep
 // to the wall clock, so the server's answers arrive in game time as on a device; --pace off runs them flat out.
 using System;
@@ -44,6 +44,9 @@ namespace GameStart
 		public string targetScene;
 		public float seconds = 60f;
 
+		/// <summary>The server as the client's address settings take it, "host:port:sslport"; sslport 0 sends the ssl calls to the plain port.</summary>
+		string Address { get { var uri = new Uri(server); return uri.Host + ":" + uri.Port + ":0"; } }
+
 		/// <summary>The classes not in the build yet that the run needed, by name; the run stops at the first.</summary>
 		public readonly List<string> missing = new List<string>();
 		bool crossSceneMade;
@@ -80,6 +83,7 @@ namespace GameStart
 			// The CDN files come from the server stand-in too, unless the CDN setting names another place.
 			if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("CDN"))) Environment.SetEnvironmentVariable("CDN", server);
 			EngineLoop.Reset();
+			Resources.Load<QUARIZA.Setting>(QUARIZA.Setting.AssetName).Host = Address;
 			for (int i = 0; i < Scenes.GetLength(0); i++) {
 				string name = Scenes[i, 0], className = Scenes[i, 1];
 				EngineLoop.RegisterScene(name, () => BuildScene(name, className));
@@ -106,7 +110,7 @@ namespace GameStart
 			foreach (Type crossType in crossTypes) {
 				Component made = EngineLoop.CreatePlaceholder(crossType.Name, crossType, root.transform);
 				MethodInfo setAddress = crossType.GetMethod("SetAddress", new[] { typeof(string) });
-				if (setAddress != null) setAddress.Invoke(made, new object[] { server });
+				if (setAddress != null) setAddress.Invoke(made, new object[] { Address });
 			}
 			var camera = new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" };
 			camera.GetComponent<Camera>().orthographic = true;

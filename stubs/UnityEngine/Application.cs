@@ -1,10 +1,11 @@
 // Stand-in for the Unity engine's static services: Application, Time, Screen, Input, SystemInfo,
 // PlayerPrefs (kept in a file under Application.persistentDataPath), Resources (text assets read from
-// files, blank placeholders for the rest) and Debug (printed to the console).
+// files, settings assets filled from res/<name>.json, blank placeholders for the rest) and Debug (printed to the console).
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 
 namespace UnityEngine
@@ -157,6 +158,8 @@ namespace UnityEngine
 	public static class Resources
 	{
 		static readonly string[] textExtensions = { ".txt", ".json", ".bytes", ".csv", ".xml" };
+		/// <summary>A settings asset is loaded once, as the engine keeps one object per asset; EngineLoop.Reset forgets them.</summary>
+		internal static readonly Dictionary<string, ScriptableObject> assets = new Dictionary<string, ScriptableObject>();
 
 		public static Object Load(string path) { return Load(path, typeof(Object)); }
 		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
@@ -170,9 +173,16 @@ namespace UnityEngine
 			}
 			string name = path.Substring(path.LastIndexOf('/') + 1);
 			if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract) {
+				if (assets.TryGetValue(path, out ScriptableObject loaded) && type.IsInstanceOfType(loaded)) return loaded;
 				ScriptableObject asset = ScriptableObject.CreateInstance(type);
 				asset.name = name;
-				return asset;
+				// The asset's serialized fields come from res/<path>.json (field name -> value) where there is one.
+				var data = Load(path, typeof(TextAsset)) as TextAsset;
+				foreach (var value in data == null ? Enumerable.Empty<System.Text.Json.JsonProperty>() : System.Text.Json.JsonDocument.Parse(data.text).RootElement.EnumerateObject()) {
+					FieldInfo field = type.GetField(value.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+					field?.SetValue(asset, System.Text.Json.JsonSerializer.Deserialize(value.Value.GetRawText(), field.FieldType));
+				}
+				return assets[path] = asset;
 			}
 			GameObject prefab = EngineLoop.Prefab(path, type);
 			return type == typeof(GameObject) || type == typeof(Object) ? prefab : prefab.GetComponent(type);

@@ -104,7 +104,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			foreach (GameObject go in sceneObjects.Where(g => g.transform.parent == null).ToList()) DestroyNow(go);
-			sceneObjects.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear(); prefabs.Clear();
+			sceneObjects.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear(); prefabs.Clear(); Resources.assets.Clear();
 			scenesLoaded.Clear(); pendingScene = null;
 			Application.loadedLevelName = "";
 			Time.Restart();

@@ -8,9 +8,11 @@ namespace UnityEngine
 		public AndroidJavaObject(string className, params object[] args) { this.className = className; }
 		public string className { get; }
 		public void Call(string methodName, params object[] args) { }
-		public T Call<T>(string methodName, params object[] args) { return default(T); }
-		public T CallStatic<T>(string methodName, params object[] args) { return default(T); }
-		public T GetStatic<T>(string fieldName) { return default(T); }
+		public T Call<T>(string methodName, params object[] args) { return Blank<T>(methodName); }
+		public T CallStatic<T>(string methodName, params object[] args) { return Blank<T>(methodName); }
+		public T GetStatic<T>(string fieldName) { return Blank<T>(fieldName); }
+		// No Java side answers here: a Java object asked for is a blank one, any other value its default.
+		static T Blank<T>(string name) { return typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(name) : default(T); }
 	}
 
 	public class AndroidJavaClass : AndroidJavaObject
