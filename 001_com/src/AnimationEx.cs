@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using UnityEngine;
 using valvanor.anim;
 
@@ -67,5 +68,117 @@ public static class AnimationEx
             yield return null;
         }
         callback(clipName);
+    }
+    /// <summary>
+    /// Plays the clip in real time, so that it runs while the game is paused (Time.timeScale 0),
+    /// and calls back when it ends; a missing clip calls back at once.
+    /// </summary>
+    public static void PlayIgnoreScale(this Animation anim, string clipName, Action callback = null)
+    {
+        if (anim == null || !anim.Play(clipName))
+        {
+            callback.Call();
+            return;
+        }
+        AnimationState state = anim[clipName];
+        state.time = 0;
+        TurnRunner.Get().StartCoroutine(StepUnscaled(anim, state, callback));
+    }
+
+    public static void PlayIgnoreScale(this Animation anim, AnimationClip clip, Action callback = null)
+    {
+        PlayIgnoreScale(anim, clip != null ? clip.name : null, callback);
+    }
+
+    /// <summary>
+    /// Puts the clip at its end pose at once, without playing it.
+    /// </summary>
+    public static void Fastforward(this Animation anim, string clipName)
+    {
+        if (!anim.Play(clipName))
+        {
+            return;
+        }
+        anim[clipName].normalizedTime = 1;
+        anim.Sample();
+    }
+
+    /// <summary>
+    /// Jumps every clip that is playing to its end.
+    /// </summary>
+    public static void Skip(this Animation anim)
+    {
+        foreach (AnimationState state in anim)
+        {
+            if (anim.IsPlaying(state.name))
+            {
+                state.normalizedTime = 1;
+            }
+        }
+        anim.Sample();
+    }
+
+    static readonly Dictionary<Animation, Action<string>> callbacks = new Dictionary<Animation, Action<string>>();
+
+    /// <summary>
+    /// Calls back, with the clip's name, when the clip played next on this animation ends.
+    /// A later call replaces the callback; null removes it.
+    /// </summary>
+    public static void SetCallback(this Animation anim, Action<string> callback)
+    {
+        bool waiting = callbacks.ContainsKey(anim);
+        if (callback == null)
+        {
+            callbacks.Remove(anim);
+            return;
+        }
+        callbacks[anim] = callback;
+        if (!waiting)
+        {
+            TurnRunner.Get().StartCoroutine(WaitClipEnd(anim));
+        }
+    }
+
+    private static IEnumerator WaitClipEnd(Animation anim)
+    {
+        string clipName = null;
+        while (anim != null && callbacks.ContainsKey(anim) && clipName == null)
+        {
+            foreach (AnimationState state in anim)
+            {
+                if (anim.IsPlaying(state.name))
+                {
+                    clipName = state.name;
+                }
+            }
+            if (clipName == null)
+            {
+                yield return null;
+            }
+        }
+        while (anim != null && anim.IsPlaying(clipName))
+        {
+            yield return null;
+        }
+        Action<string> callback;
+        if (anim != null && callbacks.TryGetValue(anim, out callback))
+        {
+            callbacks.Remove(anim);
+            callback(clipName);
+        }
+    }
+
+    private static IEnumerator StepUnscaled(Animation anim, AnimationState state, Action callback)
+    {
+        float speed = state.speed;
+        state.speed = 0;
+        while (anim != null && anim.IsPlaying(state.name))
+        {
+            yield return null;
+            state.time += Time.unscaledDeltaTime * speed;
+            anim.Sample();
+        }
+        state.speed = speed;
+        callback.Call();
     }
 }

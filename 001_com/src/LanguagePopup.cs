@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using valvanor.ngui;
-using valvanor.commons;
 
 [RequireComponent(typeof(UIWindow), typeof(UIToggle))]
 public class LanguagePopup : PopupBase

@@ -1,4 +1,3 @@
-using valvanor.commons;
 using valvanor.ngui;
 using UnityEngine;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using valvanor.commons;
 using valvanor.ngui;
 using valvanor.scene;
 using com.evlalix.network;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using valvanor.commons;
 using valvanor.ngui;
 using UnityEngine;
 using valvanor.scene;

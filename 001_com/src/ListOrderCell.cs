@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using valvanor.ngui;
-using valvanor.commons;
 
 /// <summary>
 /// Grid row for ListPopup; the seed of each cell must be a ListOrderCellData.

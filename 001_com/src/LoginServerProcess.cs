@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using UnityEngine;
-using valvanor.commons;
-using valvanor.commons.fm;
 using com.evlalix.network;
 using LitJson;
 using TapjoyUnity;

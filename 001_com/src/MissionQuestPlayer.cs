@@ -3,7 +3,6 @@ using System;
 
 using com.evlalix.network;
 using UnityEngine;
-using valvanor.commons;
 
 /// <summary>
 /// Plays a mission quest's story scene, then either the quest popup or, for an invader quest, the

@@ -5,7 +5,6 @@ using UnityEngine;
 using core;
 using core.ex;
 using com.evlalix.network;
-using valvanor.commons;
 using valvanor.log;
 
 /// <summary>

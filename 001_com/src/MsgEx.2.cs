@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using valvanor.commons;
 using valvanor.log;
 
 /// <summary>

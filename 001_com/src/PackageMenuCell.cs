@@ -4,7 +4,6 @@ using QUARIZA.Core;
 using System.Collections.Generic;
 using com.evlalix.network;
 using valvanor.ui;
-using valvanor.commons;
 
 /// <summary>
 /// HUD button for one package group; its look comes from a downloaded prefab named after the group

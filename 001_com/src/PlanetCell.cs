@@ -1,6 +1,5 @@
 using UnityEngine;
 using valvanor.ngui;
-using valvanor.commons;
 
 public class PlanetCell : UIGridCell {
 	public UILabel serverNo;

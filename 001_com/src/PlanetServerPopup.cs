@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using config.ex;
 using valvanor.ngui;
-using valvanor.commons;
 
 public class PlanetServerPopup : PopupBase {
     public UIGridLayout serverGrid;

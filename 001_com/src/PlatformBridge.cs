@@ -1,5 +1,4 @@
 using UnityEngine;
-using valvanor.commons;
 
 public static class PlatformBridge
 {

@@ -6,7 +6,6 @@ using valvanor.log;
 using valvanor.asset;
 using core.ex;
 using System.Collections.Generic;
-using valvanor.commons;
 
 /// <summary>
 /// Development-only test driver that plays rows from a spreadsheet table in order; it destroys

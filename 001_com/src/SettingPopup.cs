@@ -4,7 +4,6 @@ using valvanor.ngui;
 using Random=UnityEngine.Random;
 using Pref=valvanor.conf.PrefId;
 using com.evlalix.network;
-using valvanor.commons;
 using QUARIZA;
 
 [RequireComponent(typeof(UIWindow))]

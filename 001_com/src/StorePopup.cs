@@ -4,7 +4,6 @@ using config.ex;
 using valvanor.scene;
 using valvanor.ngui;
 using valvanor.util;
-using valvanor.commons;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using input;
 using input.ex;
-using valvanor.commons;
 using valvanor.ngui;
 using com.evlalix.network;
 using asset;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using valvanor.ngui;
 using valvanor.scene;
-using valvanor.commons;
 
 /// <summary>
 /// Empty popup shell; it only completes loading at once and uses the tab-popup top menu mode.

@@ -1,4 +1,3 @@
-using valvanor.commons;
 using System;
 using valvanor.asset;
 using UnityEngine;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using com.evlalix.effect;
 using com.evlalix.network;
-using valvanor.commons;
 using valvanor.ngui;
 using UnityEngine;
 

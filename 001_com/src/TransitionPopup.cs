@@ -2,7 +2,6 @@ using UnityEngine;
 using valvanor.ngui;
 using System;
 using valvanor.threading;
-using valvanor.commons;
 
 
 public class TransitionPopup : PopupBase

@@ -1,6 +1,5 @@
 using valvanor.ngui;
 using valvanor.scene;
-using valvanor.commons;
 using System;
 using UnityEngine;
 using com.evlalix.network;

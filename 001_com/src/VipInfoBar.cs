@@ -1,5 +1,4 @@
 using UnityEngine;
-using valvanor.commons;
 using com.evlalix.network;
 using valvanor.ui;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Spine;
 using System.Collections.Generic;
-using valvanor.commons;
  
 namespace com.evlalix.fsm {
 public class BonusState : FreeState {
