@@ -12,6 +12,7 @@ using com.evlalix.network;
 /// </summary>
 [RequireComponent(typeof(UIWindow))]
 public class DefenseTab : UITab, HeroSelectCallback {
+    public event Action<MsgHero> heroSelectCallback;
     public const string OK_BUTTON = "ok_btn";
 
     public const string ATK_BUTTON = "atk_btn";

@@ -11,6 +11,7 @@ public class HeroSelectView : MonoBehaviour, HeroSelectCallback {
     public Action<HeroSelectCell> selectCallback { get; set; }
     public Action<MsgHero> tooltipCallback { get; set; }
     public HeroCellFilter StatusFilter { get; set; }
+    public event Action<MsgHero> heroSelectCallback;
     public UIGridLayout heroGrid;
     public DropDown sorter;
     public UIScrollView scroll;

@@ -3,7 +3,7 @@ using valvanor.ngui;
 using QUARIZA;
 using UnityEngine;
 using com.evlalix.network;
-using Pref = valvanor.conf.PrefId;
+using Pref = PrefId;
 using valvanor.scene;
 
 /// <summary>

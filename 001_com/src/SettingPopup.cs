@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using valvanor.ngui;
 using Random=UnityEngine.Random;
-using Pref=valvanor.conf.PrefId;
+using Pref=PrefId;
 using com.evlalix.network;
 using valvanor.commons;
 using QUARIZA;

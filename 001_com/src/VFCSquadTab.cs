@@ -15,6 +15,7 @@ using valvanor.scene;
 [RequireComponent(typeof(UIWindow))]
 public class VFCSquadTab : UITab, HeroSelectCallback
 {
+    public event Action<MsgHero> heroSelectCallback;
     public HeroDeployView defenseView;
     public DeploySelectView selectView;
     public UILabel commanderTitle;
