@@ -31,6 +31,51 @@ public static class AnimationEx
     }
 
     /// <summary>
+    /// The clip's name, the clip added to the animation first when it is not there (a clip field
+    /// set apart from the animation's own list).
+    /// </summary>
+    private static string ClipName(Animation anim, AnimationClip clip)
+    {
+        if (clip == null)
+        {
+            return null;
+        }
+        if (anim != null && anim[clip.name] == null)
+        {
+            anim.AddClip(clip, clip.name);
+        }
+        return clip.name;
+    }
+
+    public static bool Play(this Animation anim, AnimationClip clip)
+    {
+        string clipName = ClipName(anim, clip);
+        return clipName != null && anim.Play(clipName);
+    }
+
+    public static void Rewind(this Animation anim, AnimationClip clip)
+    {
+        string clipName = ClipName(anim, clip);
+        if (clipName != null)
+        {
+            anim.Rewind(clipName);
+        }
+    }
+
+    public static void PlayEx(this Animation anim, AnimationClip clip, Action<string> callback = null)
+    {
+        PlayEx(anim, ClipName(anim, clip), callback);
+    }
+
+    /// <summary>
+    /// The clip's event that calls the named function; null when it has none.
+    /// </summary>
+    public static AnimationEvent GetEvent(this AnimationClip clip, string functionName)
+    {
+        return Array.Find(clip.events, e => e.functionName == functionName);
+    }
+
+    /// <summary>
     /// Plays the default clip.
     /// </summary>
     public static void PlayEx(this Animation anim, Action<string> callback)
@@ -87,7 +132,7 @@ public static class AnimationEx
 
     public static void PlayIgnoreScale(this Animation anim, AnimationClip clip, Action callback = null)
     {
-        PlayIgnoreScale(anim, clip != null ? clip.name : null, callback);
+        PlayIgnoreScale(anim, ClipName(anim, clip), callback);
     }
 
     /// <summary>

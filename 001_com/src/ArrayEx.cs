@@ -74,4 +74,12 @@ public static class ArrayEx
             action(t);
         }
     }
+
+    /// <summary>
+    /// The elements as text, each by its ToString.
+    /// </summary>
+    public static string[] ToStringArr<T>(this T[] a)
+    {
+        return Array.ConvertAll(a, t => t.ToString());
+    }
 }

@@ -7,6 +7,7 @@ using valvanor.log;
 using DaikonForge.Tween;
 using valvanor.asset;
 using com.evlalix.effect;
+using com.evlalix.phyx;
 using com.evlalix.fsm;
 using TTypes;
 

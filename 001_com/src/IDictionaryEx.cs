@@ -22,4 +22,13 @@ public static class IDictionaryEx
     {
         return Get((IDictionary<K, V>)d, key);
     }
+
+    /// <summary>
+    /// Puts the value under the key, adding the key when it is absent and replacing the value when
+    /// it is there.
+    /// </summary>
+    public static void SetDefault<K, V>(this IDictionary<K, V> d, K key, V value)
+    {
+        d[key] = value;
+    }
 }

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// </summary>
 public static class IEnumerableEx
 {
-    public static void ForEach<T>(IEnumerable<T> e, Action<T> action)
+    public static void ForEach<T>(this IEnumerable<T> e, Action<T> action)
     {
         if (e == null)
         {
@@ -36,6 +36,11 @@ public static class IEnumerableEx
         return list;
     }
 
+    public static T Find<T>(this IEnumerable<T> e, Predicate<T> match)
+    {
+        return FindEx(e, match);
+    }
+
     public static T FindEx<T>(this IEnumerable<T> e, Predicate<T> match)
     {
         if (e != null)
@@ -51,7 +56,7 @@ public static class IEnumerableEx
         return default(T);
     }
 
-    public static List<R> ConvertAll<T, R>(IEnumerable<T> e, Converter<T, R> converter)
+    public static List<R> ConvertAll<T, R>(this IEnumerable<T> e, Converter<T, R> converter)
     {
         List<R> list = new List<R>();
         ForEach(e, t => list.Add(converter(t)));

@@ -103,4 +103,31 @@ public static class ListEx
             list.Add(default(T));
         }
     }
+
+    /// <summary>
+    /// Removes the first element that matches; false when none does.
+    /// </summary>
+    public static bool RemoveOne<T>(this List<T> list, Predicate<T> match)
+    {
+        int i = list.FindIndex(match);
+        if (i < 0)
+        {
+            return false;
+        }
+        list.RemoveAt(i);
+        return true;
+    }
+
+    /// <summary>
+    /// The heroes' ids, in order.
+    /// </summary>
+    public static List<string> OnlyId(this IEnumerable<MsgHero> heroes)
+    {
+        List<string> ids = new List<string>();
+        foreach (MsgHero h in heroes)
+        {
+            ids.Add(h.Id);
+        }
+        return ids;
+    }
 }

@@ -19,7 +19,7 @@ public static class LocalTime
 		return DateTime.Now;
 	}
 
-	public static int TimeLeftToLocalTime (int timeLeftInSec)
+	public static int TimeLeftToLocalTime (this int timeLeftInSec)
 	{
 		// The end moment is pinned at the time of conversion. Example: with Now at startTime plus
 		// 1000 s and 60 s left, this returns 1060.
@@ -35,7 +35,7 @@ public static class LocalTime
 		return (int)serverDate.Subtract (startTime).TotalSeconds;
 	}
 
-	public static int TimePassedToLocalTime (int timeBeforeInSec)
+	public static int TimePassedToLocalTime (this int timeBeforeInSec)
 	{
 		// Example: with Now at startTime plus 1000 s and something created 300 s ago, this returns
 		// 700.
@@ -50,7 +50,7 @@ public static class LocalTime
 		return (int)LocalTimeToRealTime (localTime).Subtract (Now ()).TotalSeconds;
 	}
 
-	public static int LocalTimeToTimePassed (int localTime)
+	public static int LocalTimeToTimePassed (this int localTime)
 	{
 		// The inverse sign of LocalTimeToTimeLeft: positive once the moment has passed.
 		TimeSpan timeLeft = Now ().Subtract (LocalTimeToRealTime (localTime));

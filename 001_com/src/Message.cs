@@ -146,8 +146,9 @@ public static class Message
 
     /// <summary>
     /// The key's text, formatted with the arguments; a key with no text gives the key itself.
+    /// Also called on the key: "2829".Get().
     /// </summary>
-    public static string Get(string key, params object[] args)
+    public static string Get(this string key, params object[] args)
     {
         string text = Find(key) ?? key;
         if (text == null || args == null || args.Length == 0)

@@ -89,7 +89,7 @@ public class PrefId : EnumClass<PrefId>
 	/// <summary>
 	/// def is passed through as the fallback for a key that has no stored value.
 	/// </summary>
-	public bool GetBool(bool def)
+	public bool GetBool(bool def = false)
 	{
 		return config.ex.GamePrefs.GetBool(ToString(), def);
 	}

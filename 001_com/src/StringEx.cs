@@ -68,4 +68,12 @@ public static class StringEx
     {
         return PathUtil.GetFileNameWithoutExt(path);
     }
+
+    /// <summary>
+    /// string.Format with the text as the format.
+    /// </summary>
+    public static string F(this string format, params object[] args)
+    {
+        return string.Format(format, args);
+    }
 }

@@ -9,6 +9,8 @@ using com.evlalix.network;
 /// </summary>
 public static class TimeUtil {
   public const int PRECISION = 2;
+  public const int ONE_HOUR_SEC = 60 * 60;
+  public const long TICKS_PER_SEC = TimeSpan.TicksPerSecond;
   private static readonly string[] UNIT_ENG = {"d", "h", "m", "s"};
   public static string ToHumanText(long timeTick, int textPrecision = PRECISION, string[] unit = null) {
     return ToHumanText(timeTick, textPrecision, new int[UNIT_ENG.Length], unit);

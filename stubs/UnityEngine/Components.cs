@@ -39,6 +39,8 @@ namespace UnityEngine
 		public float fieldOfView { get; set; } = 60f;
 		public float depth { get; set; }
 		public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
+		/// <summary>The layers the camera sees, one bit a layer; everything by default.</summary>
+		public int cullingMask { get; set; } = -1;
 
 		/// <summary>Orthographic mapping: the screen's height spans 2 * orthographicSize world units around the camera.</summary>
 		public Vector3 ScreenToWorldPoint(Vector3 p)
@@ -157,16 +159,43 @@ namespace UnityEngine
 	{
 		public bool isTrigger { get; set; }
 		public Vector2 offset { get; set; }
+
+		/// <summary>Whether the world point lies inside the shape (the shape in the object's own space).</summary>
+		public bool OverlapPoint(Vector2 point)
+		{
+			Vector3 local = transform.InverseTransformPoint(new Vector3(point.x, point.y, transform.position.z));
+			return Contains(new Vector2(local.x - offset.x, local.y - offset.y));
+		}
+
+		internal virtual bool Contains(Vector2 local) { return false; }
 	}
 
 	public class BoxCollider2D : Collider2D
 	{
 		public Vector2 size { get; set; } = Vector2.one;
+		internal override bool Contains(Vector2 local) { return System.Math.Abs(local.x) <= size.x / 2f && System.Math.Abs(local.y) <= size.y / 2f; }
 	}
 
 	public class CircleCollider2D : Collider2D
 	{
 		public float radius { get; set; } = 0.5f;
+		internal override bool Contains(Vector2 local) { return local.x * local.x + local.y * local.y <= radius * radius; }
+	}
+
+	public static class Physics2D
+	{
+		/// <summary>The enabled colliders of active objects, on the layers of the mask, that hold the world point.</summary>
+		public static Collider2D[] OverlapPointAll(Vector2 point, int layerMask = -1)
+		{
+			return Object.FindObjectsOfType<Collider2D>()
+				.Where(c => c.enabled && (layerMask & (1 << c.gameObject.layer)) != 0 && c.OverlapPoint(point))
+				.ToArray();
+		}
+
+		public static Collider2D OverlapPoint(Vector2 point, int layerMask = -1)
+		{
+			return OverlapPointAll(point, layerMask).FirstOrDefault();
+		}
 	}
 
 	public class CharacterController : Component

@@ -8,7 +8,7 @@ namespace valvanor.anim
     /// </summary>
     public interface SeqTurn
     {
-        void Play(Action callback);
+        void Play(Action callback = null);
         void Skip();
         void Stop();
     }
