@@ -16,7 +16,7 @@ public static class MathUtil
     /// <summary>
     /// Maps x from [x0, x1] onto [y0, y1], clamped at the ends: x0 gives y0, x1 gives y1.
     /// </summary>
-    public static float Interpolate(float x, float x0, float x1, float y0, float y1)
+    public static float Interpolate(this float x, float x0, float x1, float y0, float y1)
     {
         if (x1 == x0)
         {

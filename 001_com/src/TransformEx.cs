@@ -85,6 +85,22 @@ public static class TransformEx
     }
 
     /// <summary>
+    /// As with an action, parents before children; where visit returns false the transforms below
+    /// that one are not visited.
+    /// </summary>
+    public static void DepthFirstTraversal(this Transform t, Func<Transform, bool> visit)
+    {
+        if (!visit(t))
+        {
+            return;
+        }
+        foreach (Transform child in t)
+        {
+            child.DepthFirstTraversal(visit);
+        }
+    }
+
+    /// <summary>
     /// The first transform of the name at or below this one, going down each branch before the
     /// next; null if none.
     /// </summary>

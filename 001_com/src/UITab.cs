@@ -13,6 +13,8 @@ public abstract class UITab : MonoBehaviour
 	public UIButton tabButton;
 	public GameObject newMark;
 
+	protected static readonly valvanor.log.Loggerx log = valvanor.log.LogManager.GetLogger(typeof(UITab));
+
 	private UITabHandler handler;
 	private object container;
 	private bool initialized;

@@ -158,6 +158,14 @@ namespace valvanor.asset
             return Cell(row1 - 1, ColumnIndex(column)) ?? string.Empty;
         }
 
+        /// <summary>
+        /// Whether the cell holds any text but blanks, row counted from 1.
+        /// </summary>
+        public bool HasCellValue1(int row1, string column)
+        {
+            return GetString1(row1, column).Trim().Length > 0;
+        }
+
         public int GetInt1(int row1, string column)
         {
             return (int)Convert(GetString1(row1, column), typeof(int), 0);

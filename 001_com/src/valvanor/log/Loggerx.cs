@@ -23,6 +23,22 @@ namespace valvanor.log
             return LogManager.GetLogger(type);
         }
 
+        /// <summary>The assertions, as valvanor.log.Assert makes them: log.Assert.Fail(...).</summary>
+        public Asserter Assert
+        {
+            get { return Asserter.instance; }
+        }
+
+        public class Asserter
+        {
+            internal static readonly Asserter instance = new Asserter();
+
+            public void Fail(UnityEngine.Object context, object message, params object[] args)
+            {
+                valvanor.log.Assert.Fail(context, message, args);
+            }
+        }
+
         public bool IsLoggable(LogLevel l)
         {
             return l >= level && level != LogLevel.OFF;

@@ -15,6 +15,8 @@ namespace valvanor.ngui
 		[NonSerialized] public int column;
 		[NonSerialized] public object data;
 
+		protected static readonly valvanor.log.Loggerx log = valvanor.log.LogManager.GetLogger(typeof(UIGridCell));
+
 		private object container;
 		private UIGridLayout grid;
 		private bool selected;

@@ -182,12 +182,25 @@ namespace valvanor.ngui
 			return t != null ? t.GetComponent<T>() : default(T);
 		}
 
-		public void ForEach<T>(Action<T> action)
+		/// <summary>Runs the action on the T of each cell in use, in model order; with activeOnly only on cells shown.</summary>
+		public void ForEach<T>(Action<T> action, bool activeOnly = false)
+		{
+			ForEach<T>(c => {
+				action(c);
+				return true;
+			}, activeOnly);
+		}
+
+		/// <summary>As ForEach with an action, stopping at the first cell for which func returns false.</summary>
+		public void ForEach<T>(Func<T, bool> func, bool activeOnly = false)
 		{
 			foreach (Transform t in components) {
+				if (activeOnly && !t.gameObject.activeInHierarchy) {
+					continue;
+				}
 				T c = t.GetComponent<T>();
-				if (c != null) {
-					action(c);
+				if (c != null && !func(c)) {
+					break;
 				}
 			}
 		}

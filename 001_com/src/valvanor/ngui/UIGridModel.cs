@@ -82,11 +82,13 @@ namespace valvanor.ngui
 			return items.AsReadOnly();
 		}
 
-		/// <summary>Calls action(row, column, item) for every item, in order.</summary>
-		public void ForEach(Action<int, int, object> action)
+		/// <summary>Calls func(row, column, item) for every item, in order, until it returns false.</summary>
+		public void ForEach(Func<int, int, object, bool> func)
 		{
 			for (int i = 0; i < items.Count; i++) {
-				action(i / columns, i % columns, items[i]);
+				if (!func(i / columns, i % columns, items[i])) {
+					break;
+				}
 			}
 		}
 

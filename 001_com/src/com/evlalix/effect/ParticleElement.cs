@@ -21,6 +21,11 @@ namespace com.evlalix.effect
         public bool ignoreParentRotation;
         public object userObj;
         public ParticleElementPool pool;
+
+        public Transform Trans
+        {
+            get { return transform; }
+        }
         private Action callback;
         private Coroutine running;
         private Quaternion rotation = Quaternion.identity;

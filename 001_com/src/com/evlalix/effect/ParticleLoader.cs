@@ -13,7 +13,8 @@ namespace com.evlalix.effect
         /// The render queue the UI is drawn at; an effect over the UI is drawn above it.
         /// </summary>
         public const int UI_RENDER_QUEUE = 3000;
-        public string url;
+        /// <summary>The prefab's CDN URL; empty when the element is under the loader.</summary>
+        public string asset;
         public ParticleElement element;
         public int depth;
 
@@ -23,9 +24,9 @@ namespace com.evlalix.effect
             {
                 element = GetComponentInChildren<ParticleElement>(true);
             }
-            if (element == null && !string.IsNullOrEmpty(url))
+            if (element == null && !string.IsNullOrEmpty(asset))
             {
-                Cdn.Cache.GetAsset<GameObject>(url, o =>
+                Cdn.Cache.GetAsset<GameObject>(asset, o =>
                 {
                     if (o != null)
                     {
@@ -78,6 +79,17 @@ namespace com.evlalix.effect
             ParticleElement e = GetElement();
             e.SetRenderQueue(UI_RENDER_QUEUE + depth);
             e.Play(callback);
+        }
+
+        /// <summary>
+        /// Plays over the UI unless it is playing already, so that calling it again does not start it over.
+        /// </summary>
+        public void PlayUISafe(int depth)
+        {
+            if (!IsPlaying())
+            {
+                PlayUI(depth);
+            }
         }
 
         public void Stop()
