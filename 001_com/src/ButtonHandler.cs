@@ -114,6 +114,12 @@ public class ButtonHandler : MonoBehaviour
 		return b != null ? b.gameObject : null;
 	}
 
+	/// <summary>Whether the button clicked last is the named one (a handler whose buttons share a callback tells them apart so).</summary>
+	public bool IsSelected(string key)
+	{
+		return Selected != null && Selected.name == key;
+	}
+
 	/// <summary>The name of the button clicked last, or null.</summary>
 	public string GetSelectedName()
 	{

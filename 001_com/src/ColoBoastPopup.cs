@@ -1,4 +1,5 @@
 using UnityEngine;
+using valvanor.ngui;
 using System.Collections.Generic;
 
 using LitJson;

@@ -1,4 +1,5 @@
 using UnityEngine;
+using valvanor.ngui;
 
 public class ColoBuffCell : UIGridCell {
     public TexLoader buffTexLoader;

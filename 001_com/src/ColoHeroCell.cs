@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using valvanor.ngui;
 
 public class ColoHeroCell : UIGridCell
 {

@@ -1,7 +1,6 @@
 using QUARIZA;
 using LitJson;
 using valvanor.scene;
-using valvanor.ui;
 using UnityEngine;
 #pragma warning disable 649
 [RequireComponent(typeof(UIWindow))]

@@ -3,7 +3,6 @@ using UnityEngine;
 using System;
 using com.evlalix.network;
 using valvanor.ngui;
-using valvanor.ui;
 
 /// <summary>
 /// Seed passed to EquipMenuPopup.Open and rebuilt after each equip change; sel names the slot to

@@ -5,7 +5,6 @@ using input.ex;
 using valvanor.scene;
 using System;
 using DaikonForge.Tween;
-using valvanor.scene.ui;
 using com.evlalix.network;
 
 [RequireComponent(typeof(ButtonHandler))]

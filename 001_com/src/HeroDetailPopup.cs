@@ -1,7 +1,6 @@
 using System;
 using valvanor.ngui;
 using UnityEngine;
-using valvanor.ui;
 using valvanor.scene;
 using com.evlalix.network;
 

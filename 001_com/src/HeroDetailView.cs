@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using valvanor.ui;
 using valvanor.ngui;
 using com.evlalix.network;
 using System;

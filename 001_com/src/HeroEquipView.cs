@@ -1,7 +1,6 @@
 using UnityEngine;
 using com.evlalix.network;
 using System.Collections.Generic;
-using valvanor.ui;
 using valvanor.scene;
 
 /// <summary>

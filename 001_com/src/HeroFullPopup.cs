@@ -3,7 +3,6 @@ using com.evlalix.network;
 using QUARIZA.Core;
 using System;
 using UnityEngine.SocialPlatforms;
-using valvanor.ui;
 using QUARIZA.Utils;
 
 

@@ -3,7 +3,6 @@ using QUARIZA;
 using QUARIZA.Core;
 using System;
 using com.evlalix.network;
-using valvanor.ui;
 
 /// <summary>
 /// Shop cell for one package: background, buy and level limits, sale timer, price and the purchase

@@ -3,7 +3,6 @@ using QUARIZA;
 using QUARIZA.Core;
 using System.Collections.Generic;
 using com.evlalix.network;
-using valvanor.ui;
 
 /// <summary>
 /// HUD button for one package group; its look comes from a downloaded prefab named after the group

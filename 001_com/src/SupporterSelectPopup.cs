@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using System;
-using valvanor.ui;
 using valvanor.ngui;
 using com.evlalix.network;
 using DaikonForge.Tween;

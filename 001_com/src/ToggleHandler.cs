@@ -42,6 +42,18 @@ public class ToggleHandler : MonoBehaviour
 		callbacks[key] = callback;
 	}
 
+	/// <summary>Calls back with the UIToggle named key under this object each time it is switched on or off.</summary>
+	public void AddCallback(string key, Action<UIToggle> callback)
+	{
+		foreach (UIToggle t in GetComponentsInChildren<UIToggle>(true)) {
+			if (t.name == key) {
+				UIToggle toggle = t;
+				EventDelegate.Add(toggle.onChange, () => callback(toggle));
+				return;
+			}
+		}
+	}
+
 	public int GetSelected()
 	{
 		return selected;

@@ -8,33 +8,45 @@ public static class UIButtonEx
 {
 	private static readonly Color DISABLED_COLOR = new Color(0.5f, 0.5f, 0.5f, 1f);
 
-	/// <summary>Makes the callback the button's only click callback.</summary>
+	/// <summary>Makes the callback the button's only click callback; null leaves it none.</summary>
 	public static void SetCallback(this UIButton button, Action callback, bool playSound = true)
 	{
 		if (button == null) {
+			return;
+		}
+		if (callback == null) {
+			button.onClick.Clear();
 			return;
 		}
 		EventDelegate.Set(button.onClick, new EventDelegate.Callback(callback));
 	}
 
 	/// <summary>The same for a callback already typed as another delegate (an EventDelegate.Callback).</summary>
-	public static void SetCallback<D>(this UIButton button, D callback, bool playSound) where D : Delegate
+	public static void SetCallback<D>(this UIButton button, D callback, bool playSound = true) where D : Delegate
 	{
-		SetCallback(button, () => callback.DynamicInvoke(), playSound);
+		SetCallback(button, callback == null ? null : (Action)(() => callback.DynamicInvoke()), playSound);
 	}
 
-	/// <summary>Makes the callback, called with arg, the button's only click callback.</summary>
-	public static void SetCallback<T>(this UIButton button, Action<T> callback, T arg)
+	/// <summary>Makes the callback, called with arg (an object: the button itself, a cell...), the button's only click callback.</summary>
+	public static void SetCallback<T>(this UIButton button, Action<T> callback, T arg) where T : class
 	{
 		SetCallback(button, () => callback(arg));
 	}
 
-	public static void AddCallback(this UIButton button, Action callback)
+	/// <summary>Adds the callback after the button's other click callbacks.</summary>
+	public static void AddCallback(this UIButton button, Action callback, bool playSound = true)
 	{
-		if (button == null) {
+		if (button == null || callback == null) {
 			return;
 		}
 		EventDelegate.Add(button.onClick, new EventDelegate.Callback(callback));
+	}
+
+	public static void AddCallback<D>(this UIButton button, D callback, bool playSound = true) where D : Delegate
+	{
+		if (callback != null) {
+			AddCallback(button, () => callback.DynamicInvoke(), playSound);
+		}
 	}
 
 	/// <summary>

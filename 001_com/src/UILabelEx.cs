@@ -1,4 +1,5 @@
 using System.Globalization;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 
 /// <summary>
@@ -7,6 +8,15 @@ using UnityEngine;
 /// </summary>
 public static class UILabelEx
 {
+	/// <summary>The lexicon key of each translated label and the text it was given for it.</summary>
+	private static readonly ConditionalWeakTable<UILabel, string[]> translated = new ConditionalWeakTable<UILabel, string[]>();
+
+	/// <summary>Empties the label.</summary>
+	public static void SetText(this UILabel label)
+	{
+		SetText(label, string.Empty);
+	}
+
 	public static void SetText(this UILabel label, string text)
 	{
 		if (label == null) {
@@ -40,5 +50,28 @@ public static class UILabelEx
 			text = "[" + color + "]" + text + "[-]";
 		}
 		SetText(label, text);
+	}
+
+	/// <summary>
+	/// Shows the label's lexicon key in the current language. A label whose text is a lexicon key
+	/// (as a prefab holds it) keeps that key, so a later call after a language change shows it in the
+	/// new language; a label whose text was set otherwise since is left as it is.
+	/// </summary>
+	public static void Translate(this UILabel label)
+	{
+		if (label == null) {
+			return;
+		}
+		string[] entry;
+		if (!translated.TryGetValue(label, out entry) || entry[1] != label.text) {
+			if (!Message.Has(label.text)) {
+				return;
+			}
+			translated.Remove(label);
+			entry = new string[] { label.text, null };
+			translated.Add(label, entry);
+		}
+		entry[1] = Message.Get(entry[0]);
+		label.text = entry[1];
 	}
 }

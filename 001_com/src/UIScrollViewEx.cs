@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 
 /// <summary>
@@ -61,5 +62,17 @@ public static class UIScrollViewEx
 		Vector4 clip = sv.panel.finalClipRegion;
 		Vector3 p = sv.transform.InverseTransformPoint(target.position);
 		sv.MoveRelative(new Vector3(sv.canMoveHorizontally ? clip.x - p.x : 0f, sv.canMoveVertically ? clip.y - p.y : 0f, 0f));
+	}
+
+	/// <summary>
+	/// Moves the view by the offset, as a glide would end, then calls back (the glide's end), so the
+	/// caller's wait for the move is over at once.
+	/// </summary>
+	public static void MoveRelativeAni(this UIScrollView sv, Vector3 relative, bool instant, Action callback)
+	{
+		sv.MoveRelative(relative);
+		if (callback != null) {
+			callback();
+		}
 	}
 }

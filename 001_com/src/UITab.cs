@@ -12,6 +12,8 @@ public abstract class UITab : MonoBehaviour
 {
 	public UIButton tabButton;
 	public GameObject newMark;
+	/// <summary>The ButtonHandler of the tab's object (added when the object has none), set before Init.</summary>
+	protected ButtonHandler buttons;
 
 	private UITabHandler handler;
 	private object container;
@@ -48,6 +50,12 @@ public abstract class UITab : MonoBehaviour
 		return open;
 	}
 
+	/// <summary>Whether the tab is open and shown.</summary>
+	public bool IsVisible()
+	{
+		return open && gameObject.activeInHierarchy;
+	}
+
 	public UITabHandler GetHandler()
 	{
 		return handler;
@@ -57,6 +65,12 @@ public abstract class UITab : MonoBehaviour
 	{
 		this.handler = handler;
 		this.container = container;
+		if (buttons == null) {
+			buttons = GetComponent<ButtonHandler>();
+			if (buttons == null) {
+				buttons = gameObject.AddComponent<ButtonHandler>();
+			}
+		}
 		if (!initialized) {
 			initialized = true;
 			Init();

@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.evlalix.network;
-using valvanor.ui;
 
 public class VipInfoBar : MonoBehaviour
 {

@@ -52,6 +52,12 @@ namespace valvanor.ngui
 			return data is T ? (T)data : default(T);
 		}
 
+		/// <summary>Shows the cell's item again (after the item or what it depends on changed).</summary>
+		public void Refresh()
+		{
+			InitCell(data);
+		}
+
 		public UIGridLayout GetGrid()
 		{
 			return grid;

@@ -59,6 +59,11 @@ namespace valvanor.ngui
 			RefreshContents();
 		}
 
+		public void SetModel<T>(object container, IEnumerable<T> data)
+		{
+			SetModel(container, (IEnumerable)data);
+		}
+
 		public void SetContents<T>(object container, IEnumerable<T> data)
 		{
 			SetModel(container, data);
@@ -119,15 +124,20 @@ namespace valvanor.ngui
 			}
 		}
 
-		/// <summary>Puts every cell at its row and column.</summary>
+		/// <summary>Puts every cell at its row and column; a cell hidden since takes no place.</summary>
 		public void Reposition()
 		{
 			layoutInvalid = false;
-			int columns = model != null ? model.columns : 1;
-			for (int i = 0; i < components.Length; i++) {
+			int columns = GetColumnCount();
+			int i = 0;
+			foreach (Transform cell in components) {
+				if (!cell.gameObject.activeSelf) {
+					continue;
+				}
 				int r = i / columns, c = i % columns;
+				i++;
 				float along = r * (cellSize.y + padding.y), across = c * (cellSize.x + padding.x);
-				components[i].localPosition = horizontal
+				cell.localPosition = horizontal
 					? new Vector3(r * (cellSize.x + padding.x), -c * (cellSize.y + padding.y), 0f)
 					: new Vector3(across, -along, 0f);
 			}
@@ -146,6 +156,12 @@ namespace valvanor.ngui
 			if (sv != null) {
 				sv.ResetPosition();
 			}
+		}
+
+		/// <summary>Cells a row (a column when horizontal), as the model lays them.</summary>
+		public int GetColumnCount()
+		{
+			return model != null ? model.columns : 1;
 		}
 
 		public int GetRowCount()
@@ -184,12 +200,33 @@ namespace valvanor.ngui
 
 		public void ForEach<T>(Action<T> action)
 		{
+			ForEach(action, true);
+		}
+
+		/// <summary>Calls action with the T of each cell in use; without includeInactive, of the shown ones only.</summary>
+		public void ForEach<T>(Action<T> action, bool includeInactive)
+		{
 			foreach (Transform t in components) {
+				if (!includeInactive && !t.gameObject.activeSelf) {
+					continue;
+				}
 				T c = t.GetComponent<T>();
 				if (c != null) {
 					action(c);
 				}
 			}
+		}
+
+		/// <summary>How many cells in use have a T that the test passes.</summary>
+		public int GetCount<T>(Func<T, bool> test)
+		{
+			int count = 0;
+			ForEach<T>(c => {
+				if (test(c)) {
+					count++;
+				}
+			});
+			return count;
 		}
 
 		private IEnumerable<UIGridCell> Cells()
@@ -229,6 +266,12 @@ namespace valvanor.ngui
 			for (int i = 0; i < cells.Count; i++) {
 				cells[i].SetSelected(i == index);
 			}
+		}
+
+		/// <summary>Selects the cell showing the item and no other.</summary>
+		public void SelectCell(object item)
+		{
+			SelectOne<object>(d => Equals(d, item));
 		}
 
 		/// <summary>Selects the first cell whose item matches and no other.</summary>

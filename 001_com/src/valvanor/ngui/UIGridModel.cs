@@ -18,7 +18,7 @@ namespace valvanor.ngui
 		private readonly List<object> source;
 		private List<object> items;
 		private IComparer sorter;
-		private IComparer secondSorter;
+		private IComparer[] nextSorters;
 		private Predicate<object> filter;
 		private readonly List<UIGridEventListener> listeners = new List<UIGridEventListener>();
 
@@ -90,11 +90,11 @@ namespace valvanor.ngui
 			}
 		}
 
-		/// <summary>Sorts all items by sorter, ties by second (stable otherwise).</summary>
-		public void SetGlobalSorter(IComparer sorter, IComparer second = null)
+		/// <summary>Sorts all items by sorter, ties by the next sorters in turn (stable otherwise).</summary>
+		public void SetGlobalSorter(IComparer sorter, params IComparer[] next)
 		{
 			this.sorter = sorter;
-			this.secondSorter = second;
+			this.nextSorters = next ?? new IComparer[0];
 			Apply();
 			Changed();
 		}
@@ -112,10 +112,15 @@ namespace valvanor.ngui
 			IEnumerable<object> e = filter != null ? source.Where(o => filter(o)) : source;
 			if (sorter != null) {
 				IComparer first = sorter;
-				IComparer second = secondSorter;
+				IComparer[] next = nextSorters;
 				e = e.OrderBy(o => o, Comparer<object>.Create((a, b) => {
 					int c = first.Compare(a, b);
-					return c != 0 || second == null ? c : second.Compare(a, b);
+					for (int i = 0; c == 0 && i < next.Length; i++) {
+						if (next[i] != null) {
+							c = next[i].Compare(a, b);
+						}
+					}
+					return c;
 				}));
 			}
 			items = e.ToList();

@@ -78,6 +78,18 @@ namespace valvanor.ngui
 			}
 		}
 
+		/// <summary>The same by the tab's object name (case ignored); an unknown name changes nothing.</summary>
+		public void SetActiveTab(string name)
+		{
+			if (tabs == null || tabs.Count == 0) {
+				tabs = GetComponentsInChildren<UITab>(true).ToList();
+			}
+			int index = tabs.FindIndex(t => t != null && string.Equals(t.name, name, StringComparison.OrdinalIgnoreCase));
+			if (index >= 0) {
+				SetActiveTab(index);
+			}
+		}
+
 		public void SetTabMoveCallback(Action<UITab, Action> callback)
 		{
 			moveCallback = callback;

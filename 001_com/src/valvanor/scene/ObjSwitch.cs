@@ -37,6 +37,13 @@ namespace valvanor.scene
 			}
 		}
 
+		/// <summary>Switches to no state: every child is hidden.</summary>
+		public void Set()
+		{
+			ResetSwitch();
+			Apply();
+		}
+
 		/// <summary>Whether the state is the current one (or in the set being built).</summary>
 		public bool Is(object state)
 		{
