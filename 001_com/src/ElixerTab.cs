@@ -98,7 +98,7 @@ public class ElixerTab : UITab
 		var checkMyParty = Net.Instance.GetParty(this.selectHero.Id);
 
 		if(checkMyParty != null){
-			NoticePopup.Open(new NoticePopupData(masterMessage:Message.Get("5737")));
+			NoticePopup.Open(new NoticePopupData(1f, false, Message.Get("5737")));
 		} else {
 			HeroRecoveryPopup.Open(selectHero);		
 		}		

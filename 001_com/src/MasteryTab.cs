@@ -48,7 +48,7 @@ public class MasteryTab: UITab
 
                 for (int i = 0; i < cellPos.Length; i++)
                 {
-                    master_cells[i] = cellParent.InstantiateEx<MasteryCell>(prefab);
+                    master_cells[i] = prefab.InstantiateEx<MasteryCell>(cellParent);
                     master_cells[i].transform.position = cellPos[i].transform.position;
                     master_cells[i].name = cellPos[i].name;
                     master_cells[i].texLine = cellPos[i].transform;

@@ -10,4 +10,5 @@ public enum PickType
 	EQUIP,
 	EQUIP_GOLD,
 	ETERRA_SUMMER,
+	CRYSTAL,
 }

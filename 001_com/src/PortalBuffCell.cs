@@ -33,7 +33,7 @@ public class PortalBuffCell : valvanor.ngui.UIGridCell {
 	}
 }
 
-public class PortalBuffData 
+public partial class PortalBuffData 
 {
 	public string buffType;
 	public double buffPer;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using valvanor.ngui;
 
-public class PortalBuffData
+public partial class PortalBuffData
 {
 	public MsgEffect effect;
 	public int value;

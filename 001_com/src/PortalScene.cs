@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using com.evlalix.network;
 using config.ex;
 using valvanor.util;
-using Message = com.game.util.Message;
 
 [RequireComponent(typeof(ButtonHandler))]
 public class PortalScene : SceneBase

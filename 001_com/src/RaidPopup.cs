@@ -156,7 +156,7 @@ public class RaidPopup : PopupBase {
         }
     }
 
-    public static void Open(System.Action<RaidPopup> callback) {
+    public static void Open(System.Action<RaidPopup> callback = null) {
         PopupManager.Open<RaidPopup>(null, callback);
     }
 

@@ -97,25 +97,3 @@ public class RaidRewardPopup : PopupBase {
 
     protected override void OnFocusImpl(bool focus, object triggerObj) {}
 }
-
-public class RaidData
-{
-    public MsgLegionRaidinfoResponse raidInfo;
-    public MsgLegionRaidrewardResponse reward;
-}
-
-/// <summary>
-/// One grid entry: a list of rewards plus the kind of raid reward it stands for.
-/// </summary>
-public class RaidRewadSet
-{
-    public enum E_RAID_REWARD_TYPE
-    {
-        E_REWARD_SPECIAL = 0,
-        E_REWARD_PERIODIC_CLEAR = 1,
-        E_REWARD_PERIODIC_DAMAGE = 2
-    }
-
-    public List<MsgReward> listRewards;
-    public E_RAID_REWARD_TYPE eType;
-}

@@ -17,6 +17,8 @@ public class RaidRewadSet {
     public enum E_RAID_REWARD_TYPE {
         E_REWARD_BASIC = 0,
         E_REWARD_SPECIAL,
+        E_REWARD_PERIODIC_CLEAR,
+        E_REWARD_PERIODIC_DAMAGE,
     }
 }
 

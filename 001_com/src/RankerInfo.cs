@@ -4,7 +4,8 @@
 public enum RANKER_TYPE
 {
 	ALL,
-	ME
+	ME,
+	TOTAL = ALL
 };
 
 /// <summary>

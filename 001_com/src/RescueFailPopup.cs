@@ -57,6 +57,6 @@ public class RescueFailPopup : PopupBase
 	
 	public static void Open(object data, System.Action<RescueFailPopup> callback = null)
     {
-		com.valvanor.sscmanager.PopupManager.Open<RescueFailPopup>(data, callback);
+		PopupManager.Open<RescueFailPopup>(data, callback);
 	}
 }

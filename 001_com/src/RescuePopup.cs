@@ -82,7 +82,7 @@ public class RescuePopup : PopupBase
 	
 	public static void Open(object data, System.Action<RescuePopup> callback = null)
     {
-		com.valvanor.sscmanager.PopupManager.Open<RescuePopup>(data, callback);
+		PopupManager.Open<RescuePopup>(data, callback);
 	}
 
     void OnAcceptButton() {

@@ -65,7 +65,7 @@ public class RescueSuccessPopup : PopupBase
 
     public static void Open(object data, System.Action<RescueSuccessPopup> callback = null)
     {
-        com.valvanor.sscmanager.PopupManager.Open<RescueSuccessPopup>(data, callback);
+        PopupManager.Open<RescueSuccessPopup>(data, callback);
     }
 }
 

@@ -42,7 +42,7 @@ public class SkillFocus : MonoBehaviour
     {
         SetParentFocused(Vector3.zero , BattleSceneConfig.Inst.skillFocusDuration, callback);
     }
-    public void SetParentFocused(Vector3 pos, float duration, Action callback)
+    public void SetParentFocused(Vector3 pos, float duration, Action callback = null)
     {
         // A running parent tween is stopped first so two tweens never fight over the parent
         // position.

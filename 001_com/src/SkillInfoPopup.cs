@@ -123,7 +123,7 @@ public class SkillInfoPopupData
     public MsgHero hero;
     public MsgTrait skill;
     public bool readOnly;
-    public SkillInfoPopupData(MsgHero hero, MsgTrait skill, bool readOnly = false)
+    public SkillInfoPopupData(MsgHero hero, MsgTrait skill = null, bool readOnly = false)
     {
         this.hero = hero;
         this.skill = skill;

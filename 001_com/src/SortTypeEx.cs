@@ -19,5 +19,5 @@ public static class SortTypeEx {
 	/// <summary>
 	/// Values past the table give null instead of throwing.
 	/// </summary>
-	public static string GetSortName(SortType e) { return (int)e < SortTypeName.Length ? Message.Get(SortTypeName[(int)e]) : null; }
+	public static string GetSortName(this SortType e) { return (int)e < SortTypeName.Length ? Message.Get(SortTypeName[(int)e]) : null; }
 }

@@ -17,7 +17,7 @@ public class SpawnResult : MonoBehaviour
 	public GameObject pivotR;
 	public GameObject pivotC;
 	TextAlignment align;
-	public void SetData(ExploreSpawn cell, float delay)
+	public void SetData(ExploreSpawn cell, float delay = 0f)
 	{
 		var spawn = cell.data;
 		var gain = cell.rewardGain;

@@ -441,7 +441,7 @@ public class SpotInfoView : MonoBehaviour {
     MsgPortalSpot spot = selectedSpot.data;
     // This spot is the receiver of a trade we sent: open the popup with that trade.
     if (portalTrade != null && portalTrade.Is_sender && spot.Id == portalTrade.Receiver_spot) {
-      TradeShipPopup.Open(new TradeShipPopupData(spot, portalTrade, 2), popup => {
+      TradeShipPopup.Open(new TradeShipPopupData(spot, portalTrade, 2, false), popup => {
         if(popup.GetClickedButton().Equals(popup.okBtn)) {
           tooltip.Close();
         }

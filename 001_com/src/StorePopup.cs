@@ -741,7 +741,7 @@ public class ShopPopup : PopupBase
     {
     }
 
-    public static void Open(ShopPopupTabs tab, string type, Action<ShopPopup> callback = null)
+    public static void Open(ShopPopupTabs tab, string type = null, Action<ShopPopup> callback = null)
     {
         PopupBase top = Singleton<InputListenerStack>.Instance.GetStackTop() as PopupBase;
         // If a shop is already on top of the input stack, it only switches tabs and the callback

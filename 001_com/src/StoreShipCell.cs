@@ -222,7 +222,7 @@ public class StoreShipCell : UIGridCell {
                             TitleMessagePopup.OpenTitleMessagePopup(Message.Get("3183"), Message.Get("3184"));
                         });
                     } else {
-                        TitleMessagePopup.OpenTitleMessagePopup(title: null, desc: Message.Get("6071"));
+                        TitleMessagePopup.OpenTitleMessagePopup(null, Message.Get("6071"));
                     }
                 }, null);
             }

@@ -55,12 +55,12 @@ public class StoreShipTab : UITab {
             refreshCount = data.Expansion_shop.Refresh_remains;
         }
         if (refreshCount <= 0) {
-            TitleMessagePopup.OpenTitleMessagePopup(title: null, desc: Message.Get("3190"));
+            TitleMessagePopup.OpenTitleMessagePopup(null, Message.Get("3190"));
         } else if (Net.Instance.CheckResourceEnough(needRune, NavigatorCondiType.RUNE)) {
             ConfirmPopup.OpenMessage("WARNING", Message.Get("3188", needRune, refreshCount), "OK", p => {
                 if (p.GetClickedButton() == "ok_button") {
                     Net.Instance.RefreshExpansionItem(res => {
-                        TitleMessagePopup.OpenTitleMessagePopup(title: null, desc: Message.Get("3189"));
+                        TitleMessagePopup.OpenTitleMessagePopup(null, Message.Get("3189"));
                         var param = new System.Collections.Generic.Dictionary<string, string>(Net.Instance.setAndGetSwayParam());
                         // The rune change is reported as a negative amount, for example a cost of
                         // 50 becomes "-50".

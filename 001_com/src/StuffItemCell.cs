@@ -1,10 +1,6 @@
 using UnityEngine;
-using com.evlalix.network.tt.data;
-using com.evlalix.network.tt;
 using valvanor.ngui;
 using System;
-
-public enum STUFF_VIEW {CONSUM_STUFF,GEM_STUFF}
 
 public class StuffItemCell : UILazyGridCell {
 

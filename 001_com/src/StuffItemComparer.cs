@@ -1,4 +1,3 @@
-using com.evlalix.network.tt.data;
 
 /// <summary>
 /// Accepts either StuffItemCellData wrapping a MsgEquip or a bare MsgEquip. Anything else counts as

@@ -63,7 +63,7 @@ public class SummonWorldBossPopup : PopupBase {
 
     protected override void OnFocusImpl(bool focus, object triggerObj) {}
 
-	public static void Open(Action<SummonWorldBossPopup> callback) {
+	public static void Open(Action<SummonWorldBossPopup> callback = null) {
         PopupManager.Open<SummonWorldBossPopup>(callback: callback);
 	}
 }

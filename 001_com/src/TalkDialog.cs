@@ -104,7 +104,7 @@ public abstract class TalkDialog : PopupBase
 		characters.Add(rightCharacter);
     }
 
-    protected void InitTalk(List<TalkData> talks, Action callback)
+    protected void InitTalk(List<TalkData> talks, Action callback = null)
     {
         // An empty or null list closes the popup at once, and the callback is never called.
         if (talks == null || talks.Count == 0) {

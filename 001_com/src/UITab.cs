@@ -103,6 +103,13 @@ public abstract class UITab : MonoBehaviour
 		}
 	}
 
+	/// <summary>Runs GetContents again with a new seed and shows the result.</summary>
+	public void RefreshSeed(object seed)
+	{
+		this.seed = seed;
+		Refresh();
+	}
+
 	/// <summary>The popup (or other owner) of the tabs, or else the nearest T above the tab.</summary>
 	public T GetContainer<T>() where T : class
 	{

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using config.ex;
 using com.evlalix.network;
-using com.evlalix.network.message;
 
 /// <summary>
 /// Screen for equipping two tactic spells, with tabs per unit class (mage, melee, range). Slot

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.evlalix.network.message;
 using com.evlalix.network;
 
 /// <summary>

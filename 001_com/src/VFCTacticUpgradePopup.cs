@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using com.evlalix.network;
-using com.evlalix.network.message;
 
 /// <summary>
 /// Dialog that lets the player pick a target point level and previews cost and stat gain. It

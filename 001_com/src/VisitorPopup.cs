@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using UnityEngine;
 using valvanor.ngui;
 using valvanor.scene;
 using com.evlalix.network;
