@@ -33,7 +33,7 @@ public static class AnimationEx
     /// <summary>
     /// Plays the default clip.
     /// </summary>
-    public static void PlayEx(this Animation anim, Action<string> callback)
+    public static void PlayEx(this Animation anim, Action<string> callback = null)
     {
         string clipName = anim != null && anim.clip != null ? anim.clip.name : null;
         PlayEx(anim, clipName, callback);

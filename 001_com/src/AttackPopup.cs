@@ -890,7 +890,7 @@ public class AttackPopup:PopupBase {
 	/// Does nothing for E_DECK_NONE. The key is the enum name, so renaming an enum member orphans
 	/// that member's saved deck.
 	/// </summary>
-	public static void SeveDack(DECK deck, List<MsgHero> heroes, List<int> slot_ids)
+	public static void SeveDack(DECK deck, List<MsgHero> heroes, List<int> slot_ids = null)
 	{
 		if(deck != DECK.E_DECK_NONE){
 			List<string> _dirheroes   = new List<string>();

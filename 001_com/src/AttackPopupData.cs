@@ -47,4 +47,12 @@ public class AttackPopupData
 		this.deck = deck;
 		this.is_might_limit = is_might_limit;
 	}
+
+	/// <summary>
+	/// The world boss form: no legion name, tactics or explore flag.
+	/// </summary>
+	public AttackPopupData(AttackPopup.DECK deck, string type, string lordName, List<MsgHero> defenseHeroes, List<MsgHero> offenseHeroes, HeroCellFilter offenseFilter)
+		: this(deck, type, lordName, null, defenseHeroes, offenseHeroes, null, false, offenseFilter)
+	{
+	}
 }

@@ -11,6 +11,8 @@ public class BattleEffectData
 	public string skillId;
 
 	public EffectGenType genType;
+	// The kind that makes one effect on each target.
+	public const EffectGenType targetGenerator = EffectGenType.each;
 
 	/// <summary>
 	/// Optional prefix * or + for depth, then optional [static] and [move] flags, then the name up

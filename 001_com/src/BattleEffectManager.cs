@@ -749,7 +749,7 @@ public class BattleEffectManager : SingletonBehaviour<BattleEffectManager>, IDis
 		});
 	}
 
-	public SeqTurn CreateHitText(Vector3 pos, BattleHitText hitText, int val) {
+	public SeqTurn CreateHitText(Vector3 pos, BattleHitText hitText, int val = 0) {
 		return CreateResource (pos, HIT_TEXT, hitText.prefab, (o)=>{ 
 			var label = o.GetComponentInChildrenEx<UILabel> ();
 			// A value of 0 shows only the message text without a number.

@@ -178,7 +178,7 @@ public class BattleHero : BattleObj
 		callback = null;
 	}
 	
-	public void Win(Action callback)
+	public void Win(Action callback = null)
 	{
 		this.PlayClip(AnimId.VICTORY, true, null, callback);
 	}

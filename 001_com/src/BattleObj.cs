@@ -181,7 +181,7 @@ public class BattleObj : IReleasable
   }
 
   private bool introPlayed;
-  public bool PlayClip(string clipName, bool loop, Action callback, Action completeCallback = null)
+  public bool PlayClip(string clipName, bool loop, Action callback = null, Action completeCallback = null)
   {
     if (skel != null)
     {

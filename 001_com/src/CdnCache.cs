@@ -96,9 +96,10 @@ public class CdnCache
 
     /// <summary>
     /// The engine asset of the URL: from the editor loader when one is set, else the engine's
-    /// resource of that name.
+    /// resource of that name. Assets are had at once here, so the hint to load asynchronously
+    /// changes nothing.
     /// </summary>
-    public void GetAsset<T>(string url, Action<T> callback) where T : UnityEngine.Object
+    public void GetAsset<T>(string url, Action<T> callback, bool asyncHint = true) where T : UnityEngine.Object
     {
         T asset = null;
         if (loader != null)
@@ -112,7 +113,10 @@ public class CdnCache
         callback.Call(asset);
     }
 
-    public void GetTexture(string url, Action<Texture2D> callback)
+    /// <summary>
+    /// The texture of the URL; the timeout (milliseconds) bounds a download, and none is made here.
+    /// </summary>
+    public void GetTexture(string url, Action<Texture2D> callback, int timeout = 0)
     {
         GetAsset<Texture2D>(url, callback);
     }

@@ -42,8 +42,8 @@ public class ColoRankingTab : UITab
     {
         this.ranker_type = ranker_type;
         // rankStart 1 means the first page of the full list; 0 is the request for the player's own
-        // neighbourhood, and only TOTAL shows the paging buttons.
-        if (ranker_type == RANKER_TYPE.TOTAL)
+        // neighbourhood, and only ALL shows the paging buttons.
+        if (ranker_type == RANKER_TYPE.ALL)
         {
             obj_btns.SetActiveEx(true);
             rankStart = 1;
@@ -73,7 +73,7 @@ public class ColoRankingTab : UITab
         rankingGrid.SetModel(this, data);
         rankingExistSwitch.Set(dataCnt != 0);
         seasonTimer.Init(new TimerData(Net.Instance.GetLord().Next_ranking_starts_in));
-        if (ranker_type == RANKER_TYPE.TOTAL)
+        if (ranker_type == RANKER_TYPE.ALL)
         {
             SetBtn();
         }

@@ -15,7 +15,7 @@ public class DragAct : TutorialAct {
 	GameObject drag;
 	public bool success { get; private set; }
 
-	public void Init(string actionParam, Action completeAction) {
+	public void Init(string actionParam, Action completeAction = null) {
 		param = actionParam;
 		this.completeAction = completeAction;
 	}

@@ -5,6 +5,9 @@ using com.evlalix.network;
 
 [RequireComponent(typeof(UIWindow))]
 public class EquipManagePopup : PopupBase {
+    // The tabs in their order in the window.
+    public enum Tab { UPGRADE, EVOLVE, GEM, REFINE }
+
     public MsgEquip selectedEquip;
     
     private bool isEvolve = false;

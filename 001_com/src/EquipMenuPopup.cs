@@ -15,7 +15,7 @@ public class EquipMenuPopupData
 	public MsgEquipSlot sel;
 	public bool readOnly;
 	
-	public EquipMenuPopupData(MsgHero hero, MsgEquipSlot sel, bool readOnly)
+	public EquipMenuPopupData(MsgHero hero, MsgEquipSlot sel = null, bool readOnly = false)
 	{
 		this.hero = hero;
 		this.sel = sel;

@@ -21,7 +21,7 @@ public class EquipSlotCell : UIGridCell
     /// <summary>
     /// A null slot hides the whole cell, and no callback is bound in that case.
     /// </summary>
-    public void Init(MsgEquipSlot item, Action<EquipSlotCell> selectCallback)
+    public void Init(MsgEquipSlot item, Action<EquipSlotCell> selectCallback = null)
     {
 		equip_slot = item;
 		if(item != null)

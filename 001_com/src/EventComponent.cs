@@ -31,6 +31,11 @@ public static class EventComponent
         Remove(id, listener);
     }
 
+    public static void SendEvent<T>(string id, T arg)
+    {
+        SendEvent(id, (object)arg);
+    }
+
     /// <summary>
     /// Calls the listeners registered at the time of the call; one that fails is logged and the
     /// rest still run.
