@@ -75,7 +75,7 @@ public class MessagePopup : PopupBase {
     /// <summary>
     /// Treats all three strings as message keys; use Open for text that is already localized.
     /// </summary>
-    public static void OpenMessage(string title, string message, string okButton, System.Action<MessagePopup> callback = null)
+    public static void OpenMessage(string title, string message, string okButton = "OK", System.Action<MessagePopup> callback = null)
     {
         Open(Message.Get(title), Message.Get(message), Message.Get(okButton), callback);
     }

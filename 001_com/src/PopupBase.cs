@@ -117,7 +117,7 @@ public abstract class PopupBase : MonoBehaviour, InputListener
 	}
 
 	/// <summary>Closes the popup; callback runs after the close callback.</summary>
-	public void Hide(Action callback, bool immediate)
+	public void Hide(Action callback = null, bool immediate = false)
 	{
 		if (Window.Status == UIPanelStatus.Init || Window.Status == UIPanelStatus.Hidden || Window.Status == UIPanelStatus.HideBegin) {
 			return;

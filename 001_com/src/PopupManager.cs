@@ -7,6 +7,7 @@ using core.ex;
 using valvanor.util;
 using log=valvanor.log.LogManager;
 using valvanor.log;
+using ui;
 using input.ex;
 using TTypes;
 using com.evlalix.network;

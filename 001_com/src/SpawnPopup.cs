@@ -13,7 +13,7 @@ public class SpawnPopup : PopupBase {
 	MsgSpawn spawn;
 
 	protected override void Init(UIWindow window) {
-		this.Window.AddCallback(this.CLOSE, Close);
+		this.Window.AddCallback(CLOSE, Close);
 		window.SetCallback(OK_BUTTON, ()=> {Close();});
 	}
 	protected override void PreOpen() {

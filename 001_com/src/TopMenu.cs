@@ -86,6 +86,7 @@ public class TopMenu : MonoBehaviour {
 		SHOP,
 		STAY,
 		VFC,
+		DEV1,
 	}
 	private MsgQuest quest;
 	private MsgQuestListResponse res;

@@ -137,7 +137,7 @@ public class TransitionPopup : PopupBase
     }
 
     #region static
-    public static void Open(bool autoClose, System.Action openCallback, Action<TransitionPopup> closeCallback) 
+    public static void Open(bool autoClose, System.Action openCallback = null, Action<TransitionPopup> closeCallback = null) 
     {
         // Only one transition at a time; a second request is logged and dropped, and its callbacks
         // never run.
@@ -157,7 +157,7 @@ public class TransitionPopup : PopupBase
         ChangeScene(sceneId, autoClose, callback);
     }
 
-    public static void ChangeScene(object sceneId, bool autoClose, Action callback = null)
+    public static void ChangeScene(object sceneId, bool autoClose = true, Action callback = null)
     {
         string sceneName = sceneId.ToText();
         // Loading the scene that is already loaded is skipped, and the callback runs straight
@@ -165,7 +165,7 @@ public class TransitionPopup : PopupBase
         if (Application.loadedLevelName != sceneName) {
             // The scene load starts from the popup's open callback, so the cover is up before
             // loading begins.
-            Open(autoClose, () => SceneLoader.Load(sceneId), p=>callback.Call());
+            Open(autoClose, () => SceneLoader.Load(sceneName), p=>callback.Call());
         } else {
             callback.Call();
         }
