@@ -43,6 +43,8 @@ namespace GameStart
 		public string firstScene = "splash";
 		public string targetScene;
 		public float seconds = 60f;
+		/// <summary>Whether the device has signed in as a guest before (as on a player's earlier run), so the login scene logs in without a touch.</summary>
+		public bool guest;
 
 		/// <summary>The server as the client's address settings take it, "host:port:sslport"; sslport 0 sends the ssl calls to the plain port.</summary>
 		string Address { get { var uri = new Uri(server); return uri.Host + ":" + uri.Port + ":0"; } }
@@ -63,11 +65,12 @@ namespace GameStart
 					case "--seconds": start.seconds = float.Parse(args[i + 1], System.Globalization.CultureInfo.InvariantCulture); break;
 					case "--data": Application.persistentDataPath = args[i + 1]; break;
 					case "--pace": EngineLoop.pace = args[i + 1] != "off"; break;
+					case "--guest": start.guest = args[i + 1] != "off"; break;
 					default: Console.Error.WriteLine("unknown option " + args[i]); return 2;
 				}
 			}
 			if (args.Length % 2 != 0) {
-				Console.Error.WriteLine("usage: start [--server URL] [--scene FIRST] [--until SCENE] [--seconds N] [--data DIR] [--pace on|off]");
+				Console.Error.WriteLine("usage: start [--server URL] [--scene FIRST] [--until SCENE] [--seconds N] [--data DIR] [--pace on|off] [--guest on|off]");
 				return 2;
 			}
 			bool reached = start.Run();
@@ -84,14 +87,27 @@ namespace GameStart
 			if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("CDN"))) Environment.SetEnvironmentVariable("CDN", server);
 			EngineLoop.Reset();
 			Resources.Load<QUARIZA.Setting>(QUARIZA.Setting.AssetName).Host = Address;
+			int frames = (int)Math.Ceiling(seconds / EngineLoop.frameStep);
+			if (guest && !QUARIZA.Core.HasAccount && !SignUpGuest(frames)) return false;
 			for (int i = 0; i < Scenes.GetLength(0); i++) {
 				string name = Scenes[i, 0], className = Scenes[i, 1];
 				EngineLoop.RegisterScene(name, () => BuildScene(name, className));
 			}
 			EngineLoop.LoadScene(firstScene);
-			int frames = (int)Math.Ceiling(seconds / EngineLoop.frameStep);
 			return EngineLoop.RunFrames(frames, () => missing.Count > 0 || Application.loadedLevelName == targetScene)
 				&& Application.loadedLevelName == targetScene;
+		}
+
+		/// <summary>Signs up on the platform as a guest; the access token it keeps is the account the login scene finds.</summary>
+		bool SignUpGuest(int frames)
+		{
+			QUARIZA.Result? done = null;
+			QUARIZA.Callback signUp = prepared => QUARIZA.Core.Signup("GUEST", true, r => done = r);
+			if (QUARIZA.Core.IsInitialized) QUARIZA.Core.Prepare(signUp);
+			else QUARIZA.Core.Initialize(r => QUARIZA.Core.Prepare(signUp));
+			EngineLoop.RunFrames(frames, () => done != null);
+			Console.WriteLine("guest sign-up: " + (done == null ? "no answer" : done.Value.status + " " + done.Value.message));
+			return QUARIZA.Core.HasAccount;
 		}
 
 		void BuildScene(string name, string className)

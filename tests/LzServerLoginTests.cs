@@ -5,24 +5,17 @@ using UnityEngine;
 using Xunit;
 
 // Issue 7: a guest signs in on the platform, then the network layer LzServer takes the planet list,
-// signs up on the planet and logs in against the server stand-in started by the test, as the login
-// scene drives it.
+// signs up on the planet and logs in against the server stand-in, as the login scene drives it.
 [Collection("UnityEngine")]
-public class LzServerLoginTests : IDisposable
+public class LzServerLoginTests
 {
-    readonly GameServer.Server server = new GameServer.Server(0, GameServer.Program.FindRes());
+    readonly GameServer.Server server;
 
-    public LzServerLoginTests()
+    public LzServerLoginTests(StandIn standIn)
     {
         EngineLoop.Reset();
-        PlayerPrefs.DeleteAll();
         Net.Instance = null;
-        server.Start();
-    }
-
-    public void Dispose()
-    {
-        server.Dispose();
+        server = standIn.Server;
     }
 
     static void Wait(Func<bool> done)
@@ -37,12 +30,11 @@ public class LzServerLoginTests : IDisposable
     public void AGuestLogsInThroughLzServerAndItHoldsTheLord()
     {
         Resources.Load<QUARIZA.Setting>(QUARIZA.Setting.AssetName).Host = server.Address;
-        QUARIZA.Result? prepared = null, signedUp = null;
-        QUARIZA.Core.Initialize(r => QUARIZA.Core.Prepare(p => prepared = p));
-        Wait(() => prepared != null);
-        QUARIZA.Core.Signup("GUEST", true, r => signedUp = r);
-        Wait(() => signedUp != null);
-        Assert.True(signedUp.Value.status.CanLogIn(), signedUp.Value.message);
+        QUARIZA.Result? signedIn = null;
+        var account = new LoginAccountProcess();
+        account.Initialize(r => account.SignUpDP("GUEST", s => signedIn = s, s => signedIn = s));
+        Wait(() => signedIn != null);
+        Assert.True(signedIn.Value.status.CanLogIn(), signedIn.Value.message);
 
         var layer = (LzServer)EngineLoop.CreatePlaceholder("LzServer", typeof(LzServer));
         Assert.Same(layer, Net.Instance);

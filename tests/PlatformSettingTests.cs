@@ -4,21 +4,17 @@ using UnityEngine;
 using Xunit;
 
 // The platform address as QUARIZA.Core takes it: from the QUARIZASetting asset's host, which the start
-// (or here, the test) points at the server stand-in started in-process.
+// (or here, the test) points at the server stand-in started in-process. Core keeps the address it was first
+// initialized with, so the tests through Core share one stand-in.
 [Collection("UnityEngine")]
-public class PlatformSettingTests : IDisposable
+public class PlatformSettingTests
 {
-    readonly GameServer.Server server = new GameServer.Server(0, GameServer.Program.FindRes());
+    readonly GameServer.Server server;
 
-    public PlatformSettingTests()
+    public PlatformSettingTests(StandIn standIn)
     {
         EngineLoop.Reset();
-        server.Start();
-    }
-
-    public void Dispose()
-    {
-        server.Dispose();
+        server = standIn.Server;
     }
 
     [Fact]
@@ -26,8 +22,10 @@ public class PlatformSettingTests : IDisposable
     {
         Resources.Load<QUARIZA.Setting>(QUARIZA.Setting.AssetName).Host = server.Address;
         QUARIZA.Result? initialized = null, prepared = null;
-        QUARIZA.Core.Initialize(r => initialized = r);
-        Assert.Equal(QUARIZA.Status.OK, initialized.Value.status);
+        if (!QUARIZA.Core.IsInitialized) {
+            QUARIZA.Core.Initialize(r => initialized = r);
+            Assert.Equal(QUARIZA.Status.OK, initialized.Value.status);
+        }
         QUARIZA.Core.Prepare(r => prepared = r);
         for (int i = 0; i < 500 && prepared == null; i++) {
             Thread.Sleep(10);

@@ -3,28 +3,25 @@ using com.evlalix.network;
 using UnityEngine;
 using Xunit;
 
-// The start, run against the server stand-in started by the test: from splash to download (issue 2),
-// and on through download and login to the city (issue 7).
+// The start, run against the server stand-in: from splash to download (issue 2), and, on a device
+// that signed in as a guest before, on through download and login to the city (issue 7).
 [Collection("UnityEngine")]
 public class StartTests : IDisposable
 {
-    readonly GameServer.Server server = new GameServer.Server(0, GameServer.Program.FindRes());
+    readonly GameServer.Server server;
     readonly GameStart.Start start = new GameStart.Start();
 
-    public StartTests()
+    public StartTests(StandIn standIn)
     {
-        EngineLoop.Reset();
-        PlayerPrefs.DeleteAll();
         Net.Instance = null;
-        server.Start();
-        start.server = "http://127.0.0.1:" + server.Port;
-        Environment.SetEnvironmentVariable("CDN", start.server);
+        server = standIn.Server;
+        start.server = standIn.Url;
+        Environment.SetEnvironmentVariable("CDN", standIn.Url);
     }
 
     public void Dispose()
     {
         EngineLoop.pace = false;
-        server.Dispose();
     }
 
     [Fact]
@@ -39,18 +36,10 @@ public class StartTests : IDisposable
     [Fact]
     public void AGuestOfThisDeviceIsLoggedInAndTheCityGetsTheLord()
     {
-        // The guest signed up on this device before: the login scene logs in without a touch.
-        Resources.Load<QUARIZA.Setting>(QUARIZA.Setting.AssetName).Host = server.Address;
-        QUARIZA.Result? signedUp = null;
-        var account = new LoginAccountProcess();
-        account.Initialize(r => account.SignUpDP("GUEST", s => signedUp = s, s => signedUp = s));
-        EngineLoop.pace = true;
-        EngineLoop.RunFrames(300, () => signedUp != null);
-        Assert.True(account.HasAccount());
-
-        EngineLoop.Reset();
+        start.guest = true;
         start.targetScene = "city";
         start.seconds = 60;
+        EngineLoop.pace = true;
         Assert.True(start.Run(), string.Join(", ", start.missing) + " at " + Application.loadedLevelName);
         Assert.Equal(new[] { "splash", "download", "login", "city" }, EngineLoop.scenesLoaded);
         Assert.Equal(server.Account.Lord.Id, Net.Instance.GetLord().Id);
