@@ -43,7 +43,7 @@ public class ColoSelectPopup : PopupBase
     protected override void Init(UIWindow window)
     {
         window.SetCallback(SELECT_BUTTON, OnSelectButton);
-        selectView.SetSorter(HeroSelectView.GetSortItems(true, new List<HeroSortType>() { HeroSortType.Atk, HeroSortType.Hp, HeroSortType.Might }));
+        selectView.SetSorter(HeroSelectView.GetSortItems(true, new List<HeroSortType>() { HeroSortType.Atk, HeroSortType.Hp, HeroSortType.Might }.ToArray()));
         selectView.SetSorterCallback(OnSortter);
         RegisterEvent("hero.changed", this.OnHeroChanged);
         autoCompete.onChange += this.OnAutoCompete;

@@ -59,7 +59,7 @@ public class FacebookFriendTab : UITab
 
         FacebookFriendPopup ffp = GetContainer<FacebookFriendPopup>();
         if (ffp != null) {
-            mySocialInfo = ffp.mySocialInfo;
+            mySocialInfo = ffp.MySocialInfo;
         }
 
         isSocialLinked = QUARIZA.Core.CanUseSocial ("FACEBOOK");

@@ -128,7 +128,7 @@ public class FriendInfoPopup : PopupBase
 	{
 	}
 	
-	public static void Open( MsgLegionMember member, INVITE_PROFILE invite_type) {
+	public static void Open( MsgLegionMember member, INVITE_PROFILE invite_type = INVITE_PROFILE.NONE) {
 		PopupManager.Open<FriendInfoPopup>(new FriendInfoPopupData(member, invite_type));
 	}
 

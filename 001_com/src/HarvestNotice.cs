@@ -1,5 +1,4 @@
 using com.evlalix.network;
-using com.evlalix.network.msg;
 using UnityEngine;
 using valvanor.log;
 using valvanor.ngui;

@@ -334,7 +334,7 @@ public class HelpInfoPopup : PopupBase
     /// Either argument may be null. With both set, buildingType decides the section and whichView
     /// is ignored.
     /// </summary>
-    static public void Open(string buildingType, string whichView, System.Action<HelpInfoPopup> callback=null)
+    static public void Open(string buildingType, string whichView = null, System.Action<HelpInfoPopup> callback=null)
     {
         PopupManager.Open<HelpInfoPopup>(new HelpInfoPopupData(buildingType, whichView), callback);
     }

@@ -179,7 +179,7 @@ public class HeroDeployView : MonoBehaviour {
 		
 	}
 	
-	public void InitCustom(IList<MsgHero> heroes, IList<int> slotNo, IList<MsgHero> opHeroes, int maxSelectionCount, Action<HeroDeploySlot> callback, Action loadCallback) {
+	public void InitCustom(IList<MsgHero> heroes, IList<int> slotNo, IList<MsgHero> opHeroes = null, int maxSelectionCount = 5, Action<HeroDeploySlot> callback = null, Action loadCallback = null) {
 		this.heroCallback = callback;
 		this.clearMode = true;
 		isLoaded = false;

@@ -1,10 +1,8 @@
 using UnityEngine;
 using com.evlalix.network;
-using QUARIZA.Core;
 using System;
 using UnityEngine.SocialPlatforms;
 using valvanor.ui;
-using QUARIZA.Utils;
 
 
 /// <summary>

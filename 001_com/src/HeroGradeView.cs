@@ -21,7 +21,7 @@ public class HeroGradeView : MonoBehaviour {
 	/// villain_grade 0 means a plain hero. Above 5 uses star set 1 with 5 stars, e.g. 7 gives 5
 	/// stars. Otherwise it replaces grade, e.g. 3 gives 3 stars.
 	/// </summary>
-	public void SetGrade(int grade, int villain_grade){
+	public void SetGrade(int grade, int villain_grade = 0){
 		int setNo = 0;
 		if(villain_grade > 5) {
 			setNo = 1;

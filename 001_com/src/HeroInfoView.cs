@@ -269,7 +269,7 @@ public class HeroInfoView : MonoBehaviour {
 	/// Hire candidates: no skeleton, bounty, name or equipment. Hp shows as Hp_max so the label
 	/// keeps the normal colour.
 	/// </summary>
-	public void SetInfoHire(MsgHero hero, bool readOnly, bool readOnlyProtect) {
+	public void SetInfoHire(MsgHero hero, bool readOnly, bool readOnlyProtect = true) {
 		gameObject.SetActive(true);
 		this.hero = hero;
 		this.readOnly = readOnly;

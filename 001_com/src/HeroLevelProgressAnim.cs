@@ -26,7 +26,7 @@ public class HeroLevelProgressAnim : MonoBehaviour {
 		anim_obj.SetActiveEx(false);
 	}
 
-	public void Begin(HeroLevelProgressData data, System.Action completeCallback) {
+	public void Begin(HeroLevelProgressData data, System.Action completeCallback = null) {
 		this.data = data;
 
 		this.currentLevel = data.oldLevel;

@@ -191,7 +191,7 @@ public class HeroSelectCellData {
 	public bool bVictim;
 	public bool bFrameTask;
 	
-	public HeroSelectCellData(MsgHero hero, HeroCellFilter filter, HeroCellFilter selectfilter = null) {
+	public HeroSelectCellData(MsgHero hero, HeroCellFilter filter = null, HeroCellFilter selectfilter = null) {
 		this.hero = hero;
 		this.filter = filter;
 		bVictim = false;

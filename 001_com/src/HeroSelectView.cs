@@ -50,7 +50,7 @@ public class HeroSelectView : MonoBehaviour, HeroSelectCallback {
     /// <summary>
     /// Returns null when idx is past the end of the selection.
     /// </summary>
-    public MsgHero GetSelectedHero(int idx) {
+    public MsgHero GetSelectedHero(int idx = 0) {
         var selList = GetSelectedHeroes();
         if(selList.IsEmpty() || idx >= selList.Count) {
             return null;

@@ -141,7 +141,7 @@ public class HeroSkeleton : MonoBehaviour, IDisposable {
 	/// Unlike the overload with callbacks, this one first finishes the current clip and drops its
 	/// handler, so old callbacks cannot fire into the new clip.
 	/// </summary>
-	public bool PlayClip(string clipName, bool loop) {
+	public bool PlayClip(string clipName, bool loop = true) {
         if (skel != null) {
 			skel.FastForward();
 			anim.RemoveHandler();
@@ -155,7 +155,7 @@ public class HeroSkeleton : MonoBehaviour, IDisposable {
 		skel.timeScale = timeScale;
 	}
 
-	public void Sample(string clipName, float time) {
+	public void Sample(string clipName, float time = 0f) {
 		skel.Sample(clipName, time);
 	}
 

@@ -13,7 +13,7 @@ public class HeroSkillInfoCellData
 
 	public Action<HeroSkillInfoCellData> callback;
 
-	public HeroSkillInfoCellData(MsgTrait skill, MsgHero hero, bool isActive, Action<HeroSkillInfoCellData> callback)
+	public HeroSkillInfoCellData(MsgTrait skill, MsgHero hero, bool isActive = false, Action<HeroSkillInfoCellData> callback = null)
 	{
 		this.skill = skill;
 		this.hero = hero;

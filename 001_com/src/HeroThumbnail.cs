@@ -355,7 +355,7 @@ public class HeroThumbnail : MonoBehaviour {
         }
     }
 
-	public void SetThumbnail(string cardId, string grade, int villain_grade = 0) {
+	public void SetThumbnail(string cardId, string grade = null, int villain_grade = 0) {
 		HeroThumbnailType type = HeroThumbnailType.S;
         if (this.gradeGrid != null) {
             if (grade.IsNotEmpty()) {

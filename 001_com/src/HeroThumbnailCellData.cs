@@ -10,7 +10,7 @@ public class HeroThumbnailCellData
     public MsgHero hero;
     public Action<HeroThumbnailCell> callback;
 
-    public HeroThumbnailCellData(MsgHero hero, Action<HeroThumbnailCell> callback)
+    public HeroThumbnailCellData(MsgHero hero, Action<HeroThumbnailCell> callback = null)
     {
         this.hero = hero;
         this.callback = callback;

@@ -11,6 +11,14 @@ public class HeroUnitType : EnumClass<HeroUnitType>
     public static readonly HeroUnitType MELEE = new HeroUnitType("MELEE");
     public static readonly HeroUnitType RANGE = new HeroUnitType("RANGE");
 
+    /// <summary>
+    /// The type's index in the unit tables (melee, range, mage), as GetTypeNumber gives it.
+    /// </summary>
+    public static explicit operator int(HeroUnitType unit)
+    {
+        return unit.GetTypeNumber();
+    }
+
 }
 
 /// <summary>

@@ -46,7 +46,15 @@ public class KakaoFriendPopup : PopupBase {
         switchTab.Set(Net.Instance.GetSetting().Event_switch.Enable_invite_event);
 
         top_info = new TopMenuInfo(Message.Get("1056"));
+        GetFriend(callback);
+    }
 
+    /// <summary>
+    /// Loads the social friend list and then the player's own social profile, then calls back;
+    /// the friend tabs call it again after a social login.
+    /// </summary>
+    public void GetFriend(Action callback)
+    {
         socialType = QUARIZAEx.GetSocialType();
         if(StringEx.IsNotEmpty(socialType))
         {

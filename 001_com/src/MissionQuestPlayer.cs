@@ -12,7 +12,7 @@ public class MissionQuestPlayer : Singleton<MissionQuestPlayer> {
 	MsgMissionQuestSimple mqs;
 	public override void Dispose() {
 	}
-	public void StartMissionQuest(MsgMissionQuestSimple mqs, Action callback) {
+	public void StartMissionQuest(MsgMissionQuestSimple mqs, Action callback = null) {
 		this.mqs = mqs;
 		// The quest is fetched fresh from the server; the passed simple record is only stored, and
 		// nothing happens if the response carries no quest.

@@ -5,6 +5,7 @@ using DaikonForge.Tween;
 /// Movement settings (track, easing, speed) added on top of BattleEffectData.
 /// </summary>
 public class MoveEffectData : BattleEffectData{
+	public const TrackType TRACK_TYPE_NONE = TrackType.none;
 	public TrackType trackType;
 	public EasingType easeType;
 	public float speed;

@@ -46,7 +46,7 @@ public class RescueFailPopup : PopupBase
         // The death clip can only play once the skeleton has finished loading, so it is started
         // from the load callback.
         skel.Load(cardId, true, delegate(HeroSkeleton obj) {
-            skel.PlayClip(AnimId.DIE);
+            skel.PlayClip(AnimId.DIE, false);
         });
 	}
 	

@@ -480,7 +480,7 @@ public class SpawnManager : MonoBehaviour
         var myHeroes = Net.Instance.GetHeroes().GetMyHeroes(net.GetParty().Hero_ids);
         var data = new SpawnData(spawn.data, GetField().GetSpawnGainType(spawn.data), GetField().GetGroupIndex(spawn.data).Size);
         var popupData = new HeroNewSelectPopupData (HERO_SELECT_VIEW_TYPE.PIONEER, data, myHeroes,  new HeroCellFilter(HeroSelectView.AllSelectableFilter),
-            maxCount: 1, heroSortItems: HeroNewSelectView.GetAllSortItems (HeroSortType.Best)  );                
+            maxSelectionCount: 1, sortItems: HeroNewSelectView.GetAllSortItems (HeroSortType.Best)  );                
         HeroNewSelectPopup.Open (popupData, (popup) => {
             if (popup.IsOk ()) {
                 MsgHero hero = popup.selectView.GetSelectedHero (0);
