@@ -15,6 +15,8 @@ public abstract class UITab : MonoBehaviour
 	/// <summary>The ButtonHandler of the tab's object (added when the object has none), set before Init.</summary>
 	protected ButtonHandler buttons;
 
+	protected static readonly valvanor.log.Loggerx log = valvanor.log.LogManager.GetLogger(typeof(UITab));
+
 	private UITabHandler handler;
 	private object container;
 	private bool initialized;
