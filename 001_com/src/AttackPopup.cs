@@ -146,7 +146,7 @@ public class AttackPopup:PopupBase {
 	
 	public static void OpenRaid (MsgDevanElite raid, MsgTactic tactic)
 	{
-		Net net = Net.Instance;
+		var net = Net.Instance;
 		if(net.CheckResourceEnough(tactic.Need_morale, NavigatorCondiType.MORALE))
 		{
 			net.GetHeroIndex(false,(MsgHeroIndexResponse popup) =>
@@ -197,7 +197,7 @@ public class AttackPopup:PopupBase {
 	
 	public static void OpenTower (MsgTower tower)
 	{
-		Net net             = Net.Instance;
+		var net             = Net.Instance;
 		var hs              = net.GetHeroes();
 		var _heroes         = new List<MsgHero>();
 		foreach (var loop in hs.GetHeroes()) { _heroes.Add(loop);}

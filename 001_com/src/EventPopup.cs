@@ -151,7 +151,7 @@ public class EventPopupData
 	public int				value2;
 	public MsgScene			scene;
 
-	public EventPopupData(EventPopupType type, string task_hero_id, MsgHero hero, int value1, int value2)
+	public EventPopupData(EventPopupType type, string task_hero_id, MsgHero hero = null, int value1 = 0, int value2 = 0)
 	{
 		this.type = type; 
 		this.task_hero_id = task_hero_id;

@@ -104,7 +104,7 @@ public class GameSettingTab : UITab
         QUARIZA.Core.SocialMessageBlockDialogShow(social, (QUARIZA.Result res) =>
         {
             NetSyncBlocker.Hide(this);
-            if (res.status == QUARIZA.Result.Status.OK && !StringEx.IsEmpty(res.data))
+            if (res.status == QUARIZA.Status.OK && !StringEx.IsEmpty(res.data))
             {
                 bool blocked = false;
                 // Unparseable data leaves blocked false, which counts as messages allowed.
@@ -181,7 +181,7 @@ public class GameSettingTab : UITab
         QUARIZA.Core.SetPushNotifications(b, (QUARIZA.Result r) =>
         {
             NetSyncBlocker.Hide(this);
-            if (r.status == QUARIZA.Result.Status.OK)
+            if (r.status == QUARIZA.Status.OK)
             {
                 config.ex.GamePrefs.SetBool(Pref.SETTING_PUSH, b);
                 OnPushChange();

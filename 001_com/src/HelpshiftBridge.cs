@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using com.evlalix.network;
 using QUARIZA;
-using QUARIZA.Unity;
 
 /**
  * 헬프쉬프트 연결 코드.

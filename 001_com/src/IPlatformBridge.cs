@@ -7,6 +7,7 @@ using System;
 public interface IPlatformBridge
 {
     void Init();
+    void Start(Action<QUARIZA.Result> callback);
     string GetValue(string key);
     string GetMarketUrl();
     string GetLatestVersion();

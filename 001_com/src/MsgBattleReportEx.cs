@@ -258,7 +258,7 @@ public static class MsgBattleReportEx {
         }
     }
 
-    public static string ReplaceMissingHero(string cardId, string defaultId = MISSING_HERO) {
+    public static string ReplaceMissingHero(this string cardId, string defaultId = MISSING_HERO) {
         // A null or empty card id maps to null.
         if (cardId.IsEmpty()) return null;
         // Ids are lowercased here, so the uppercase "WALL" and "TRAP" prefix checks below never

@@ -34,7 +34,7 @@ public static class MsgEquipEx
             {
                 return EquipSlot.WEAPON;
             }
-            Net net = Net.Instance;
+            var net = Net.Instance;
             HeroMap heroList = net.GetHeroes();
             MsgHero hero = heroList.GetHero(equip.Hero_id);
             return EquipSlot.ARMOR1;

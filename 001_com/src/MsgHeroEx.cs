@@ -35,7 +35,7 @@ public static class MsgHeroEx
     {
         if (h.Id.IsNotEmpty())
         {
-            Net net = Net.Instance;
+            var net = Net.Instance;
             HeroMap heroMap = net.GetHeroes();
             if (heroMap.IsMyHero(h.Id))
             {
@@ -76,11 +76,11 @@ public static class MsgHeroEx
     /// </summary>
     public static HeroUnitType GetUnitType(this MsgHero hero)
     {
-        return hero.Unit != null ? (HeroUnitType)hero.Unit.Type_unit : (HeroUnitType)hero.GetUnit().Type_unit;
+        return hero.Unit != null ? HeroUnitType.Parse(hero.Unit.Type_unit) : HeroUnitType.Parse(hero.GetUnit().Type_unit);
     }
     public static HeroUnitType GetUnitType(this MsgHeroData hero)
     {
-        return hero.Unit != null ? (HeroUnitType)hero.Unit.Type_unit : (HeroUnitType)hero.GetUnit().Type_unit;
+        return hero.Unit != null ? HeroUnitType.Parse(hero.Unit.Type_unit) : HeroUnitType.Parse(hero.GetUnit().Type_unit);
     }
 
     public static HeroStatus GetStatus(this MsgHero hero)

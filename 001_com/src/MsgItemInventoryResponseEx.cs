@@ -49,4 +49,17 @@ public static class MsgItemInventoryResponseEx
             res.Gems.Add(g);
         }
     }
+
+    /// <summary>
+    /// A new response holding the same lists, so a cache set with it takes it as a new value.
+    /// </summary>
+    public static MsgItemInventoryResponse ToResponse(this MsgItemInventoryResponse res)
+    {
+        MsgItemInventoryResponse copy = new MsgItemInventoryResponse();
+        if (res.__isset.bags) copy.Bags = res.Bags;
+        if (res.__isset.gems) copy.Gems = res.Gems;
+        if (res.__isset.items) copy.Items = res.Items;
+        if (res.__isset.unlock_conditions) copy.Unlock_conditions = res.Unlock_conditions;
+        return copy;
+    }
 }

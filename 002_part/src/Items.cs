@@ -956,6 +956,7 @@ public class MsgItemUseResponse : TBase
   private MsgLord _lord;
   private List<MsgRewardGain> _rewards;
   private MsgScene _scene;
+  private MsgRewardGain _item_reward;
 
   public Isset __isset;
   [Serializable]
@@ -965,6 +966,7 @@ public class MsgItemUseResponse : TBase
     public bool lord;
     public bool rewards;
     public bool scene;
+    public bool item_reward;
   }
 
   public MsgItemUseResponse() {
@@ -1022,6 +1024,21 @@ public class MsgItemUseResponse : TBase
       this._scene = value;
     }
   }
+
+
+  public MsgRewardGain Item_reward
+  {
+    get
+    {
+      return _item_reward;
+    }
+    set
+    {
+      __isset.item_reward = true;
+      this._item_reward = value;
+    }
+  }
+
 
   public void Read (LitJson.JsonData _v_a_l_u_e, bool use_schema)
   {
@@ -1089,6 +1106,17 @@ public class MsgItemUseResponse : TBase
       Scene = new MsgScene();
       Scene.Read(_v_a_l_u_e[_tmp21], use_schema);
     }
+    string key_item_reward = null;
+    if (use_schema) {
+      key_item_reward = "6";
+    }else {
+      key_item_reward = "item_reward";
+    }
+    if (_v_a_l_u_e[key_item_reward] != null) {
+      this.__isset.item_reward = true;
+      Item_reward = new MsgRewardGain();
+      Item_reward.Read(_v_a_l_u_e[key_item_reward], use_schema);
+    }
   }
 
   public void Read (TProtocol iprot)
@@ -1149,6 +1177,14 @@ public class MsgItemUseResponse : TBase
           if (field.Type == TType.Struct) {
             Scene = new MsgScene();
             Scene.Read(iprot);
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 6:
+          if (field.Type == TType.Struct) {
+            Item_reward = new MsgRewardGain();
+            Item_reward.Read(iprot);
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -1217,6 +1253,14 @@ public class MsgItemUseResponse : TBase
     }
     // Writes fields 1 to 5 in order. The rewards list is framed by a header holding its element
     // type and count.
+    if (Item_reward != null && __isset.item_reward) {
+      field.Name = "item_reward";
+      field.Type = TType.Struct;
+      field.ID = 6;
+      oprot.WriteFieldBegin(field);
+      Item_reward.Write(oprot);
+      oprot.WriteFieldEnd();
+    }
     oprot.WriteFieldStop();
     oprot.WriteStructEnd();
   }

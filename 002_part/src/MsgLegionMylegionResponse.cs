@@ -16,6 +16,7 @@ public class MsgLegionMylegionResponse : TBase
   private List<MsgSealDonater> _donaters;
   private List<MsgLegionBuff> _legion_buff;
   private MsgLegionSingle _legion_single;
+  private Dictionary<string, List<MsgFort>> _current_forts;
 
   public MsgLegionMylegionResponse() {
   }
@@ -98,6 +99,19 @@ public class MsgLegionMylegionResponse : TBase
     }
   }
 
+  public Dictionary<string, List<MsgFort>> Current_forts
+  {
+    get
+    {
+      return _current_forts;
+    }
+    set
+    {
+      __isset.current_forts = true;
+      this._current_forts = value;
+    }
+  }
+
   public Isset __isset;
   [Serializable]
   public struct Isset {
@@ -107,6 +121,7 @@ public class MsgLegionMylegionResponse : TBase
     public bool donaters;
     public bool legion_buff;
     public bool legion_single;
+    public bool current_forts;
   }
 
   public void Read (JsonData _value, bool use_schema)
@@ -187,6 +202,29 @@ public class MsgLegionMylegionResponse : TBase
       Legion_single = new MsgLegionSingle();
       Legion_single.Read(_value[key_legion_single], use_schema);
     }
+    string key_current_forts = null;
+    if (use_schema) {
+      key_current_forts = "7";
+    }else {
+      key_current_forts = "current_forts";
+    }
+    if (_value[key_current_forts] != null) {
+      this.__isset.current_forts = true;
+      Current_forts = new Dictionary<string, List<MsgFort>>();
+      JsonData _map7 = _value[key_current_forts];
+      foreach (string _key8 in _map7.Keys) {
+        List<MsgFort> _val9;
+        _val9 = new List<MsgFort>();
+        JsonData _list10 = _map7[_key8];
+        for (int _i11 = 0; _i11 < _list10.Count; _i11++) {
+          MsgFort _elem12;
+          _elem12 = new MsgFort();
+          _elem12.Read(_list10[_i11], use_schema);
+          _val9.Add(_elem12);
+        }
+        Current_forts[_key8] = _val9;
+      }
+    }
   }
 
   public void Read (TProtocol iprot)
@@ -226,13 +264,13 @@ public class MsgLegionMylegionResponse : TBase
           if (field.Type == TType.List) {
             {
               Donaters = new List<MsgSealDonater>();
-              TList _list7 = iprot.ReadListBegin();
-              for( int _i8 = 0; _i8 < _list7.Count; ++_i8)
+              TList _list13 = iprot.ReadListBegin();
+              for( int _i14 = 0; _i14 < _list13.Count; ++_i14)
               {
-                MsgSealDonater _elem9;
-                _elem9 = new MsgSealDonater();
-                _elem9.Read(iprot);
-                Donaters.Add(_elem9);
+                MsgSealDonater _elem15;
+                _elem15 = new MsgSealDonater();
+                _elem15.Read(iprot);
+                Donaters.Add(_elem15);
               }
               iprot.ReadListEnd();
             }
@@ -244,13 +282,13 @@ public class MsgLegionMylegionResponse : TBase
           if (field.Type == TType.List) {
             {
               Legion_buff = new List<MsgLegionBuff>();
-              TList _list10 = iprot.ReadListBegin();
-              for( int _i11 = 0; _i11 < _list10.Count; ++_i11)
+              TList _list16 = iprot.ReadListBegin();
+              for( int _i17 = 0; _i17 < _list16.Count; ++_i17)
               {
-                MsgLegionBuff _elem12;
-                _elem12 = new MsgLegionBuff();
-                _elem12.Read(iprot);
-                Legion_buff.Add(_elem12);
+                MsgLegionBuff _elem18;
+                _elem18 = new MsgLegionBuff();
+                _elem18.Read(iprot);
+                Legion_buff.Add(_elem18);
               }
               iprot.ReadListEnd();
             }
@@ -262,6 +300,36 @@ public class MsgLegionMylegionResponse : TBase
           if (field.Type == TType.Struct) {
             Legion_single = new MsgLegionSingle();
             Legion_single.Read(iprot);
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 7:
+          if (field.Type == TType.Map) {
+            {
+              Current_forts = new Dictionary<string, List<MsgFort>>();
+              TMap _map19 = iprot.ReadMapBegin();
+              for( int _i20 = 0; _i20 < _map19.Count; ++_i20)
+              {
+                string _key21;
+                List<MsgFort> _val22;
+                _key21 = iprot.ReadString();
+                {
+                  _val22 = new List<MsgFort>();
+                  TList _list23 = iprot.ReadListBegin();
+                  for( int _i24 = 0; _i24 < _list23.Count; ++_i24)
+                  {
+                    MsgFort _elem25;
+                    _elem25 = new MsgFort();
+                    _elem25.Read(iprot);
+                    _val22.Add(_elem25);
+                  }
+                  iprot.ReadListEnd();
+                }
+                Current_forts[_key21] = _val22;
+              }
+              iprot.ReadMapEnd();
+            }
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -310,9 +378,9 @@ public class MsgLegionMylegionResponse : TBase
       oprot.WriteFieldBegin(field);
       {
         oprot.WriteListBegin(new TList(TType.Struct, Donaters.Count));
-        foreach (MsgSealDonater _iter13 in Donaters)
+        foreach (MsgSealDonater _iter26 in Donaters)
         {
-          _iter13.Write(oprot);
+          _iter26.Write(oprot);
         }
         oprot.WriteListEnd();
       }
@@ -325,9 +393,9 @@ public class MsgLegionMylegionResponse : TBase
       oprot.WriteFieldBegin(field);
       {
         oprot.WriteListBegin(new TList(TType.Struct, Legion_buff.Count));
-        foreach (MsgLegionBuff _iter14 in Legion_buff)
+        foreach (MsgLegionBuff _iter27 in Legion_buff)
         {
-          _iter14.Write(oprot);
+          _iter27.Write(oprot);
         }
         oprot.WriteListEnd();
       }
@@ -339,6 +407,29 @@ public class MsgLegionMylegionResponse : TBase
       field.ID = 6;
       oprot.WriteFieldBegin(field);
       Legion_single.Write(oprot);
+      oprot.WriteFieldEnd();
+    }
+    if (Current_forts != null && __isset.current_forts) {
+      field.Name = "current_forts";
+      field.Type = TType.Map;
+      field.ID = 7;
+      oprot.WriteFieldBegin(field);
+      {
+        oprot.WriteMapBegin(new TMap(TType.String, TType.List, Current_forts.Count));
+        foreach (string _iter28 in Current_forts.Keys)
+        {
+          oprot.WriteString(_iter28);
+          {
+            oprot.WriteListBegin(new TList(TType.Struct, Current_forts[_iter28].Count));
+            foreach (MsgFort _iter29 in Current_forts[_iter28])
+            {
+              _iter29.Write(oprot);
+            }
+            oprot.WriteListEnd();
+          }
+        }
+        oprot.WriteMapEnd();
+      }
       oprot.WriteFieldEnd();
     }
     oprot.WriteFieldStop();
@@ -359,6 +450,8 @@ public class MsgLegionMylegionResponse : TBase
     __sb.Append(Legion_buff);
     __sb.Append(",Legion_single: ");
     __sb.Append(Legion_single);
+    __sb.Append(",Current_forts: ");
+    __sb.Append(Current_forts);
     __sb.Append(")");
     return __sb.ToString();
   }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using Thrift.Protocol;
 
 /// <summary>
 /// Exploration reward message. Each field has a presence flag in __isset, and Write sends only
@@ -26,6 +28,7 @@ public class MsgPioneerGain : Thrift.Protocol.TBase, System.ICloneable
     private System.Collections.Generic.List<MsgPickResult> _pick_results;
     private MsgDevan _devan_elite;
     private MsgGem _gem;
+  private List<string> _hero_ids;
 
     /// <summary>
     /// Every setter raises its presence flag, even for null, 0 or false. Assigning a default to an
@@ -236,6 +239,7 @@ public class MsgPioneerGain : Thrift.Protocol.TBase, System.ICloneable
       public bool pick_results;
       public bool devan_elite;
       public bool gem;
+    public bool hero_ids;
     }
 
     /// <summary>
@@ -244,6 +248,21 @@ public class MsgPioneerGain : Thrift.Protocol.TBase, System.ICloneable
     /// field names. The same flag is passed down to nested messages and list items, so one document
     /// must use one key style throughout.
     /// </summary>
+
+  public List<string> Hero_ids
+  {
+    get
+    {
+      return _hero_ids;
+    }
+    set
+    {
+      __isset.hero_ids = true;
+      this._hero_ids = value;
+    }
+  }
+
+
     public void Read(LitJson.JsonData json, bool use_schema)
     {
       string typeSpawnGainKey = null;
@@ -472,6 +491,22 @@ public class MsgPioneerGain : Thrift.Protocol.TBase, System.ICloneable
        
         Gem.Read(json[gemKey], use_schema);
       }
+    string key_hero_ids = null;
+    if (use_schema) {
+      key_hero_ids = "15";
+    }else {
+      key_hero_ids = "hero_ids";
+    }
+    if (json[key_hero_ids] != null) {
+      this.__isset.hero_ids = true;
+      Hero_ids = new List<string>();
+      LitJson.JsonData _list1 = json[key_hero_ids];
+      for (int _i2 = 0; _i2 < _list1.Count; _i2++) {
+        string _elem3;
+        _elem3 = (string)_list1[_i2];
+        Hero_ids.Add(_elem3);
+      }
+    }
     }
 
     /// <summary>
@@ -621,6 +656,23 @@ public class MsgPioneerGain : Thrift.Protocol.TBase, System.ICloneable
             }
             break;
           // Unknown IDs are skipped by wire type so the stream stays aligned for the next field.
+        case 15:
+          if (field.Type == TType.List) {
+            {
+              Hero_ids = new List<string>();
+              TList _list4 = iprot.ReadListBegin();
+              for( int _i5 = 0; _i5 < _list4.Count; ++_i5)
+              {
+                string _elem6;
+                _elem6 = iprot.ReadString();
+                Hero_ids.Add(_elem6);
+              }
+              iprot.ReadListEnd();
+            }
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
           default: 
             Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
             break;
@@ -773,6 +825,21 @@ public class MsgPioneerGain : Thrift.Protocol.TBase, System.ICloneable
         oprot.WriteFieldEnd();
       }
       // Without the Stop marker, a reader would carry on into whatever data follows.
+    if (Hero_ids != null && __isset.hero_ids) {
+      field.Name = "hero_ids";
+      field.Type = TType.List;
+      field.ID = 15;
+      oprot.WriteFieldBegin(field);
+      {
+        oprot.WriteListBegin(new TList(TType.String, Hero_ids.Count));
+        foreach (string _iter7 in Hero_ids)
+        {
+          oprot.WriteString(_iter7);
+        }
+        oprot.WriteListEnd();
+      }
+      oprot.WriteFieldEnd();
+    }
       oprot.WriteFieldStop();
       oprot.WriteStructEnd();
     }

@@ -11,7 +11,7 @@ using LitJson;
 public class MsgPortalTreasureResponse : TBase
 {
   private MsgLord _lord;
-  private List<MsgReward> _rewards;
+  private List<MsgRewardGain> _rewards;
   private List<MsgPortalTreasure> _treasures;
 
   public MsgPortalTreasureResponse() {
@@ -30,7 +30,7 @@ public class MsgPortalTreasureResponse : TBase
     }
   }
 
-  public List<MsgReward> Rewards
+  public List<MsgRewardGain> Rewards
   {
     get
     {
@@ -85,11 +85,11 @@ public class MsgPortalTreasureResponse : TBase
     }
     if (_value[key_rewards] != null) {
       this.__isset.rewards = true;
-      Rewards = new List<MsgReward>();
+      Rewards = new List<MsgRewardGain>();
       JsonData _list1 = _value[key_rewards];
       for (int _i2 = 0; _i2 < _list1.Count; _i2++) {
-        MsgReward _elem3;
-        _elem3 = new MsgReward();
+        MsgRewardGain _elem3;
+        _elem3 = new MsgRewardGain();
         _elem3.Read(_list1[_i2], use_schema);
         Rewards.Add(_elem3);
       }
@@ -135,12 +135,12 @@ public class MsgPortalTreasureResponse : TBase
         case 2:
           if (field.Type == TType.List) {
             {
-              Rewards = new List<MsgReward>();
+              Rewards = new List<MsgRewardGain>();
               TList _list7 = iprot.ReadListBegin();
               for( int _i8 = 0; _i8 < _list7.Count; ++_i8)
               {
-                MsgReward _elem9;
-                _elem9 = new MsgReward();
+                MsgRewardGain _elem9;
+                _elem9 = new MsgRewardGain();
                 _elem9.Read(iprot);
                 Rewards.Add(_elem9);
               }
@@ -196,7 +196,7 @@ public class MsgPortalTreasureResponse : TBase
       oprot.WriteFieldBegin(field);
       {
         oprot.WriteListBegin(new TList(TType.Struct, Rewards.Count));
-        foreach (MsgReward _iter13 in Rewards)
+        foreach (MsgRewardGain _iter13 in Rewards)
         {
           _iter13.Write(oprot);
         }

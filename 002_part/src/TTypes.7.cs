@@ -645,6 +645,7 @@ public class MsgFriendBreakResponse : Thrift.Protocol.TBase
   public struct Isset
   {
     public bool delete_count;
+    public bool lord;
   }
   public Isset __isset;
 
@@ -662,6 +663,22 @@ public class MsgFriendBreakResponse : Thrift.Protocol.TBase
     }
   }
 
+  private MsgLord _lord;
+
+  public MsgLord Lord
+  {
+    get
+    {
+      return _lord;
+    }
+    set
+    {
+      __isset.lord = true;
+      this._lord = value;
+    }
+  }
+
+
   public void Read (LitJson.JsonData _v_a_l_u_e, bool use_schema)
   {
     string field = null;
@@ -674,6 +691,17 @@ public class MsgFriendBreakResponse : Thrift.Protocol.TBase
       __isset.delete_count = true;
       // The cast expects the entry to be a JSON integer.
       this._delete_count = (int)_v_a_l_u_e[field];
+    }
+    string key_lord = null;
+    if (use_schema) {
+      key_lord = "2";
+    }else {
+      key_lord = "lord";
+    }
+    if (_v_a_l_u_e[key_lord] != null) {
+      this.__isset.lord = true;
+      Lord = new MsgLord();
+      Lord.Read(_v_a_l_u_e[key_lord], use_schema);
     }
   }
 
@@ -692,6 +720,14 @@ public class MsgFriendBreakResponse : Thrift.Protocol.TBase
         case 1:
           if (field.Type == TType.I32) {
             Delete_count = iprot.ReadI32();
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 2:
+          if (field.Type == TType.Struct) {
+            Lord = new MsgLord();
+            Lord.Read(iprot);
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -717,6 +753,14 @@ public class MsgFriendBreakResponse : Thrift.Protocol.TBase
       field.ID = 1;
       oprot.WriteFieldBegin(field);
       oprot.WriteI32(Delete_count);
+      oprot.WriteFieldEnd();
+    }
+    if (Lord != null && __isset.lord) {
+      field.Name = "lord";
+      field.Type = TType.Struct;
+      field.ID = 2;
+      oprot.WriteFieldBegin(field);
+      Lord.Write(oprot);
       oprot.WriteFieldEnd();
     }
     oprot.WriteFieldStop();

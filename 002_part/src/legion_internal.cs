@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using Thrift;
 using Thrift.Protocol;
+using System.Collections.Generic;
 
 [Serializable]
 public class MsgLegionIndexResponse : TBase
@@ -16,6 +17,7 @@ public class MsgLegionIndexResponse : TBase
   private int _guild_battle_hard_win_count;
   private int _guild_battle_hard_lose_count;
   private MsgConquest _conquest;
+  private Dictionary<string, List<MsgFort>> _current_forts;
 
 
   [Serializable]
@@ -30,6 +32,7 @@ public class MsgLegionIndexResponse : TBase
     public bool guild_battle_hard_win_count;
     public bool guild_battle_hard_lose_count;
     public bool conquest;
+    public bool current_forts;
   }
   public Isset __isset;
 
@@ -130,6 +133,21 @@ public class MsgLegionIndexResponse : TBase
     set {
       __isset.conquest = true;
       this._conquest = value;
+    }
+  }
+
+
+
+  public Dictionary<string, List<MsgFort>> Current_forts
+  {
+    get
+    {
+      return _current_forts;
+    }
+    set
+    {
+      __isset.current_forts = true;
+      this._current_forts = value;
     }
   }
 
@@ -259,6 +277,29 @@ public class MsgLegionIndexResponse : TBase
       this.Conquest.Read(_value[_key_10], use_schema);
     }
 
+    string key_current_forts = null;
+    if (use_schema) {
+      key_current_forts = "11";
+    }else {
+      key_current_forts = "current_forts";
+    }
+    if (_value[key_current_forts] != null) {
+      this.__isset.current_forts = true;
+      Current_forts = new Dictionary<string, List<MsgFort>>();
+      LitJson.JsonData _map1 = _value[key_current_forts];
+      foreach (string _key2 in _map1.Keys) {
+        List<MsgFort> _val3;
+        _val3 = new List<MsgFort>();
+        LitJson.JsonData _list4 = _map1[_key2];
+        for (int _i5 = 0; _i5 < _list4.Count; _i5++) {
+          MsgFort _elem6;
+          _elem6 = new MsgFort();
+          _elem6.Read(_list4[_i5], use_schema);
+          _val3.Add(_elem6);
+        }
+        Current_forts[_key2] = _val3;
+      }
+    }
   }
 
   public void Read (TProtocol iprot)
@@ -342,6 +383,36 @@ public class MsgLegionIndexResponse : TBase
           if (field.Type == TType.Struct) {
             Conquest = new MsgConquest();
             Conquest.Read(iprot);
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 11:
+          if (field.Type == TType.Map) {
+            {
+              Current_forts = new Dictionary<string, List<MsgFort>>();
+              TMap _map7 = iprot.ReadMapBegin();
+              for( int _i8 = 0; _i8 < _map7.Count; ++_i8)
+              {
+                string _key9;
+                List<MsgFort> _val10;
+                _key9 = iprot.ReadString();
+                {
+                  _val10 = new List<MsgFort>();
+                  TList _list11 = iprot.ReadListBegin();
+                  for( int _i12 = 0; _i12 < _list11.Count; ++_i12)
+                  {
+                    MsgFort _elem13;
+                    _elem13 = new MsgFort();
+                    _elem13.Read(iprot);
+                    _val10.Add(_elem13);
+                  }
+                  iprot.ReadListEnd();
+                }
+                Current_forts[_key9] = _val10;
+              }
+              iprot.ReadMapEnd();
+            }
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -439,6 +510,29 @@ public class MsgLegionIndexResponse : TBase
       Conquest.Write(oprot);
       oprot.WriteFieldEnd();
     }
+    if (Current_forts != null && __isset.current_forts) {
+      field.Name = "current_forts";
+      field.Type = TType.Map;
+      field.ID = 11;
+      oprot.WriteFieldBegin(field);
+      {
+        oprot.WriteMapBegin(new TMap(TType.String, TType.List, Current_forts.Count));
+        foreach (string _iter14 in Current_forts.Keys)
+        {
+          oprot.WriteString(_iter14);
+          {
+            oprot.WriteListBegin(new TList(TType.Struct, Current_forts[_iter14].Count));
+            foreach (MsgFort _iter15 in Current_forts[_iter14])
+            {
+              _iter15.Write(oprot);
+            }
+            oprot.WriteListEnd();
+          }
+        }
+        oprot.WriteMapEnd();
+      }
+      oprot.WriteFieldEnd();
+    }
     oprot.WriteFieldStop();
     oprot.WriteStructEnd();
   }
@@ -465,6 +559,8 @@ public class MsgLegionIndexResponse : TBase
     __sb.Append(Guild_battle_hard_lose_count);
     __sb.Append(",Conquest: ");
     __sb.Append(Conquest== null ? "<null>" : Conquest.ToString());
+    __sb.Append(",Current_forts: ");
+    __sb.Append(Current_forts);
     __sb.Append(")");
     return __sb.ToString();
   }

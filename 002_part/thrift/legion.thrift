@@ -245,6 +245,7 @@ struct MsgLegionMylegionResponse {
   4: list<MsgSealDonater> donaters
   5: list<MsgLegionBuff> legion_buff
   6: MsgLegionSingle legion_single
+  7: map<string,list<MsgFort>> current_forts
 }
 
 struct MsgLegionNoticeRequest {

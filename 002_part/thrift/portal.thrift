@@ -182,7 +182,7 @@ struct MsgPortalTreasureRequest {
 
 struct MsgPortalTreasureResponse {
   1: MsgLord lord
-  2: list<MsgReward> rewards
+  2: list<MsgRewardGain> rewards
   3: list<MsgPortalTreasure> treasures
 }
 

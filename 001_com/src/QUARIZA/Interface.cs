@@ -47,6 +47,11 @@ namespace QUARIZA
 
 		}
 
+        public bool IsSuccess()
+        {
+            return status == Status.OK;
+        }
+
     }
 
     public struct Friend

@@ -27,6 +27,9 @@ namespace QUARIZA
         MsgDisallowed               = 18,
         MsgSenderReceiverMonthly    = 19,
         MsgSenderDaily              = 20,
+
+        // The game files name a successful call Success as well as OK.
+        Success                     = OK,
     }
 
     /// <summary>

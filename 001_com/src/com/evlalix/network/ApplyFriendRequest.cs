@@ -8,7 +8,7 @@ namespace com.evlalix.network
 	{	
 		private MsgFriendApplyRequest req;
 
-		internal ApplyFriendRequest(LzServer server, string friendId) : base(server, blindScreen:true) 
+		internal ApplyFriendRequest(LzServer server, string friendId) : base(server, true) 
 		{
 			req = new MsgFriendApplyRequest();
 			req.Target_lord_id = friendId;

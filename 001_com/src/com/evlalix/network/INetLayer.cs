@@ -20,11 +20,10 @@ public interface INetLayer {
 	void SetAddress(string address);
 	string GetAddress();
 	/// <summary>
-	/// The two untyped parameters are passed through as given. The second is optional and isNow
-	/// defaults to false, so callers that pass only the lord and the first parameter get both
-	/// defaults.
+	/// The two untyped parameters are passed through as given. Both are optional and isNow
+	/// defaults to false.
 	/// </summary>
-	void SetLord(MsgLord l, object fiveRocksParam1, object fiveRocksParam2 = null, bool isNow = false);
+	void SetLord(MsgLord l, object fiveRocksParam1 = null, object fiveRocksParam2 = null, bool isNow = false);
 
 	/// <summary>
 	/// failCallback has no default here, so every caller must supply it, even if only as null.
@@ -284,7 +283,7 @@ public interface INetLayer {
 
 	// Auth ALERT
 	MsgAuthAlertResponse GetAlert ();
-	void RefreshAlert (Action<MsgAuthAlertResponse> callback, ErrorCallback errorCallback = null);
+	void RefreshAlert (Action<MsgAuthAlertResponse> callback = null, ErrorCallback errorCallback = null);
 	
 	MsgLoading GetLoading();
 
@@ -365,9 +364,9 @@ public interface INetLayer {
 		void RefreshArena(Action<MsgArena> callback, ErrorCallback errorCallback = null);
 		void GetArenaInfo(Action<MsgArena> callback, ErrorCallback errorCallback = null);
 		/// <summary>
-		/// errorCallback is required here. Arena attacks must always name a failure handler.
+		/// errorCallback is optional here, as for the other attacks.
 		/// </summary>
-		void AttackArena(MsgArenaBattleRequest req, Action<MsgArenaBattleResponse> callback, ErrorCallback errorCallback);
+		void AttackArena(MsgArenaBattleRequest req, Action<MsgArenaBattleResponse> callback, ErrorCallback errorCallback = null);
 	
 		// Twr
 		void AttackTower(MsgTowerBattleRequest req, Action<MsgTowerBattleResponse> callback, ErrorCallback errorCallback = null);
@@ -421,10 +420,10 @@ public interface INetLayer {
 				void RefreshExploreSpawns(string fieldId, Action<IList<MsgSpawn>> callback, ErrorCallback errorCallback);
 				void RetreatExploreScene(string fieldId, Action<MsgLandRecallResponse> callback, ErrorCallback errorCallback = null);
 
-				void GetBattleInfo(string battleId, Action<MsgLandBattleinfoResponse> callback, ErrorCallback errorCallback);
+				void GetBattleInfo(string battleId, Action<MsgLandBattleinfoResponse> callback, ErrorCallback errorCallback = null);
 
 				// Boss
-				void AttackExploreBoss(MsgLandBossRequest req, Action<MsgLandBossResponse> callback, ErrorCallback errorCallback);
+				void AttackExploreBoss(MsgLandBossRequest req, Action<MsgLandBossResponse> callback, ErrorCallback errorCallback = null);
 				void AttackExploreBossDone(string fieldId, Action<MsgLandBossdoneResponse> callback, ErrorCallback errorCallback);
 				/// <summary>
 				/// target is an int index and auto is a flag. Both are passed through with the
@@ -438,7 +437,7 @@ public interface INetLayer {
 				void SetRewardExploreBoss (MsgField field, MsgLandBossdoneResponse res);
 
 				// Invader
-				void AttackExploreDevan(MsgLandInvaderRequest req, Action<MsgLandInvaderResponse> callback, ErrorCallback errorCallback);
+				void AttackExploreDevan(MsgLandInvaderRequest req, Action<MsgLandInvaderResponse> callback, ErrorCallback errorCallback = null);
 				void AttackExploreDevanDone(string fieldId, Action<MsgLandInvaderdoneResponse> callback, ErrorCallback errorCallback);
 
 				// Raid
@@ -483,7 +482,7 @@ public interface INetLayer {
     void CompletePersuadeTask(string persuadingHeroId, Action<MsgTaskPersuadeResponse> callback, ErrorCallback errorCallback = null);
 	void CompletePioneerTask(MsgTask task, Action<MsgTaskPioneerResponse> callback, ErrorCallback errorCallback = null);
 	void CompleteResearchTask(MsgTask task, Action<MsgTaskResearchResponse> callback, ErrorCallback errorCallback = null);
-	void CompleteSearchTask(MsgTask task, Action<MsgTaskSearchResponse> callback, ErrorCallback errorCallback = null);
+	void CompleteSearchTask(MsgTask task, Action<MsgTaskSearchResponse> callback = null, ErrorCallback errorCallback = null);
 	void CompleteTrainTask(MsgTask task, Action<MsgTaskTrainResponse> callback, ErrorCallback errorCallback = null);
 	
 	// Quest
@@ -581,9 +580,9 @@ public interface INetLayer {
 	void AppeasePrisoner(string prisonerid, Action<MsgPrisonExtensionResponse> callback, ErrorCallback errorCallback = null);
 	void PersuadeByGold(MsgHero prisoner, MsgHero persuader, Action<MsgPrisonPersuadeResponse> callback, ErrorCallback errorCallback = null);
 	void PersuadeByRune(MsgHero prisoner, Action<MsgPrisonRunepersuadeResponse> callback, ErrorCallback errorCallback = null);
-	void KickOffPrisoner(string prisonerId, Action<MsgPrisonListResponse> callback, ErrorCallback errorCallback = null);
+	void KickOffPrisoner(string prisonerId, Action<MsgPrisonListResponse> callback = null, ErrorCallback errorCallback = null);
 		// Lord
-		void AttackLord (MsgLegionBattleRequest req, Action<MsgLegionBattleResponse> callback, ErrorCallback errorCallback);
+		void AttackLord (MsgLegionBattleRequest req, Action<MsgLegionBattleResponse> callback, ErrorCallback errorCallback = null);
 	
 	// Den 개별 몬스터 슬롯 공격
 	void DenSlotAttack(MsgDenAttackslotRequest req, Action<MsgDenAttackslotResponse> callback, ErrorCallback errorCallback = null);
@@ -637,8 +636,8 @@ public interface INetLayer {
 	/// <summary>
 	/// Legion chat takes a size alongside the message; channel chat takes a channel id instead.
 	/// </summary>
-	void PushLegionChat(string message, int size, Action<ChatHistory> callback, ErrorCallback errorCallback = null);
-	void PushChannelChat(int channelId, string message, Action<ChatHistory> callback, ErrorCallback errorCallback = null);
+	void PushLegionChat(string message, int size, Action<ChatHistory> callback = null, ErrorCallback errorCallback = null);
+	void PushChannelChat(int channelId, string message, Action<ChatHistory> callback = null, ErrorCallback errorCallback = null);
 	ChatHistory GetChatHistory();
 
 	void UseVisitorTicket(string visitorId, int count, Action<MsgLegionUseticketResponse> callback, ErrorCallback errorCallback = null);
@@ -685,7 +684,7 @@ public interface INetLayer {
 	/// <summary>
 	/// Hero invalidation is driven by a pick result rather than by a hero id.
 	/// </summary>
-	void InvalidateHero(MsgPickResult pick_result);
+	void InvalidateHero(MsgPickResult pick_result = null);
 	void InvalidatePrison();
 	
 	// data
@@ -711,7 +710,7 @@ public interface INetLayer {
 	/// </summary>
 	bool CheckResourceEnough(int needRes, NavigatorCondiType resType, string hero_id = null);
 	bool CheckNeedBuildingLevel (MsgBuilding building);
-	bool CheckHeroCountEnough (int pickCount);
+	bool CheckHeroCountEnough (int pickCount = 1);
 	bool CheckInventoryEnough (int pickCount);
 	string GetAccessKey ();
 

@@ -247,7 +247,7 @@ namespace com.evlalix.network {
 				portalIndex.Set(indexRes);
 
 				SetLord(res.Lord, "treasure");
-				res.Rewards.ForEachEx(r => SetRewardGain(r));
+				res.Rewards.ForEachEx(r => SetRewardGain(r, "treasure"));
 				callback(res);
 			}, (int c, string m, string mc) => {
 				OpenErrorPopup(c, m, mc, errorCallback);
