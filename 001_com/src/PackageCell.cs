@@ -160,7 +160,7 @@ public class PackageCell : valvanor.ngui.UIGridCell
     void OnBuyInApp()
     {
         // The confirm text depends on whether the account is linked to the current provider.
-        bool linked = AccountInfo.IsLinked(QUARIZAEx.GetProvider());
+        bool linked = QUARIZA.Core.IsLinked(QUARIZAEx.GetProvider());
         ConfirmPopup.OpenMessage("4", linked ? "1886" : "1887", "OK", popup =>
         {
             if (popup.IsOk())

@@ -519,7 +519,7 @@ public class ShopPopup : PopupBase
     {
         // The confirmation text differs depending on whether the account is linked to the current
         // provider.
-        bool isConnected = AccountInfo.IsLinked(QUARIZAEx.GetProvider());
+        bool isConnected = QUARIZA.Core.IsLinked(QUARIZAEx.GetProvider());
         ConfirmPopup.OpenMessage("4", isConnected ? "1886" : "1887", "OK", delegate (ConfirmPopup popup)
         {
             if(popup.IsOk())

@@ -12,6 +12,7 @@ public class MsgEventSwitch : TBase
 {
   private bool _enable_guild_skill;
   private bool _enable_menu_cafe;
+  private bool _enable_invite_event;
 
   public MsgEventSwitch() {
   }
@@ -42,11 +43,25 @@ public class MsgEventSwitch : TBase
     }
   }
 
+  public bool Enable_invite_event
+  {
+    get
+    {
+      return _enable_invite_event;
+    }
+    set
+    {
+      __isset.enable_invite_event = true;
+      this._enable_invite_event = value;
+    }
+  }
+
   public Isset __isset;
   [Serializable]
   public struct Isset {
     public bool enable_guild_skill;
     public bool enable_menu_cafe;
+    public bool enable_invite_event;
   }
 
   public void Read (JsonData _value, bool use_schema)
@@ -71,6 +86,16 @@ public class MsgEventSwitch : TBase
       this.__isset.enable_menu_cafe = true;
       Enable_menu_cafe = (bool)_value[key_enable_menu_cafe];
     }
+    string key_enable_invite_event = null;
+    if (use_schema) {
+      key_enable_invite_event = "3";
+    }else {
+      key_enable_invite_event = "enable_invite_event";
+    }
+    if (_value[key_enable_invite_event] != null) {
+      this.__isset.enable_invite_event = true;
+      Enable_invite_event = (bool)_value[key_enable_invite_event];
+    }
   }
 
   public void Read (TProtocol iprot)
@@ -94,6 +119,13 @@ public class MsgEventSwitch : TBase
         case 2:
           if (field.Type == TType.Bool) {
             Enable_menu_cafe = iprot.ReadBool();
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 3:
+          if (field.Type == TType.Bool) {
+            Enable_invite_event = iprot.ReadBool();
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -127,6 +159,14 @@ public class MsgEventSwitch : TBase
       oprot.WriteBool(Enable_menu_cafe);
       oprot.WriteFieldEnd();
     }
+    if (__isset.enable_invite_event) {
+      field.Name = "enable_invite_event";
+      field.Type = TType.Bool;
+      field.ID = 3;
+      oprot.WriteFieldBegin(field);
+      oprot.WriteBool(Enable_invite_event);
+      oprot.WriteFieldEnd();
+    }
     oprot.WriteFieldStop();
     oprot.WriteStructEnd();
   }
@@ -137,6 +177,8 @@ public class MsgEventSwitch : TBase
     __sb.Append(Enable_guild_skill);
     __sb.Append(",Enable_menu_cafe: ");
     __sb.Append(Enable_menu_cafe);
+    __sb.Append(",Enable_invite_event: ");
+    __sb.Append(Enable_invite_event);
     __sb.Append(")");
     return __sb.ToString();
   }

@@ -13,6 +13,7 @@ public class MsgUrlSetting : TBase
   private string _cafe_url;
   private string _kr_cafe_url;
   private List<MsgNoticeBanner> _notice_banners;
+  private string _facebook_url;
 
   public MsgUrlSetting() {
   }
@@ -56,12 +57,26 @@ public class MsgUrlSetting : TBase
     }
   }
 
+  public string Facebook_url
+  {
+    get
+    {
+      return _facebook_url;
+    }
+    set
+    {
+      __isset.facebook_url = true;
+      this._facebook_url = value;
+    }
+  }
+
   public Isset __isset;
   [Serializable]
   public struct Isset {
     public bool cafe_url;
     public bool kr_cafe_url;
     public bool notice_banners;
+    public bool facebook_url;
   }
 
   public void Read (JsonData _value, bool use_schema)
@@ -102,6 +117,16 @@ public class MsgUrlSetting : TBase
         _elem3.Read(_list1[_i2], use_schema);
         Notice_banners.Add(_elem3);
       }
+    }
+    string key_facebook_url = null;
+    if (use_schema) {
+      key_facebook_url = "4";
+    }else {
+      key_facebook_url = "facebook_url";
+    }
+    if (_value[key_facebook_url] != null) {
+      this.__isset.facebook_url = true;
+      Facebook_url = (string)_value[key_facebook_url];
     }
   }
 
@@ -144,6 +169,13 @@ public class MsgUrlSetting : TBase
               }
               iprot.ReadListEnd();
             }
+          } else { 
+            TProtocolUtil.Skip(iprot, field.Type);
+          }
+          break;
+        case 4:
+          if (field.Type == TType.String) {
+            Facebook_url = iprot.ReadString();
           } else { 
             TProtocolUtil.Skip(iprot, field.Type);
           }
@@ -192,6 +224,14 @@ public class MsgUrlSetting : TBase
       }
       oprot.WriteFieldEnd();
     }
+    if (Facebook_url != null && __isset.facebook_url) {
+      field.Name = "facebook_url";
+      field.Type = TType.String;
+      field.ID = 4;
+      oprot.WriteFieldBegin(field);
+      oprot.WriteString(Facebook_url);
+      oprot.WriteFieldEnd();
+    }
     oprot.WriteFieldStop();
     oprot.WriteStructEnd();
   }
@@ -204,6 +244,8 @@ public class MsgUrlSetting : TBase
     __sb.Append(Kr_cafe_url);
     __sb.Append(",Notice_banners: ");
     __sb.Append(Notice_banners);
+    __sb.Append(",Facebook_url: ");
+    __sb.Append(Facebook_url);
     __sb.Append(")");
     return __sb.ToString();
   }

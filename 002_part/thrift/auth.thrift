@@ -17,6 +17,7 @@ struct MsgAuthAccountinfodpRequest {
 }
 
 struct MsgAuthAccountinfodpResponse {
+  1: string name
 }
 
 struct MsgAuthBannerpreventRequest {
@@ -61,6 +62,7 @@ struct MsgAuthRecommendrewardreceiveRequest {
 struct MsgEventSwitch {
   1: bool enable_guild_skill
   2: bool enable_menu_cafe
+  3: bool enable_invite_event
 }
 
 struct MsgLoading {
@@ -161,4 +163,5 @@ struct MsgUrlSetting {
   1: string cafe_url
   2: string kr_cafe_url
   3: list<MsgNoticeBanner> notice_banners
+  4: string facebook_url
 }

@@ -31,7 +31,7 @@ public interface INetLayer {
 	void SignUp(int     planetId, Action<MsgAuthSignupdpResponse   > callback, ErrorCallback failCallback);
 
 	void GetDPAccountInfo(string dpAccountId, Action<MsgAuthAccountinfodpResponse> callback, ErrorCallback failCallback );
-	void SyncDPFriends(Action callback);
+	void SyncDPFriends(Action callback = null);
 	/// <summary>
 	/// GetDPFriends has two overloads. This one takes no paging arguments; the other takes an index
 	/// and a count.
@@ -79,7 +79,7 @@ public interface INetLayer {
 	bool HasAttendReward();
 	void SetAttendReward();
 
-	void GetPlanetList  (Action<MsgAuthPlanetlistResponse    > callback, ErrorCallback failCallback);
+	void GetPlanetList  (Action<MsgAuthPlanetlistResponse    > callback, ErrorCallback failCallback = null);
 	
 	/// <summary>
 	/// clientVer and resVer are ints and resType is a string. All three are sent together to pick
