@@ -3,7 +3,6 @@ using UnityEngine;
 using System;
 using com.evlalix.network;
 using valvanor.ngui;
-using valvanor.ui;
 
 /// <summary>
 /// Seed passed to EquipMenuPopup.Open and rebuilt after each equip change; sel names the slot to
@@ -15,7 +14,7 @@ public class EquipMenuPopupData
 	public MsgEquipSlot sel;
 	public bool readOnly;
 	
-	public EquipMenuPopupData(MsgHero hero, MsgEquipSlot sel, bool readOnly)
+	public EquipMenuPopupData(MsgHero hero, MsgEquipSlot sel = null, bool readOnly = false)
 	{
 		this.hero = hero;
 		this.sel = sel;
