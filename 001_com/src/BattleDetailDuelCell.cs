@@ -1,4 +1,3 @@
-using com.evlalix.network.Multilingual;
 using valvanor.scene;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using System;
-using com.evlalix.network.Multilingual;
 using valvanor.ngui;
 using UnityEngine;
 using valvanor.scene;

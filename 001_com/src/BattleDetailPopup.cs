@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using com.evlalix.network.Multilingual;
 using UnityEngine;
 using com.evlalix.network;
 using valvanor.ngui;

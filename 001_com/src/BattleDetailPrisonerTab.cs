@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using com.evlalix.network.Multilingual;
 using com.evlalix.network;
 using valvanor.ngui;
 using UnityEngine;

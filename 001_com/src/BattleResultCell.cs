@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.evlalix.network;
-using com.evlalix.network.Multilingual;
 
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using com.evlalix.network.Multilingual;
 using com.evlalix.network;
 using com.evlalix.effect;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using QUARIZA;
-using QUARIZA.Core;
 using System;
 using com.evlalix.network;
 

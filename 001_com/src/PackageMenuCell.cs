@@ -1,6 +1,5 @@
 using UnityEngine;
 using QUARIZA;
-using QUARIZA.Core;
 using System.Collections.Generic;
 using com.evlalix.network;
 

@@ -2,7 +2,6 @@ using valvanor.ngui;
 using com.evlalix.network;
 using System.Collections.Generic;
 using System;
-using QUARIZA.Core;
 
 /// <summary>
 /// Item tab: event packages come first, then regular packages, with RUNE-cost items placed to their

@@ -8,11 +8,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using com.evlalix.network;
-using QUARIZA.Core;
 using input;
 using input.ex;
-using QUARIZA.Core.logger;
-using QUARIZA.Core.analytics;
 using TapjoyUnity;
 
 [RequireComponent(typeof(UIWindow))]

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using com.evlalix.network;
 using core.ex;
-using QUARIZAPlugin.JSONIO;
-using QUARIZAPlugin.Models;
 using TapjoyUnity;
 using UnityEngine;
 

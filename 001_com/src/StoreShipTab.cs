@@ -2,8 +2,6 @@ using UnityEngine;
 using valvanor;
 using System;
 using com.evlalix.network;
-using QUARIZAPlugin.Models;
-using QUARIZAPlugin.JSONIO;
 
 /// <summary>
 /// Rotating item shop tab: slot grid, restock countdown and paid restock.
