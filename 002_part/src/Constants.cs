@@ -4,7 +4,7 @@
  * DO NOT EDIT UNLESS YOU ARE SURE THAT YOU KNOW WHAT YOU ARE DOING
  */
 
-public class Constants {
+public partial class Constants {
   public const string ProtocolVer = "2016-10-25";
   public const int APP_CODE_SUCCESS = 200;
   public const int APP_CODE_ERROR = 240;
