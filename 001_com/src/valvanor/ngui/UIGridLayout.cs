@@ -206,13 +206,27 @@ namespace valvanor.ngui
 		/// <summary>Calls action with the T of each cell in use; without includeInactive, of the shown ones only.</summary>
 		public void ForEach<T>(Action<T> action, bool includeInactive)
 		{
+			ForEach<T>(c => {
+				action(c);
+				return true;
+			}, includeInactive);
+		}
+
+		public void ForEach<T>(Func<T, bool> func)
+		{
+			ForEach(func, true);
+		}
+
+		/// <summary>As ForEach with an action, stopping at the first cell for which func returns false.</summary>
+		public void ForEach<T>(Func<T, bool> func, bool includeInactive)
+		{
 			foreach (Transform t in components) {
 				if (!includeInactive && !t.gameObject.activeSelf) {
 					continue;
 				}
 				T c = t.GetComponent<T>();
-				if (c != null) {
-					action(c);
+				if (c != null && !func(c)) {
+					break;
 				}
 			}
 		}
