@@ -280,11 +280,13 @@ namespace valvanor.ngui
 			SelectOne(match);
 		}
 
-		public void SelectOne<T>(Predicate<T> match)
+		/// <summary>Selects the first cell whose item matches and no other; gives that item (default when none matches).</summary>
+		public T SelectOne<T>(Predicate<T> match)
 		{
 			List<UIGridCell> cells = Cells().ToList();
 			int found = cells.FindIndex(c => c.data is T && match((T)c.data));
 			SelectCell(found);
+			return found >= 0 ? (T)cells[found].data : default(T);
 		}
 
 		internal void OnCellSelected(UIGridCell cell)
