@@ -832,10 +832,10 @@ public class AttackPopup:PopupBase {
 	/// <summary>
 	/// The request is stored in the data so OnAttack and OnSkip can invoke it later.
 	/// </summary>
-	public static void Open(AttackPopupData data, Action<AttackPopup> request)
+	public static void Open(AttackPopupData data, Action<AttackPopup> request, Action<AttackPopup> callback = null)
 	{
 		data.attackRequest = request;
-		PopupManager.Open<AttackPopup>(data);
+		PopupManager.Open<AttackPopup>(data, callback);
 	}
 
 	public override TopMenu.UI_MODE GetUiMode()

@@ -206,12 +206,12 @@ public class BattleHero : BattleObj
 		}
 	}
 	
-	public void Revive(Action callback)
+	public void Revive(Action callback = null)
 	{
 		this.PlayClip(AnimId.IDLE, true, null, callback);
 	}
 	
-	public void Revive(HeroSkeleton newSkel, Action callback)
+	public void Revive(HeroSkeleton newSkel, Action callback = null)
 	{
 		if (GetSkeleton() != null) {
 			SingletonBehaviour<HeroSkelPool>.Instance.Put(GetSkeleton());

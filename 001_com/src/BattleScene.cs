@@ -348,7 +348,7 @@ public class BattleScene : SceneBase
     public static object winScene;
     public static object loseScene;
 
-    public static void Load(BattleReportData data, string winScene, string loseScene, Action callback = null) {
+    public static void Load(BattleReportData data, string winScene = null, string loseScene = null, Action callback = null) {
         afterCallback = callback;
         BattleScene.data = data;
         // A missing target scene falls back to the scene the battle was started from.
