@@ -46,7 +46,7 @@ public class RescueFailPopup : PopupBase
         // The death clip can only play once the skeleton has finished loading, so it is started
         // from the load callback.
         skel.Load(cardId, true, delegate(HeroSkeleton obj) {
-            skel.PlayClip(AnimId.DIE);
+            skel.PlayClip(AnimId.DIE, false);
         });
 	}
 	
@@ -57,6 +57,6 @@ public class RescueFailPopup : PopupBase
 	
 	public static void Open(object data, System.Action<RescueFailPopup> callback = null)
     {
-		com.valvanor.sscmanager.PopupManager.Open<RescueFailPopup>(data, callback);
+		PopupManager.Open<RescueFailPopup>(data, callback);
 	}
 }
