@@ -165,7 +165,7 @@ public class TransitionPopup : PopupBase
         if (Application.loadedLevelName != sceneName) {
             // The scene load starts from the popup's open callback, so the cover is up before
             // loading begins.
-            Open(autoClose, () => SceneLoader.Load(sceneId), p=>callback.Call());
+            Open(autoClose, () => SceneLoader.Load(sceneName), p=>callback.Call());
         } else {
             callback.Call();
         }

@@ -15,7 +15,7 @@ public static class LEG_HC_0015 {
       }
     }
     self.Win();
-    self.Invoke(self.NextState, 2);
+    self.Invoke("NextState", 2);
   }
 }
 

@@ -25,7 +25,7 @@ public class WinState : BattleState {
         hero.Win();
       }
 
-      hero.Invoke(hero.NextState, 2);
+      hero.Invoke("NextState", 2);
     }
   }
   
