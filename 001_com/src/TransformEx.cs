@@ -85,6 +85,21 @@ public static class TransformEx
     }
 
     /// <summary>
+    /// The same walk, where an action that answers false leaves out what is below that transform.
+    /// </summary>
+    public static void DepthFirstTraversal(this Transform t, Func<Transform, bool> action)
+    {
+        if (!action(t))
+        {
+            return;
+        }
+        foreach (Transform child in t)
+        {
+            child.DepthFirstTraversal(action);
+        }
+    }
+
+    /// <summary>
     /// The first transform of the name at or below this one, going down each branch before the
     /// next; null if none.
     /// </summary>

@@ -171,7 +171,7 @@ public class BattlePlayer : MonoBehaviour {
     void GoBack(MsgBattlePartyInfo party, System.Action callback) {
         party.ForEachHero(delegate(MsgBattleHeroInfo h) {
             bsm.Trigger(h.Hero_before.Id, delegate(BattleStateMachine sm) {
-                sm.Move(sm.GetHero().GetInitialPosition());
+                sm.Move(sm.GetHero().GetInitialPosition(), 0);
             }, callback);
         });
     }
