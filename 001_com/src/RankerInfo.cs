@@ -4,8 +4,7 @@
 public enum RANKER_TYPE
 {
 	ALL,
-	ME,
-	TOTAL = ALL
+	ME
 };
 
 /// <summary>

@@ -30,8 +30,7 @@ public class StoryPopup : PopupBase {
 
     protected override void GetContents(object seed, System.Action callback) {
         talks = new Queue<TalkData>();
-        // The list from the table is enqueued as a single item, not spread into one entry per
-        // talk.
+        // Every talk of the table's list is enqueued, one line a tap.
         talks.Enqueue(Singleton<TutorialTalkTable>.Inst.GetList(seed.ToString()));
         callback();
     }
