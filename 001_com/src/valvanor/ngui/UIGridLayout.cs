@@ -17,6 +17,8 @@ namespace valvanor.ngui
 		public Vector2 cellSize = new Vector2(100f, 100f);
 		public Vector2 padding = Vector2.zero;
 		public bool horizontal;
+		/// <summary>Cells a line (a row, or a column when horizontal) of the models the grid makes itself.</summary>
+		public int maxPerLine = 1;
 		public GameObject emptyObj;
 		public bool propagateReposition = true;
 		/// <summary>The cells in use, in model order.</summary>
@@ -38,13 +40,13 @@ namespace valvanor.ngui
 
 		public void SetModel(object container, IEnumerable data)
 		{
-			SetModel(new UIGridModel(container, data, horizontal));
+			SetModel(new UIGridModel(container, data, horizontal, maxPerLine));
 		}
 
 		public void SetModel(object container, IEnumerable data, bool horizontal)
 		{
 			this.horizontal = horizontal;
-			SetModel(new UIGridModel(container, data, horizontal));
+			SetModel(new UIGridModel(container, data, horizontal, maxPerLine));
 		}
 
 		public void SetModel(UIGridModel model)
