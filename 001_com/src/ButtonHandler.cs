@@ -13,6 +13,8 @@ public class ButtonHandler : MonoBehaviour
 	public GameObject Selected;
 
 	private Dictionary<string, UIButton> buttonMap;
+	/// <summary>The buttons whose clicks this handler hears, so a second collection adds no second hearing.</summary>
+	private readonly HashSet<UIButton> wired = new HashSet<UIButton>();
 	private Dictionary<string, List<Action>> callbacks = new Dictionary<string, List<Action>>();
 
 	void Awake()
@@ -22,10 +24,13 @@ public class ButtonHandler : MonoBehaviour
 
 	/// <summary>
 	/// Collects the buttons under this object, inactive ones included; the first of a name wins.
+	/// Buttons collected before (or added with AddButton) stay.
 	/// </summary>
 	public void InitButtons()
 	{
-		buttonMap = new Dictionary<string, UIButton>();
+		if (buttonMap == null) {
+			buttonMap = new Dictionary<string, UIButton>();
+		}
 		if (buttons != null) {
 			foreach (UIButton b in buttons) {
 				Register(b);
@@ -38,7 +43,7 @@ public class ButtonHandler : MonoBehaviour
 
 	private void Register(UIButton b)
 	{
-		if (b == null || buttonMap.ContainsKey(b.name)) {
+		if (b == null || buttonMap.ContainsKey(b.name) || !wired.Add(b)) {
 			return;
 		}
 		buttonMap[b.name] = b;
@@ -96,6 +101,9 @@ public class ButtonHandler : MonoBehaviour
 		UIButton b = obj.GetComponent<UIButton>();
 		if (b == null) {
 			b = obj.AddComponent<UIButton>();
+		}
+		if (buttonMap == null) {
+			InitButtons();
 		}
 		Register(b);
 		AddCallback(obj.name, callback);
