@@ -208,13 +208,27 @@ namespace valvanor.ngui
 		/// <summary>Calls action with the T of each cell in use; without includeInactive, of the shown ones only.</summary>
 		public void ForEach<T>(Action<T> action, bool includeInactive)
 		{
-			foreach (Transform t in components) {
+			ForEach<T>(c => {
+				action(c);
+				return true;
+			}, includeInactive);
+		}
+
+		/// <summary>The same, stopping at the first cell for which action gives false.</summary>
+		public void ForEach<T>(Func<T, bool> action)
+		{
+			ForEach(action, true);
+		}
+
+		public void ForEach<T>(Func<T, bool> action, bool includeInactive)
+		{
+			foreach (Transform t in components.ToArray()) {
 				if (!includeInactive && !t.gameObject.activeSelf) {
 					continue;
 				}
 				T c = t.GetComponent<T>();
-				if (c != null) {
-					action(c);
+				if (c != null && !action(c)) {
+					return;
 				}
 			}
 		}

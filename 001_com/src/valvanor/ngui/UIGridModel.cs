@@ -85,8 +85,20 @@ namespace valvanor.ngui
 		/// <summary>Calls action(row, column, item) for every item, in order.</summary>
 		public void ForEach(Action<int, int, object> action)
 		{
-			for (int i = 0; i < items.Count; i++) {
-				action(i / columns, i % columns, items[i]);
+			ForEach((r, c, item) => {
+				action(r, c, item);
+				return true;
+			});
+		}
+
+		/// <summary>The same, stopping at the first item for which action gives false.</summary>
+		public void ForEach(Func<int, int, object, bool> action)
+		{
+			object[] all = items.ToArray();
+			for (int i = 0; i < all.Length; i++) {
+				if (!action(i / columns, i % columns, all[i])) {
+					return;
+				}
 			}
 		}
 
