@@ -5,6 +5,7 @@ using com.evlalix.network;
 
 [RequireComponent(typeof(ButtonHandler))]
 public class AccountSettingTab : UITab{
+    static readonly valvanor.log.Loggerx log = valvanor.log.LogManager.GetLogger(typeof(AccountSettingTab));
     public const string LOGOUT_BUTTON = "logout_btn";
     public const string LANGUAGE_BUTTON = "lang_btn";
     public const string SERVER_BUTTON = "server_btn";

@@ -163,7 +163,7 @@ public class BattleReportPopup : PopupBase {
 		string lord_id = (battle_report.Battle_party_attack.Lord_id == Net.Instance.GetLord().Id)? battle_report.Battle_party_defense.Lord_id:battle_report.Battle_party_attack.Lord_id;
 		// Only VFC revenge asks for confirmation first, since it quotes the morale it will cost.
 		if(report.Type_report == "VFC_BATTLE") {
-			ConfirmPopup.OpenMessage("6179", Message.Get("8212", report.Revenge_morale.ToString()), messageKey:"OK", onComplete:(popup)=>{
+			ConfirmPopup.OpenMessage("6179", Message.Get("8212", report.Revenge_morale.ToString()), okKey:"OK", callback:(popup)=>{
 				if(popup.IsOk()) {
 					RevengeVFC(lord_id, report.Id);
 				}

@@ -180,7 +180,7 @@ public class BattleScene : SceneBase
 
     bool canSkip()
     {
-        if (Tutorial.TutorialManager.Instance.BattleId.IsNotEmpty())
+        if (TutorialManager.Instance.BattleId.IsNotEmpty())
         {
             return false;
         }
@@ -411,7 +411,7 @@ public class BattleScene : SceneBase
     void OpenResultPopup() {
         timeLog.End();
         // Tutorial battles end without a result popup.
-        if (Tutorial.TutorialManager.Instance.BattleId.IsNotEmpty())
+        if (TutorialManager.Instance.BattleId.IsNotEmpty())
         {
             return;
         }

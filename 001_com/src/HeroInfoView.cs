@@ -606,7 +606,7 @@ public class HeroInfoView : MonoBehaviour {
 			}
 		} else if(!readOnly) {
 			if(!slot.lockObj.activeSelf) {
-				EquipStuffPopup.Open(STUFF_VIEW.HEROEQUIP_STUFF, 1, equipType:slot.equip_slot.Type_equip_slot, level:hero.Level, done:delegate (EquipStuffPopup p) {
+				EquipStuffPopup.Open(STUFF_VIEW.HEROEQUIP_STUFF, 1, null, slot.equip_slot.Type_equip_slot, UPGRADE_TYPE.UPGRADE_NONE, hero.Level, delegate (EquipStuffPopup p) {
 					EquipCellData equip = p.GetSelectedItem(0);
 					if(equip != null) {
 						MsgEquip item = equip.equip;
