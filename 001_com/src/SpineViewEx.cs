@@ -40,7 +40,7 @@ public static class SpineViewEx
 		}
 	}
 	
-	public static void SetBuilding(this SpineView spine, BuildingId b, System.Action callback)
+	public static void SetBuilding(this SpineView spine, BuildingId b, System.Action callback = null)
 	{
 		if (spine == null || Net.Instance == null)
 			return; 
