@@ -83,7 +83,7 @@ public class MessagePopup : PopupBase {
     /// <summary>
     /// Defaults to centred alignment.
     /// </summary>
-    public static void Open(string title, string message, string okButton, System.Action<MessagePopup> callback = null) {
+    public static void Open(string title, string message, string okButton = "OK", System.Action<MessagePopup> callback = null) {
         Open(title, message, okButton, NGUIText.Alignment.Center, callback);
     }
 

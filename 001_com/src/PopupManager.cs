@@ -780,8 +780,8 @@ public class PopupManager : SingletonBehaviour<PopupManager>
     /// Public entry points only send events; the request is queued and opened later by Update,
     /// never synchronously.
     /// </summary>
-    public static void Open<P>(object popupData=null, Action<P> closeCallback=null, Action<P> openCallback=null) where P : PopupBase {
-        OpenNamed<P>(typeof(P).Name, popupData, closeCallback, openCallback);
+    public static void Open<P>(object popupData=null, Action<P> callback=null, Action<P> openCallback=null) where P : PopupBase {
+        OpenNamed<P>(typeof(P).Name, popupData, callback, openCallback);
     }
     
     public static void OpenNamed<P>(object popupId, object popupData, Action<P> closeCallback=null, Action<P> openCallback=null) where P : PopupBase {
