@@ -17,6 +17,8 @@ namespace valvanor.ngui
 		public Vector2 cellSize = new Vector2(100f, 100f);
 		public Vector2 padding = Vector2.zero;
 		public bool horizontal;
+		/// <summary>Cells a line (a row, or a column when horizontal) of the models the grid makes itself.</summary>
+		public int maxPerLine = 1;
 		public GameObject emptyObj;
 		public bool propagateReposition = true;
 		/// <summary>The cells in use, in model order.</summary>
@@ -38,13 +40,13 @@ namespace valvanor.ngui
 
 		public void SetModel(object container, IEnumerable data)
 		{
-			SetModel(new UIGridModel(container, data, horizontal));
+			SetModel(new UIGridModel(container, data, horizontal, maxPerLine));
 		}
 
 		public void SetModel(object container, IEnumerable data, bool horizontal)
 		{
 			this.horizontal = horizontal;
-			SetModel(new UIGridModel(container, data, horizontal));
+			SetModel(new UIGridModel(container, data, horizontal, maxPerLine));
 		}
 
 		public void SetModel(UIGridModel model)
@@ -212,21 +214,21 @@ namespace valvanor.ngui
 			}, includeInactive);
 		}
 
-		public void ForEach<T>(Func<T, bool> func)
+		/// <summary>The same, stopping at the first cell for which action gives false.</summary>
+		public void ForEach<T>(Func<T, bool> action)
 		{
-			ForEach(func, true);
+			ForEach(action, true);
 		}
 
-		/// <summary>As ForEach with an action, stopping at the first cell for which func returns false.</summary>
-		public void ForEach<T>(Func<T, bool> func, bool includeInactive)
+		public void ForEach<T>(Func<T, bool> action, bool includeInactive)
 		{
-			foreach (Transform t in components) {
+			foreach (Transform t in components.ToArray()) {
 				if (!includeInactive && !t.gameObject.activeSelf) {
 					continue;
 				}
 				T c = t.GetComponent<T>();
-				if (c != null && !func(c)) {
-					break;
+				if (c != null && !action(c)) {
+					return;
 				}
 			}
 		}
@@ -294,11 +296,13 @@ namespace valvanor.ngui
 			SelectOne(match);
 		}
 
-		public void SelectOne<T>(Predicate<T> match)
+		/// <summary>Selects the first cell whose item matches and no other; gives that item (default when none matches).</summary>
+		public T SelectOne<T>(Predicate<T> match)
 		{
 			List<UIGridCell> cells = Cells().ToList();
 			int found = cells.FindIndex(c => c.data is T && match((T)c.data));
 			SelectCell(found);
+			return found >= 0 ? (T)cells[found].data : default(T);
 		}
 
 		internal void OnCellSelected(UIGridCell cell)

@@ -82,12 +82,22 @@ namespace valvanor.ngui
 			return items.AsReadOnly();
 		}
 
-		/// <summary>Calls func(row, column, item) for every item, in order, until it returns false.</summary>
-		public void ForEach(Func<int, int, object, bool> func)
+		/// <summary>Calls action(row, column, item) for every item, in order.</summary>
+		public void ForEach(Action<int, int, object> action)
 		{
-			for (int i = 0; i < items.Count; i++) {
-				if (!func(i / columns, i % columns, items[i])) {
-					break;
+			ForEach((r, c, item) => {
+				action(r, c, item);
+				return true;
+			});
+		}
+
+		/// <summary>The same, stopping at the first item for which action gives false.</summary>
+		public void ForEach(Func<int, int, object, bool> action)
+		{
+			object[] all = items.ToArray();
+			for (int i = 0; i < all.Length; i++) {
+				if (!action(i / columns, i % columns, all[i])) {
+					return;
 				}
 			}
 		}
