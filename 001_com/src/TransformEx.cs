@@ -85,17 +85,18 @@ public static class TransformEx
     }
 
     /// <summary>
-    /// The same walk, where an action that answers false leaves out what is below that transform.
+    /// As with an action, parents before children; where visit returns false the transforms below
+    /// that one are not visited.
     /// </summary>
-    public static void DepthFirstTraversal(this Transform t, Func<Transform, bool> action)
+    public static void DepthFirstTraversal(this Transform t, Func<Transform, bool> visit)
     {
-        if (!action(t))
+        if (!visit(t))
         {
             return;
         }
         foreach (Transform child in t)
         {
-            child.DepthFirstTraversal(action);
+            child.DepthFirstTraversal(visit);
         }
     }
 
