@@ -68,6 +68,24 @@ public static class AnimationEx
     }
 
     /// <summary>
+    /// Puts the object in the clip's pose at the time (seconds from the clip's start), without playing it.
+    /// </summary>
+    public static void Sample(this Animation anim, AnimationClip clip, float time)
+    {
+        string clipName = ClipName(anim, clip);
+        if (clipName == null)
+        {
+            return;
+        }
+        AnimationState state = anim[clipName];
+        bool enabled = state.enabled;
+        state.enabled = true;
+        state.time = time;
+        anim.Sample();
+        state.enabled = enabled;
+    }
+
+    /// <summary>
     /// The clip's event that calls the named function; null when it has none.
     /// </summary>
     public static AnimationEvent GetEvent(this AnimationClip clip, string functionName)

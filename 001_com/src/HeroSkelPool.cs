@@ -174,7 +174,7 @@ public class HeroSkelPool : SingletonBehaviour<HeroSkelPool>, IDisposable {
 				});
 			});
 		}
-		seq.Add(delegate { 
+		seq.Add(delegate () { 
 			foreach(var obj in loaded){
 				Put(obj);
 			}

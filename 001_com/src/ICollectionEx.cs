@@ -53,4 +53,15 @@ public static class ICollectionEx
             c.Remove(t);
         }
     }
+
+    /// <summary>
+    /// Queues the items one after another, in order.
+    /// </summary>
+    public static void Enqueue<T>(this Queue<T> q, IEnumerable<T> items)
+    {
+        foreach (T t in items)
+        {
+            q.Enqueue(t);
+        }
+    }
 }

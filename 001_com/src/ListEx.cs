@@ -68,6 +68,19 @@ public static class ListEx
     /// </summary>
     public static List<T> Serialize<T>(this IList<T> items, IList<int> slotIds, T fill = default(T))
     {
+        return SerializeFrom(items, slotIds, 0, fill);
+    }
+
+    /// <summary>
+    /// As Serialize, with slot ids counted from firstSlot: slot firstSlot goes to index 0.
+    /// </summary>
+    public static List<T> Serialize<T>(this IList<T> items, IList<int> slotIds, int firstSlot)
+    {
+        return SerializeFrom(items, slotIds, firstSlot, default(T));
+    }
+
+    private static List<T> SerializeFrom<T>(IList<T> items, IList<int> slotIds, int firstSlot, T fill)
+    {
         List<T> result = new List<T>();
         if (items == null || slotIds == null)
         {
@@ -75,7 +88,7 @@ public static class ListEx
         }
         for (int i = 0; i < items.Count && i < slotIds.Count; i++)
         {
-            int slot = slotIds[i];
+            int slot = slotIds[i] - firstSlot;
             if (slot < 0)
             {
                 continue;
@@ -129,5 +142,13 @@ public static class ListEx
             ids.Add(h.Id);
         }
         return ids;
+    }
+
+    /// <summary>
+    /// Removes every element that matches; the number removed.
+    /// </summary>
+    public static int Remove<T>(this List<T> list, Predicate<T> match)
+    {
+        return list.RemoveAll(match);
     }
 }

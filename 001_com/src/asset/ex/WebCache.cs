@@ -33,7 +33,7 @@ namespace asset.ex
         /// Calls back on the main thread with the texture, or null when the image can't be had
         /// within the time.
         /// </summary>
-        public void GetTexture(string url, Action<Texture2D> callback, int timeoutMillis = 10000)
+        public void GetTexture(string url, Action<Texture> callback, int timeoutMillis = 10000)
         {
             Texture2D tex;
             if (string.IsNullOrEmpty(url))

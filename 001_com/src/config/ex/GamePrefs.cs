@@ -34,7 +34,7 @@ namespace config.ex
             return HasKey(key) ? PlayerPrefs.GetInt(key, def ? 1 : 0) != 0 : def;
         }
 
-        public static bool GetBool(object key, bool def)
+        public static bool GetBool(object key, bool def = false)
         {
             return GetBool(key.ToString(), def);
         }
@@ -102,7 +102,7 @@ namespace config.ex
             return PlayerPrefs.GetString(key, def);
         }
 
-        public static string GetString(object key, string def)
+        public static string GetString(object key, string def = "")
         {
             return GetString(key.ToString(), def);
         }

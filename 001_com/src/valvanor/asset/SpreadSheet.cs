@@ -29,6 +29,14 @@ namespace valvanor.asset
         {
         }
 
+        public SpreadSheet(UnityEngine.TextAsset asset) : this(asset.bytes)
+        {
+        }
+
+        public SpreadSheet(UnityEngine.TextAsset asset, Encoding encoding, SpreadSheetSourceType sourceType) : this(asset.bytes, encoding, sourceType)
+        {
+        }
+
         public SpreadSheet(byte[] bytes, Encoding encoding, SpreadSheetSourceType sourceType)
         {
             this.sourceType = sourceType;
@@ -203,9 +211,17 @@ namespace valvanor.asset
         /// </summary>
         public List<R> GetRows<R>(int row0) where R : new()
         {
+            return GetRows<R>(row0, -1);
+        }
+
+        /// <summary>
+        /// As GetRows(row0), at most count rows; a negative count reads them all.
+        /// </summary>
+        public List<R> GetRows<R>(int row0, int count) where R : new()
+        {
             List<KeyValuePair<MemberInfo, SpreadSheetColumnAttribute>> members = Columns(typeof(R));
             List<R> result = new List<R>();
-            for (int r = Math.Max(row0, 0); r < rows.Count; r++)
+            for (int r = Math.Max(row0, 0); r < rows.Count && (count < 0 || result.Count < count); r++)
             {
                 if (IsEmptyRow(r))
                 {

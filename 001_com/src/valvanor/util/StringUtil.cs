@@ -28,6 +28,11 @@ namespace valvanor.util
             return sb.ToString();
         }
 
+        public static string Join(string separator, params object[] items)
+        {
+            return Join(separator, (IEnumerable)items);
+        }
+
         /// <summary>
         /// The number at the end of the text ("hit2" gives 2, "M15" gives 15); 0 when there is none.
         /// </summary>

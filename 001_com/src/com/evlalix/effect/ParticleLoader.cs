@@ -82,6 +82,19 @@ namespace com.evlalix.effect
         }
 
         /// <summary>
+        /// Plays in front of the renderer: on its sorting layer and, by the depth, above its sorting
+        /// order and its render queue.
+        /// </summary>
+        public void PlayUI(Renderer target, int depth, Action callback = null)
+        {
+            gameObject.SetActive(true);
+            ParticleElement e = GetElement();
+            e.SetRenderQueue(target.sharedMaterials.Length > 0 ? target.sharedMaterials[0].renderQueue + depth : UI_RENDER_QUEUE + depth);
+            e.SetRenderLayer(target.sortingLayerName, target.sortingOrder + depth);
+            e.Play(callback);
+        }
+
+        /// <summary>
         /// Plays over the UI unless it is playing already, so that calling it again does not start it over.
         /// </summary>
         public void PlayUISafe(int depth)
