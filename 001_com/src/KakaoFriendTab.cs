@@ -141,7 +141,7 @@ public class KakaoFriendTab : UITab
             // Social entries with no matching social profile become null elements but still take
             // up a rank slot.
             var socialInfo = GetQuarizaFriend(s);
-            if(socialInfo == null || StringEx.IsEmpty(socialInfo.id))
+            if(StringEx.IsEmpty(socialInfo.id))
                 return null;
 
             var friendInfo = res.Friends.FindEx(f=>f.Member.Id == s.Lord_id);

@@ -129,7 +129,7 @@ public class MailReportCell : UILazyGridCell
     {
         if (report.Type_report == "BATTLE" || report.Type_report == "GUILD_BATTLE" || report.Type_report == "VFC_BATTLE")
         {
-            if (report.GetBattleType() == Net.BattleType.PVP)
+            if (report.GetBattleType() == BattlePartyType.ATTACK)
             {
                 if (report.Type_sentiment == "BAD")
                 {

@@ -7,14 +7,14 @@ public static class MsgItemInventoryResponseEx
     /// </summary>
     public static void RemoveItem(this MsgItemInventoryResponse res, string itemType)
     {
-        res.Items.Remove(delegate(MsgItem i) { return i.Type == itemType; });
+        res.Items.RemoveAll(delegate(MsgItem i) { return i.Type == itemType; });
     }
     public static void SetItem(this MsgItemInventoryResponse res, MsgItem item)
     {
         // Replaces any existing entry of the same type. A count of zero or less just removes the
         // item.
         if (res == null || item == null) return;
-        res.Items.Remove(delegate(MsgItem i) { return i.Type == item.Type; });
+        res.Items.RemoveAll(delegate(MsgItem i) { return i.Type == item.Type; });
         if (item.Count > 0)
         {
             res.Items.Add(item);
@@ -43,7 +43,7 @@ public static class MsgItemInventoryResponseEx
         // Does nothing when the response carries no gems field. A gem with an amount of zero or
         // less is removed.
         if (g == null || res == null || !res.__isset.gems) return;
-        res.Gems.Remove(delegate(MsgGem i) { return i.Id == g.Id; });
+        res.Gems.RemoveAll(delegate(MsgGem i) { return i.Id == g.Id; });
         if (g.Amount > 0)
         {
             res.Gems.Add(g);
