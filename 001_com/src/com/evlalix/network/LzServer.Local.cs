@@ -17,6 +17,15 @@ namespace com.evlalix.network {
 		}
 
 		/// <summary>
+		/// A VIP id is its level as a number ("3" for VIP 3); an id that is not a number counts as 0,
+		/// as AchieveVipTab reads it.
+		/// </summary>
+		private static int VipLevel(string vipId) {
+			int level;
+			return int.TryParse(vipId, out level) ? level : 0;
+		}
+
+		/// <summary>
 		/// The cached defense takes the conquest an attack returned, and its listeners are told.
 		/// </summary>
 		private void UpdateMyDefense(MsgConquest conquest) {

@@ -485,7 +485,7 @@ namespace com.evlalix.network {
 				if(oldLord.Vip_id != lord.Vip_id) {
 					missions.Invalidate(false);
 				}
-				if (int.Parse(oldLord.Vip_id) < int.Parse(lord.Vip_id)) {
+				if (VipLevel(oldLord.Vip_id) < VipLevel(lord.Vip_id)) {
 					AddEvent ("vip_up", lord);
 				}
 				if(oldLord.League_rewarded != lord.League_rewarded) {
