@@ -121,6 +121,14 @@ public abstract class EnumClass<T> where T : EnumClass<T>
     }
 
     /// <summary>
+    /// The value whose id is the text (null when none is), by a cast: (BuildingId)"PALACE".
+    /// </summary>
+    public static explicit operator EnumClass<T>(string id)
+    {
+        return Parse(id);
+    }
+
+    /// <summary>
     /// A value stands for its id where text is wanted: compared with or passed as a string.
     /// </summary>
     public static implicit operator string(EnumClass<T> e)
