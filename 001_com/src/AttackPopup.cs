@@ -146,7 +146,7 @@ public class AttackPopup:PopupBase {
 	
 	public static void OpenRaid (MsgDevanElite raid, MsgTactic tactic)
 	{
-		Net net = Net.Instance;
+		var net = Net.Instance;
 		if(net.CheckResourceEnough(tactic.Need_morale, NavigatorCondiType.MORALE))
 		{
 			net.GetHeroIndex(false,(MsgHeroIndexResponse popup) =>
@@ -197,7 +197,7 @@ public class AttackPopup:PopupBase {
 	
 	public static void OpenTower (MsgTower tower)
 	{
-		Net net             = Net.Instance;
+		var net             = Net.Instance;
 		var hs              = net.GetHeroes();
 		var _heroes         = new List<MsgHero>();
 		foreach (var loop in hs.GetHeroes()) { _heroes.Add(loop);}
@@ -832,10 +832,10 @@ public class AttackPopup:PopupBase {
 	/// <summary>
 	/// The request is stored in the data so OnAttack and OnSkip can invoke it later.
 	/// </summary>
-	public static void Open(AttackPopupData data, Action<AttackPopup> request)
+	public static void Open(AttackPopupData data, Action<AttackPopup> request, Action<AttackPopup> callback = null)
 	{
 		data.attackRequest = request;
-		PopupManager.Open<AttackPopup>(data);
+		PopupManager.Open<AttackPopup>(data, callback);
 	}
 
 	public override TopMenu.UI_MODE GetUiMode()

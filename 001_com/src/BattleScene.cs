@@ -180,7 +180,7 @@ public class BattleScene : SceneBase
 
     bool canSkip()
     {
-        if (Tutorial.TutorialManager.Instance.BattleId.IsNotEmpty())
+        if (TutorialManager.Instance.BattleId.IsNotEmpty())
         {
             return false;
         }
@@ -348,7 +348,7 @@ public class BattleScene : SceneBase
     public static object winScene;
     public static object loseScene;
 
-    public static void Load(BattleReportData data, string winScene, string loseScene, Action callback = null) {
+    public static void Load(BattleReportData data, string winScene = null, string loseScene = null, Action callback = null) {
         afterCallback = callback;
         BattleScene.data = data;
         // A missing target scene falls back to the scene the battle was started from.
@@ -411,7 +411,7 @@ public class BattleScene : SceneBase
     void OpenResultPopup() {
         timeLog.End();
         // Tutorial battles end without a result popup.
-        if (Tutorial.TutorialManager.Instance.BattleId.IsNotEmpty())
+        if (TutorialManager.Instance.BattleId.IsNotEmpty())
         {
             return;
         }
