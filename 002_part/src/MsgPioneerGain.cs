@@ -655,7 +655,6 @@ public class MsgPioneerGain : Thrift.Protocol.TBase, System.ICloneable
               Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
             }
             break;
-          // Unknown IDs are skipped by wire type so the stream stays aligned for the next field.
         case 15:
           if (field.Type == TType.List) {
             {
@@ -673,6 +672,7 @@ public class MsgPioneerGain : Thrift.Protocol.TBase, System.ICloneable
             TProtocolUtil.Skip(iprot, field.Type);
           }
           break;
+          // Unknown IDs are skipped by wire type so the stream stays aligned for the next field.
           default: 
             Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
             break;
