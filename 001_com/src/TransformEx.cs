@@ -85,18 +85,17 @@ public static class TransformEx
     }
 
     /// <summary>
-    /// As with an action, parents before children; where visit returns false the transforms below
-    /// that one are not visited.
+    /// The same walk, where an action that answers false leaves out what is below that transform.
     /// </summary>
-    public static void DepthFirstTraversal(this Transform t, Func<Transform, bool> visit)
+    public static void DepthFirstTraversal(this Transform t, Func<Transform, bool> action)
     {
-        if (!visit(t))
+        if (!action(t))
         {
             return;
         }
         foreach (Transform child in t)
         {
-            child.DepthFirstTraversal(visit);
+            child.DepthFirstTraversal(action);
         }
     }
 
