@@ -8,11 +8,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using com.evlalix.network;
-using QUARIZA.Core;
 using input;
 using input.ex;
-using QUARIZA.Core.logger;
-using QUARIZA.Core.analytics;
 using TapjoyUnity;
 
 [RequireComponent(typeof(UIWindow))]
@@ -519,7 +516,7 @@ public class ShopPopup : PopupBase
     {
         // The confirmation text differs depending on whether the account is linked to the current
         // provider.
-        bool isConnected = AccountInfo.IsLinked(QUARIZAEx.GetProvider());
+        bool isConnected = QUARIZA.Core.IsLinked(QUARIZAEx.GetProvider());
         ConfirmPopup.OpenMessage("4", isConnected ? "1886" : "1887", "OK", delegate (ConfirmPopup popup)
         {
             if(popup.IsOk())
