@@ -16,7 +16,7 @@ public class HeroThumbnailType {
         this.pilFormat = pilFormat;
     }
 
-	public string GetPath(string heroType, bool pil) {
+	public string GetPath(string heroType, bool pil = false) {
 		// Missing hero ids are replaced with "nor_hc_0010" before the path is built.
 		heroType = heroType.ReplaceMissingHero("nor_hc_0010");
 		string path = Cdn.ReplaceVariable(pil?pilFormat:format, heroType);
