@@ -24,7 +24,14 @@ public static class UIButtonEx
 	/// <summary>The same for a callback already typed as another delegate (an EventDelegate.Callback).</summary>
 	public static void SetCallback<D>(this UIButton button, D callback, bool playSound = true) where D : Delegate
 	{
-		SetCallback(button, callback == null ? null : (Action)(() => callback.DynamicInvoke()), playSound);
+		if (button == null) {
+			return;
+		}
+		if (callback == null) {
+			button.onClick.Clear();
+			return;
+		}
+		EventDelegate.Set(button.onClick, ToCallback(callback));
 	}
 
 	/// <summary>Makes the callback, called with arg (an object: the button itself, a cell...), the button's only click callback.</summary>
@@ -44,9 +51,16 @@ public static class UIButtonEx
 
 	public static void AddCallback<D>(this UIButton button, D callback, bool playSound = true) where D : Delegate
 	{
-		if (callback != null) {
-			AddCallback(button, () => callback.DynamicInvoke(), playSound);
+		if (button != null && callback != null) {
+			EventDelegate.Add(button.onClick, ToCallback(callback));
 		}
+	}
+
+	/// <summary>An EventDelegate.Callback as it is (so EventDelegate.Remove finds it again), any other delegate wrapped.</summary>
+	private static EventDelegate.Callback ToCallback(Delegate callback)
+	{
+		EventDelegate.Callback c = callback as EventDelegate.Callback;
+		return c ?? (() => callback.DynamicInvoke());
 	}
 
 	/// <summary>
