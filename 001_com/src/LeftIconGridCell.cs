@@ -252,7 +252,7 @@ public class LeftIconGridCell : valvanor.ngui.UILazyGridCell {
 			}
 		}
 
-		PackagePopup.OpenAll (list, () => {
+		PackagePopup.OpenAll (list, p => {
 		});
 	}
 

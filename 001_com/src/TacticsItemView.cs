@@ -53,11 +53,11 @@ public class TacticsItemView : MonoBehaviour
 			// The confirmation opens only if the lord has runes for one unit.
 			if (Net.Instance.CheckResourceEnough (item.GetTactic ().Need_rune, NavigatorCondiType.RUNE, null)) {
 				MessagePopup.Open (
-				message1:
+				title:
 					Message.Get ("CAUTION"), 
-					message2:message, 
-					button1:Message.Get ("OK"), 
-					callback1:
+					message:message, 
+					okButton:Message.Get ("OK"), 
+					callback:
 					(p) => {
 						if (p.GetClickedButton () == "ok_button") {
 							// Buys exactly one. Resetting the model rebuilds the cells, so their
