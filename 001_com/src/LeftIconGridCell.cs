@@ -252,7 +252,7 @@ public class LeftIconGridCell : valvanor.ngui.UILazyGridCell {
 			}
 		}
 
-		PackagePopup.OpenAll (list, p => {
+		PackagePopup.OpenAll (list, (p) => {
 		});
 	}
 
