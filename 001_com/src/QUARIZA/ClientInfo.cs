@@ -23,8 +23,10 @@ namespace QUARIZA
 
         public string this[string name]{
             get {
-                // Throws KeyNotFoundException for a name that is absent; check Keys first.
-                return _dict[name];
+                // A name that is absent reads as null, as the callers that fall back on a missing
+                // value expect.
+                string value;
+                return _dict.TryGetValue(name, out value) ? value : null;
             }
         }
 
