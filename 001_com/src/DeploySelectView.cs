@@ -11,6 +11,8 @@ using com.evlalix.network;
 /// </summary>
 public interface HeroSelectCallback {
     event System.Action<MsgHero> heroSelectCallback;
+    void OnHeroSelected(HeroSelectCell cell);
+    void OnHeroTooltip(MsgHero hero);
 }
 
 public class DeploySelectView : MonoBehaviour, HeroSelectCallback {
