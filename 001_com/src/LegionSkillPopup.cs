@@ -59,6 +59,18 @@ public class LegionSkillPopup : PopupBase {
     {
 		RefreshTabs ();
     }
+
+    /// <summary>
+    /// Shows the reloaded guild and skills in the open tab. On the first open no tab is open yet,
+    /// and the tab reads them when it opens.
+    /// </summary>
+    void RefreshTabs()
+    {
+        UITab tab = tabs.GetActiveTab();
+        if (tab != null) {
+            tab.Refresh();
+        }
+    }
     
     public MsgLegionSingleData GetLegion()
     {
