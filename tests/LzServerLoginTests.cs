@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using com.evlalix.network;
+using TTypes;
 using UnityEngine;
 using Xunit;
 

@@ -1,3 +1,4 @@
+using input.ex;
 using UnityEngine;
 using Xunit;
 

@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 // The start, run against the server stand-in: from splash to download (issue 2), and, on a device
-// that signed in as a guest before, on through download and login to the city (issue 7).
+// that ran before, on through download and login to the city (issue 7).
 [Collection("UnityEngine")]
 public class StartTests : IDisposable
 {
@@ -36,7 +36,9 @@ public class StartTests : IDisposable
     [Fact]
     public void AGuestOfThisDeviceIsLoggedInAndTheCityGetsTheLord()
     {
+        // The device ran before: it signed in as a guest, and its first download played the intro.
         start.guest = true;
+        config.ex.GamePrefs.SetBool(PrefId.INTRO, false);
         start.targetScene = "city";
         start.seconds = 60;
         EngineLoop.pace = true;

@@ -693,7 +693,7 @@ namespace com.evlalix.network
                 this.inven.Invalidate(false);
                 this.missionQuestRes.Invalidate();
                 this.heroPriceRes.Invalidate(false);
-                callback.Call(res);
+                new LoginClosure { callback = callback, server = this }.OnLogin(res);
             }, failCallback);
         }
 
