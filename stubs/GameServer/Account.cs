@@ -305,6 +305,8 @@ namespace GameServer
 		/// <summary>
 		/// Gives every empty string, list, map and record field an empty value (a record the state's
 		/// one of its type where it holds one); records, and the records in lists, are filled in turn.
+		/// A record of the answer itself that the state has none of stays absent: there it is news
+		/// (a hero event, a reward, a cleared quest) that the client shows when present.
 		/// </summary>
 		void Fill(object message, int depth, HashSet<Type> path)
 		{
@@ -324,8 +326,11 @@ namespace GameServer
 					}
 					else if (typeof(TBase).IsAssignableFrom(type) && depth < FILL_DEPTH && !path.Contains(type) && type.GetConstructor(Type.EmptyTypes) != null)
 					{
-						value = state.Values.FirstOrDefault(held => held.GetType() == type) ?? Activator.CreateInstance(type);
-						property.SetValue(message, value);
+						value = state.Values.FirstOrDefault(held => held.GetType() == type) ?? (depth > 0 ? Activator.CreateInstance(type) : null);
+						if (value != null)
+						{
+							property.SetValue(message, value);
+						}
 					}
 				}
 				if (value is TBase && depth < FILL_DEPTH && path.Add(type))
