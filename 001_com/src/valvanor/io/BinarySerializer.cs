@@ -58,7 +58,7 @@ namespace valvanor.io
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (!f.IsNotSerialized)
+                    if (!f.IsDefined(typeof(NonSerializedAttribute), false))
                     {
                         yield return f;
                     }
