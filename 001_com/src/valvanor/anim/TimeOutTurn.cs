@@ -2,15 +2,15 @@ using System;
 
 namespace valvanor.anim
 {
-	/// <summary>
-	/// A step that waits the seconds (game time), then runs the action and ends; Skip runs it at once.
-	/// </summary>
-	public class TimeOutTurn : Sequence
-	{
-		public TimeOutTurn(Action action, float seconds)
-		{
-			Delay(seconds);
-			Add(action);
-		}
-	}
+    /// <summary>
+    /// A step that waits the seconds (game time), then runs the action and ends; Skip runs it at once.
+    /// </summary>
+    public class TimeOutTurn : Sequence
+    {
+        public TimeOutTurn(Action action, float seconds)
+        {
+            Delay(seconds);
+            Add(action);
+        }
+    }
 }
