@@ -182,6 +182,11 @@ public class TutorialManager : Singleton<TutorialManager> {
         this.isBuildingInvader = false;
         this.bannerState = null;
 		this.rows = rows;
+		// SetCondition(type, param) finds the condition id that a row checks by its type and param.
+		rows.ForEachEx(row => {
+			row.conditions.ForEachEx(c => conditionMap.Add(GetConditionType(c), GetTutorialParam(c), c));
+			row.skips.ForEachEx(c => conditionMap.Add(GetConditionType(c), GetTutorialParam(c), c));
+		});
 		string mainQuestId = string.Empty;
 		TutorialTriggerTableInfo curTable = null;
 		RefreshConditionUnlock();
