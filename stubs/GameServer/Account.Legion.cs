@@ -1,0 +1,141 @@
+// Server stand-in: the legion (guild) side of the one account. The lord starts in an automatic
+// legion; one user legion that takes members at once stands beside it. Creating, joining and
+// leaving move the lord between them; the answers carry the legion the lord is in.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Thrift.Protocol;
+using TTypes;
+
+namespace GameServer
+{
+	public partial class Account
+	{
+		// Every legion, by id, with its members.
+		readonly Dictionary<string, MsgLegionSingle> legions = new Dictionary<string, MsgLegionSingle>();
+		int legionSeq;
+
+		public MsgLegionSingle MyLegion { get { return (MsgLegionSingle)state["Legion_single"]; } }
+
+		void Legions()
+		{
+			MsgLegionSingle auto = NewLegion("Auto", "LEGION_AUTO", false);
+			MsgLegionSingle other = NewLegion("Vanguard", "LEGION_USER", true);
+			other.Legion.Leader_name = "Other";
+			state["Legions"] = new List<MsgLegion> { other.Legion };
+			Enter(auto, false);
+			changes.Add("legion/create", (q, r) => CreateLegion((MsgLegionCreateRequest)q, (MsgLegionCreateResponse)r));
+			changes.Add("legion/apply", (q, r) => ApplyLegion((MsgLegionApplyRequest)q, (MsgLegionApplyResponse)r));
+			changes.Add("legion/leave", (q, r) => LeaveLegion((MsgLegionLeaveResponse)r));
+			changes.Add("legion/members", (q, r) => ((MsgLegionMembersResponse)r).Members = Legion(((MsgLegionMembersRequest)q).Legion_id).Members);
+			changes.Add("legion/search", (q, r) => ((MsgLegionSearchResponse)r).Legions = legions.Values.Select(l => l.Legion)
+				.Where(l => l.Type_legion == "LEGION_USER" && l.Name.Contains(((MsgLegionSearchRequest)q).Keyword ?? "")).ToList());
+		}
+
+		MsgLegionSingle NewLegion(string name, string type, bool autoJoin)
+		{
+			var legion = new MsgLegion();
+			legion.Id = "legion-" + (++legionSeq);
+			legion.Name = name;
+			legion.Desc = "";
+			legion.Type_legion = type;
+			legion.Auto_join = autoJoin;
+			legion.Level = 1;
+			legion.Member_count_max = 30;
+			legion.Leader_name = "";
+			legion.Vice_leader_ids = new List<string>();
+			var single = new MsgLegionSingle();
+			single.Legion = legion;
+			single.Members = new List<MsgLegionMember>();
+			single.Notice = "";
+			single.Community_link = "";
+			legions[legion.Id] = single;
+			return single;
+		}
+
+		MsgLegionSingle Legion(string id)
+		{
+			MsgLegionSingle legion;
+			if (id == null || !legions.TryGetValue(id, out legion))
+			{
+				throw new GameError("EC_LEGION", "No legion " + id);
+			}
+			return legion;
+		}
+
+		/// <summary>Moves the lord out of the legion it is in into the given one.</summary>
+		void Enter(MsgLegionSingle legion, bool leader)
+		{
+			MsgLegionSingle old;
+			if (state.TryGetValue("Legion_single", out object held) && (old = (MsgLegionSingle)held) != null)
+			{
+				old.Members.RemoveAll(m => m.Id == Lord.Id);
+				old.Legion.Member_count = old.Members.Count;
+			}
+			var member = new MsgLegionMember();
+			member.Id = Lord.Id;
+			member.Name = Lord.Name;
+			member.Level = Lord.Level;
+			member.Legion_id = legion.Legion.Id;
+			member.Is_leader = leader;
+			legion.Members.Add(member);
+			legion.Legion.Member_count = legion.Members.Count;
+			if (leader)
+			{
+				legion.Legion.Leader_name = Lord.Name;
+			}
+			Lord.Legion_id = legion.Legion.Id;
+			Lord.Is_leader = leader;
+			state["Legion_single"] = legion;
+			state["Legion"] = legion.Legion;
+		}
+
+		void CreateLegion(MsgLegionCreateRequest request, MsgLegionCreateResponse response)
+		{
+			if (string.IsNullOrEmpty(request.Name) || legions.Values.Any(l => l.Legion.Name == request.Name))
+			{
+				throw new GameError("EC_LEGION_NAME", "The name is taken or empty");
+			}
+			int cost = ((MsgSetting)state["Setting"]).Legion_create_cost;
+			if (Lord.Gold < cost)
+			{
+				throw new GameError("EC_GOLD", "Not enough gold");
+			}
+			Lord.Gold -= cost;
+			MsgLegionSingle legion = NewLegion(request.Name, "LEGION_USER", request.Auto_join);
+			legion.Legion.Desc = request.Desc ?? "";
+			legion.Legion.Emblem1 = request.Emblem1;
+			legion.Legion.Emblem2 = request.Emblem2;
+			legion.Legion.Emblem3 = request.Emblem3;
+			((List<MsgLegion>)state["Legions"]).Add(legion.Legion);
+			Enter(legion, true);
+			response.Legion_single = legion;
+			response.Lord = Lord;
+		}
+
+		/// <summary>An application to a legion that takes members at once joins it; to any other it waits.</summary>
+		void ApplyLegion(MsgLegionApplyRequest request, MsgLegionApplyResponse response)
+		{
+			MsgLegionSingle legion = Legion(request.Legion_id);
+			response.Auto_joined = legion.Legion.Auto_join && legion.Legion.Member_count < legion.Legion.Member_count_max;
+			if (response.Auto_joined)
+			{
+				Enter(legion, false);
+			}
+			response.Lord = Lord;
+		}
+
+		/// <summary>Leaving puts the lord back into an automatic legion.</summary>
+		void LeaveLegion(MsgLegionLeaveResponse response)
+		{
+			if (MyLegion.Legion.Type_legion == "LEGION_AUTO")
+			{
+				throw new GameError("EC_0226", "Not in a legion");
+			}
+			MsgLegionSingle auto = legions.Values.First(l => l.Legion.Type_legion == "LEGION_AUTO");
+			Enter(auto, false);
+			response.Legion_single = auto;
+			response.Lord = Lord;
+		}
+	}
+}
