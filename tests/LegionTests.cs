@@ -1,13 +1,12 @@
 using System;
-using System.Collections.Generic;
 using System.Threading;
 using com.evlalix.network;
 using TTypes;
 using UnityEngine;
 using Xunit;
 
-// The legion job: a lord who logged in stands in an automatic legion, finds a legion by search,
-// creates its own through the network layer and leads it; the members list names the lord.
+// The legion job: a lord who logged in stands in an automatic legion; the legion popup opens on its
+// search tab listing the legions, and its create tab makes the lord's own legion, which the lord leads.
 [Collection("UnityEngine")]
 public class LegionTests
 {
@@ -31,6 +30,8 @@ public class LegionTests
     [Fact]
     public void ALordInTheAutomaticLegionCreatesALegionAndLeadsIt()
     {
+        // A lord who has come as far as the legion: its button is unlocked.
+        server.Account.Lord.Unlocked_buttons = new System.Collections.Generic.List<string> { "guild" };
         Resources.Load<QUARIZA.Setting>(QUARIZA.Setting.AssetName).Host = server.Address;
         QUARIZA.Result? signedIn = null;
         var account = new LoginAccountProcess();
@@ -47,21 +48,28 @@ public class LegionTests
         Wait(() => login != null || failed != null);
         Assert.Null(failed);
 
-        MsgLegionMylegionResponse mine = null;
-        Net.Instance.GetMyLegion(res => mine = res, fail);
-        List<MsgLegion> found = null;
-        Net.Instance.SearchLegion("Van", res => found = res, fail);
-        Wait(() => (mine != null && found != null) || failed != null);
+        // The legion popup, with the search and create tabs of its prefab, which the blank
+        // placeholder lacks.
+        var manager = (PopupManager)EngineLoop.CreatePlaceholder("PopupManager", typeof(PopupManager));
+        var popup = (LegionPopup)manager.GetInstance(typeof(LegionPopup).Name);
+        var search = (LegionSearchTab)EngineLoop.CreatePlaceholder("search_tab", typeof(LegionSearchTab), popup.tabs.transform);
+        foreach (string name in new[] { LegionSearchTab.SEARCH_BUTTON, LegionSearchTab.REFRESH_BUTTON })
+            new GameObject(name, typeof(UIButton)).transform.SetParent(search.transform, false);
+        search.GetComponent<ButtonHandler>().InitButtons();
+        var organize = (LegionOrganizeTab)EngineLoop.CreatePlaceholder("organize_tab", typeof(LegionOrganizeTab), popup.tabs.transform);
+        LegionPopup.Open();
+        Wait(() => (popup.IsVisible() && search.legionGrid.GetModel() != null) || failed != null);
         Assert.Null(failed);
-        Assert.Equal("LEGION_AUTO", mine.Legion_single.Legion.Type_legion);
-        Assert.Equal("Vanguard", Assert.Single(found).Name);
+        Assert.True(search.gameObject.activeSelf);
+        Assert.True(popup.tab_switch.Is("FREE"));
+        Assert.Contains(search.legionGrid.GetModel().GetItems(), l => ((MsgLegion)l).Name == "Vanguard");
 
-        var create = new MsgLegionCreateRequest();
-        create.Name = "Knights";
-        create.Desc = "We ride";
-        MsgLegionCreateResponse created = null;
-        Net.Instance.CreateLegion(create, res => created = res, fail);
-        Wait(() => created != null || failed != null);
+        organize.tabButton.gameObject.SendMessage("OnClick");
+        Assert.True(EngineLoop.RunFrames(30, () => organize.gameObject.activeSelf));
+        organize.legionName.value = "Knights";
+        organize.legionIntro.value = "We ride";
+        UICamera.Notify(organize.okButton.gameObject, "OnClick", null);
+        Wait(() => popup.tab_switch.Is("GUILD_TOP"));
         MsgLegionMembersResponse members = null;
         Net.Instance.GetMyLegionMembers(res => members = res, fail);
         Wait(() => members != null || failed != null);

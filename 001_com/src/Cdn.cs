@@ -47,11 +47,13 @@ public static class Cdn
         {
             return null;
         }
+        // "${CDN}" goes first: string.Format would read its braces as a format item.
+        url = url.Replace(VARIABLE, server);
         if (args != null && args.Length > 0)
         {
             url = string.Format(url, args);
         }
-        return url.Replace(VARIABLE, server);
+        return url;
     }
 
     /// <summary>
