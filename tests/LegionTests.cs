@@ -6,7 +6,8 @@ using UnityEngine;
 using Xunit;
 
 // The legion job: a lord who logged in stands in an automatic legion; the legion popup opens on its
-// search tab listing the legions, and its create tab makes the lord's own legion, which the lord leads.
+// search tab listing the legions, and its create tab makes the lord's own legion, which the lord leads
+// and chats in.
 [Collection("UnityEngine")]
 public class LegionTests
 {
@@ -80,5 +81,12 @@ public class LegionTests
         Assert.True(Net.Instance.GetLord().Is_leader);
         Assert.Equal(Net.Instance.GetLord().Id, Assert.Single(members.Members).Id);
         Assert.Equal(Net.Instance.GetLord().Legion_id, server.Account.MyLegion.Legion.Id);
+
+        // The legion chat tab posts to the new legion's timeline.
+        ChatHistory chat = null;
+        Net.Instance.PushLegionChat("Hail", ChatPopup.CHAT_PULL_SIZE, res => chat = res, fail);
+        Wait(() => chat != null || failed != null);
+        Assert.Null(failed);
+        Assert.Equal("Hail", chat.GetLastLegionChat().Message);
     }
 }

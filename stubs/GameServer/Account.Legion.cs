@@ -14,6 +14,8 @@ namespace GameServer
 		// Every legion, by id, with its members.
 		readonly Dictionary<string, MsgLegionSingle> legions = new Dictionary<string, MsgLegionSingle>();
 		int legionSeq;
+		// Each legion's chat timeline; a position ("head", "tail") is the number of the message in it.
+		readonly Dictionary<string, List<MsgChat>> timelines = new Dictionary<string, List<MsgChat>>();
 
 		public MsgLegionSingle MyLegion { get { return (MsgLegionSingle)state["Legion_single"]; } }
 
@@ -28,6 +30,8 @@ namespace GameServer
 			changes.Add("legion/apply", (q, r) => ApplyLegion((MsgLegionApplyRequest)q, (MsgLegionApplyResponse)r));
 			changes.Add("legion/leave", (q, r) => LeaveLegion((MsgLegionLeaveResponse)r));
 			changes.Add("legion/members", (q, r) => ((MsgLegionMembersResponse)r).Members = Legion(((MsgLegionMembersRequest)q).Legion_id).Members);
+			changes.Add("chat/tlpost", (q, r) => PostChat((MsgChatTlpostRequest)q, (MsgChatTlpostResponse)r));
+			changes.Add("chat/tlhistory", (q, r) => ChatHistory((MsgChatTlhistoryRequest)q, (MsgChatTlhistoryResponse)r));
 			changes.Add("legion/search", (q, r) => ((MsgLegionSearchResponse)r).Legions = legions.Values.Select(l => l.Legion)
 				.Where(l => l.Type_legion == "LEGION_USER" && l.Name.Contains(((MsgLegionSearchRequest)q).Keyword ?? "")).ToList());
 		}
@@ -136,6 +140,54 @@ namespace GameServer
 			Enter(auto, false);
 			response.Legion_single = auto;
 			response.Lord = Lord;
+		}
+	
+		List<MsgChat> Timeline(string legionId)
+		{
+			Legion(legionId);
+			List<MsgChat> timeline;
+			if (!timelines.TryGetValue(legionId, out timeline))
+			{
+				timelines[legionId] = timeline = new List<MsgChat>();
+			}
+			return timeline;
+		}
+
+		static int Position(string position)
+		{
+			int number;
+			return int.TryParse(position, out number) ? number : 0;
+		}
+
+		/// <summary>Adds the lord's message to its legion's timeline; the answer holds the messages after the client's tail.</summary>
+		void PostChat(MsgChatTlpostRequest request, MsgChatTlpostResponse response)
+		{
+			List<MsgChat> timeline = Timeline(request.Legion_id);
+			var chat = new MsgChat();
+			chat.Type_chat = "NORMAL";
+			chat.From_user_id = Lord.Name;
+			chat.Card_id = Hero(Lord.Head_hero_id).Card_id;
+			chat.Message = request.Message ?? "";
+			chat.Is_leader = Lord.Is_leader;
+			chat.Created_at = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			chat.Pairs = new List<MsgPair>();
+			timeline.Add(chat);
+			int after = Math.Min(Position(request.Tail), timeline.Count);
+			response.Payloads = timeline.Skip(after).ToList();
+			response.Head = (after + 1).ToString();
+			response.Tail = timeline.Count.ToString();
+		}
+
+		/// <summary>The messages before the client's head (all of them for none), at most Size.</summary>
+		void ChatHistory(MsgChatTlhistoryRequest request, MsgChatTlhistoryResponse response)
+		{
+			List<MsgChat> timeline = Timeline(request.Legion_id);
+			int before = Position(request.Head) > 0 ? Position(request.Head) - 1 : timeline.Count;
+			int from = Math.Max(0, before - Math.Max(1, request.Size));
+			response.Legion_id = request.Legion_id;
+			response.Payloads = timeline.Skip(from).Take(before - from).ToList();
+			response.Head = (from + 1).ToString();
+			response.Tail = before.ToString();
 		}
 	}
 }
