@@ -58,6 +58,7 @@ public class LegionTests
             new GameObject(name, typeof(UIButton)).transform.SetParent(search.transform, false);
         search.GetComponent<ButtonHandler>().InitButtons();
         var organize = (LegionOrganizeTab)EngineLoop.CreatePlaceholder("organize_tab", typeof(LegionOrganizeTab), popup.tabs.transform);
+        popup.infoTab = (LegionInfoTab)EngineLoop.CreatePlaceholder(LegionPopup.INFO_TAB, typeof(LegionInfoTab), popup.tabs.transform);
         LegionPopup.Open();
         Wait(() => (popup.IsVisible() && search.legionGrid.GetModel() != null) || failed != null);
         Assert.Null(failed);
@@ -70,7 +71,9 @@ public class LegionTests
         organize.legionName.value = "Knights";
         organize.legionIntro.value = "We ride";
         UICamera.Notify(organize.okButton.gameObject, "OnClick", null);
-        Wait(() => popup.tab_switch.Is("GUILD_TOP"));
+        Wait(() => popup.tab_switch.Is("GUILD_TOP") && popup.infoTab.gameObject.activeSelf);
+        Wait(() => popup.infoTab.legionInfo.legionName.text == "Knights");
+        Assert.Equal("Knights", popup.infoTab.legionInfo.legionName.text);
         MsgLegionMembersResponse members = null;
         Net.Instance.GetMyLegionMembers(res => members = res, fail);
         Wait(() => members != null || failed != null);

@@ -92,6 +92,14 @@ namespace GameServer
 			Lord.Is_leader = leader;
 			state["Legion_single"] = legion;
 			state["Legion"] = legion.Legion;
+			// The alert names the legion (the client drops its legion caches when it differs); the
+			// legion index pairs it with no opponent.
+			((MsgAlert)state["Alert"]).Legion_id = legion.Legion.Id;
+			((MsgAlert)state["Alert"]).Type_legion = legion.Legion.Type_legion;
+			var pair = new MsgLegionPair();
+			pair.Legion = legion.Legion;
+			pair.Opp_legion = new MsgLegion();
+			state["Legion_pair"] = pair;
 		}
 
 		void CreateLegion(MsgLegionCreateRequest request, MsgLegionCreateResponse response)
