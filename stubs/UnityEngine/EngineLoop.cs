@@ -424,7 +424,8 @@ namespace UnityEngine
 
 		/// <summary>
 		/// Makes a live object (under the parent, or a root) carrying the component, its null public and
-		/// [SerializeField] fields of component types filled with blank objects two levels deep; Awake runs
+		/// [SerializeField] fields of component types filled with blank objects two levels deep (an empty
+		/// array of components gets one blank element); Awake runs
 		/// once all is in place.
 		/// </summary>
 		public static Component CreatePlaceholder(string name, Type componentType, Transform parent = null)
@@ -453,6 +454,18 @@ namespace UnityEngine
 		static void FillPlaceholder(Component c, int depth)
 		{
 			foreach (FieldInfo f in SerializedFields(c.GetType())) {
+				Type element = f.FieldType.IsArray ? f.FieldType.GetElementType() : null;
+				if (element != null && typeof(Component).IsAssignableFrom(element) && !element.IsAbstract && f.GetValue(c) is Array { Length: 0 }) {
+					// A list of parts that the prefab holds (pages, frames...) gets one blank part.
+					var part = new GameObject(f.Name);
+					part.transform.SetParent(c.transform, false);
+					Array one = Array.CreateInstance(element, 1);
+					Component blank = element == typeof(Transform) ? part.transform : part.AddComponent(element);
+					one.SetValue(blank, 0);
+					f.SetValue(c, one);
+					if (!(blank is Transform) && depth < 2) FillPlaceholder(blank, depth + 1);
+					continue;
+				}
 				if (f.GetValue(c) != null) continue;
 				bool isGameObject = f.FieldType == typeof(GameObject);
 				if (!isGameObject && (!typeof(Component).IsAssignableFrom(f.FieldType) || f.FieldType.IsAbstract)) continue;
