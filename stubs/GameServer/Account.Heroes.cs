@@ -1,0 +1,196 @@
+// Server stand-in: the heroes and items of the one account (a second hero, a usable item and an
+// equip to start with) and the answers that change them: training a hero on others, arming and
+// disarming an equip, selling heroes and equips. No game rules beyond keeping the answers consistent.
+using System;
+using System.Collections.Generic;
+using Thrift.Protocol;
+using TTypes;
+
+namespace GameServer
+{
+	public partial class Account
+	{
+		public int TrainSeconds = 60;
+
+		public List<MsgEquip> Equips { get { return (List<MsgEquip>)state["Equips"]; } }
+
+		void HeroesAndItems()
+		{
+			foreach (MsgHero held in Heroes)
+			{
+				held.Equip_slots = Slots();
+			}
+			var hero = new MsgHero();
+			hero.Id = "hero-2";
+			hero.Card_id = hero.Name = Heroes[0].Card_id;
+			hero.Nick = "";
+			hero.Level = 1;
+			hero.Level_max = 30;
+			hero.Hp = hero.Hp_max = 100;
+			hero.Status_hero = "USUAL";
+			hero.Equip_slots = Slots();
+			Heroes.Add(hero);
+
+			var item = new MsgItem();
+			item.Type = item.Name = "EFFECT002";
+			item.Count = 3;
+			item.Is_useable = true;
+			item.Sell_price = 10;
+			Items.Add(item);
+
+			state["Equips"] = new List<MsgEquip>();
+			foreach (string type in new[] { "WEAPON", "ARMOR" })
+			{
+				var equip = new MsgEquip();
+				equip.Equip_id = "equip-" + (Equips.Count + 1);
+				equip.Type_equip = equip.Name = type + "_1";
+				equip.Type_equip_slot = type;
+				equip.Grade = "1";
+				equip.Hero_id = "";
+				equip.Sell_price = 100;
+				Equips.Add(equip);
+			}
+
+			changes.Add("hero/train", (q, r) => Train((MsgHeroTrainRequest)q, (MsgHeroTrainResponse)r));
+			changes.Add("task/train", (q, r) => Trained((MsgTaskTrainRequest)q, (MsgTaskTrainResponse)r));
+			changes.Add("hero/assignequip", (q, r) => Arm((MsgHeroAssignequipRequest)q, (MsgHeroAssignequipResponse)r));
+			changes.Add("hero/disarmequip2", (q, r) => ((MsgHeroDisarmequip2Response)r).Hero = Disarm(Equip(((MsgHeroDisarmequip2Request)q).Equip_id)));
+			changes.Add("hero/sellequip", (q, r) => SellEquips(((MsgHeroSellequipRequest)q).Equip_ids));
+			changes.Add("hero/sellinfo", (q, r) => ((MsgHeroSellinfoResponse)r).Prices = Heroes.ConvertAll(h => Price(h.Id, h.Level * 100)));
+			changes.Add("hero/sell", (q, r) => SellHeroes(((MsgHeroSellRequest)q).Ingredients, (MsgHeroSellResponse)r));
+		}
+
+		static List<MsgEquipSlot> Slots()
+		{
+			var slots = new List<MsgEquipSlot>();
+			foreach (string type in new[] { "WEAPON", "ARMOR", "ACCESSORY" })
+			{
+				var slot = new MsgEquipSlot();
+				slot.Slot_id = (slots.Count + 1).ToString();
+				slot.Type_equip_slot = type;
+				slot.Is_unlocked = true;
+				slots.Add(slot);
+			}
+			return slots;
+		}
+
+		static MsgPrice Price(string heroId, int price)
+		{
+			var p = new MsgPrice();
+			p.Hero_id = heroId;
+			p.Price = price;
+			return p;
+		}
+
+		MsgEquip Equip(string id)
+		{
+			MsgEquip equip = Equips.Find(e => e.Equip_id == id);
+			if (equip == null)
+			{
+				throw new GameError("EC_EQUIP", "No equip " + id);
+			}
+			return equip;
+		}
+
+		/// <summary>Starts a TRAIN task of the hero; the heroes it takes in are gone at once.</summary>
+		void Train(MsgHeroTrainRequest request, MsgHeroTrainResponse response)
+		{
+			MsgHero hero = Hero(request.Hero_id);
+			if (Tasks.Exists(t => t.Type_task == "TRAIN"))
+			{
+				throw new GameError("EC_TASK_BUSY", "Already training");
+			}
+			List<MsgHero> ingredients = request.Ingredients.ConvertAll(Hero);
+			if (ingredients.Count == 0 || ingredients.Contains(hero))
+			{
+				throw new GameError("EC_HERO", "Nothing to train on");
+			}
+			Heroes.RemoveAll(ingredients.Contains);
+			var task = new MsgTask();
+			task.Id = "task-" + (++taskSeq);
+			task.Type_task = "TRAIN";
+			task.Target_id = hero.Id;
+			task.Hero_id = hero.Id;
+			task.Time_total = task.Due_to = TrainSeconds;
+			taskEnds[task.Id] = DateTime.UtcNow.AddSeconds(TrainSeconds);
+			Tasks.Add(task);
+			response.Hero = hero;
+			response.Task = task;
+			response.Train = new MsgTrain();
+		}
+
+		/// <summary>Ends a TRAIN task, at once when quick: the hero goes up a level.</summary>
+		void Trained(MsgTaskTrainRequest request, MsgTaskTrainResponse response)
+		{
+			MsgTask task = Tasks.Find(t => t.Id == request.Task_id && t.Type_task == "TRAIN");
+			if (task == null)
+			{
+				throw new GameError("EC_TASK", "No task " + request.Task_id);
+			}
+			if (!request.Is_quick && taskEnds[task.Id] > DateTime.UtcNow)
+			{
+				throw new GameError("EC_TASK_RUNNING", "The task is not over");
+			}
+			Tasks.Remove(task);
+			taskEnds.Remove(task.Id);
+			MsgHero hero = Hero(task.Hero_id);
+			hero.Level = Math.Min(hero.Level + 1, hero.Level_max);
+			response.Hero = hero;
+		}
+
+		/// <summary>Puts the equip in the hero's slot, taking it off its former hero and sending back whatever the slot held.</summary>
+		void Arm(MsgHeroAssignequipRequest request, MsgHeroAssignequipResponse response)
+		{
+			MsgHero hero = Hero(request.Hero_id);
+			MsgEquip equip = Equip(request.Equip_id);
+			MsgEquipSlot slot = hero.Equip_slots.Find(s => s.Slot_id == request.Slot_id);
+			if (slot == null)
+			{
+				throw new GameError("EC_SLOT", "No slot " + request.Slot_id);
+			}
+			Disarm(equip);
+			// An empty slot goes out (and is kept) as a blank equip.
+			if (slot.Equip != null && !string.IsNullOrEmpty(slot.Equip.Equip_id))
+			{
+				Disarm(Equip(slot.Equip.Equip_id));
+			}
+			slot.Equip = equip;
+			equip.Hero_id = hero.Id;
+			response.Hero = hero;
+		}
+
+		/// <summary>Takes the equip off its hero; the hero it came off, or null.</summary>
+		MsgHero Disarm(MsgEquip equip)
+		{
+			MsgHero hero = Heroes.Find(h => h.Id == equip.Hero_id);
+			if (hero != null)
+			{
+				hero.Equip_slots.ForEach(s => s.Equip = s.Equip != null && s.Equip.Equip_id == equip.Equip_id ? null : s.Equip);
+			}
+			equip.Hero_id = "";
+			return hero;
+		}
+
+		void SellEquips(List<string> ids)
+		{
+			foreach (MsgEquip equip in ids.ConvertAll(Equip))
+			{
+				Disarm(equip);
+				Equips.Remove(equip);
+				Lord.Gold += equip.Sell_price;
+			}
+		}
+
+		void SellHeroes(List<string> ids, MsgHeroSellResponse response)
+		{
+			List<MsgHero> sold = ids.ConvertAll(Hero);
+			if (sold.Exists(h => h.Id == Lord.Head_hero_id))
+			{
+				throw new GameError("EC_HERO", "The head hero is not for sale");
+			}
+			Heroes.RemoveAll(sold.Contains);
+			sold.ForEach(h => response.Add_food += h.Level * 100);
+			Lord.Food += response.Add_food;
+		}
+	}
+}
