@@ -22,7 +22,7 @@ public class HeroesTests
         LogIn(server);
     }
 
-    /// <summary>Signs in as a guest on the platform and logs in on the planet, as the login scene does.</summary>
+    /// <summary>Signs in as a guest on the platform and logs in on the planet, as the start and the login scene do.</summary>
     internal static void LogIn(GameServer.Server server)
     {
         EngineLoop.Reset();
@@ -32,7 +32,11 @@ public class HeroesTests
         var account = new LoginAccountProcess();
         account.Initialize(r => account.SignUpDP("GUEST", s => signedIn = s, s => signedIn = s));
         Wait(() => signedIn != null);
-        EngineLoop.CreatePlaceholder("LzServer", typeof(LzServer));
+        // The objects that the start makes to live across scenes, that these jobs reach.
+        var root = new GameObject("singleton");
+        foreach (Type type in new[] { typeof(LzServer), typeof(PopupManager), typeof(TrackEventSender) }) {
+            EngineLoop.CreatePlaceholder(type.Name, type, root.transform);
+        }
         Net.Instance.SetAddress(server.Address);
         MsgAuthLogin2Response login = null;
         Net.Instance.GetPlanetList(planets =>

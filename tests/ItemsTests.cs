@@ -2,11 +2,12 @@ using System.Collections.Generic;
 using System.Linq;
 using com.evlalix.network;
 using TTypes;
+using UnityEngine;
 using Xunit;
 
-// The items job: the lord opens the inventory (item/inventory), uses an item (item/use) and sells
-// an equip (hero/sellequip), through the Net calls that the inventory's tabs make, against the
-// server stand-in.
+// The items job: the lord opens the inventory on its item tab (item/inventory), picks the first
+// item and uses it through the use button and its confirmation (item/use), then sells an equip
+// (hero/sellequip, as the equip release popup calls it), against the server stand-in.
 [Collection("UnityEngine")]
 public class ItemsTests
 {
@@ -24,26 +25,32 @@ public class ItemsTests
         failed = code + " " + msgCode + " " + message;
     }
 
-    MsgItemInventoryResponse Inventory()
-    {
-        MsgItemInventoryResponse inventory = null;
-        Net.Instance.GetInventory(res => inventory = res, Fail);
-        HeroesTests.Wait(() => inventory != null || failed != null);
-        Assert.Null(failed);
-        return inventory;
-    }
-
     [Fact]
     public void AnItemIsUsedFromTheInventoryAndAnEquipIsSold()
     {
-        MsgItem item = Inventory().Items.First();
-        int count = item.Count;
+        PopupManager manager = SingletonBehaviour<PopupManager>.Inst;
+        var inventory = (InventoryPopup)manager.GetInstance(typeof(InventoryPopup).Name);
+        // The prefab's item tab and its cell, which the blank placeholder lacks.
+        var tab = (ConsumeItemTab)EngineLoop.CreatePlaceholder(InventoryTabs.INVENTORY_TAB_ITEM.ToString(), typeof(ConsumeItemTab), inventory.tabs.transform);
+        tab.grid.cellPrefab = EngineLoop.CreatePlaceholder("ConsumeItemCell", typeof(ConsumeItemCell)).gameObject;
+        var confirm = (ConfirmPopup)manager.GetInstance(typeof(ConfirmPopup).Name);
+        new GameObject(ConfirmPopup.OK).AddComponent<UIButton>().transform.SetParent(confirm.Window.ui.transform, false);
+        confirm.Window.buttonHandler.InitButtons();
 
-        MsgItemUseResponse used = null;
-        Net.Instance.UseItem(item.Type, 1, res => used = res, Fail);
-        HeroesTests.Wait(() => used != null || failed != null);
-        Assert.Null(failed);
-        Assert.Equal(count - 1, Inventory().Items.Single(i => i.Type == item.Type).Count);
+        InventoryPopup.Open(InventoryTabs.INVENTORY_TAB_ITEM);
+        HeroesTests.Wait(() => tab.count.text != "");
+        Assert.Equal(server.Account.Items.Count.ToString(), tab.count.text);
+        ConsumeItemCell cell = tab.grid.GetCellComponent<ConsumeItemCell>(0, 0);
+        MsgItem held = server.Account.Items.Single(i => i.Type == cell.data.Type);
+        int count = held.Count;
+        Assert.Equal("x" + count, cell.labelNum.text);
+
+        tab.useButton.gameObject.SendMessage("OnClick");
+        Assert.True(EngineLoop.RunFrames(60, confirm.IsVisible));
+        UICamera.Notify(confirm.GetButtonObject(ConfirmPopup.OK), "OnClick", null);
+        HeroesTests.Wait(() => cell.labelNum.text != "x" + count);
+        Assert.Equal(count - 1, held.Count);
+        Assert.Equal("x" + held.Count, cell.labelNum.text);
 
         IList<MsgEquip> equips = null;
         Net.Instance.GetEquipItems(list => equips = list, Fail);

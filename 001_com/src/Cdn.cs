@@ -47,11 +47,13 @@ public static class Cdn
         {
             return null;
         }
+        // "${CDN}" goes first: string.Format would take its braces for an argument.
+        url = url.Replace(VARIABLE, server);
         if (args != null && args.Length > 0)
         {
             url = string.Format(url, args);
         }
-        return url.Replace(VARIABLE, server);
+        return url;
     }
 
     /// <summary>

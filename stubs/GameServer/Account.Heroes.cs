@@ -51,6 +51,14 @@ namespace GameServer
 				Equips.Add(equip);
 			}
 
+			// The lord's legion, an empty record while he has none: the login and legion/mylegion answers
+			// seed the client's legion from it, and using an item reads its level.
+			if (!state.ContainsKey("Legion"))
+			{
+				state["Legion"] = new MsgLegion();
+			}
+			changes.TryAdd("legion/mylegion", (q, r) => MyLegion((MsgLegionMylegionResponse)r));
+
 			changes.Add("hero/train", (q, r) => Train((MsgHeroTrainRequest)q, (MsgHeroTrainResponse)r));
 			changes.Add("task/train", (q, r) => Trained((MsgTaskTrainRequest)q, (MsgTaskTrainResponse)r));
 			changes.Add("hero/assignequip", (q, r) => Arm((MsgHeroAssignequipRequest)q, (MsgHeroAssignequipResponse)r));
@@ -58,6 +66,15 @@ namespace GameServer
 			changes.Add("hero/sellequip", (q, r) => SellEquips(((MsgHeroSellequipRequest)q).Equip_ids));
 			changes.Add("hero/sellinfo", (q, r) => ((MsgHeroSellinfoResponse)r).Prices = Heroes.ConvertAll(h => Price(h.Id, h.Level * 100)));
 			changes.Add("hero/sell", (q, r) => SellHeroes(((MsgHeroSellRequest)q).Ingredients, (MsgHeroSellResponse)r));
+		}
+
+		void MyLegion(MsgLegionMylegionResponse response)
+		{
+			if (response.Legion_single == null)
+			{
+				response.Legion_single = new MsgLegionSingle();
+				response.Legion_single.Legion = (MsgLegion)state["Legion"];
+			}
 		}
 
 		static List<MsgEquipSlot> Slots()
