@@ -8,8 +8,8 @@ using UnityEngine;
 using Xunit;
 
 // The heroes job: the lord opens the hero list (hero/index), trains a hero on another one
-// (hero/train) and arms it with an equip (hero/equiplist, hero/assignequip), through the Net calls
-// that the hero popups make, against the server stand-in.
+// (hero/train), arms it with an equip (hero/equiplist, hero/assignequip) and promotes it
+// (hero/villainpromote), through the Net calls that the hero popups make, against the server stand-in.
 [Collection("UnityEngine")]
 public class HeroesTests
 {
@@ -60,7 +60,7 @@ public class HeroesTests
     }
 
     [Fact]
-    public void TheHeroListShowsTheHeroesAndOneTrainsOnAnotherAndWearsAnEquip()
+    public void TheHeroListShowsTheHeroesAndOneIsTrainedArmedAndPromoted()
     {
         MsgHeroIndexResponse index = null;
         Net.Instance.GetHeroIndex(false, res => index = res, Fail);
@@ -89,5 +89,12 @@ public class HeroesTests
         MsgHero shown = Net.Instance.GetHeroes().GetHero(head.Id);
         Assert.Equal(equips[0].Equip_id, shown.Equip_slots.Find(s => s.Slot_id == slot).Equip.Equip_id);
         Assert.Equal(head.Id, server.Account.Equips.Find(e => e.Equip_id == equips[0].Equip_id).Hero_id);
+
+        int grade = head.Villain_grade;
+        MsgHeroVillainpromoteResponse promoted = null;
+        Net.Instance.UpgradeVillain(head.Id, res => promoted = res, Fail);
+        Wait(() => promoted != null || failed != null);
+        Assert.Null(failed);
+        Assert.Equal(grade + 1, Net.Instance.GetHeroes().GetHero(head.Id).Villain_grade);
     }
 }

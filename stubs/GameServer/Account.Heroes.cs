@@ -1,6 +1,7 @@
-// Server stand-in: the heroes and items of the one account (a second hero, a usable item and an
-// equip to start with) and the answers that change them: training a hero on others, arming and
-// disarming an equip, selling heroes and equips. No game rules beyond keeping the answers consistent.
+// Server stand-in: the heroes and items of the one account (a second hero, a usable item, two
+// equips and the villain grades to start with) and the answers that change them: training a hero
+// on others, promoting one, arming and disarming an equip, selling heroes and equips. No game rules
+// beyond keeping the answers consistent.
 using System;
 using System.Collections.Generic;
 using Thrift.Protocol;
@@ -10,6 +11,7 @@ namespace GameServer
 {
 	public partial class Account
 	{
+		const int VILLAIN_GRADE_MAX = 5;
 		public int TrainSeconds = 60;
 
 		public List<MsgEquip> Equips { get { return (List<MsgEquip>)state["Equips"]; } }
@@ -51,6 +53,17 @@ namespace GameServer
 				Equips.Add(equip);
 			}
 
+			// The villain grades that heroes are promoted through, which the client looks up in the setting.
+			var setting = (MsgSetting)state["Setting"];
+			setting.Hero_villains = new List<MsgHeroVillain>();
+			for (int grade = 0; grade <= VILLAIN_GRADE_MAX; grade++)
+			{
+				var villain = new MsgHeroVillain();
+				villain.Grade = grade;
+				villain.Title = "VILLAIN_" + grade;
+				setting.Hero_villains.Add(villain);
+			}
+
 			// The lord's legion, an empty record while he has none: the login and legion/mylegion answers
 			// seed the client's legion from it, and using an item reads its level.
 			if (!state.ContainsKey("Legion"))
@@ -63,9 +76,19 @@ namespace GameServer
 			changes.Add("task/train", (q, r) => Trained((MsgTaskTrainRequest)q, (MsgTaskTrainResponse)r));
 			changes.Add("hero/assignequip", (q, r) => Arm((MsgHeroAssignequipRequest)q, (MsgHeroAssignequipResponse)r));
 			changes.Add("hero/disarmequip2", (q, r) => ((MsgHeroDisarmequip2Response)r).Hero = Disarm(Equip(((MsgHeroDisarmequip2Request)q).Equip_id)));
+			changes.Add("hero/villainpromote", (q, r) => Promote(Hero(((MsgHeroVillainpromoteRequest)q).Hero_id)));
 			changes.Add("hero/sellequip", (q, r) => SellEquips(((MsgHeroSellequipRequest)q).Equip_ids));
 			changes.Add("hero/sellinfo", (q, r) => ((MsgHeroSellinfoResponse)r).Prices = Heroes.ConvertAll(h => Price(h.Id, h.Level * 100)));
 			changes.Add("hero/sell", (q, r) => SellHeroes(((MsgHeroSellRequest)q).Ingredients, (MsgHeroSellResponse)r));
+		}
+
+		void Promote(MsgHero hero)
+		{
+			if (hero.Villain_grade >= VILLAIN_GRADE_MAX)
+			{
+				throw new GameError("EC_VILLAIN_MAX", "The top grade already");
+			}
+			hero.Villain_grade++;
 		}
 
 		void MyLegion(MsgLegionMylegionResponse response)
