@@ -1,0 +1,129 @@
+// Server stand-in: the explore map of the one account. Six areas of the NORMAL mode (the first
+// open), three fields an area (field ids 1-3, 11-13..., as the client's ExploreAreaId numbers them,
+// the first open), a few spawns a field and a boss; a party is set out on a field and recalled.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using TTypes;
+
+namespace GameServer
+{
+	public partial class Account
+	{
+		static readonly string[] AREA_IDS = { "ADELLAN", "LYNN", "PHANTEIM", "WINCHESTER", "CHAOS", "GRAVEYARD" };
+		public const int SPAWNS_A_FIELD = 3;
+
+		public List<MsgParty> Parties { get { return (List<MsgParty>)state["Parties"]; } }
+		public List<MsgField> ExploreFields { get { return (List<MsgField>)state["Fields"]; } }
+		readonly Dictionary<string, List<MsgSpawn>> spawns = new Dictionary<string, List<MsgSpawn>>();
+
+		void AddExplore(string resFolder)
+		{
+			var areas = new List<MsgAreaSimple>();
+			var fields = new List<MsgField>();
+			for (int i = 0; i < AREA_IDS.Length; i++)
+			{
+				var area = new MsgAreaSimple();
+				area.Area_id = area.Name = AREA_IDS[i];
+				area.Mode = "NORMAL";
+				area.Stage = area.Round = 1;
+				area.Is_locked = i > 0;
+				areas.Add(area);
+				for (int f = 1; f <= 3; f++)
+				{
+					var field = new MsgField();
+					field.Field_id = (i * 10 + f).ToString();
+					field.Name = area.Area_id + " " + f;
+					field.Field_mode = "NORMAL";
+					field.Is_locked = f > 1;
+					field.Spawn_count = field.Original_spawn_count = SPAWNS_A_FIELD;
+					field.Pioneer_point_max = 100;
+					field.Boss_hero = new MsgHero();
+					field.Boss_hero.Id = "boss-" + field.Field_id;
+					field.Boss_hero.Card_id = FirstCardId(resFolder);
+					field.Boss_hero.Level = 1;
+					field.Boss_hero.Hp = field.Boss_hero.Hp_max = 100;
+					fields.Add(field);
+					var list = new List<MsgSpawn>();
+					for (int s = 0; s < SPAWNS_A_FIELD; s++)
+					{
+						var spawn = new MsgSpawn();
+						spawn.Position = s;
+						spawn.Name = "spawn " + s;
+						spawn.Type_location = "FOREST";
+						spawn.Need_action_point = 1;
+						list.Add(spawn);
+					}
+					spawns[field.Field_id] = list;
+				}
+			}
+			state["Area_simples"] = areas;
+			state["Fields"] = fields;
+			changes["land/area"] = (q, r) => ((MsgLandAreaResponse)r).Fields = ExploreFields.FindAll(f => AreaOf(f.Field_id) == ((MsgLandAreaRequest)q).Area_id);
+			changes["land/setparty"] = (q, r) => SetParty((MsgLandSetpartyRequest)q, (MsgLandSetpartyResponse)r);
+			changes["land/spawns"] = (q, r) => Spawns(((MsgLandSpawnsRequest)q).Field_id, (MsgLandSpawnsResponse)r);
+			changes["land/recall"] = (q, r) => Recall(((MsgLandRecallRequest)q).Field_id, (MsgLandRecallResponse)r);
+		}
+
+		static string AreaOf(string fieldId)
+		{
+			int id;
+			int.TryParse(fieldId, out id);
+			return id > 0 && id <= AREA_IDS.Length * 10 ? AREA_IDS[(id - 1) / 10] : "OVERVIEW";
+		}
+
+		public MsgField Field(string fieldId)
+		{
+			MsgField field = ExploreFields.Find(f => f.Field_id == fieldId);
+			if (field == null)
+			{
+				throw new GameError("EC_FIELD", "No field " + fieldId);
+			}
+			return field;
+		}
+
+		MsgParty Party(string fieldId)
+		{
+			MsgParty party = Parties.Find(p => p.Field_id == fieldId);
+			if (party == null)
+			{
+				throw new GameError("EC_PARTY", "No party on field " + fieldId);
+			}
+			return party;
+		}
+
+		/// <summary>Sets a party of the lord's heroes out on an open field; a hero already out or a locked field is refused.</summary>
+		void SetParty(MsgLandSetpartyRequest request, MsgLandSetpartyResponse response)
+		{
+			MsgField field = Field(request.Field_id);
+			List<MsgHero> heroes = (request.Hero_ids ?? new List<string>()).Select(Hero).ToList();
+			if (field.Is_locked || heroes.Count == 0 || heroes.Any(h => Parties.Exists(p => p.Hero_ids.Contains(h.Id))) || Parties.Exists(p => p.Field_id == field.Field_id))
+			{
+				throw new GameError("EC_PARTY", "The party can't go to field " + field.Field_id);
+			}
+			var party = new MsgParty();
+			party.Field_id = field.Field_id;
+			party.Area_id = party.Area_name = AreaOf(field.Field_id);
+			party.Hero_ids = heroes.Select(h => h.Id).ToList();
+			Parties.Add(party);
+			response.Parties = Parties;
+			response.New_heroes = heroes;
+		}
+
+		void Spawns(string fieldId, MsgLandSpawnsResponse response)
+		{
+			response.Field = Field(fieldId);
+			response.Spawns = spawns[fieldId];
+		}
+
+		/// <summary>Calls the party back from its field.</summary>
+		void Recall(string fieldId, MsgLandRecallResponse response)
+		{
+			MsgParty party = Party(fieldId);
+			Parties.Remove(party);
+			response.Field = Field(fieldId);
+			response.Heroes = party.Hero_ids.Select(Hero).ToList();
+			response.Parties = Parties;
+		}
+	}
+}
