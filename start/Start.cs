@@ -39,6 +39,11 @@ namespace GameStart
 			"Initializer", "com.evlalix.network.LzServer", "SceneLoader", "PopupManager", "SpinePool", "HeroSkelPool", "TrackEventSender",
 		};
 
+		/// <summary>The objects of a scene, besides its root, that its code finds by type (made before the root).</summary>
+		public static readonly Dictionary<string, string[]> SceneObjects = new Dictionary<string, string[]> {
+			{ "battle", new[] { "BattleObjManager", "BattleEffectManager", "BattleSceneConfig" } },
+		};
+
 		public string server = "http://127.0.0.1:5080";
 		public string firstScene = "splash";
 		public string targetScene;
@@ -130,6 +135,7 @@ namespace GameStart
 			}
 			var camera = new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" };
 			camera.GetComponent<Camera>().orthographic = true;
+			foreach (string part in SceneObjects.ContainsKey(name) ? SceneObjects[name] : new string[0]) EngineLoop.CreatePlaceholder(part, Find(part));
 			EngineLoop.CreatePlaceholder(className, type);
 		}
 

@@ -38,6 +38,7 @@ public class ExploreTests
 		var account = new LoginAccountProcess();
 		account.Initialize(r => account.SignUpDP("GUEST", s => signedIn = s, s => signedIn = s));
 		Wait(() => signedIn != null);
+		Cdn.SetCdnServer(server.Account.CdnAddress);
 		EngineLoop.CreatePlaceholder("LzServer", typeof(LzServer));
 		Net.Instance.SetAddress(server.Address);
 		MsgAuthLogin2Response login = null;

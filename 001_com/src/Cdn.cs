@@ -47,11 +47,9 @@ public static class Cdn
         {
             return null;
         }
-        if (args != null && args.Length > 0)
-        {
-            url = string.Format(url, args);
-        }
-        return url.Replace(VARIABLE, server);
+        // "${CDN}" holds braces, so it is replaced before the arguments are filled in.
+        url = url.Replace(VARIABLE, server);
+        return args != null && args.Length > 0 ? string.Format(url, args) : url;
     }
 
     /// <summary>
