@@ -39,6 +39,8 @@ public class ExploreTests
 		account.Initialize(r => account.SignUpDP("GUEST", s => signedIn = s, s => signedIn = s));
 		Wait(() => signedIn != null);
 		Cdn.SetCdnServer(server.Account.CdnAddress);
+		// Of the objects that the start makes with the first scene, those that Net's calls use.
+		EngineLoop.CreatePlaceholder("TrackEventSender", typeof(TrackEventSender));
 		EngineLoop.CreatePlaceholder("LzServer", typeof(LzServer));
 		Net.Instance.SetAddress(server.Address);
 		MsgAuthLogin2Response login = null;
@@ -82,6 +84,13 @@ public class ExploreTests
 		MsgLandSpawnsResponse field = Call<MsgLandSpawnsResponse>((ok, fail) => Net.Instance.GetExploreInfo("1", ok, fail));
 		Assert.Equal(GameServer.Account.SPAWNS_A_FIELD, field.Spawns.Count);
 		Assert.Equal("1", Net.Instance.GetField("1").Field.Field_id);
+		// A spawn cleared on the field is counted at once, and sent with the next clear request.
+		int gold = Net.Instance.GetLord().Gold;
+		Call<MsgLandPioneerResponse>((ok, fail) => Net.Instance.ClearExploreSpawn("1", req.Hero_ids[0], field.Spawns[0], ok, fail));
+		Assert.Equal(gold + 10, Net.Instance.GetLord().Gold);
+		Call<MsgLandPioneerResponse>((ok, fail) => Net.Instance.ClearExploreSpawn("1", null, null, ok, fail));
+		Assert.Equal(GameServer.Account.SPAWNS_A_FIELD - 1, server.Account.Field("1").Spawn_count);
+		Assert.Equal(server.Account.Lord.Gold, Net.Instance.GetLord().Gold);
 
 		MsgLandRecallResponse back = Call<MsgLandRecallResponse>((ok, fail) => Net.Instance.RetreatExploreScene("1", ok, fail));
 		Assert.Equal(req.Hero_ids, back.Heroes.ConvertAll(h => h.Id));

@@ -50,8 +50,13 @@ namespace GameServer
 						var spawn = new MsgSpawn();
 						spawn.Position = s;
 						spawn.Name = "spawn " + s;
-						spawn.Type_location = "FOREST";
+						spawn.Type_location = "LOCATION_" + s;
 						spawn.Need_action_point = 1;
+						var reward = new MsgSpawnReward();
+						reward.Type_reward = reward.Type_reward_premium = "GOLD";
+						reward.Reward_value = reward.Reward_value_premium = 10;
+						reward.Develop = reward.Combo_count = 1;
+						spawn.Rewards = new List<MsgSpawnReward> { reward };
 						list.Add(spawn);
 					}
 					spawns[field.Field_id] = list;
@@ -62,6 +67,7 @@ namespace GameServer
 			changes["land/area"] = (q, r) => ((MsgLandAreaResponse)r).Fields = ExploreFields.FindAll(f => AreaOf(f.Field_id) == ((MsgLandAreaRequest)q).Area_id);
 			changes["land/setparty"] = (q, r) => SetParty((MsgLandSetpartyRequest)q, (MsgLandSetpartyResponse)r);
 			changes["land/spawns"] = (q, r) => Spawns(((MsgLandSpawnsRequest)q).Field_id, (MsgLandSpawnsResponse)r);
+			changes["land/pioneer"] = (q, r) => Pioneer((MsgLandPioneerRequest)q, (MsgLandPioneerResponse)r);
 			changes["land/recall"] = (q, r) => Recall(((MsgLandRecallRequest)q).Field_id, (MsgLandRecallResponse)r);
 		}
 
@@ -114,6 +120,36 @@ namespace GameServer
 		{
 			response.Field = Field(fieldId);
 			response.Spawns = spawns[fieldId];
+		}
+
+		/// <summary>
+		/// Clears the spawns at the request's positions by the field's party, as the client has
+		/// already counted them: each spawn's gold or food goes to the lord, its develop points to the
+		/// field, its action points are spent. A position holding no spawn is passed over.
+		/// </summary>
+		void Pioneer(MsgLandPioneerRequest request, MsgLandPioneerResponse response)
+		{
+			MsgField field = Field(request.Field_id);
+			Party(field.Field_id);
+			List<MsgSpawn> list = spawns[field.Field_id];
+			foreach (int position in request.Positions ?? new List<int>())
+			{
+				MsgSpawn spawn = list.Find(s => s.Position == position);
+				if (spawn == null)
+				{
+					continue;
+				}
+				list.Remove(spawn);
+				MsgSpawnReward reward = spawn.Rewards[0];
+				Lord.Gold += reward.Type_reward == "GOLD" ? reward.Reward_value : 0;
+				Lord.Food += reward.Type_reward == "FOOD" ? reward.Reward_value : 0;
+				Lord.Action_point -= spawn.Need_action_point;
+				field.Pioneer_point += reward.Develop;
+			}
+			field.Spawn_count = list.Count;
+			response.Field = field;
+			response.Spawns = list;
+			response.Lord = Lord;
 		}
 
 		/// <summary>Calls the party back from its field.</summary>
