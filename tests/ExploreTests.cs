@@ -65,6 +65,7 @@ public class ExploreTests
 	public void APartyExploresAFieldOfTheFirstAreaAndComesBack()
 	{
 		LogIn(server);
+		server.Account.Parties.Clear();
 		MsgLandIndex2Response map = Call<MsgLandIndex2Response>((ok, fail) => Net.Instance.EnterExploreMap("NORMAL", ok, fail));
 		Assert.Equal("ADELLAN", map.Area_simples[0].Area_id);
 		Assert.False(map.Area_simples[0].Is_locked);
