@@ -145,6 +145,8 @@ namespace GameServer
 				{ "package/index2", (q, r) => Package2((MsgPackageIndex2Request)q, (MsgPackageIndex2Response)r) },
 			};
 			HeroesAndItems();
+			AddExplore(resFolder);
+			AddBattles();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
