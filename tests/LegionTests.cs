@@ -83,7 +83,7 @@ public class LegionTests
         Assert.Equal("LEGION_USER", Net.Instance.GetMyLegion().Type_legion);
         Assert.True(Net.Instance.GetLord().Is_leader);
         Assert.Equal(Net.Instance.GetLord().Id, Assert.Single(members.Members).Id);
-        Assert.Equal(Net.Instance.GetLord().Legion_id, server.Account.MyLegion.Legion.Id);
+        Assert.Equal(Net.Instance.GetLord().Legion_id, server.Account.LordLegion.Legion.Id);
 
         // The legion chat tab posts to the new legion's timeline.
         ChatHistory chat = null;

@@ -17,7 +17,7 @@ namespace GameServer
 		// Each legion's chat timeline; a position ("head", "tail") is the number of the message in it.
 		readonly Dictionary<string, List<MsgChat>> timelines = new Dictionary<string, List<MsgChat>>();
 
-		public MsgLegionSingle MyLegion { get { return (MsgLegionSingle)state["Legion_single"]; } }
+		public MsgLegionSingle LordLegion { get { return (MsgLegionSingle)state["Legion_single"]; } }
 
 		void Legions()
 		{
@@ -140,7 +140,7 @@ namespace GameServer
 		/// <summary>Leaving puts the lord back into an automatic legion.</summary>
 		void LeaveLegion(MsgLegionLeaveResponse response)
 		{
-			if (MyLegion.Legion.Type_legion == "LEGION_AUTO")
+			if (LordLegion.Legion.Type_legion == "LEGION_AUTO")
 			{
 				throw new GameError("EC_0226", "Not in a legion");
 			}

@@ -144,6 +144,9 @@ namespace GameServer
 				{ "package/index", (q, r) => Package(((MsgPackageIndexRequest)q).Client_version, (MsgPackageIndexResponse)r) },
 				{ "package/index2", (q, r) => Package2((MsgPackageIndex2Request)q, (MsgPackageIndex2Response)r) },
 			};
+			HeroesAndItems();
+			AddExplore(resFolder);
+			AddBattles();
 			Legions();
 		}
 
