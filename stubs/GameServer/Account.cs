@@ -147,6 +147,7 @@ namespace GameServer
 			HeroesAndItems();
 			AddExplore(resFolder);
 			AddBattles();
+			Legions();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
