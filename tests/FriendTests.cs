@@ -1,0 +1,90 @@
+using System;
+using System.Threading;
+using com.evlalix.network;
+using TTypes;
+using UnityEngine;
+using Xunit;
+
+// Social, friends: a signed-in lord opens the friend list, accepts the lord who applied, applies to
+// a recommended lord and breaks with the new friend, through the network layer's friend calls as
+// the friend popup, its pending tab and its cells make them, against the server stand-in.
+[Collection("UnityEngine")]
+public class FriendTests
+{
+    readonly GameServer.Server server;
+
+    public FriendTests(StandIn standIn)
+    {
+        EngineLoop.Reset();
+        Net.Instance = null;
+        server = standIn.Server;
+    }
+
+    static void Wait(Func<bool> done)
+    {
+        for (int i = 0; i < 1000 && !done(); i++) {
+            Thread.Sleep(10);
+            EngineLoop.Frame();
+        }
+    }
+
+    /// <summary>Signs in as a guest and logs the network layer in, as the login scene does.</summary>
+    internal static void LogIn(GameServer.Server server)
+    {
+        Resources.Load<QUARIZA.Setting>(QUARIZA.Setting.AssetName).Host = server.Address;
+        QUARIZA.Result? signedIn = null;
+        var account = new LoginAccountProcess();
+        account.Initialize(r => account.SignUpDP("GUEST", s => signedIn = s, s => signedIn = s));
+        Wait(() => signedIn != null);
+        EngineLoop.CreatePlaceholder("PopupManager", typeof(PopupManager));
+        EngineLoop.CreatePlaceholder("LzServer", typeof(LzServer));
+        Net.Instance.SetAddress(server.Address);
+        MsgAuthLogin2Response login = null;
+        Net.Instance.GetPlanetList(planets =>
+            Net.Instance.SignUp(planets.Planet_list[0].Id, signup =>
+                Net.Instance.LogIn(32400, res => login = res, null), null), null);
+        Wait(() => login != null);
+        Assert.NotNull(login);
+    }
+
+    static MsgFriendList2Response FriendList()
+    {
+        MsgFriendList2Response list = null;
+        Net.Instance.GetFriendList(null, r => list = r);
+        Wait(() => list != null);
+        return list;
+    }
+
+    [Fact]
+    public void ALordAcceptsAnApplicantAppliesToARecommendedLordAndBreaksWithAFriend()
+    {
+        LogIn(server);
+        MsgFriendList2Response list = FriendList();
+        Assert.Empty(list.Friends);
+        MsgLegionMember applicant = Assert.Single(list.Applicants);
+        Assert.DoesNotContain(list.Recommend_friends, l => l.Id == applicant.Id);
+
+        bool accepted = false;
+        Net.Instance.AcceptFriend(applicant.Id, () => accepted = true);
+        Wait(() => accepted);
+        list = FriendList();
+        Assert.Equal(applicant.Name, Assert.Single(list.Friends).Member.Name);
+        Assert.Empty(list.Applicants);
+
+        string target = list.Recommend_friends[0].Id;
+        bool applied = false;
+        Net.Instance.ApplyFriend(target, () => applied = true);
+        Wait(() => applied);
+        System.Collections.Generic.List<MsgLegionMember> members = null;
+        Net.Instance.RecommendFriend(m => members = m);
+        Wait(() => members != null);
+        Assert.DoesNotContain(members, l => l.Id == target);
+
+        MsgFriendBreakResponse broken = null;
+        Net.Instance.RemoveFriend(applicant.Id, r => broken = r);
+        Wait(() => broken != null);
+        Assert.Empty(FriendList().Friends);
+        Assert.Empty(server.Account.Friends);
+        Assert.Equal(server.Account.Lord.Id, Net.Instance.GetLord().Id);
+    }
+}
