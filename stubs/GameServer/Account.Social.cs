@@ -1,5 +1,6 @@
 // Server stand-in: the social answers of the one account (friends: the list, applying, accepting,
-// rejecting and breaking; recommending and searching lords). The other lords are a few fixed
+// rejecting and breaking; recommending and searching lords; chat in channels and in the legion's
+// timeline). The other lords are a few fixed
 // records kept in memory; one of them has applied to this lord from the start.
 using System;
 using System.Collections.Generic;
@@ -14,6 +15,11 @@ namespace GameServer
 		readonly List<MsgLegionMember> lords = new List<MsgLegionMember>();
 		/// <summary>The lords this lord has applied to, who have not answered.</summary>
 		readonly List<string> applied = new List<string>();
+		/// <summary>The messages of each channel, and how many of them the client has been sent.</summary>
+		readonly Dictionary<int, List<MsgChat>> channels = new Dictionary<int, List<MsgChat>>();
+		readonly Dictionary<int, int> channelsSent = new Dictionary<int, int>();
+		/// <summary>The timeline of each legion; a message's place in it, as a string, is its head or tail mark.</summary>
+		readonly Dictionary<string, List<MsgChat>> timelines = new Dictionary<string, List<MsgChat>>();
 
 		public List<MsgFriend> Friends { get { return (List<MsgFriend>)state["Friends"]; } }
 		public List<MsgLegionMember> Applicants { get { return (List<MsgLegionMember>)state["Applicants"]; } }
@@ -38,6 +44,10 @@ namespace GameServer
 			changes["friend/apply"] = (q, r) => Apply(((MsgFriendApplyRequest)q).Target_lord_id);
 			changes["friend/accept"] = (q, r) => ((MsgFriendAcceptResponse)r).Is_success = Accept(((MsgFriendAcceptRequest)q).Applicant_id);
 			changes["friend/reject"] = (q, r) => Applicants.Remove(Applicant(((MsgFriendRejectRequest)q).Applicant_id));
+			changes["chat/chpost"] = (q, r) => ChannelPost((MsgChatChpostRequest)q, (MsgChatChpostResponse)r);
+			changes["chat/recent"] = (q, r) => Recent((MsgChatRecentRequest)q, (MsgChatRecentResponse)r);
+			changes["chat/tlpost"] = (q, r) => TimelinePost((MsgChatTlpostRequest)q, (MsgChatTlpostResponse)r);
+			changes["chat/tlhistory"] = (q, r) => TimelineHistory((MsgChatTlhistoryRequest)q, (MsgChatTlhistoryResponse)r);
 			changes["friend/break"] = (q, r) => Friends.Remove(Friend(((MsgFriendBreakRequest)q).Friend_id));
 		}
 
@@ -97,6 +107,109 @@ namespace GameServer
 			Friends.Add(friend);
 			applied.Remove(id);
 			return true;
+		}
+
+		/// <summary>Another lord of the planet says something in a channel.</summary>
+		public void Say(int channelId, string lordId, string message)
+		{
+			MsgChat chat = Chat(message, "CHANNEL");
+			chat.From_user_id = OtherLord(lordId).Name;
+			Channel(channelId).Add(chat);
+		}
+
+		MsgChat Chat(string message, string type)
+		{
+			var chat = new MsgChat();
+			chat.From_user_id = Lord.Name;
+			chat.Card_id = Hero(Lord.Head_hero_id).Card_id;
+			chat.Message = message;
+			chat.Type_chat = type;
+			chat.Created_at = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			chat.Pairs = new List<MsgPair>();
+			return chat;
+		}
+
+		List<MsgChat> Channel(int channel)
+		{
+			List<MsgChat> chats;
+			if (!channels.TryGetValue(channel, out chats))
+			{
+				channels[channel] = chats = new List<MsgChat>();
+			}
+			return chats;
+		}
+
+		/// <summary>The channel's messages that the client has not been sent yet.</summary>
+		List<MsgChat> ChannelNews(int channel)
+		{
+			List<MsgChat> chats = Channel(channel);
+			int sent;
+			channelsSent.TryGetValue(channel, out sent);
+			channelsSent[channel] = chats.Count;
+			return chats.GetRange(sent, chats.Count - sent);
+		}
+
+		void ChannelPost(MsgChatChpostRequest request, MsgChatChpostResponse response)
+		{
+			Channel(request.Channel_id).Add(Chat(request.Message, "CHANNEL"));
+			response.Payloads = ChannelNews(request.Channel_id);
+		}
+
+		List<MsgChat> Timeline(string legionId)
+		{
+			if (string.IsNullOrEmpty(legionId) || legionId != Lord.Legion_id)
+			{
+				throw new GameError("EC_LEGION", "Not in legion " + legionId);
+			}
+			List<MsgChat> timeline;
+			if (!timelines.TryGetValue(legionId, out timeline))
+			{
+				timelines[legionId] = timeline = new List<MsgChat>();
+			}
+			return timeline;
+		}
+
+		/// <summary>The timeline's messages after the tail mark (all of them for an empty mark), at most size.</summary>
+		static List<MsgChat> After(List<MsgChat> timeline, string tail, int size, out string head, out string newTail)
+		{
+			int from = string.IsNullOrEmpty(tail) ? 0 : int.Parse(tail) + 1;
+			int count = Math.Min(Math.Max(0, timeline.Count - from), size > 0 ? size : int.MaxValue);
+			head = count > 0 ? from.ToString() : "";
+			newTail = count > 0 ? (from + count - 1).ToString() : tail ?? "";
+			return timeline.GetRange(from, count);
+		}
+
+		void Recent(MsgChatRecentRequest request, MsgChatRecentResponse response)
+		{
+			response.Channel_payloads = ChannelNews(request.Channel_id);
+			if (!string.IsNullOrEmpty(request.Legion_id))
+			{
+				string head, tail;
+				response.Timeline_payloads = After(Timeline(request.Legion_id), request.Timeline_tail, request.Timeline_size, out head, out tail);
+				response.Timeline_head = head;
+				response.Timeline_tail = tail;
+			}
+		}
+
+		void TimelinePost(MsgChatTlpostRequest request, MsgChatTlpostResponse response)
+		{
+			List<MsgChat> timeline = Timeline(request.Legion_id);
+			timeline.Add(Chat(request.Message, "LEGION"));
+			string head, tail;
+			response.Payloads = After(timeline, request.Tail, request.Size, out head, out tail);
+			response.Head = head;
+			response.Tail = tail;
+		}
+
+		/// <summary>The timeline's messages before the head mark, at most size, the newest of them.</summary>
+		void TimelineHistory(MsgChatTlhistoryRequest request, MsgChatTlhistoryResponse response)
+		{
+			List<MsgChat> timeline = Timeline(request.Legion_id);
+			int to = string.IsNullOrEmpty(request.Head) ? timeline.Count : int.Parse(request.Head);
+			int from = Math.Max(0, to - (request.Size > 0 ? request.Size : to));
+			response.Payloads = timeline.GetRange(from, to - from);
+			response.Head = to > from ? from.ToString() : request.Head ?? "";
+			response.Tail = to > from ? (to - 1).ToString() : "";
 		}
 	}
 }
