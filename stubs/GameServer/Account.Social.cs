@@ -1,9 +1,10 @@
 // Server stand-in: the social answers of the one account (friends: the list, applying, accepting,
 // rejecting and breaking; recommending and searching lords; chat in channels and in the legion's
-// timeline). The other lords are a few fixed
+// timeline; the mail's gift box, whose gifts of gold or food go to the lord). The other lords are a few fixed
 // records kept in memory; one of them has applied to this lord from the start.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Thrift.Protocol;
 using TTypes;
 
@@ -24,6 +25,8 @@ namespace GameServer
 		public List<MsgFriend> Friends { get { return (List<MsgFriend>)state["Friends"]; } }
 		public List<MsgLegionMember> Applicants { get { return (List<MsgLegionMember>)state["Applicants"]; } }
 
+		public List<MsgDeposit> Deposits { get { return (List<MsgDeposit>)state["Depos"]; } }
+
 		void SocialState()
 		{
 			foreach (string name in new[] { "Aldo", "Bree", "Cato" })
@@ -38,6 +41,18 @@ namespace GameServer
 			state["Applicants"] = new List<MsgLegionMember> { lords[0] };
 			state["Recommend_friends"] = new List<MsgLegionMember>();
 
+			var gift = new MsgDeposit();
+			gift.Depo_id = "depo-1";
+			gift.Title = "Welcome";
+			gift.Desc = "A gift for a new lord";
+			gift.Expires_in = 7 * 24 * 3600;
+			gift.Reward = new MsgReward();
+			gift.Reward.Id = gift.Reward.Type_reward = gift.Reward.Name = "GOLD";
+			gift.Reward.Value = 1000;
+			state["Depos"] = new List<MsgDeposit> { gift };
+
+			changes["depobox/receive"] = (q, r) => ((MsgDepoboxReceiveResponse)r).Received_reward = Receive(Deposit(((MsgDepoboxReceiveRequest)q).Depo_id));
+			changes["depobox/receiveall"] = (q, r) => ((MsgDepoboxReceiveallResponse)r).Received_rewards = Deposits.ToArray().Select(Receive).ToList();
 			changes["friend/list2"] = (q, r) => ((MsgFriendList2Response)r).Recommend_friends = Recommended();
 			changes["friend/recommend"] = (q, r) => ((MsgFriendRecommendResponse)r).Members = Recommended();
 			changes["friend/search"] = (q, r) => ((MsgFriendSearchResponse)r).Members = lords.FindAll(l => l.Id == ((MsgFriendSearchRequest)q).User_id || l.Name == ((MsgFriendSearchRequest)q).User_id);
@@ -210,6 +225,41 @@ namespace GameServer
 			response.Payloads = timeline.GetRange(from, to - from);
 			response.Head = to > from ? from.ToString() : request.Head ?? "";
 			response.Tail = to > from ? (to - 1).ToString() : "";
+		}
+
+		MsgDeposit Deposit(string id)
+		{
+			MsgDeposit deposit = Deposits.Find(d => d.Depo_id == id);
+			if (deposit == null)
+			{
+				throw new GameError("EC_DEPOSIT", "No gift " + id);
+			}
+			return deposit;
+		}
+
+		/// <summary>Takes a gift out of the box and gives its gold or food to the lord.</summary>
+		MsgRewardGain Receive(MsgDeposit deposit)
+		{
+			MsgReward reward = deposit.Reward;
+			if (reward.Type_reward == "GOLD")
+			{
+				Lord.Gold = Math.Min(Lord.Gold_max, Lord.Gold + reward.Value);
+			}
+			else if (reward.Type_reward == "FOOD")
+			{
+				Lord.Food = Math.Min(Lord.Food_max, Lord.Food + reward.Value);
+			}
+			else
+			{
+				throw new GameError("EC_DEPOSIT_REWARD", "No such reward here: " + reward.Type_reward);
+			}
+			Deposits.Remove(deposit);
+			var gain = new MsgRewardGain();
+			gain.Type_reward = reward.Type_reward;
+			gain.Reward_id = reward.Id;
+			gain.Name = reward.Name;
+			gain.Amount = gain.Value = reward.Value;
+			return gain;
 		}
 	}
 }
