@@ -1,6 +1,7 @@
 // Server stand-in: the social answers of the one account (friends: the list, applying, accepting,
 // rejecting and breaking; recommending and searching lords; chat in channels and in the legion's
-// timeline; the mail's gift box, whose gifts of gold or food go to the lord). The other lords are a few fixed
+// timeline; the mail's gift box, whose gifts of gold or food go to the lord; the lords' ranking by
+// level). The other lords are a few fixed
 // records kept in memory; one of them has applied to this lord from the start.
 using System;
 using System.Collections.Generic;
@@ -53,6 +54,7 @@ namespace GameServer
 
 			changes["depobox/receive"] = (q, r) => ((MsgDepoboxReceiveResponse)r).Received_reward = Receive(Deposit(((MsgDepoboxReceiveRequest)q).Depo_id));
 			changes["depobox/receiveall"] = (q, r) => ((MsgDepoboxReceiveallResponse)r).Received_rewards = Deposits.ToArray().Select(Receive).ToList();
+			changes["ranking/lord"] = (q, r) => ((MsgRankingLordResponse)r).Members = LordRanking((MsgRankingLordRequest)q);
 			changes["friend/list2"] = (q, r) => ((MsgFriendList2Response)r).Recommend_friends = Recommended();
 			changes["friend/recommend"] = (q, r) => ((MsgFriendRecommendResponse)r).Members = Recommended();
 			changes["friend/search"] = (q, r) => ((MsgFriendSearchResponse)r).Members = lords.FindAll(l => l.Id == ((MsgFriendSearchRequest)q).User_id || l.Name == ((MsgFriendSearchRequest)q).User_id);
@@ -260,6 +262,28 @@ namespace GameServer
 			gain.Name = reward.Name;
 			gain.Amount = gain.Value = reward.Value;
 			return gain;
+		}
+
+		/// <summary>
+		/// A page of the lords ranked by level, all in league 1: from the request's rank on, or
+		/// around this lord for rank 0.
+		/// </summary>
+		List<MsgLegionMember> LordRanking(MsgRankingLordRequest request)
+		{
+			var me = new MsgLegionMember();
+			me.Id = Lord.Id;
+			me.Name = Lord.Name;
+			me.Level = Lord.Level;
+			me.Medal_pvp = Lord.Medal_pvp;
+			List<MsgLegionMember> ranked = lords.Concat(new[] { me }).OrderByDescending(l => l.Level).ThenBy(l => l.Id).ToList();
+			for (int i = 0; i < ranked.Count; i++)
+			{
+				ranked[i].Rank = i + 1;
+				ranked[i].League = "1";
+			}
+			int size = request.Page_size > 0 ? request.Page_size : ranked.Count;
+			int from = request.Rank > 0 ? request.Rank - 1 : Math.Max(0, ranked.IndexOf(me) - size / 2);
+			return ranked.Skip(from).Take(size).ToList();
 		}
 	}
 }

@@ -667,6 +667,7 @@ namespace com.evlalix.network {
 		
 		private void SetRankLordResponse(MsgRankingLordResponse res) {
 			this.rankLordResponse = res;
+			this.lordRanks = res.Members;
 		}
 		private void SetRankLordResponse(MsgVfcRankingResponse res) {
 			this.VFCRankLordResponse = res;
