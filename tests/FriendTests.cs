@@ -5,9 +5,10 @@ using TTypes;
 using UnityEngine;
 using Xunit;
 
-// Social, friends: a signed-in lord opens the friend list, accepts the lord who applied, applies to
-// a recommended lord and breaks with the new friend, through the network layer's friend calls as
-// the friend popup, its pending tab and its cells make them, against the server stand-in.
+// Social, friends: a signed-in lord opens the friend list, accepts the lord who applied, sends the
+// new friend an envoy, applies to a recommended lord and breaks with the new friend, through the
+// network layer's friend calls as the friend popup, its pending tab and its cells make them,
+// against the server stand-in.
 [Collection("UnityEngine")]
 public class FriendTests
 {
@@ -70,6 +71,12 @@ public class FriendTests
         list = FriendList();
         Assert.Equal(applicant.Name, Assert.Single(list.Friends).Member.Name);
         Assert.Empty(list.Applicants);
+
+        Assert.True(LocalTime.GetLPTimer(list.Friends[0]).IsOver());
+        MsgFriendExchangeResponse sent = null;
+        Net.Instance.SendEnvoy(applicant.Id, r => sent = r);
+        Wait(() => sent != null);
+        Assert.False(LocalTime.GetLPTimer(FriendList().Friends[0]).IsOver());
 
         string target = list.Recommend_friends[0].Id;
         bool applied = false;

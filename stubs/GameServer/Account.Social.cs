@@ -1,8 +1,8 @@
 // Server stand-in: the social answers of the one account (friends: the list, applying, accepting,
-// rejecting and breaking; recommending and searching lords; chat in channels and in the legion's
-// timeline; the mail's gift box, whose gifts of gold or food go to the lord; the lords' ranking by
-// level). The other lords are a few fixed
-// records kept in memory; one of them has applied to this lord from the start.
+// rejecting and breaking, sending envoys; recommending and searching lords; chat in channels and in
+// the legion's timeline; the mail's gift box, whose gifts of gold or food go to the lord; the lords'
+// ranking by level). The other lords are a few fixed records kept in memory; one of them has
+// applied to this lord from the start.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,6 +17,10 @@ namespace GameServer
 		readonly List<MsgLegionMember> lords = new List<MsgLegionMember>();
 		/// <summary>The lords this lord has applied to, who have not answered.</summary>
 		readonly List<string> applied = new List<string>();
+		/// <summary>When the envoy exchange with each friend may be made again, and how many were made.</summary>
+		readonly Dictionary<string, DateTime> exchangeEnds = new Dictionary<string, DateTime>();
+		int exchangeCount;
+		public int ExchangeSeconds = 24 * 3600;
 		/// <summary>The messages of each channel, and how many of them the client has been sent.</summary>
 		readonly Dictionary<int, List<MsgChat>> channels = new Dictionary<int, List<MsgChat>>();
 		readonly Dictionary<int, int> channelsSent = new Dictionary<int, int>();
@@ -55,7 +59,8 @@ namespace GameServer
 			changes["depobox/receive"] = (q, r) => ((MsgDepoboxReceiveResponse)r).Received_reward = Receive(Deposit(((MsgDepoboxReceiveRequest)q).Depo_id));
 			changes["depobox/receiveall"] = (q, r) => ((MsgDepoboxReceiveallResponse)r).Received_rewards = Deposits.ToArray().Select(Receive).ToList();
 			changes["ranking/lord"] = (q, r) => ((MsgRankingLordResponse)r).Members = LordRanking((MsgRankingLordRequest)q);
-			changes["friend/list2"] = (q, r) => ((MsgFriendList2Response)r).Recommend_friends = Recommended();
+			changes["friend/list2"] = (q, r) => FriendList((MsgFriendList2Response)r);
+			changes["friend/exchange"] = (q, r) => Exchange(Friend(((MsgFriendExchangeRequest)q).Friend_id), (MsgFriendExchangeResponse)r);
 			changes["friend/recommend"] = (q, r) => ((MsgFriendRecommendResponse)r).Members = Recommended();
 			changes["friend/search"] = (q, r) => ((MsgFriendSearchResponse)r).Members = lords.FindAll(l => l.Id == ((MsgFriendSearchRequest)q).User_id || l.Name == ((MsgFriendSearchRequest)q).User_id);
 			changes["friend/apply"] = (q, r) => Apply(((MsgFriendApplyRequest)q).Target_lord_id);
@@ -66,6 +71,31 @@ namespace GameServer
 			changes["chat/tlpost"] = (q, r) => TimelinePost((MsgChatTlpostRequest)q, (MsgChatTlpostResponse)r);
 			changes["chat/tlhistory"] = (q, r) => TimelineHistory((MsgChatTlhistoryRequest)q, (MsgChatTlhistoryResponse)r);
 			changes["friend/break"] = (q, r) => Friends.Remove(Friend(((MsgFriendBreakRequest)q).Friend_id));
+		}
+
+		void FriendList(MsgFriendList2Response response)
+		{
+			response.Recommend_friends = Recommended();
+			response.Exchange_count = exchangeCount;
+			foreach (MsgFriend friend in Friends)
+			{
+				DateTime end;
+				friend.Exchange_expires_in = exchangeEnds.TryGetValue(friend.Member.Id, out end) && end > DateTime.UtcNow ? (int)Math.Ceiling((end - DateTime.UtcNow).TotalSeconds) : -1;
+			}
+		}
+
+		/// <summary>Sends an envoy to a friend, once until the exchange time is over.</summary>
+		void Exchange(MsgFriend friend, MsgFriendExchangeResponse response)
+		{
+			DateTime end;
+			if (exchangeEnds.TryGetValue(friend.Member.Id, out end) && end > DateTime.UtcNow)
+			{
+				throw new GameError("EC_FRIEND_EXCHANGE", "The envoy to " + friend.Member.Name + " is not back yet");
+			}
+			exchangeEnds[friend.Member.Id] = DateTime.UtcNow.AddSeconds(ExchangeSeconds);
+			friend.Exchange_expires_in = ExchangeSeconds;
+			response.Exchanged_friend = friend;
+			response.Exchange_count = ++exchangeCount;
 		}
 
 		/// <summary>The lords who are neither friends nor applicants nor applied to.</summary>
