@@ -148,6 +148,7 @@ namespace GameServer
 			AddExplore(resFolder);
 			AddBattles();
 			Legions();
+			SocialState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
