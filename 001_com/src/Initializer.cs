@@ -42,7 +42,7 @@ public class Initializer : SingletonBehaviour<Initializer> {
 	/// Initializer instance exists does it prompt and retry.
 	/// </summary>
 	public static void GetBytes(string url, Action<byte[]> callback) {
-		Cdn.Cache.GetBytes(url, bytes=>{
+		Cdn.Cache.GetBytes("${CDN}/"+url, bytes=>{
 			if(bytes != null) {
 				callback.Call(bytes);
 			} else if(SingletonBehaviour<Initializer>.Instance != null) {
