@@ -40,7 +40,7 @@ public abstract class IndexTable<T, R> : Singleton<T>, IEnumerable<KeyValuePair<
         }
     }
     protected void Load(string filename, Converter<R, string> index) {
-        Initializer.GetBytes("${CDN}/res/table/" + filename, b =>
+        Initializer.GetBytes("res/table/" + filename, b =>
         {
             SpreadSheet sheet = new SpreadSheet(b);
             sheet.allowNullRow = allowNullRow;

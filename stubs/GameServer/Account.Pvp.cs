@@ -1,0 +1,180 @@
+// Server stand-in: the PvP modes of the one account (arena, colosseum, tower). One rival lord is
+// the arena's opponent and the colosseum's ranker; an attack is a won battle whose report names
+// the attacker the winner; the counts it moves are the ones the client shows.
+using System.Collections.Generic;
+using Thrift.Protocol;
+using TTypes;
+
+namespace GameServer
+{
+	public partial class Account
+	{
+		int reportSeq;
+
+		void PvpState()
+		{
+			var rival = new MsgLegionMember();
+			rival.Id = "lord-rival";
+			rival.Name = "Rival";
+			rival.Level = 1;
+			rival.Rank = 1;
+			var rivalHero = new MsgHero();
+			rivalHero.Id = "hero-rival-1";
+			rivalHero.Card_id = Heroes[0].Card_id;
+			rivalHero.Name = rivalHero.Card_id;
+			rivalHero.Level = 1;
+			rivalHero.Hp = rivalHero.Hp_max = 100;
+
+			var arena = new MsgArena();
+			arena.Attack_count_max = 5;
+			arena.Opponent = new MsgArenaOpponent();
+			arena.Opponent.Opp_lord = rival;
+			arena.Opponent.Gold = 100;
+			arena.Opponent.Heroes = new List<MsgHero> { rivalHero };
+			state["Arena"] = arena;
+
+			var colosseum = new MsgColosseum();
+			colosseum.Status = "IDLE";
+			var option = new MsgColosseumOption();
+			option.Id = "option-1";
+			option.Name = option.Id;
+			option.Battle_count = 3;
+			colosseum.Options = new List<MsgColosseumOption> { option };
+			colosseum.Opp_heroes = new List<MsgHero> { rivalHero };
+			state["Colosseum"] = colosseum;
+			state["Fight_hero_ids"] = new List<string>();
+			var ranker = new MsgColosseumRanker();
+			ranker.Member = rival;
+			state["Rankers"] = new List<MsgColosseumRanker> { ranker };
+
+			var floor = new MsgTowerFloor();
+			floor.Id = "floor-1";
+			floor.Name = floor.Id;
+			floor.Heroes = new List<MsgHero> { rivalHero };
+			var tower = new MsgTower();
+			tower.Id = "tower-1";
+			tower.Name = tower.Id;
+			tower.Floor_now = floor;
+			tower.Floor_max = 10;
+			tower.Ticket_remains = 3;
+			state["Towers"] = new List<MsgTower> { tower };
+
+			changes["arena/battle"] = (q, r) => ArenaBattle((MsgArenaBattleResponse)r);
+			changes["colosseum/enter"] = (q, r) => ColosseumEnter((MsgColosseumEnterRequest)q);
+			changes["colosseum/choice"] = (q, r) => Colosseum.Status = Colosseum.Status == "CHOICE" ? "FIGHT" : throw new GameError("EC_COLOSSEUM", "Not choosing");
+			changes["colosseum/battle"] = (q, r) => ColosseumBattle((MsgColosseumBattleResponse)r);
+			changes["colosseum/battledone"] = (q, r) => ColosseumBattleDone((MsgColosseumBattledoneResponse)r);
+			changes["colosseum/retreat"] = (q, r) => Colosseum.Status = "IDLE";
+			changes["tower/battle"] = (q, r) => TowerBattle((MsgTowerBattleRequest)q, (MsgTowerBattleResponse)r);
+			changes["tower/battledone"] = (q, r) => TowerBattleDone((MsgTowerBattledoneRequest)q, (MsgTowerBattledoneResponse)r);
+		}
+
+		MsgArena Arena { get { return (MsgArena)state["Arena"]; } }
+		MsgColosseum Colosseum { get { return (MsgColosseum)state["Colosseum"]; } }
+
+		MsgTower Tower(string id)
+		{
+			MsgTower tower = ((List<MsgTower>)state["Towers"]).Find(t => t.Id == id);
+			if (tower == null)
+			{
+				throw new GameError("EC_TOWER", "No tower " + id);
+			}
+			return tower;
+		}
+
+		/// <summary>A won battle's report: the attacker's party, the lord's, wins against the rival's.</summary>
+		MsgBattleReport Won(string typeBattle)
+		{
+			var report = new MsgBattleReport();
+			report.Type_battle = typeBattle;
+			report.Type_party_winner = "ATTACK";
+			report.Type_battle_result = "TURN_OVER";
+			report.Is_finished = true;
+			report.Battle_party_attack = new MsgBattlePartyInfo();
+			report.Battle_party_attack.Lord_id = Lord.Id;
+			report.Battle_party_attack.Lord_name = Lord.Name;
+			report.Battle_party_defense = new MsgBattlePartyInfo();
+			report.Battle_party_defense.Lord_id = Arena.Opponent.Opp_lord.Id;
+			report.Battle_party_defense.Lord_name = Arena.Opponent.Opp_lord.Name;
+			Fill(report, 1, new HashSet<System.Type> { typeof(MsgBattleReport) });
+			return report;
+		}
+
+		void ArenaBattle(MsgArenaBattleResponse response)
+		{
+			if (Arena.Attack_count >= Arena.Attack_count_max)
+			{
+				throw new GameError("EC_ARENA_COUNT", "No attack left");
+			}
+			Arena.Attack_count++;
+			Arena.Opponent.Arena_win_count++;
+			Lord.Gold += Arena.Opponent.Gold;
+			response.Report_id = "report-" + (++reportSeq);
+			response.Report = Won("ARENA");
+		}
+
+		void ColosseumEnter(MsgColosseumEnterRequest request)
+		{
+			if (Colosseum.Status != "IDLE")
+			{
+				throw new GameError("EC_COLOSSEUM", "Already in the colosseum");
+			}
+			Colosseum.Status = "CHOICE";
+			Colosseum.Progress = 0;
+			Colosseum.Win_count = 0;
+			state["Fight_hero_ids"] = new List<string>(request.Hero_ids ?? new List<string>());
+		}
+
+		void ColosseumBattle(MsgColosseumBattleResponse response)
+		{
+			if (Colosseum.Status != "FIGHT")
+			{
+				throw new GameError("EC_COLOSSEUM", "Not fighting");
+			}
+			Colosseum.Battle_id = "battle-" + (++reportSeq);
+			response.Battle_id = Colosseum.Battle_id;
+			response.Report = Won("COLOSSEUM");
+		}
+
+		void ColosseumBattleDone(MsgColosseumBattledoneResponse response)
+		{
+			if (string.IsNullOrEmpty(Colosseum.Battle_id))
+			{
+				throw new GameError("EC_COLOSSEUM", "No battle");
+			}
+			Colosseum.Battle_id = "";
+			Colosseum.Progress++;
+			Colosseum.Win_count++;
+			Colosseum.Win_count_best = System.Math.Max(Colosseum.Win_count_best, Colosseum.Win_count);
+			((List<MsgColosseumRanker>)state["Rankers"])[0].Win_count = Colosseum.Win_count_best;
+			response.Report_id = "report-" + (++reportSeq);
+			response.Report = Won("COLOSSEUM");
+		}
+
+		void TowerBattle(MsgTowerBattleRequest request, MsgTowerBattleResponse response)
+		{
+			MsgTower tower = Tower(request.Tower_id);
+			if (tower.Ticket_remains <= 0)
+			{
+				throw new GameError("EC_TOWER_TICKET", "No ticket left");
+			}
+			tower.Ticket_remains--;
+			response.Battle_id = "battle-" + (++reportSeq);
+			response.Report = Won("TOWER");
+		}
+
+		void TowerBattleDone(MsgTowerBattledoneRequest request, MsgTowerBattledoneResponse response)
+		{
+			MsgTower tower = Tower(request.Tower_id);
+			var floor = new MsgTowerFloor();
+			floor.Id = "floor-" + (int.Parse(tower.Floor_now.Id.Substring(6)) + 1);
+			floor.Name = floor.Id;
+			floor.Heroes = tower.Floor_now.Heroes;
+			tower.Floor_now = floor;
+			tower.Tower_clear_count++;
+			response.Tower = tower;
+			response.Report_id = "report-" + (++reportSeq);
+			response.Report = Won("TOWER");
+		}
+	}
+}

@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using com.evlalix.network;
+using TTypes;
+using UnityEngine;
+using Xunit;
+
+// PvP modes: the arena, the colosseum and the tower, through the network layer LzServer's calls
+// that their scenes and popups make, against the server stand-in.
+[Collection("UnityEngine")]
+public class PvpTests
+{
+    readonly GameServer.Server server;
+    string failed;
+
+    public PvpTests(StandIn standIn)
+    {
+        EngineLoop.Reset();
+        Net.Instance = null;
+        server = standIn.Server;
+        Resources.Load<QUARIZA.Setting>(QUARIZA.Setting.AssetName).Host = server.Address;
+        Cdn.SetCdnServer(standIn.Url);
+        EngineLoop.CreatePlaceholder("TrackEventSender", typeof(TrackEventSender));
+        EngineLoop.CreatePlaceholder("LzServer", typeof(LzServer));
+        Net.Instance.SetAddress(server.Address);
+        bool loggedIn = false;
+        Net.Instance.GetPlanetList(planets =>
+            Net.Instance.SignUp(planets.Planet_list[0].Id, signup =>
+                Net.Instance.LogIn(32400, res => loggedIn = true, Fail), Fail), Fail);
+        Wait(() => loggedIn);
+    }
+
+    void Fail(int code, string message, string msgCode)
+    {
+        failed = code + " " + msgCode + " " + message;
+    }
+
+    void Wait(Func<bool> done)
+    {
+        for (int i = 0; i < 1000 && !done() && failed == null; i++) {
+            Thread.Sleep(10);
+            EngineLoop.Frame();
+        }
+        Assert.Null(failed);
+        Assert.True(done());
+    }
+
+    [Fact]
+    public void TheArenaShowsAnOpponentAndAnAttackOnItIsWonAndCounted()
+    {
+        MsgArena arena = null;
+        Net.Instance.GetArenaInfo(a => arena = a, Fail);
+        Wait(() => arena != null);
+        Assert.Equal("Rival", arena.Opponent.Opp_lord.Name);
+        Assert.NotEmpty(arena.Opponent.Heroes);
+        int gold = Net.Instance.GetLord().Gold;
+
+        var req = new MsgArenaBattleRequest();
+        req.Hero_ids = new List<string> { Net.Instance.GetLord().Head_hero_id };
+        req.Slot_ids = new List<int> { 0 };
+        MsgArenaBattleResponse battle = null;
+        Net.Instance.AttackArena(req, res => battle = res, Fail);
+        Wait(() => battle != null);
+        Assert.True(battle.Report.AmIWinner());
+        Assert.Equal(gold + arena.Opponent.Gold, Net.Instance.GetLord().Gold);
+        arena = null;
+        Net.Instance.GetArenaInfo(a => arena = a, Fail);
+        Wait(() => arena != null);
+        Assert.Equal(1, arena.Attack_count);
+    }
+
+    [Fact]
+    public void AColosseumRunIsEnteredChosenFoughtAndRanked()
+    {
+        MsgColosseumIndexResponse index = null;
+        Net.Instance.GetColosseumIndex(res => index = res, Fail);
+        Wait(() => index != null);
+        Assert.Equal("IDLE", index.Colosseum.Status);
+        var heroIds = new List<string> { Net.Instance.GetLord().Head_hero_id };
+        MsgColosseumEnterResponse entered = null;
+        Net.Instance.EnterColosseum(heroIds, res => entered = res, Fail);
+        Wait(() => entered != null);
+        Assert.Equal("CHOICE", entered.Colosseum.Status);
+        MsgColosseumChoiceResponse chosen = null;
+        Net.Instance.SelectColoOption(index.Colosseum.Options[0].Id, heroIds, res => chosen = res, Fail);
+        Wait(() => chosen != null);
+        Assert.Equal("FIGHT", chosen.Colosseum.Status);
+
+        MsgColosseumBattleResponse battle = null;
+        Net.Instance.AttackColosseum(heroIds, new List<int> { 0 }, res => battle = res, Fail);
+        Wait(() => battle != null);
+        Assert.True(battle.Report.AmIWinner());
+        MsgColosseumBattledoneResponse done = null;
+        Net.Instance.AttackColosseumDone(res => done = res, Fail);
+        Wait(() => done != null);
+        Assert.Equal(1, done.Colosseum.Win_count);
+        Assert.Equal(heroIds, done.Fight_hero_ids);
+        MsgColosseumRankingResponse ranking = null;
+        Net.Instance.GetColoRanking(1, 10, res => ranking = res, Fail);
+        Wait(() => ranking != null);
+        Assert.Equal(1, ranking.Rankers[0].Win_count);
+    }
+
+    [Fact]
+    public void ATowerFloorIsAttackedAndTheTowerClimbsAFloor()
+    {
+        MsgTowerIndexResponse index = null;
+        Net.Instance.GetTowerInfo(res => index = res, Fail);
+        Wait(() => index != null);
+        MsgTower tower = index.Towers[0];
+        string floor = tower.Floor_now.Id;
+        var req = new MsgTowerBattleRequest();
+        req.Tower_id = tower.Id;
+        req.Hero_ids = new List<string> { Net.Instance.GetLord().Head_hero_id };
+        req.Slot_ids = new List<int> { 0 };
+        MsgTowerBattleResponse battle = null;
+        Net.Instance.AttackTower(req, res => battle = res, Fail);
+        Wait(() => battle != null);
+        Assert.True(battle.Report.AmIWinner());
+        MsgTowerBattledoneResponse done = null;
+        Net.Instance.AttackTowerDone(tower.Id, res => done = res, Fail);
+        Wait(() => done != null);
+        Assert.NotEqual(floor, done.Tower.Floor_now.Id);
+        Assert.Equal(tower.Tower_clear_count + 1, done.Tower.Tower_clear_count);
+    }
+}
