@@ -124,4 +124,33 @@ public class PvpTests
         Assert.NotEqual(floor, done.Tower.Floor_now.Id);
         Assert.Equal(tower.Tower_clear_count + 1, done.Tower.Tower_clear_count);
     }
+
+    [Fact]
+    public void AVfcOpponentIsAttackedAndTheWinShowsInTheRanking()
+    {
+        MsgVfcIndexResponse index = null;
+        Net.Instance.GetVFCIndex(res => index = res, Fail);
+        Wait(() => index != null);
+        MsgVfcOppInfo opponent = index.Easy_opp_infos[0];
+        Assert.NotEmpty(opponent.Defence_info.Heroes);
+        var req = new MsgVfcBattleRequest();
+        req.Opp_lord_id = opponent.Lord_simple.Id;
+        req.Hero_ids = new List<string> { Net.Instance.GetLord().Head_hero_id };
+        req.Slot_ids = new List<int> { 0 };
+        MsgVfcBattleResponse battle = null;
+        Net.Instance.AttackVFC(req, res => battle = res, Fail);
+        Wait(() => battle != null);
+        Assert.True(battle.Report.AmIWinner());
+        Assert.Equal(index.Remain_attack_count - 1, battle.Remain_attack_count);
+
+        index = null;
+        Net.Instance.GetVFCIndex(res => index = res, Fail);
+        Wait(() => index != null);
+        Assert.True(index.Easy_opp_infos[0].Is_win);
+        MsgVfcRankingResponse ranking = null;
+        Net.Instance.GetVFCLordRank(1, 1, 10, res => ranking = res, Fail);
+        Wait(() => ranking != null);
+        Assert.Equal(Net.Instance.GetLord().Id, ranking.Members[0].Id);
+        Assert.Equal(1, ranking.Members[0].Win_count);
+    }
 }

@@ -1,7 +1,8 @@
-// Server stand-in: the PvP modes of the one account (arena, colosseum, tower). One rival lord is
-// the arena's opponent and the colosseum's ranker; an attack is a won battle whose report names
-// the attacker the winner; the counts it moves are the ones the client shows.
+// Server stand-in: the PvP modes of the one account (arena, colosseum, tower, VFC). One rival lord
+// is the arena's and the VFC's opponent and the rankings' other lord; an attack is a won battle
+// whose report names the attacker the winner; the counts it moves are the ones the client shows.
 using System.Collections.Generic;
+using System.Linq;
 using Thrift.Protocol;
 using TTypes;
 
@@ -10,6 +11,8 @@ namespace GameServer
 	public partial class Account
 	{
 		int reportSeq;
+		// The VFC index as the client reads it; vfc/index answers a copy of its fields.
+		readonly MsgVfcIndexResponse vfc = new MsgVfcIndexResponse();
 
 		void PvpState()
 		{
@@ -59,6 +62,28 @@ namespace GameServer
 			tower.Ticket_remains = 3;
 			state["Towers"] = new List<MsgTower> { tower };
 
+			var vfcRival = new MsgVfcOppInfo();
+			vfcRival.Lord_simple = new MsgLord();
+			vfcRival.Lord_simple.Id = rival.Id;
+			vfcRival.Lord_simple.Name = rival.Name;
+			vfcRival.Lord_simple.Level = rival.Level;
+			vfcRival.Defence_info = new MsgVfcDefenceInfo();
+			vfcRival.Defence_info.Heroes = new List<MsgHero> { rivalHero };
+			vfcRival.Defence_info.Slot_ids = new List<int> { 0 };
+			vfcRival.Ranking_info = new MsgVfcRankingInfo();
+			vfcRival.Ranking_info.League = "1";
+			vfc.Easy_opp_infos = new List<MsgVfcOppInfo> { vfcRival };
+			vfc.Normal_opp_infos = new List<MsgVfcOppInfo>();
+			vfc.Hard_opp_infos = new List<MsgVfcOppInfo>();
+			vfc.Defence_info = new MsgVfcDefenceInfo();
+			vfc.Ranking_info = new MsgVfcRankingInfo();
+			vfc.Ranking_info.League = "1";
+			vfc.Remain_attack_count = vfc.Max_attack_count = 5;
+			vfc.Remain_refresh_count = vfc.Max_refresh_count = 3;
+
+			changes["vfc/index"] = (q, r) => Copy(vfc, r);
+			changes["vfc/battle"] = (q, r) => VfcBattle((MsgVfcBattleRequest)q, (MsgVfcBattleResponse)r);
+			changes["vfc/ranking"] = (q, r) => VfcRanking((MsgVfcRankingResponse)r);
 			changes["arena/battle"] = (q, r) => ArenaBattle((MsgArenaBattleResponse)r);
 			changes["colosseum/enter"] = (q, r) => ColosseumEnter((MsgColosseumEnterRequest)q);
 			changes["colosseum/choice"] = (q, r) => Colosseum.Status = Colosseum.Status == "CHOICE" ? "FIGHT" : throw new GameError("EC_COLOSSEUM", "Not choosing");
@@ -80,6 +105,14 @@ namespace GameServer
 				throw new GameError("EC_TOWER", "No tower " + id);
 			}
 			return tower;
+		}
+
+		static void Copy(TBase from, TBase to)
+		{
+			foreach (var field in Fields(from.GetType()))
+			{
+				field.SetValue(to, field.GetValue(from));
+			}
 		}
 
 		/// <summary>A won battle's report: the attacker's party, the lord's, wins against the rival's.</summary>
@@ -175,6 +208,45 @@ namespace GameServer
 			response.Tower = tower;
 			response.Report_id = "report-" + (++reportSeq);
 			response.Report = Won("TOWER");
+		}
+
+		void VfcBattle(MsgVfcBattleRequest request, MsgVfcBattleResponse response)
+		{
+			MsgVfcOppInfo opponent = vfc.Easy_opp_infos.Concat(vfc.Normal_opp_infos).Concat(vfc.Hard_opp_infos).FirstOrDefault(o => o.Lord_simple.Id == request.Opp_lord_id);
+			if (opponent == null)
+			{
+				throw new GameError("EC_VFC_OPPONENT", "No opponent " + request.Opp_lord_id);
+			}
+			if (vfc.Remain_attack_count <= 0 || opponent.Is_attack)
+			{
+				throw new GameError("EC_VFC_COUNT", "No attack left");
+			}
+			vfc.Remain_attack_count--;
+			opponent.Is_attack = opponent.Is_win = true;
+			vfc.Ranking_info.Win_count++;
+			vfc.Ranking_info.Score += 10;
+			response.Battle_id = "battle-" + (++reportSeq);
+			response.Report = Won("VFC");
+			response.Remain_attack_count = vfc.Remain_attack_count;
+		}
+
+		/// <summary>The lord and the rival, the one with more wins first.</summary>
+		void VfcRanking(MsgVfcRankingResponse response)
+		{
+			var me = new MsgLegionMember();
+			me.Id = Lord.Id;
+			me.Name = Lord.Name;
+			me.Level = Lord.Level;
+			me.League = vfc.Ranking_info.League;
+			me.Win_count = vfc.Ranking_info.Win_count;
+			MsgLegionMember rival = Arena.Opponent.Opp_lord;
+			rival.League = vfc.Ranking_info.League;
+			response.Members = new List<MsgLegionMember> { me, rival }.OrderByDescending(m => m.Win_count).ToList();
+			for (int i = 0; i < response.Members.Count; i++)
+			{
+				response.Members[i].Rank = i + 1;
+			}
+			vfc.Ranking_info.Rank = me.Rank;
 		}
 	}
 }
