@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using com.evlalix.network;
 using TTypes;
@@ -152,5 +153,28 @@ public class PvpTests
         Wait(() => ranking != null);
         Assert.Equal(Net.Instance.GetLord().Id, ranking.Members[0].Id);
         Assert.Equal(1, ranking.Members[0].Win_count);
+    }
+
+    [Fact]
+    public void APrisonerIsPersuadedWithGoldByAHeroThenDismissed()
+    {
+        MsgPrisonListResponse prison = null;
+        Net.Instance.GetPrison(res => prison = res, Fail);
+        Wait(() => prison != null);
+        MsgPrisoner prisoner = prison.Prisoners[0];
+        int gold = Net.Instance.GetLord().Gold;
+        MsgHero hero = Net.Instance.GetHeroes().GetHeroes().First();
+        MsgPrisonPersuadeResponse persuaded = null;
+        Net.Instance.PersuadeByGold(prisoner.Hero, hero, res => persuaded = res, Fail);
+        Wait(() => persuaded != null);
+        Assert.Equal(gold - prisoner.Need_gold, Net.Instance.GetLord().Gold);
+        Assert.Equal(hero.Id, persuaded.Task.Hero_id);
+        Assert.Equal(hero.Id, persuaded.Prisoners[0].Persuading_hero_id);
+
+        prison = null;
+        Net.Instance.KickOffPrisoner(prisoner.Hero.Id, res => prison = res, Fail);
+        Wait(() => prison != null);
+        Assert.Empty(prison.Prisoners);
+        Assert.DoesNotContain(server.Account.Tasks, t => t.Hero_id == hero.Id);
     }
 }

@@ -1,6 +1,8 @@
-// Server stand-in: the PvP modes of the one account (arena, colosseum, tower, VFC). One rival lord
-// is the arena's and the VFC's opponent and the rankings' other lord; an attack is a won battle
-// whose report names the attacker the winner; the counts it moves are the ones the client shows.
+// Server stand-in: the PvP modes of the one account (arena, colosseum, tower, VFC, prison). One
+// rival lord is the arena's and the VFC's opponent and the rankings' other lord, and one of its
+// heroes sits in the prison; an attack is a won battle whose report names the attacker the winner;
+// the counts it moves are the ones the client shows.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Thrift.Protocol;
@@ -81,6 +83,20 @@ namespace GameServer
 			vfc.Remain_attack_count = vfc.Max_attack_count = 5;
 			vfc.Remain_refresh_count = vfc.Max_refresh_count = 3;
 
+			var prisoner = new MsgPrisoner();
+			prisoner.Hero = new MsgHero();
+			prisoner.Hero.Id = "hero-prisoner-1";
+			prisoner.Hero.Card_id = rivalHero.Card_id;
+			prisoner.Hero.Name = rivalHero.Name;
+			prisoner.Hero.Level = 1;
+			prisoner.Need_gold = 1000;
+			prisoner.Need_time = 600;
+			prisoner.Escapes_in = 86400;
+			state["Prisoners"] = new List<MsgPrisoner> { prisoner };
+			state["Prisoner_max"] = 3;
+
+			changes["prison/persuade"] = (q, r) => Persuade((MsgPrisonPersuadeRequest)q, (MsgPrisonPersuadeResponse)r);
+			changes["prison/dismiss"] = (q, r) => Dismiss((MsgPrisonDismissRequest)q, (MsgPrisonDismissResponse)r);
 			changes["vfc/index"] = (q, r) => Copy(vfc, r);
 			changes["vfc/battle"] = (q, r) => VfcBattle((MsgVfcBattleRequest)q, (MsgVfcBattleResponse)r);
 			changes["vfc/ranking"] = (q, r) => VfcRanking((MsgVfcRankingResponse)r);
@@ -107,6 +123,18 @@ namespace GameServer
 			return tower;
 		}
 
+		List<MsgPrisoner> Prisoners { get { return (List<MsgPrisoner>)state["Prisoners"]; } }
+
+		MsgPrisoner Prisoner(string id)
+		{
+			MsgPrisoner prisoner = Prisoners.Find(p => p.Hero.Id == id);
+			if (prisoner == null)
+			{
+				throw new GameError("EC_PRISONER", "No prisoner " + id);
+			}
+			return prisoner;
+		}
+
 		static void Copy(TBase from, TBase to)
 		{
 			foreach (var field in Fields(from.GetType()))
@@ -129,7 +157,7 @@ namespace GameServer
 			report.Battle_party_defense = new MsgBattlePartyInfo();
 			report.Battle_party_defense.Lord_id = Arena.Opponent.Opp_lord.Id;
 			report.Battle_party_defense.Lord_name = Arena.Opponent.Opp_lord.Name;
-			Fill(report, 1, new HashSet<System.Type> { typeof(MsgBattleReport) });
+			Fill(report, 1, new HashSet<Type> { typeof(MsgBattleReport) });
 			return report;
 		}
 
@@ -178,7 +206,7 @@ namespace GameServer
 			Colosseum.Battle_id = "";
 			Colosseum.Progress++;
 			Colosseum.Win_count++;
-			Colosseum.Win_count_best = System.Math.Max(Colosseum.Win_count_best, Colosseum.Win_count);
+			Colosseum.Win_count_best = Math.Max(Colosseum.Win_count_best, Colosseum.Win_count);
 			((List<MsgColosseumRanker>)state["Rankers"])[0].Win_count = Colosseum.Win_count_best;
 			response.Report_id = "report-" + (++reportSeq);
 			response.Report = Won("COLOSSEUM");
@@ -247,6 +275,41 @@ namespace GameServer
 				response.Members[i].Rank = i + 1;
 			}
 			vfc.Ranking_info.Rank = me.Rank;
+		}
+
+		/// <summary>Persuasion with gold: the hero works on the prisoner in a PERSUADE task of the prisoner's Need_time.</summary>
+		void Persuade(MsgPrisonPersuadeRequest request, MsgPrisonPersuadeResponse response)
+		{
+			MsgPrisoner prisoner = Prisoner(request.Prisoner_id);
+			MsgHero hero = Hero(request.Hero_id);
+			if (!string.IsNullOrEmpty(prisoner.Persuading_hero_id) || Tasks.Exists(t => t.Hero_id == hero.Id))
+			{
+				throw new GameError("EC_TASK_BUSY", "Already at work");
+			}
+			if (Lord.Gold < prisoner.Need_gold)
+			{
+				throw new GameError("EC_GOLD", "Not enough gold");
+			}
+			Lord.Gold -= prisoner.Need_gold;
+			prisoner.Persuading_hero_id = hero.Id;
+			var task = new MsgTask();
+			task.Id = "task-" + (++taskSeq);
+			task.Type_task = "PERSUADE";
+			task.Target_id = prisoner.Hero.Id;
+			task.Hero_id = hero.Id;
+			task.Time_total = task.Due_to = prisoner.Need_time;
+			taskEnds[task.Id] = DateTime.UtcNow.AddSeconds(prisoner.Need_time);
+			Tasks.Add(task);
+			response.Task = task;
+		}
+
+		/// <summary>Lets a prisoner go; a persuasion under way ends with it.</summary>
+		void Dismiss(MsgPrisonDismissRequest request, MsgPrisonDismissResponse response)
+		{
+			MsgPrisoner prisoner = Prisoner(request.Prisoner_id);
+			Prisoners.Remove(prisoner);
+			Tasks.RemoveAll(t => t.Type_task == "PERSUADE" && t.Target_id == prisoner.Hero.Id);
+			response.Prisoners = Prisoners;
 		}
 	}
 }
