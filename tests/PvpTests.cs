@@ -55,6 +55,9 @@ public class PvpTests
         Wait(() => arena != null);
         Assert.Equal("Rival", arena.Opponent.Opp_lord.Name);
         Assert.NotEmpty(arena.Opponent.Heroes);
+        // The arena popup shows both lords' leagues from the setting.
+        Assert.NotNull(ArenaBattlePopup.GetLeague(Net.Instance.GetLord().League));
+        Assert.NotNull(ArenaBattlePopup.GetLeague(arena.Opponent.Opp_lord.League));
         int gold = Net.Instance.GetLord().Gold;
 
         var req = new MsgArenaBattleRequest();

@@ -30,6 +30,12 @@ namespace GameServer
 			rivalHero.Level = 1;
 			rivalHero.Hp = rivalHero.Hp_max = 100;
 
+			// One arena league and one VFC league ("1", the whole league) that the lords are in.
+			var setting = (MsgSetting)state["Setting"];
+			setting.Leagues = new List<MsgLeague> { League("LEAGUE_1") };
+			setting.Vfc_leagues = new List<MsgLeague> { League("1") };
+			Lord.League = rival.League = "LEAGUE_1";
+
 			var arena = new MsgArena();
 			arena.Attack_count_max = 5;
 			arena.Opponent = new MsgArenaOpponent();
@@ -133,6 +139,15 @@ namespace GameServer
 				throw new GameError("EC_PRISONER", "No prisoner " + id);
 			}
 			return prisoner;
+		}
+
+		static MsgLeague League(string id)
+		{
+			var league = new MsgLeague();
+			league.Id = id;
+			league.Name = id;
+			league.Type_league = id;
+			return league;
 		}
 
 		static void Copy(TBase from, TBase to)
@@ -267,7 +282,10 @@ namespace GameServer
 			me.Level = Lord.Level;
 			me.League = vfc.Ranking_info.League;
 			me.Win_count = vfc.Ranking_info.Win_count;
-			MsgLegionMember rival = Arena.Opponent.Opp_lord;
+			var rival = new MsgLegionMember();
+			rival.Id = Arena.Opponent.Opp_lord.Id;
+			rival.Name = Arena.Opponent.Opp_lord.Name;
+			rival.Level = Arena.Opponent.Opp_lord.Level;
 			rival.League = vfc.Ranking_info.League;
 			response.Members = new List<MsgLegionMember> { me, rival }.OrderByDescending(m => m.Win_count).ToList();
 			for (int i = 0; i < response.Members.Count; i++)
