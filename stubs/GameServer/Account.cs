@@ -149,6 +149,7 @@ namespace GameServer
 			AddBattles();
 			Legions();
 			SocialState();
+			PvpState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }

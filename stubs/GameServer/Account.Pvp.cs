@@ -1,0 +1,333 @@
+// Server stand-in: the PvP modes of the one account (arena, colosseum, tower, VFC, prison). One
+// rival lord is the arena's and the VFC's opponent and the rankings' other lord, and one of its
+// heroes sits in the prison; an attack is a won battle whose report names the attacker the winner;
+// the counts it moves are the ones the client shows.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Thrift.Protocol;
+using TTypes;
+
+namespace GameServer
+{
+	public partial class Account
+	{
+		int reportSeq;
+		// The VFC index as the client reads it; vfc/index answers a copy of its fields.
+		readonly MsgVfcIndexResponse vfc = new MsgVfcIndexResponse();
+
+		void PvpState()
+		{
+			var rival = new MsgLegionMember();
+			rival.Id = "lord-rival";
+			rival.Name = "Rival";
+			rival.Level = 1;
+			rival.Rank = 1;
+			var rivalHero = new MsgHero();
+			rivalHero.Id = "hero-rival-1";
+			rivalHero.Card_id = Heroes[0].Card_id;
+			rivalHero.Name = rivalHero.Card_id;
+			rivalHero.Level = 1;
+			rivalHero.Hp = rivalHero.Hp_max = 100;
+
+			// One arena league and one VFC league ("1", the whole league) that the lords are in.
+			var setting = (MsgSetting)state["Setting"];
+			setting.Leagues = new List<MsgLeague> { League("LEAGUE_1") };
+			setting.Vfc_leagues = new List<MsgLeague> { League("1") };
+			Lord.League = rival.League = "LEAGUE_1";
+
+			var arena = new MsgArena();
+			arena.Attack_count_max = 5;
+			arena.Opponent = new MsgArenaOpponent();
+			arena.Opponent.Opp_lord = rival;
+			arena.Opponent.Gold = 100;
+			arena.Opponent.Heroes = new List<MsgHero> { rivalHero };
+			state["Arena"] = arena;
+
+			var colosseum = new MsgColosseum();
+			colosseum.Status = "IDLE";
+			var option = new MsgColosseumOption();
+			option.Id = "option-1";
+			option.Name = option.Id;
+			option.Battle_count = 3;
+			colosseum.Options = new List<MsgColosseumOption> { option };
+			colosseum.Opp_heroes = new List<MsgHero> { rivalHero };
+			state["Colosseum"] = colosseum;
+			state["Fight_hero_ids"] = new List<string>();
+			var ranker = new MsgColosseumRanker();
+			ranker.Member = rival;
+			state["Rankers"] = new List<MsgColosseumRanker> { ranker };
+
+			var floor = new MsgTowerFloor();
+			floor.Id = "floor-1";
+			floor.Name = floor.Id;
+			floor.Heroes = new List<MsgHero> { rivalHero };
+			var tower = new MsgTower();
+			tower.Id = "tower-1";
+			tower.Name = tower.Id;
+			tower.Floor_now = floor;
+			tower.Floor_max = 10;
+			tower.Ticket_remains = 3;
+			state["Towers"] = new List<MsgTower> { tower };
+
+			var vfcRival = new MsgVfcOppInfo();
+			vfcRival.Lord_simple = new MsgLord();
+			vfcRival.Lord_simple.Id = rival.Id;
+			vfcRival.Lord_simple.Name = rival.Name;
+			vfcRival.Lord_simple.Level = rival.Level;
+			vfcRival.Defence_info = new MsgVfcDefenceInfo();
+			vfcRival.Defence_info.Heroes = new List<MsgHero> { rivalHero };
+			vfcRival.Defence_info.Slot_ids = new List<int> { 0 };
+			vfcRival.Ranking_info = new MsgVfcRankingInfo();
+			vfcRival.Ranking_info.League = "1";
+			vfc.Easy_opp_infos = new List<MsgVfcOppInfo> { vfcRival };
+			vfc.Normal_opp_infos = new List<MsgVfcOppInfo>();
+			vfc.Hard_opp_infos = new List<MsgVfcOppInfo>();
+			vfc.Defence_info = new MsgVfcDefenceInfo();
+			vfc.Ranking_info = new MsgVfcRankingInfo();
+			vfc.Ranking_info.League = "1";
+			vfc.Remain_attack_count = vfc.Max_attack_count = 5;
+			vfc.Remain_refresh_count = vfc.Max_refresh_count = 3;
+
+			var prisoner = new MsgPrisoner();
+			prisoner.Hero = new MsgHero();
+			prisoner.Hero.Id = "hero-prisoner-1";
+			prisoner.Hero.Card_id = rivalHero.Card_id;
+			prisoner.Hero.Name = rivalHero.Name;
+			prisoner.Hero.Level = 1;
+			prisoner.Need_gold = 1000;
+			prisoner.Need_time = 600;
+			prisoner.Escapes_in = 86400;
+			state["Prisoners"] = new List<MsgPrisoner> { prisoner };
+			state["Prisoner_max"] = 3;
+
+			changes["prison/persuade"] = (q, r) => Persuade((MsgPrisonPersuadeRequest)q, (MsgPrisonPersuadeResponse)r);
+			changes["prison/dismiss"] = (q, r) => Dismiss((MsgPrisonDismissRequest)q, (MsgPrisonDismissResponse)r);
+			changes["vfc/index"] = (q, r) => Copy(vfc, r);
+			changes["vfc/battle"] = (q, r) => VfcBattle((MsgVfcBattleRequest)q, (MsgVfcBattleResponse)r);
+			changes["vfc/ranking"] = (q, r) => VfcRanking((MsgVfcRankingResponse)r);
+			changes["arena/battle"] = (q, r) => ArenaBattle((MsgArenaBattleResponse)r);
+			changes["colosseum/enter"] = (q, r) => ColosseumEnter((MsgColosseumEnterRequest)q);
+			changes["colosseum/choice"] = (q, r) => Colosseum.Status = Colosseum.Status == "CHOICE" ? "FIGHT" : throw new GameError("EC_COLOSSEUM", "Not choosing");
+			changes["colosseum/battle"] = (q, r) => ColosseumBattle((MsgColosseumBattleResponse)r);
+			changes["colosseum/battledone"] = (q, r) => ColosseumBattleDone((MsgColosseumBattledoneResponse)r);
+			changes["colosseum/retreat"] = (q, r) => Colosseum.Status = "IDLE";
+			changes["tower/battle"] = (q, r) => TowerBattle((MsgTowerBattleRequest)q, (MsgTowerBattleResponse)r);
+			changes["tower/battledone"] = (q, r) => TowerBattleDone((MsgTowerBattledoneRequest)q, (MsgTowerBattledoneResponse)r);
+		}
+
+		MsgArena Arena { get { return (MsgArena)state["Arena"]; } }
+		MsgColosseum Colosseum { get { return (MsgColosseum)state["Colosseum"]; } }
+
+		MsgTower Tower(string id)
+		{
+			MsgTower tower = ((List<MsgTower>)state["Towers"]).Find(t => t.Id == id);
+			if (tower == null)
+			{
+				throw new GameError("EC_TOWER", "No tower " + id);
+			}
+			return tower;
+		}
+
+		List<MsgPrisoner> Prisoners { get { return (List<MsgPrisoner>)state["Prisoners"]; } }
+
+		MsgPrisoner Prisoner(string id)
+		{
+			MsgPrisoner prisoner = Prisoners.Find(p => p.Hero.Id == id);
+			if (prisoner == null)
+			{
+				throw new GameError("EC_PRISONER", "No prisoner " + id);
+			}
+			return prisoner;
+		}
+
+		static MsgLeague League(string id)
+		{
+			var league = new MsgLeague();
+			league.Id = id;
+			league.Name = id;
+			league.Type_league = id;
+			return league;
+		}
+
+		static void Copy(TBase from, TBase to)
+		{
+			foreach (var field in Fields(from.GetType()))
+			{
+				field.SetValue(to, field.GetValue(from));
+			}
+		}
+
+		/// <summary>A won battle's report: the attacker's party, the lord's, wins against the rival's.</summary>
+		MsgBattleReport Won(string typeBattle)
+		{
+			var report = new MsgBattleReport();
+			report.Type_battle = typeBattle;
+			report.Type_party_winner = "ATTACK";
+			report.Type_battle_result = "TURN_OVER";
+			report.Is_finished = true;
+			report.Battle_party_attack = new MsgBattlePartyInfo();
+			report.Battle_party_attack.Lord_id = Lord.Id;
+			report.Battle_party_attack.Lord_name = Lord.Name;
+			report.Battle_party_defense = new MsgBattlePartyInfo();
+			report.Battle_party_defense.Lord_id = Arena.Opponent.Opp_lord.Id;
+			report.Battle_party_defense.Lord_name = Arena.Opponent.Opp_lord.Name;
+			Fill(report, 1, new HashSet<Type> { typeof(MsgBattleReport) });
+			return report;
+		}
+
+		void ArenaBattle(MsgArenaBattleResponse response)
+		{
+			if (Arena.Attack_count >= Arena.Attack_count_max)
+			{
+				throw new GameError("EC_ARENA_COUNT", "No attack left");
+			}
+			Arena.Attack_count++;
+			Arena.Opponent.Arena_win_count++;
+			Lord.Gold += Arena.Opponent.Gold;
+			response.Report_id = "report-" + (++reportSeq);
+			response.Report = Won("ARENA");
+		}
+
+		void ColosseumEnter(MsgColosseumEnterRequest request)
+		{
+			if (Colosseum.Status != "IDLE")
+			{
+				throw new GameError("EC_COLOSSEUM", "Already in the colosseum");
+			}
+			Colosseum.Status = "CHOICE";
+			Colosseum.Progress = 0;
+			Colosseum.Win_count = 0;
+			state["Fight_hero_ids"] = new List<string>(request.Hero_ids ?? new List<string>());
+		}
+
+		void ColosseumBattle(MsgColosseumBattleResponse response)
+		{
+			if (Colosseum.Status != "FIGHT")
+			{
+				throw new GameError("EC_COLOSSEUM", "Not fighting");
+			}
+			Colosseum.Battle_id = "battle-" + (++reportSeq);
+			response.Battle_id = Colosseum.Battle_id;
+			response.Report = Won("COLOSSEUM");
+		}
+
+		void ColosseumBattleDone(MsgColosseumBattledoneResponse response)
+		{
+			if (string.IsNullOrEmpty(Colosseum.Battle_id))
+			{
+				throw new GameError("EC_COLOSSEUM", "No battle");
+			}
+			Colosseum.Battle_id = "";
+			Colosseum.Progress++;
+			Colosseum.Win_count++;
+			Colosseum.Win_count_best = Math.Max(Colosseum.Win_count_best, Colosseum.Win_count);
+			((List<MsgColosseumRanker>)state["Rankers"])[0].Win_count = Colosseum.Win_count_best;
+			response.Report_id = "report-" + (++reportSeq);
+			response.Report = Won("COLOSSEUM");
+		}
+
+		void TowerBattle(MsgTowerBattleRequest request, MsgTowerBattleResponse response)
+		{
+			MsgTower tower = Tower(request.Tower_id);
+			if (tower.Ticket_remains <= 0)
+			{
+				throw new GameError("EC_TOWER_TICKET", "No ticket left");
+			}
+			tower.Ticket_remains--;
+			response.Battle_id = "battle-" + (++reportSeq);
+			response.Report = Won("TOWER");
+		}
+
+		void TowerBattleDone(MsgTowerBattledoneRequest request, MsgTowerBattledoneResponse response)
+		{
+			MsgTower tower = Tower(request.Tower_id);
+			var floor = new MsgTowerFloor();
+			floor.Id = "floor-" + (int.Parse(tower.Floor_now.Id.Substring(6)) + 1);
+			floor.Name = floor.Id;
+			floor.Heroes = tower.Floor_now.Heroes;
+			tower.Floor_now = floor;
+			tower.Tower_clear_count++;
+			response.Tower = tower;
+			response.Report_id = "report-" + (++reportSeq);
+			response.Report = Won("TOWER");
+		}
+
+		void VfcBattle(MsgVfcBattleRequest request, MsgVfcBattleResponse response)
+		{
+			MsgVfcOppInfo opponent = vfc.Easy_opp_infos.Concat(vfc.Normal_opp_infos).Concat(vfc.Hard_opp_infos).FirstOrDefault(o => o.Lord_simple.Id == request.Opp_lord_id);
+			if (opponent == null)
+			{
+				throw new GameError("EC_VFC_OPPONENT", "No opponent " + request.Opp_lord_id);
+			}
+			if (vfc.Remain_attack_count <= 0 || opponent.Is_attack)
+			{
+				throw new GameError("EC_VFC_COUNT", "No attack left");
+			}
+			vfc.Remain_attack_count--;
+			opponent.Is_attack = opponent.Is_win = true;
+			vfc.Ranking_info.Win_count++;
+			vfc.Ranking_info.Score += 10;
+			response.Battle_id = "battle-" + (++reportSeq);
+			response.Report = Won("VFC");
+			response.Remain_attack_count = vfc.Remain_attack_count;
+		}
+
+		/// <summary>The lord and the rival, the one with more wins first.</summary>
+		void VfcRanking(MsgVfcRankingResponse response)
+		{
+			var me = new MsgLegionMember();
+			me.Id = Lord.Id;
+			me.Name = Lord.Name;
+			me.Level = Lord.Level;
+			me.League = vfc.Ranking_info.League;
+			me.Win_count = vfc.Ranking_info.Win_count;
+			var rival = new MsgLegionMember();
+			rival.Id = Arena.Opponent.Opp_lord.Id;
+			rival.Name = Arena.Opponent.Opp_lord.Name;
+			rival.Level = Arena.Opponent.Opp_lord.Level;
+			rival.League = vfc.Ranking_info.League;
+			response.Members = new List<MsgLegionMember> { me, rival }.OrderByDescending(m => m.Win_count).ToList();
+			for (int i = 0; i < response.Members.Count; i++)
+			{
+				response.Members[i].Rank = i + 1;
+			}
+			vfc.Ranking_info.Rank = me.Rank;
+		}
+
+		/// <summary>Persuasion with gold: the hero works on the prisoner in a PERSUADE task of the prisoner's Need_time.</summary>
+		void Persuade(MsgPrisonPersuadeRequest request, MsgPrisonPersuadeResponse response)
+		{
+			MsgPrisoner prisoner = Prisoner(request.Prisoner_id);
+			MsgHero hero = Hero(request.Hero_id);
+			if (!string.IsNullOrEmpty(prisoner.Persuading_hero_id) || Tasks.Exists(t => t.Hero_id == hero.Id))
+			{
+				throw new GameError("EC_TASK_BUSY", "Already at work");
+			}
+			if (Lord.Gold < prisoner.Need_gold)
+			{
+				throw new GameError("EC_GOLD", "Not enough gold");
+			}
+			Lord.Gold -= prisoner.Need_gold;
+			prisoner.Persuading_hero_id = hero.Id;
+			var task = new MsgTask();
+			task.Id = "task-" + (++taskSeq);
+			task.Type_task = "PERSUADE";
+			task.Target_id = prisoner.Hero.Id;
+			task.Hero_id = hero.Id;
+			task.Time_total = task.Due_to = prisoner.Need_time;
+			taskEnds[task.Id] = DateTime.UtcNow.AddSeconds(prisoner.Need_time);
+			Tasks.Add(task);
+			response.Task = task;
+		}
+
+		/// <summary>Lets a prisoner go; a persuasion under way ends with it.</summary>
+		void Dismiss(MsgPrisonDismissRequest request, MsgPrisonDismissResponse response)
+		{
+			MsgPrisoner prisoner = Prisoner(request.Prisoner_id);
+			Prisoners.Remove(prisoner);
+			Tasks.RemoveAll(t => t.Type_task == "PERSUADE" && t.Target_id == prisoner.Hero.Id);
+			response.Prisoners = Prisoners;
+		}
+	}
+}
