@@ -27,7 +27,7 @@ namespace GameServer
 		}
 	}
 
-	public class Account
+	public partial class Account
 	{
 		const int FILL_DEPTH = 4;
 		static readonly Assembly messages = typeof(MsgLord).Assembly;
@@ -144,6 +144,7 @@ namespace GameServer
 				{ "package/index", (q, r) => Package(((MsgPackageIndexRequest)q).Client_version, (MsgPackageIndexResponse)r) },
 				{ "package/index2", (q, r) => Package2((MsgPackageIndex2Request)q, (MsgPackageIndex2Response)r) },
 			};
+			OpenStore();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
