@@ -145,6 +145,7 @@ namespace GameServer
 				{ "package/index2", (q, r) => Package2((MsgPackageIndex2Request)q, (MsgPackageIndex2Response)r) },
 			};
 			OpenStore();
+			HoldPushSettings();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
