@@ -53,29 +53,37 @@ public class StoreTests
         LogIn(server);
         int runes = Net.Instance.GetLord().Rune;
 
-        // The shop popup's contents: the inventory, then the shop.
-        MsgItemShopResponse shop = null;
-        Net.Instance.GetInventory(inven => Net.Instance.GetShopInfo(res => shop = res));
-        Wait(() => shop != null);
-        MsgShopItem shopItem = shop.Items.Find(i => i.Type_cost == "RUNE");
-        Assert.NotNull(shopItem);
+        // The shop popup opens on its item tab, which lists the rune-priced goods.
+        var manager = (PopupManager)EngineLoop.CreatePlaceholder("PopupManager", typeof(PopupManager));
+        var popup = (ShopPopup)manager.GetInstance(typeof(ShopPopup).Name);
+        var tab = (StoreConsumeTab)EngineLoop.CreatePlaceholder(ShopPopupTabs.ITEM.name, typeof(StoreConsumeTab), popup.tabs.transform);
+        tab.itemGrid.cellPrefab = EngineLoop.CreatePlaceholder("StoreItemCell", typeof(StoreItemCell)).gameObject;
+        var list = (ListPopup)manager.GetInstance(typeof(ListPopup).Name);
+        list.grid.cellPrefab = EngineLoop.CreatePlaceholder("ListOrderCell", typeof(ListOrderCell)).gameObject;
+        ShopPopup.Open(ShopPopupTabs.ITEM);
+        Assert.True(EngineLoop.RunFrames(300, popup.IsVisible));
+        StoreItemCell cell = tab.itemGrid.GetComponentsInChildren<StoreItemCell>()[0];
+        MsgShopItem shopItem = server.Account.ShopItems[0];
+        Assert.Equal(shopItem.Item.Name, cell.title.text);
+        int had = shopItem.Item.Count;
 
-        // StoreItemCell.OnBuy: two pieces.
-        MsgItem bought = null;
-        Net.Instance.BuyItem(shopItem.Id, 2, item => bought = item);
-        Wait(() => bought != null);
-        Assert.Equal(2, bought.Count);
-        Assert.Equal(runes - 2 * shopItem.Price, Net.Instance.GetLord().Rune);
-        Assert.Equal(2, server.Account.Items.Find(i => i.Type == shopItem.Item.Type).Count);
+        // Its buy button opens the quantity list; the second row buys five pieces.
+        cell.button.GetComponent<UIButton>().SendMessage("OnClick");
+        Assert.True(EngineLoop.RunFrames(300, list.IsVisible));
+        list.grid.GetComponentsInChildren<ListOrderCell>()[1].button.SendMessage("OnClick");
+        Wait(() => Net.Instance.GetLord().Rune < runes);
+        Assert.Equal(runes - 5 * shopItem.Price, Net.Instance.GetLord().Rune);
+        Assert.Equal(had + 5, server.Account.Items.Find(i => i.Type == shopItem.Item.Type).Count);
 
         // ShopPopup.OnBuyInApp: the market answers unpaid, so the delivery is never asked for.
-        MsgCashItem cash = shop.Cash_items[0];
+        MsgCashItem cash = null;
+        Net.Instance.GetShopInfo(shop => cash = shop.Cash_items[0]);
         MsgItemDeliveryResponse delivered = null;
         int? failed = null;
         Net.Instance.BuyRune(cash.GetProductId(), cash.Type, res => delivered = res, (code, message, msgCode) => failed = code);
         Wait(() => failed != null || delivered != null);
         Assert.Null(delivered);
         Assert.True(failed < 0);
-        Assert.Equal(runes - 2 * shopItem.Price, server.Account.Lord.Rune);
+        Assert.Equal(runes - 5 * shopItem.Price, server.Account.Lord.Rune);
     }
 }

@@ -47,11 +47,13 @@ public static class Cdn
         {
             return null;
         }
+        // "${CDN}" is replaced first: its braces would read as a format item.
+        url = url.Replace(VARIABLE, server);
         if (args != null && args.Length > 0)
         {
             url = string.Format(url, args);
         }
-        return url.Replace(VARIABLE, server);
+        return url;
     }
 
     /// <summary>
