@@ -4,7 +4,7 @@ using UnityEngine;
 using valvanor.ngui;
 using Xunit;
 
-// The settings: the game settings tab's toggles keep sound in the game's prefs and send a push
+// The settings: the settings popup opens on its game tab, whose toggles keep sound in the game's prefs and send a push
 // alarm to the server stand-in, which keeps it on the account.
 [Collection("UnityEngine")]
 public class SettingsTests
@@ -19,9 +19,8 @@ public class SettingsTests
     }
 
     /// <summary>The tab's prefab parts that the blank placeholder lacks: its alarm buttons, each holding a toggle.</summary>
-    static GameSettingTab MakeTab()
+    static GameSettingTab MakeTab(UITabHandler tabs)
     {
-        var tabs = new GameObject("tabs").AddComponent<UITabHandler>();
         var tab = (GameSettingTab)EngineLoop.CreatePlaceholder("game_tab", typeof(GameSettingTab), tabs.transform);
         foreach (string name in new[] { "total_check", "devel_check", "persu_check", "defense_check", "raid_check" })
         {
@@ -33,8 +32,6 @@ public class SettingsTests
             toggle.transform.SetParent(button.transform, false);
         }
         tab.GetComponent<ButtonHandler>().InitButtons();
-        tabs.Init(null);
-        tabs.Open();
         return tab;
     }
 
@@ -43,7 +40,11 @@ public class SettingsTests
     {
         StoreTests.LogIn(server);
         GamePrefs.SetBool(PrefId.SETTING_BGM, true);
-        GameSettingTab tab = MakeTab();
+        var manager = (PopupManager)EngineLoop.CreatePlaceholder("PopupManager", typeof(PopupManager));
+        var popup = (SettingPopup)manager.GetInstance(typeof(SettingPopup).Name);
+        GameSettingTab tab = MakeTab(popup.tabs);
+        PopupManager.Open<SettingPopup>(null, null);
+        Assert.True(EngineLoop.RunFrames(300, popup.IsVisible));
         UIToggle defense = tab.GetComponent<ButtonHandler>().GetButtonObject("defense_check").GetComponentInChildren<UIToggle>();
         Assert.True(tab.bgmToggle.value);
         Assert.True(defense.value);
@@ -57,5 +58,12 @@ public class SettingsTests
         Assert.False(Net.Instance.GetPushSetting().IsPushEnabled("SETTING_PUSH_PVP"));
         Assert.False(defense.value);
         Assert.True(server.Account.PushSettings.Find(s => s.Type_setting == "SETTING_PUSH_RAID").Value);
+
+        // The master switch goes through the platform; with it off the alarms can't be touched.
+        GamePrefs.SetBool(PrefId.SETTING_PUSH, true);
+        UICamera.Notify(tab.GetComponent<ButtonHandler>().GetButtonObject("total_check"), "OnClick", null);
+        StoreTests.Wait(() => !GamePrefs.GetBool(PrefId.SETTING_PUSH, true));
+        Assert.False(GamePrefs.GetBool(PrefId.SETTING_PUSH, true));
+        Assert.False(tab.GetComponent<ButtonHandler>().GetButton("raid_check").isEnabled);
     }
 }
