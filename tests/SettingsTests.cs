@@ -65,5 +65,7 @@ public class SettingsTests
         StoreTests.Wait(() => !GamePrefs.GetBool(PrefId.SETTING_PUSH, true));
         Assert.False(GamePrefs.GetBool(PrefId.SETTING_PUSH, true));
         Assert.False(tab.GetComponent<ButtonHandler>().GetButton("raid_check").isEnabled);
+        GamePrefs.SetBool(PrefId.SETTING_PUSH, true);
+        GamePrefs.SetBool(PrefId.SETTING_BGM, true);
     }
 }
