@@ -40,6 +40,7 @@ public class SettingsTests
     {
         StoreTests.LogIn(server);
         GamePrefs.SetBool(PrefId.SETTING_BGM, true);
+        GamePrefs.SetBool(PrefId.SETTING_PUSH, true);
         var manager = (PopupManager)EngineLoop.CreatePlaceholder("PopupManager", typeof(PopupManager));
         var popup = (SettingPopup)manager.GetInstance(typeof(SettingPopup).Name);
         GameSettingTab tab = MakeTab(popup.tabs);
@@ -60,7 +61,6 @@ public class SettingsTests
         Assert.True(server.Account.PushSettings.Find(s => s.Type_setting == "SETTING_PUSH_RAID").Value);
 
         // The master switch goes through the platform; with it off the alarms can't be touched.
-        GamePrefs.SetBool(PrefId.SETTING_PUSH, true);
         UICamera.Notify(tab.GetComponent<ButtonHandler>().GetButtonObject("total_check"), "OnClick", null);
         StoreTests.Wait(() => !GamePrefs.GetBool(PrefId.SETTING_PUSH, true));
         Assert.False(GamePrefs.GetBool(PrefId.SETTING_PUSH, true));
