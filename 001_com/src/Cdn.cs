@@ -47,7 +47,7 @@ public static class Cdn
         {
             return null;
         }
-        // "${CDN}" is replaced first: its braces would read as a format item.
+        // "${CDN}" goes first: string.Format would take its braces for an argument.
         url = url.Replace(VARIABLE, server);
         if (args != null && args.Length > 0)
         {

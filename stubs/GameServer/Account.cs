@@ -146,6 +146,11 @@ namespace GameServer
 			};
 			OpenStore();
 			HoldPushSettings();
+			HeroesAndItems();
+			AddExplore(resFolder);
+			AddBattles();
+			Legions();
+			SocialState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
