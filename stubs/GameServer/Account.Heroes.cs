@@ -64,14 +64,6 @@ namespace GameServer
 				setting.Hero_villains.Add(villain);
 			}
 
-			// The lord's legion, an empty record while he has none: the login and legion/mylegion answers
-			// seed the client's legion from it, and using an item reads its level.
-			if (!state.ContainsKey("Legion"))
-			{
-				state["Legion"] = new MsgLegion();
-			}
-			changes.TryAdd("legion/mylegion", (q, r) => MyLegion((MsgLegionMylegionResponse)r));
-
 			changes.Add("hero/train", (q, r) => Train((MsgHeroTrainRequest)q, (MsgHeroTrainResponse)r));
 			changes.Add("task/train", (q, r) => Trained((MsgTaskTrainRequest)q, (MsgTaskTrainResponse)r));
 			changes.Add("hero/assignequip", (q, r) => Arm((MsgHeroAssignequipRequest)q, (MsgHeroAssignequipResponse)r));
@@ -89,15 +81,6 @@ namespace GameServer
 				throw new GameError("EC_VILLAIN_MAX", "The top grade already");
 			}
 			hero.Villain_grade++;
-		}
-
-		void MyLegion(MsgLegionMylegionResponse response)
-		{
-			if (response.Legion_single == null)
-			{
-				response.Legion_single = new MsgLegionSingle();
-				response.Legion_single.Legion = (MsgLegion)state["Legion"];
-			}
 		}
 
 		static List<MsgEquipSlot> Slots()
