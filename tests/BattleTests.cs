@@ -35,7 +35,7 @@ public class BattleTests
 	[Fact]
 	public void AnExploreBossFightIsWonAndItsReplayShowsTheSameParty()
 	{
-		ExploreTests.LogIn(server);
+		HeroesTests.LogIn(server);
 		server.Account.Parties.Clear();
 		Call<MsgLandIndex2Response>((ok, fail) => Net.Instance.EnterExploreMap("NORMAL", ok, fail));
 		var party = new MsgLandSetpartyRequest();

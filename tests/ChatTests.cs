@@ -22,7 +22,7 @@ public class ChatTests
     [Fact]
     public void ALordPostsInAChannelAndTheChatHistoryShowsItOnce()
     {
-        FriendTests.LogIn(server);
+        HeroesTests.LogIn(server);
         ChatHistory history = null;
         Net.Instance.PushChannelChat(1, "Hello", h => history = h);
         EngineLoop.RunFrames(1000, () => { Thread.Sleep(5); return history != null; });

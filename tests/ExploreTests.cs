@@ -30,27 +30,6 @@ public class ExploreTests
 		}
 	}
 
-	/// <summary>Logs the guest in as the login scene does (see LzServerLoginTests).</summary>
-	internal static void LogIn(GameServer.Server server)
-	{
-		Resources.Load<QUARIZA.Setting>(QUARIZA.Setting.AssetName).Host = server.Address;
-		QUARIZA.Result? signedIn = null;
-		var account = new LoginAccountProcess();
-		account.Initialize(r => account.SignUpDP("GUEST", s => signedIn = s, s => signedIn = s));
-		Wait(() => signedIn != null);
-		Cdn.SetCdnServer(server.Account.CdnAddress);
-		// Of the objects that the start makes with the first scene, those that Net's calls use.
-		EngineLoop.CreatePlaceholder("TrackEventSender", typeof(TrackEventSender));
-		EngineLoop.CreatePlaceholder("LzServer", typeof(LzServer));
-		Net.Instance.SetAddress(server.Address);
-		MsgAuthLogin2Response login = null;
-		Net.Instance.GetPlanetList(planets =>
-			Net.Instance.SignUp(planets.Planet_list[0].Id, signup =>
-				Net.Instance.LogIn(32400, res => login = res, null), null), null);
-		Wait(() => login != null);
-		Assert.NotNull(login);
-	}
-
 	T Call<T>(Action<Action<T>, ErrorCallback> call) where T : class
 	{
 		T got = null;
@@ -64,7 +43,7 @@ public class ExploreTests
 	[Fact]
 	public void APartyExploresAFieldOfTheFirstAreaAndComesBack()
 	{
-		LogIn(server);
+		HeroesTests.LogIn(server);
 		server.Account.Parties.Clear();
 		MsgLandIndex2Response map = Call<MsgLandIndex2Response>((ok, fail) => Net.Instance.EnterExploreMap("NORMAL", ok, fail));
 		Assert.Equal("ADELLAN", map.Area_simples[0].Area_id);

@@ -29,25 +29,6 @@ public class FriendTests
         }
     }
 
-    /// <summary>Signs in as a guest and logs the network layer in, as the login scene does.</summary>
-    internal static void LogIn(GameServer.Server server)
-    {
-        Resources.Load<QUARIZA.Setting>(QUARIZA.Setting.AssetName).Host = server.Address;
-        QUARIZA.Result? signedIn = null;
-        var account = new LoginAccountProcess();
-        account.Initialize(r => account.SignUpDP("GUEST", s => signedIn = s, s => signedIn = s));
-        Wait(() => signedIn != null);
-        EngineLoop.CreatePlaceholder("PopupManager", typeof(PopupManager));
-        EngineLoop.CreatePlaceholder("LzServer", typeof(LzServer));
-        Net.Instance.SetAddress(server.Address);
-        MsgAuthLogin2Response login = null;
-        Net.Instance.GetPlanetList(planets =>
-            Net.Instance.SignUp(planets.Planet_list[0].Id, signup =>
-                Net.Instance.LogIn(32400, res => login = res, null), null), null);
-        Wait(() => login != null);
-        Assert.NotNull(login);
-    }
-
     static MsgFriendList2Response FriendList()
     {
         MsgFriendList2Response list = null;
@@ -59,7 +40,7 @@ public class FriendTests
     [Fact]
     public void ALordAcceptsAnApplicantAppliesToARecommendedLordAndBreaksWithAFriend()
     {
-        LogIn(server);
+        HeroesTests.LogIn(server);
         MsgFriendList2Response list = FriendList();
         Assert.Empty(list.Friends);
         MsgLegionMember applicant = Assert.Single(list.Applicants);

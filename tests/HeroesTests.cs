@@ -32,6 +32,7 @@ public class HeroesTests
         var account = new LoginAccountProcess();
         account.Initialize(r => account.SignUpDP("GUEST", s => signedIn = s, s => signedIn = s));
         Wait(() => signedIn != null);
+        Cdn.SetCdnServer(server.Account.CdnAddress);
         // The objects that the start makes to live across scenes, that these jobs reach.
         var root = new GameObject("singleton");
         foreach (Type type in new[] { typeof(LzServer), typeof(PopupManager), typeof(TrackEventSender) }) {

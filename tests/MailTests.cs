@@ -20,7 +20,7 @@ public class MailTests
     [Fact]
     public void ALordReceivesAGiftFromTheMailAndItsGoldGoesToTheLord()
     {
-        FriendTests.LogIn(server);
+        HeroesTests.LogIn(server);
         MsgDepoboxListResponse box = null;
         Net.Instance.GetGiftList(r => box = r);
         EngineLoop.RunFrames(1000, () => { Thread.Sleep(5); return box != null; });

@@ -21,7 +21,7 @@ public class RankingTests
     [Fact]
     public void ALordFindsItselfInTheLordRankingAndTheFullPageIsKept()
     {
-        FriendTests.LogIn(server);
+        HeroesTests.LogIn(server);
         MsgRankingLordResponse ranking = null;
         Net.Instance.GetLordRank(1, 1, 4, r => ranking = r);
         EngineLoop.RunFrames(1000, () => { Thread.Sleep(5); return ranking != null; });
