@@ -403,7 +403,7 @@ namespace UnityEngine
 
 		// ---- placeholders for assets that are not in the sources ----
 
-		/// <summary>A blank prefab named like the path's last part, carrying the MonoBehaviour of that name if one exists.</summary>
+		/// <summary>The prefab built from its view file, else a blank one named like the path's last part, carrying the MonoBehaviour of that name if one exists.</summary>
 		internal static GameObject Prefab(string path, Type wanted)
 		{
 			string key = path + ":" + wanted.FullName;
@@ -414,7 +414,8 @@ namespace UnityEngine
 			bool wasBuildingAsset = buildingAsset;
 			buildingAsset = true;
 			try {
-				GameObject go = Placeholder(name, type);
+				string view = Views.Find(path) ?? Views.Find(type?.Name);
+				GameObject go = view != null ? Views.Build(view) : Placeholder(name, type);
 				prefabs[key] = go;
 				return go;
 			} finally {
@@ -423,7 +424,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Makes a live object (under the parent, or a root) carrying the component, its null public and
+		/// Makes a live object (under the parent, or a root) from the view of the component's class, else carrying the component, its null public and
 		/// [SerializeField] fields of component types filled with blank objects two levels deep (an empty
 		/// array of components gets one blank element); Awake runs
 		/// once all is in place.
@@ -433,7 +434,8 @@ namespace UnityEngine
 			suspendAwake++;
 			GameObject go;
 			try {
-				go = Placeholder(name, componentType);
+				string view = Views.Find(componentType.Name);
+				go = view != null ? Views.Build(view) : Placeholder(name, componentType);
 				if (parent != null) go.transform.SetParent(parent, false);
 			} finally {
 				suspendAwake--;
@@ -451,7 +453,7 @@ namespace UnityEngine
 			return go;
 		}
 
-		static void FillPlaceholder(Component c, int depth)
+		internal static void FillPlaceholder(Component c, int depth)
 		{
 			foreach (FieldInfo f in SerializedFields(c.GetType())) {
 				Type element = f.FieldType.IsArray ? f.FieldType.GetElementType() : null;
@@ -469,6 +471,15 @@ namespace UnityEngine
 				if (f.GetValue(c) != null) continue;
 				bool isGameObject = f.FieldType == typeof(GameObject);
 				if (!isGameObject && (!typeof(Component).IsAssignableFrom(f.FieldType) || f.FieldType.IsAbstract)) continue;
+				string view = isGameObject ? null : Views.Find(f.FieldType.Name);
+				if (view != null) {
+					// A part of a class that has a view is built from it.
+					GameObject built = Views.Build(view);
+					built.name = f.Name;
+					built.transform.SetParent(c.transform, false);
+					f.SetValue(c, built.GetComponent(f.FieldType));
+					continue;
+				}
 				var child = new GameObject(f.Name);
 				child.transform.SetParent(c.transform, false);
 				Component value = isGameObject ? null : f.FieldType == typeof(Transform) ? child.transform : child.AddComponent(f.FieldType);

@@ -1,0 +1,127 @@
+// Stand-in for the prefabs' content, which the sources don't hold: the engine builds a prefab from its view
+// file under res/prefab/ (res/prefab/<resource path>.txt, else a file of the prefab's or its class's name
+// anywhere under res/prefab/). One object a line, indented under its parent: "name: Component ... field=value".
+// A child named like a field of its parent's components is bound to that field (a name repeated fills an
+// array or list in order); "field=value" sets a field of the line's components: an object of the same view
+// or another view by name for an object field, else a number, flag, enum value or text. What a view leaves
+// out is filled blank, as for any placeholder.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine
+{
+	internal static class Views
+	{
+		static Dictionary<string, string> files;
+		/// <summary>The views being built, so that a view that names itself (or its own class) gets a blank part there.</summary>
+		static readonly HashSet<string> building = new HashSet<string>();
+
+		/// <summary>The view file of the resource path, else of its last part's name; null where there is none.</summary>
+		internal static string Find(string path)
+		{
+			if (path == null) return null;
+			if (files == null) {
+				files = new Dictionary<string, string>();
+				string root = Path.Combine(Application.dataPath, "res", "prefab");
+				if (Directory.Exists(root))
+					foreach (string file in Directory.GetFiles(root, "*.txt", SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal)) {
+						string relative = Path.GetRelativePath(root, file).Replace('\\', '/');
+						files[relative.Substring(0, relative.Length - 4)] = file;
+						files.TryAdd(Path.GetFileNameWithoutExtension(file), file);
+					}
+			}
+			string found;
+			return (files.TryGetValue(path, out found) || files.TryGetValue(path.Substring(path.LastIndexOf('/') + 1), out found)) && !building.Contains(found) ? found : null;
+		}
+
+		class Line { public int indent; public GameObject go; public readonly List<KeyValuePair<string, string>> values = new List<KeyValuePair<string, string>>(); }
+
+		/// <summary>Builds the view's objects (assets while the engine builds one) and returns the root.</summary>
+		internal static GameObject Build(string file)
+		{
+			building.Add(file);
+			try {
+				return BuildLines(file);
+			} finally {
+				building.Remove(file);
+			}
+		}
+
+		static GameObject BuildLines(string file)
+		{
+			var lines = new List<Line>();
+			var open = new List<Line>();
+			foreach (string raw in File.ReadAllLines(file)) {
+				string text = raw.TrimEnd();
+				if (text.Trim().Length == 0 || text.TrimStart().StartsWith("#")) continue;
+				int colon = text.IndexOf(':');
+				var line = new Line { indent = text.Length - text.TrimStart().Length };
+				line.go = new GameObject((colon < 0 ? text : text.Substring(0, colon)).Trim());
+				open.RemoveAll(l => l.indent >= line.indent);
+				if (open.Count > 0) line.go.transform.SetParent(open[open.Count - 1].go.transform, false);
+				else if (lines.Count > 0) throw new FormatException(file + ": a second root at '" + text + "'");
+				foreach (string token in colon < 0 ? new string[0] : text.Substring(colon + 1).Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries)) {
+					int equals = token.IndexOf('=');
+					if (equals > 0) line.values.Add(new KeyValuePair<string, string>(token.Substring(0, equals), token.Substring(equals + 1)));
+					else line.go.AddComponent(EngineLoop.FindType(token, typeof(Component)) ?? throw new FormatException(file + ": no component " + token));
+				}
+				open.Add(line);
+				lines.Add(line);
+			}
+			foreach (Line line in lines)
+				foreach (Component c in line.go.components.Where(c => !(c is Transform)).ToList())
+					foreach (FieldInfo f in EngineLoop.SerializedFields(c.GetType())) {
+						var named = line.go.transform.children.Where(t => t.name == f.Name).Select(t => t.gameObject).ToList();
+						object bound = named.Count > 0 ? Bind(f.FieldType, named) : null;
+						if (bound != null) f.SetValue(c, bound);
+					}
+			foreach (Line line in lines)
+				foreach (var value in line.values) {
+					var targets = line.go.components.Where(c => !(c is Transform))
+						.Select(c => new { c, f = EngineLoop.SerializedFields(c.GetType()).FirstOrDefault(f => f.Name == value.Key) }).Where(t => t.f != null);
+					var target = targets.FirstOrDefault() ?? throw new FormatException(file + ": no field " + value.Key + " on " + line.go.name);
+					target.f.SetValue(target.c, Parse(target.f.FieldType, value.Value, lines, file));
+				}
+			foreach (Line line in lines)
+				foreach (Component c in line.go.components.Where(c => !(c is Transform)).ToList()) EngineLoop.FillPlaceholder(c, 1);
+			return lines[0].go;
+		}
+
+		/// <summary>The field's value from the children of its name: one, or all of them for an array or list.</summary>
+		static object Bind(Type type, List<GameObject> named)
+		{
+			Type element = type.IsArray ? type.GetElementType()
+				: type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>) ? type.GetGenericArguments()[0] : null;
+			if (element == null) return Bind(type, named[0]);
+			if (!(element == typeof(GameObject) || typeof(Component).IsAssignableFrom(element))) return null;
+			IList list = type.IsArray ? (IList)Array.CreateInstance(element, named.Count) : (IList)Activator.CreateInstance(type);
+			for (int i = 0; i < named.Count; i++)
+				if (type.IsArray) list[i] = Bind(element, named[i]); else list.Add(Bind(element, named[i]));
+			return list;
+		}
+
+		static object Bind(Type type, GameObject go)
+		{
+			if (type == typeof(GameObject)) return go;
+			if (!typeof(Component).IsAssignableFrom(type)) return null;
+			return go.GetComponent(type) ?? (type.IsAbstract ? null : go.AddComponent(type));
+		}
+
+		static object Parse(Type type, string text, List<Line> lines, string file)
+		{
+			if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type)) {
+				GameObject go = lines.Select(l => l.go).FirstOrDefault(g => g.name == text)
+					?? (Find(text) != null ? EngineLoop.Prefab(text, typeof(GameObject)) : throw new FormatException(file + ": no object or view " + text));
+				return Bind(type, go);
+			}
+			if (type == typeof(string)) return text;
+			if (type.IsEnum) return Enum.Parse(type, text);
+			return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+		}
+	}
+}
