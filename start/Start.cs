@@ -41,6 +41,10 @@ namespace GameStart
 
 		/// <summary>The objects of a scene, besides its root, that its code finds by type (made before the root).</summary>
 		public static readonly Dictionary<string, string[]> SceneObjects = new Dictionary<string, string[]> {
+			{ "city", new[] { "TopMenu" } },
+			{ "explore_map", new[] { "TopMenu" } },
+			{ "explore", new[] { "TopMenu" } },
+			{ "portal", new[] { "TopMenu", "SpotInfoView" } },
 			{ "battle", new[] { "BattleObjManager", "BattleEffectManager", "BattleSceneConfig" } },
 		};
 

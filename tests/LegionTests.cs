@@ -31,8 +31,6 @@ public class LegionTests
     [Fact]
     public void ALordInTheAutomaticLegionCreatesALegionAndLeadsIt()
     {
-        // A lord who has come as far as the legion: its button is unlocked.
-        server.Account.Lord.Unlocked_buttons = new System.Collections.Generic.List<string> { "guild" };
         Resources.Load<QUARIZA.Setting>(QUARIZA.Setting.AssetName).Host = server.Address;
         QUARIZA.Result? signedIn = null;
         var account = new LoginAccountProcess();

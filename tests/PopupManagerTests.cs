@@ -2,7 +2,7 @@ using input.ex;
 using UnityEngine;
 using Xunit;
 
-// Issue 4: a popup of the sources opens through PopupManager from its blank placeholder prefab, a
+// Issue 4: a popup of the sources opens through PopupManager from its view, a
 // click on its button runs the popup's handler, and the popup closes and calls back.
 [Collection("UnityEngine")]
 public class PopupManagerTests
@@ -17,11 +17,6 @@ public class PopupManagerTests
     {
         var manager = (PopupManager)EngineLoop.CreatePlaceholder("PopupManager", typeof(PopupManager));
         var popup = (MessagePopup)manager.GetInstance(typeof(MessagePopup).Name);
-        // The prefab's OK button, which the blank placeholder lacks.
-        var ok = new GameObject(MessagePopup.OK);
-        ok.AddComponent<UIButton>();
-        ok.transform.SetParent(popup.Window.ui.transform, false);
-        popup.Window.buttonHandler.InitButtons();
 
         MessagePopup closed = null;
         MessagePopup.Open("Title", "Text", "OK", p => closed = p);

@@ -77,6 +77,9 @@ namespace GameServer
 			lord.Fame_max = 100;
 			lord.Vip_id = "VIP_0";
 			lord.Legion_id = "";
+			// A lord past the first tutorial: the menu buttons and the buildings are unlocked.
+			lord.Unlocked_buttons = EnumClass<BottomButton>.Values.Select(b => b.ToString())
+				.Concat(EnumClass<CityId>.Values.Select(c => c.ToString())).Concat(new[] { "initial_end" }).ToList();
 
 			var hero = new MsgHero();
 			hero.Id = "hero-1";

@@ -2,9 +2,11 @@
 // file under res/prefab/ (res/prefab/<resource path>.txt, else a file of the prefab's or its class's name
 // anywhere under res/prefab/). One object a line, indented under its parent: "name: Component ... field=value".
 // A child named like a field of its parent's components is bound to that field (a name repeated fills an
-// array or list in order); "field=value" sets a field of the line's components: an object of the same view
-// or another view by name for an object field, else a number, flag, enum value or text. What a view leaves
-// out is filled blank, as for any placeholder.
+// array or list in order), else a field of a component type that the object carries is bound to it.
+// "field=value" sets a field of the line's components: an object of the same view, or another view (or a
+// class's blank prefab) by name, for an object field; a blank asset of that name for an art field (a clip);
+// else a number, flag, enum value or text. What a view
+// leaves out is filled blank, as for any placeholder.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -77,7 +79,9 @@ namespace UnityEngine
 				foreach (Component c in line.go.components.Where(c => !(c is Transform)).ToList())
 					foreach (FieldInfo f in EngineLoop.SerializedFields(c.GetType())) {
 						var named = line.go.transform.children.Where(t => t.name == f.Name).Select(t => t.gameObject).ToList();
-						object bound = named.Count > 0 ? Bind(f.FieldType, named) : null;
+						// Else a field of a component type that the object itself carries is bound to that component.
+						object bound = named.Count > 0 ? Bind(f.FieldType, named)
+							: f.FieldType != typeof(Transform) && typeof(Component).IsAssignableFrom(f.FieldType) && f.GetValue(c) == null ? line.go.GetComponent(f.FieldType) : null;
 						if (bound != null) f.SetValue(c, bound);
 					}
 			foreach (Line line in lines)
@@ -116,8 +120,15 @@ namespace UnityEngine
 		{
 			if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type)) {
 				GameObject go = lines.Select(l => l.go).FirstOrDefault(g => g.name == text)
-					?? (Find(text) != null ? EngineLoop.Prefab(text, typeof(GameObject)) : throw new FormatException(file + ": no object or view " + text));
+					?? (Find(text) != null || EngineLoop.FindType(text, typeof(MonoBehaviour)) != null ? EngineLoop.Prefab(text, typeof(GameObject))
+						: throw new FormatException(file + ": no object, view or class " + text));
 				return Bind(type, go);
+			}
+			if (typeof(Object).IsAssignableFrom(type) && !type.IsAbstract) {
+				// Missing art (a clip, a texture...) is a blank asset of that name.
+				var asset = (Object)Activator.CreateInstance(type, true);
+				asset.name = text;
+				return asset;
 			}
 			if (type == typeof(string)) return text;
 			if (type.IsEnum) return Enum.Parse(type, text);

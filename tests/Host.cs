@@ -1,0 +1,71 @@
+using System;
+using System.Linq;
+using com.evlalix.network;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The host's part in the job tests: the start runs the program to the city, as on a device that signed
+/// in as a guest before; then the host taps what the scene shows and runs frames.
+/// </summary>
+internal static class Host
+{
+    /// <summary>Runs the start from its first scene to the city against the server stand-in.</summary>
+    internal static void ToCity(StandIn standIn)
+    {
+        // A new run of the program: no popup of an earlier run is on the input stack.
+        Net.Instance = null;
+        input.ex.InputListenerStack.Instance.Dispose();
+        Environment.SetEnvironmentVariable("CDN", standIn.Url);
+        config.ex.GamePrefs.SetBool(PrefId.INTRO, false);
+        var start = new GameStart.Start { server = standIn.Url, guest = true, targetScene = "city", seconds = 60 };
+        bool paced = EngineLoop.pace;
+        EngineLoop.pace = true;
+        try {
+            Assert.True(start.Run(), string.Join(", ", start.missing) + " at " + Application.loadedLevelName);
+        } finally {
+            EngineLoop.pace = paced;
+        }
+    }
+
+    /// <summary>The object of that type that the start made for the scene.</summary>
+    internal static T Find<T>() where T : Component
+    {
+        return UnityEngine.Object.FindObjectsOfType<T>().First();
+    }
+
+    /// <summary>Taps the button named so under the handler, as a user would.</summary>
+    internal static void Tap(ButtonHandler buttons, string name)
+    {
+        Tap(buttons.GetButtonObject(name));
+    }
+
+    internal static void Tap(Component button)
+    {
+        Tap(button.gameObject);
+    }
+
+    internal static void Tap(GameObject button)
+    {
+        Assert.NotNull(button);
+        UICamera.Notify(button, "OnClick", null);
+    }
+
+    /// <summary>Runs frames, with time for the server stand-in to answer, until done or about ten seconds have passed.</summary>
+    internal static bool Wait(Func<bool> done)
+    {
+        for (int i = 0; i < 1000 && !done(); i++) {
+            System.Threading.Thread.Sleep(10);
+            EngineLoop.Frame();
+        }
+        return done();
+    }
+
+    /// <summary>The popup of that class as the popup manager holds it, once it is shown.</summary>
+    internal static T Shown<T>() where T : PopupBase
+    {
+        var popup = (T)SingletonBehaviour<PopupManager>.Inst.GetInstance(typeof(T).Name);
+        Assert.True(Wait(popup.IsVisible), typeof(T).Name + " is not shown");
+        return popup;
+    }
+}
