@@ -3,26 +3,44 @@ using TTypes;
 using UnityEngine;
 using Xunit;
 
-// The legion job: from the city the lord, who stands in an automatic legion, taps the menu's guild
-// button; the legion popup opens on its search tab listing the legions and finds one by name; the
-// create tab refuses an empty name with its notice, then makes the lord's own legion (legion/create),
-// which the info tab shows and whose chat the lord posts in.
+// The legion jobs, from the menu's guild button (LegionPopup) against the server stand-in. The lord
+// stands where each job starts (the host's part): in the automatic legion, or leading a legion.
 [Collection("UnityEngine")]
 public class LegionTests
 {
+    readonly StandIn standIn;
     readonly GameServer.Server server;
 
     public LegionTests(StandIn standIn)
     {
+        this.standIn = standIn;
         server = standIn.Server;
-        Host.ToCity(standIn);
     }
 
+    /// <summary>Runs to the city and taps the slide menu's guild button.</summary>
+    LegionPopup Open()
+    {
+        Host.ToCity(standIn);
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.GUILD.ToString());
+        return Host.Shown<LegionPopup>();
+    }
+
+    /// <summary>Opens the legion popup of the lord who leads a new legion of that name, on its info tab.</summary>
+    LegionInfoTab OpenLed(string name)
+    {
+        server.Account.LeadNewLegion(name);
+        LegionInfoTab info = Open().infoTab;
+        Assert.True(Host.Wait(() => info.IsVisible() && info.legionInfo.legionName.text == name));
+        return info;
+    }
+
+    // The search tab lists the legions and finds one by name; the create tab refuses an empty name
+    // with its notice, then makes the lord's own legion (legion/create), which the info tab shows.
     [Fact]
     public void ALordInTheAutomaticLegionCreatesALegionAndLeadsIt()
     {
-        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.GUILD.ToString());
-        LegionPopup popup = Host.Shown<LegionPopup>();
+        server.Account.EnterAutoLegion();
+        LegionPopup popup = Open();
         var search = popup.tabs.GetTab<LegionSearchTab>();
         Assert.True(Host.Wait(() => search.IsVisible() && search.legionGrid.GetModel() != null));
         Assert.True(popup.tab_switch.Is("FREE"));
@@ -51,5 +69,41 @@ public class LegionTests
         Assert.True(server.Account.Lord.Is_leader);
         Assert.Equal(server.Account.Lord.Id, Assert.Single(legion.Members).Id);
         Assert.Equal("We ride", info.legionInfo.guildDesc.text);
+    }
+
+    // The leader edits the notice, the description and the community link (LegionMsgPopup:
+    // legion/notice, legion/edit, legion/communitylink) and the emblem (LegionEmblemPopup:
+    // legion/edit); each edit sticks and the info tab shows it.
+    [Fact]
+    public void TheLeaderEditsTheNoticeDescriptionLinkAndEmblem()
+    {
+        LegionInfoTab info = OpenLed("Heralds");
+        MsgLegionSingle legion = server.Account.LordLegion;
+        var edits = new[] {
+            (info.noticeBtn, "Meet at dawn", info.noticeLabel),
+            (info.descBtn, "We hold the pass", info.descLabel),
+            (info.linkBtn, "https://example.org/heralds", info.linkLabel) };
+        foreach (var (button, text, label) in edits) {
+            Host.Tap(button);
+            Host.Tap(info.btn_desc);
+            LegionMsgPopup edit = Host.Shown<LegionMsgPopup>();
+            edit.input.value = text;
+            Host.Tap(edit.GetButtonObject(LegionMsgPopup.OK_BUTTON));
+            Assert.True(Host.Wait(() => label.text == text), label.name);
+        }
+        Assert.Equal(new[] { "Meet at dawn", "We hold the pass", "https://example.org/heralds" },
+            new[] { legion.Notice, legion.Legion.Desc, legion.Community_link });
+        Assert.Equal("Heralds", legion.Legion.Name);
+
+        Host.Tap(info.btn_emblem);
+        LegionEmblemPopup emblem = Host.Shown<LegionEmblemPopup>();
+        EngineLoop.Frame();
+        Host.Tap(emblem.emblemGrid[0].GetCellComponent<EmblemCell>(2, 0));
+        Host.Tap(emblem.emblemGrid[2].GetCellComponent<EmblemCell>(3, 0));
+        Host.Tap(emblem.GetButtonObject(LegionEmblemPopup.OK_BUTTON));
+        Assert.True(Host.Wait(() => info.legionInfo.emblem.GetE1() == 2));
+        Assert.Equal(3, info.legionInfo.emblem.GetE3());
+        Assert.Equal((2, 3), (legion.Legion.Emblem1, legion.Legion.Emblem3));
+        Assert.Equal("We hold the pass", legion.Legion.Desc);
     }
 }

@@ -24,10 +24,18 @@ namespace GameServer
 			other.Legion.Leader_name = "Other";
 			state["Legions"] = new List<MsgLegion> { other.Legion };
 			Enter(auto, false);
+			var emblem = new MsgEmblem();
+			emblem.Emblem1_max = 5;
+			emblem.Emblem2_max = 1;
+			emblem.Emblem3_max = 5;
+			((MsgSetting)state["Setting"]).Legion_emblem = emblem;
 			changes.Add("legion/create", (q, r) => CreateLegion((MsgLegionCreateRequest)q, (MsgLegionCreateResponse)r));
 			changes.Add("legion/apply", (q, r) => ApplyLegion((MsgLegionApplyRequest)q, (MsgLegionApplyResponse)r));
 			changes.Add("legion/leave", (q, r) => LeaveLegion((MsgLegionLeaveResponse)r));
 			changes.Add("legion/members", (q, r) => ((MsgLegionMembersResponse)r).Members = Legion(((MsgLegionMembersRequest)q).Legion_id).Members);
+			changes.Add("legion/notice", (q, r) => LordLegion.Notice = ((MsgLegionNoticeRequest)q).Notice ?? "");
+			changes.Add("legion/communitylink", (q, r) => LordLegion.Community_link = ((MsgLegionCommunitylinkRequest)q).Community_link ?? "");
+			changes.Add("legion/edit", (q, r) => EditLegion((MsgLegionEditRequest)q));
 			changes.Add("legion/search", (q, r) => ((MsgLegionSearchResponse)r).Legions = legions.Values.Select(l => l.Legion)
 				.Where(l => l.Type_legion == "LEGION_USER" && l.Name.Contains(((MsgLegionSearchRequest)q).Keyword ?? "")).ToList());
 		}
@@ -121,6 +129,36 @@ namespace GameServer
 			response.Lord = Lord;
 		}
 
+		void EditLegion(MsgLegionEditRequest request)
+		{
+			MsgLegion legion = LordLegion.Legion;
+			if (string.IsNullOrEmpty(request.Name) || legions.Values.Any(l => l.Legion != legion && l.Legion.Name == request.Name))
+			{
+				throw new GameError("EC_LEGION_NAME", "The name is taken or empty");
+			}
+			legion.Name = request.Name;
+			legion.Desc = request.Desc ?? "";
+			legion.Emblem1 = request.Emblem1;
+			legion.Emblem2 = request.Emblem2;
+			legion.Emblem3 = request.Emblem3;
+			legion.Auto_join = request.Auto_join;
+		}
+
+		/// <summary>The host's part in the tests: the lord back in the automatic legion.</summary>
+		public void EnterAutoLegion()
+		{
+			Enter(legions.Values.First(l => l.Legion.Type_legion == "LEGION_AUTO"), false);
+		}
+
+		/// <summary>The host's part in the tests: the lord leading a new user legion of that name.</summary>
+		public MsgLegionSingle LeadNewLegion(string name)
+		{
+			MsgLegionSingle legion = NewLegion(name, "LEGION_USER", false);
+			((List<MsgLegion>)state["Legions"]).Add(legion.Legion);
+			Enter(legion, true);
+			return legion;
+		}
+
 		/// <summary>An application to a legion that takes members at once joins it; to any other it waits.</summary>
 		void ApplyLegion(MsgLegionApplyRequest request, MsgLegionApplyResponse response)
 		{
@@ -142,6 +180,11 @@ namespace GameServer
 			}
 			MsgLegionSingle auto = legions.Values.First(l => l.Legion.Type_legion == "LEGION_AUTO");
 			Enter(auto, false);
+			var emblem = new MsgEmblem();
+			emblem.Emblem1_max = 5;
+			emblem.Emblem2_max = 1;
+			emblem.Emblem3_max = 5;
+			((MsgSetting)state["Setting"]).Legion_emblem = emblem;
 			response.Legion_single = auto;
 			response.Lord = Lord;
 		}
