@@ -34,6 +34,20 @@ public class LegionTests
         return info;
     }
 
+    /// <summary>Closes the message that an action shows, through its button.</summary>
+    static T Dismiss<T>(string button) where T : PopupBase
+    {
+        T popup = Host.Shown<T>();
+        Host.Tap(popup.GetButtonObject(button));
+        Assert.True(Host.Wait(() => !popup.IsVisible()));
+        return popup;
+    }
+
+    static string DismissNotice()
+    {
+        return Dismiss<NoticePopup>(NoticePopup.CONFIRM_BUTTON).textDetail.text;
+    }
+
     // The search tab lists the legions and finds one by name; the create tab refuses an empty name
     // with its notice, then makes the lord's own legion (legion/create), which the info tab shows.
     [Fact]
@@ -105,5 +119,58 @@ public class LegionTests
         Assert.Equal(3, info.legionInfo.emblem.GetE3());
         Assert.Equal((2, 3), (legion.Legion.Emblem1, legion.Legion.Emblem3));
         Assert.Equal("We hold the pass", legion.Legion.Desc);
+    }
+
+    // The leader's admin tab lists the applicants (legion/applylist): accept moves one into the
+    // members, reject drops one. On the member list (btn_member) the admin button of another
+    // member's row opens LegionAdminPopup: vice leader, kick, then the leadership handed on.
+    [Fact]
+    public void TheLeaderTakesApplicantsAndAppointsAndKicksMembers()
+    {
+        LegionInfoTab info = OpenLed("Wardens");
+        MsgLegionSingle legion = server.Account.LordLegion;
+        var admin = info.GetContainer<LegionPopup>().tabs.GetTab<LegionWaitingTab>();
+        Host.Tap(admin.tabButton);
+        Assert.True(Host.Wait(() => admin.IsVisible() && admin.waitingGrid.GetModel() != null));
+        Assert.Equal(new[] { "lord-rival", "lord-squire", "lord-page" }, admin.waitingGrid.GetModel().GetItems().Cast<MsgLegionMember>().Select(m => m.Id));
+        foreach (var (name, accept) in new[] { ("Rival", true), ("Page", false), ("Squire", true) }) {
+            LegionWaitingCell cell = admin.waitingGrid.components.Select(t => t.GetComponent<LegionWaitingCell>()).Single(c => c.name.text.EndsWith(" " + name));
+            Host.Tap(accept ? cell.accept : cell.decline);
+            Assert.Equal(Message.Get(accept ? "FAMILY_IN" : "FAMILY_OUT"), DismissNotice());
+            Assert.True(Host.Wait(() => !admin.waitingGrid.GetModel().GetItems().Cast<MsgLegionMember>().Any(m => m.Name == name)), name);
+        }
+        Assert.Empty(admin.waitingGrid.GetModel().GetItems());
+        Assert.Equal(new[] { "lord-1", "lord-rival", "lord-squire" }, legion.Members.Select(m => m.Id));
+
+        Host.Tap(info.tabButton);
+        Assert.True(Host.Wait(info.IsVisible));
+        foreach (var (id, kind) in new[] { ("lord-rival", 1), ("lord-squire", 2), ("lord-rival", 0) }) {
+            Host.Tap(info.btn_member);
+            LegionMemberListPopup list = Host.Shown<LegionMemberListPopup>();
+            var rows = list.memberGrid.components.Select(t => t.GetComponent<LegionMemberListCell>()).ToList();
+            Assert.Equal(legion.Members.Count, rows.Count);
+            Assert.Single(rows, r => !r.btn_admin.gameObject.activeSelf);
+            Host.Tap(rows.Single(r => r.lordName.text.EndsWith(legion.Members.Single(m => m.Id == id).Name + "[-]")).btn_admin);
+            LegionAdminPopup popup = Host.Shown<LegionAdminPopup>();
+            EngineLoop.Frame();
+            Host.Tap(popup.check[kind]);
+            Host.Tap(popup.GetButtonObject(LegionAdminPopup.OK_BUTTON));
+            ConfirmPopup confirm = Host.Shown<ConfirmPopup>();
+            Host.Tap(confirm.GetButtonObject(ConfirmPopup.OK));
+            if (kind == 1) {
+                Assert.Equal(Message.Get("4843"), Dismiss<TitleMessagePopup>(PopupBase.BTN_CLOSE).labelMessage.text);
+                Assert.Equal(new[] { "lord-rival" }, legion.Legion.Vice_leader_ids);
+            }
+            if (kind == 2)
+                Assert.Equal(Message.Get("LEGION_BAN_TEXT", "Squire"), DismissNotice());
+            Assert.True(Host.Wait(() => !popup.IsVisible()));
+            list.Close();
+            Assert.True(Host.Wait(() => !list.IsVisible()));
+        }
+        Assert.Equal(new[] { "lord-1", "lord-rival" }, legion.Members.Select(m => m.Id));
+        Assert.Empty(legion.Legion.Vice_leader_ids);
+        Assert.Equal("Rival", legion.Legion.Leader_name);
+        Assert.False(server.Account.Lord.Is_leader);
+        Assert.True(legion.Members[1].Is_leader);
     }
 }

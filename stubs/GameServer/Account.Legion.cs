@@ -1,6 +1,8 @@
 // Server stand-in: the legion (guild) side of the one account. The lord starts in an automatic
 // legion; one user legion that takes members at once stands beside it. Creating, joining and
-// leaving move the lord between them; the answers carry the legion the lord is in.
+// leaving move the lord between them; the answers carry the legion the lord is in. A legion that the
+// lord makes takes applications from the rival lord and two others; its leader accepts, rejects,
+// kicks and appoints vice leaders and a new leader.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,6 +16,8 @@ namespace GameServer
 		// Every legion, by id, with its members.
 		readonly Dictionary<string, MsgLegionSingle> legions = new Dictionary<string, MsgLegionSingle>();
 		int legionSeq;
+		// The lords who applied to each legion that the lord made, by legion id.
+		readonly Dictionary<string, List<MsgLegionMember>> applications = new Dictionary<string, List<MsgLegionMember>>();
 
 		public MsgLegionSingle LordLegion { get { return (MsgLegionSingle)state["Legion_single"]; } }
 
@@ -36,6 +40,12 @@ namespace GameServer
 			changes.Add("legion/notice", (q, r) => LordLegion.Notice = ((MsgLegionNoticeRequest)q).Notice ?? "");
 			changes.Add("legion/communitylink", (q, r) => LordLegion.Community_link = ((MsgLegionCommunitylinkRequest)q).Community_link ?? "");
 			changes.Add("legion/edit", (q, r) => EditLegion((MsgLegionEditRequest)q));
+			changes.Add("legion/applylist", (q, r) => ((MsgLegionApplylistResponse)r).Members = Applications());
+			changes.Add("legion/accept", (q, r) => ((MsgLegionAcceptResponse)r).Members = AcceptApplicant(((MsgLegionAcceptRequest)q).Apply_lord_id));
+			changes.Add("legion/reject", (q, r) => Applications().Remove(LegionApplicant(((MsgLegionRejectRequest)q).Apply_lord_id)));
+			changes.Add("legion/kick", (q, r) => Kick(((MsgLegionKickRequest)q).Kick_lord_id));
+			changes.Add("legion/viceleader", (q, r) => ViceLeader((MsgLegionViceleaderRequest)q));
+			changes.Add("legion/appointleader", (q, r) => AppointLeader(((MsgLegionAppointleaderRequest)q).Appoint_lord_id));
 			changes.Add("legion/search", (q, r) => ((MsgLegionSearchResponse)r).Legions = legions.Values.Select(l => l.Legion)
 				.Where(l => l.Type_legion == "LEGION_USER" && l.Name.Contains(((MsgLegionSearchRequest)q).Keyword ?? "")).ToList());
 		}
@@ -124,6 +134,7 @@ namespace GameServer
 			legion.Legion.Emblem2 = request.Emblem2;
 			legion.Legion.Emblem3 = request.Emblem3;
 			((List<MsgLegion>)state["Legions"]).Add(legion.Legion);
+			TakeApplications(legion);
 			Enter(legion, true);
 			response.Legion_single = legion;
 			response.Lord = Lord;
@@ -155,8 +166,87 @@ namespace GameServer
 		{
 			MsgLegionSingle legion = NewLegion(name, "LEGION_USER", false);
 			((List<MsgLegion>)state["Legions"]).Add(legion.Legion);
+			TakeApplications(legion);
 			Enter(legion, true);
 			return legion;
+		}
+
+		void TakeApplications(MsgLegionSingle legion)
+		{
+			MsgLegionMember rival = Arena.Opponent.Opp_lord;
+			applications[legion.Legion.Id] = new List<MsgLegionMember> { Member(rival.Id, rival.Name, rival.Level), Member("lord-squire", "Squire", 2), Member("lord-page", "Page", 3) };
+		}
+
+		MsgLegionMember Member(string id, string name, int level)
+		{
+			var member = new MsgLegionMember();
+			member.Id = id;
+			member.Name = name;
+			member.Level = level;
+			member.Head_hero = new MsgHeadHero();
+			member.Head_hero.Card_id = Heroes[0].Card_id;
+			return member;
+		}
+
+		List<MsgLegionMember> Applications()
+		{
+			List<MsgLegionMember> list;
+			return applications.TryGetValue(LordLegion.Legion.Id, out list) ? list : new List<MsgLegionMember>();
+		}
+
+		MsgLegionMember LegionApplicant(string id)
+		{
+			return Applications().FirstOrDefault(m => m.Id == id) ?? throw new GameError("EC_LEGION_APPLY", "No application of " + id);
+		}
+
+		MsgLegionMember Member(string id)
+		{
+			return LordLegion.Members.FirstOrDefault(m => m.Id == id) ?? throw new GameError("EC_LEGION_MEMBER", "No member " + id);
+		}
+
+		List<MsgLegionMember> AcceptApplicant(string id)
+		{
+			MsgLegionMember member = LegionApplicant(id);
+			Applications().Remove(member);
+			member.Legion_id = LordLegion.Legion.Id;
+			LordLegion.Members.Add(member);
+			LordLegion.Legion.Member_count = LordLegion.Members.Count;
+			return LordLegion.Members;
+		}
+
+		void Kick(string id)
+		{
+			MsgLegionMember member = Member(id);
+			if (member.Is_leader)
+			{
+				throw new GameError("EC_LEGION_LEADER", "The leader stays");
+			}
+			LordLegion.Members.Remove(member);
+			LordLegion.Legion.Vice_leader_ids.Remove(id);
+			LordLegion.Legion.Member_count = LordLegion.Members.Count;
+		}
+
+		void ViceLeader(MsgLegionViceleaderRequest request)
+		{
+			List<string> vices = LordLegion.Legion.Vice_leader_ids;
+			vices.Remove(Member(request.Appoint_lord_id).Id);
+			if (request.Is_vice_leader)
+			{
+				vices.Add(request.Appoint_lord_id);
+			}
+		}
+
+		/// <summary>The member leads instead of the lord.</summary>
+		void AppointLeader(string id)
+		{
+			MsgLegionMember member = Member(id);
+			foreach (MsgLegionMember m in LordLegion.Members)
+			{
+				m.Is_leader = m == member;
+			}
+			LordLegion.Legion.Vice_leader_ids.Remove(id);
+			LordLegion.Legion.Leader_name = member.Name;
+			Lord.Is_leader = false;
 		}
 
 		/// <summary>An application to a legion that takes members at once joins it; to any other it waits.</summary>
