@@ -173,4 +173,22 @@ public class LegionTests
         Assert.False(server.Account.Lord.Is_leader);
         Assert.True(legion.Members[1].Is_leader);
     }
+
+    // Attendance: the info tab's attend button is on until the lord attends (legion/attend), which
+    // shows the reward and gives the gold and the legion's exp.
+    [Fact]
+    public void TheLordAttendsOnceForAReward()
+    {
+        LegionInfoTab info = OpenLed("Pilgrims");
+        MsgLegion legion = server.Account.LordLegion.Legion;
+        int gold = server.Account.Lord.Gold;
+        Assert.True(info.btn_attend.isEnabled);
+        Host.Tap(info.btn_attend);
+        CompleteAttendPopup complete = Host.Shown<CompleteAttendPopup>();
+        Assert.Equal("x 500", complete.reward_item.name.text);
+        Assert.Equal(gold + 500, server.Account.Lord.Gold);
+        Assert.Equal(10, legion.Exp);
+        Assert.False(info.btn_attend.isEnabled);
+        Assert.True(info.attend_bar.gameObject.activeSelf);
+    }
 }

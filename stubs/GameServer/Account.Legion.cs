@@ -33,6 +33,7 @@ namespace GameServer
 			emblem.Emblem2_max = 1;
 			emblem.Emblem3_max = 5;
 			((MsgSetting)state["Setting"]).Legion_emblem = emblem;
+			state["Can_attend"] = true;
 			changes.Add("legion/create", (q, r) => CreateLegion((MsgLegionCreateRequest)q, (MsgLegionCreateResponse)r));
 			changes.Add("legion/apply", (q, r) => ApplyLegion((MsgLegionApplyRequest)q, (MsgLegionApplyResponse)r));
 			changes.Add("legion/leave", (q, r) => LeaveLegion((MsgLegionLeaveResponse)r));
@@ -46,6 +47,7 @@ namespace GameServer
 			changes.Add("legion/kick", (q, r) => Kick(((MsgLegionKickRequest)q).Kick_lord_id));
 			changes.Add("legion/viceleader", (q, r) => ViceLeader((MsgLegionViceleaderRequest)q));
 			changes.Add("legion/appointleader", (q, r) => AppointLeader(((MsgLegionAppointleaderRequest)q).Appoint_lord_id));
+			changes.Add("legion/attend", (q, r) => Attend((MsgLegionAttendResponse)r));
 			changes.Add("legion/search", (q, r) => ((MsgLegionSearchResponse)r).Legions = legions.Values.Select(l => l.Legion)
 				.Where(l => l.Type_legion == "LEGION_USER" && l.Name.Contains(((MsgLegionSearchRequest)q).Keyword ?? "")).ToList());
 		}
@@ -249,6 +251,26 @@ namespace GameServer
 			Lord.Is_leader = false;
 		}
 
+		/// <summary>The lord's attendance, once a day: gold for the lord, exp for the legion.</summary>
+		void Attend(MsgLegionAttendResponse response)
+		{
+			if (!(bool)state["Can_attend"])
+			{
+				throw new GameError("EC_LEGION_ATTEND", "Attended already");
+			}
+			state["Can_attend"] = false;
+			// The next attendance comes with the next day's legion matching.
+			((MsgSetting)state["Setting"]).Guild_matching_cycle = 24 * 3600;
+			Lord.Next_legion_matching_starts_in = 24 * 3600;
+			var gain = new MsgRewardGain();
+			gain.Type_reward = gain.Reward_id = gain.Name = "GOLD";
+			gain.Amount = gain.Value = 500;
+			Lord.Gold = Math.Min(Lord.Gold_max, Lord.Gold + gain.Amount);
+			response.Reward = gain;
+			response.Add_exp = 10;
+			LordLegion.Legion.Exp += response.Add_exp;
+		}
+
 		/// <summary>An application to a legion that takes members at once joins it; to any other it waits.</summary>
 		void ApplyLegion(MsgLegionApplyRequest request, MsgLegionApplyResponse response)
 		{
@@ -275,6 +297,7 @@ namespace GameServer
 			emblem.Emblem2_max = 1;
 			emblem.Emblem3_max = 5;
 			((MsgSetting)state["Setting"]).Legion_emblem = emblem;
+			state["Can_attend"] = true;
 			response.Legion_single = auto;
 			response.Lord = Lord;
 		}
