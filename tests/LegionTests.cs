@@ -191,4 +191,40 @@ public class LegionTests
         Assert.False(info.btn_attend.isEnabled);
         Assert.True(info.attend_bar.gameObject.activeSelf);
     }
+
+    // Donations and skills (LegionSkillPopup from the info tab's donate button): gold donated
+    // through LegionDonatePopup (legion/donate) fills the legion's gold seal and lists the lord
+    // among the donaters; a skill up on the skill tab (LegionSkillUpgradePopup: legion/skillup)
+    // spends it.
+    [Fact]
+    public void TheLordDonatesGoldAndTheLegionSpendsItOnASkill()
+    {
+        LegionInfoTab info = OpenLed("Smiths");
+        int gold = server.Account.Lord.Gold;
+        Host.Tap(info.btn_donate);
+        LegionSkillPopup popup = Host.Shown<LegionSkillPopup>();
+        var donate = popup.tabs.GetTab<LegionDonateTab>();
+        Assert.True(Host.Wait(() => donate.IsVisible() && donate.donateGrid.GetModel() != null));
+        Host.Tap(donate.donateGrid.GetCellComponent<LegionDonate>(0, 0).btnDonate);
+        LegionDonatePopup donation = Host.Shown<LegionDonatePopup>();
+        Host.Tap(donation.GetButtonObject(LegionDonatePopup.BUY_BUTTON_1));
+        Dismiss<TitleMessagePopup>(PopupBase.BTN_CLOSE);
+        donation.Close();
+        Assert.Equal(gold - 1000, server.Account.Lord.Gold);
+        LegionDonateRankCell donater = donate.donateRankGrid.GetCellComponent<LegionDonateRankCell>(0, 0);
+        Assert.Equal("[00ff00]" + server.Account.Lord.Name + "[-]", donater.labelName.text);
+        Assert.Equal("1", donater.labelPoint.text);
+        Assert.Equal("1,000", donate.labelGold.text);
+
+        var skills = popup.tabs.GetTab<LegionSkillTab>();
+        Host.Tap(skills.tabButton);
+        Assert.True(Host.Wait(skills.IsVisible));
+        LegionSkillCell cell = skills.skillGrid.GetCellComponent<LegionSkillCell>(0, 0);
+        Host.Tap(cell.btn);
+        LegionSkillUpgradePopup upgrade = Host.Shown<LegionSkillUpgradePopup>();
+        Host.Tap(upgrade.GetButtonObject(LegionSkillUpgradePopup.UPGRADE_BUTTON));
+        Assert.Equal(Message.Get("1388"), Dismiss<TitleMessagePopup>(PopupBase.BTN_CLOSE).labelMessage.text);
+        Assert.True(Host.Wait(() => skills.skillGrid.GetCellComponent<LegionSkillCell>(0, 0).labelLevel.text == "Lv.1 / 5"));
+        Assert.Equal("0", skills.labelGold.text);
+    }
 }

@@ -2,7 +2,8 @@
 // legion; one user legion that takes members at once stands beside it. Creating, joining and
 // leaving move the lord between them; the answers carry the legion the lord is in. A legion that the
 // lord makes takes applications from the rival lord and two others; its leader accepts, rejects,
-// kicks and appoints vice leaders and a new leader.
+// kicks and appoints vice leaders and a new leader. Each legion has three skills and three seals
+// (its stores of gold, food and essence): donations fill the seals, skill ups spend them.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,6 +19,8 @@ namespace GameServer
 		int legionSeq;
 		// The lords who applied to each legion that the lord made, by legion id.
 		readonly Dictionary<string, List<MsgLegionMember>> applications = new Dictionary<string, List<MsgLegionMember>>();
+		// Each legion's skills, seals and donaters, by legion id.
+		readonly Dictionary<string, MsgLegionSkillResponse> skills = new Dictionary<string, MsgLegionSkillResponse>();
 
 		public MsgLegionSingle LordLegion { get { return (MsgLegionSingle)state["Legion_single"]; } }
 
@@ -48,6 +51,9 @@ namespace GameServer
 			changes.Add("legion/viceleader", (q, r) => ViceLeader((MsgLegionViceleaderRequest)q));
 			changes.Add("legion/appointleader", (q, r) => AppointLeader(((MsgLegionAppointleaderRequest)q).Appoint_lord_id));
 			changes.Add("legion/attend", (q, r) => Attend((MsgLegionAttendResponse)r));
+			changes.Add("legion/skill", (q, r) => SkillsOf((MsgLegionSkillResponse)r));
+			changes.Add("legion/donate", (q, r) => Donate((MsgLegionDonateRequest)q, (MsgLegionDonateResponse)r));
+			changes.Add("legion/skillup", (q, r) => SkillUp(((MsgLegionSkillupRequest)q).Skill_id, (MsgLegionSkillupResponse)r));
 			changes.Add("legion/search", (q, r) => ((MsgLegionSearchResponse)r).Legions = legions.Values.Select(l => l.Legion)
 				.Where(l => l.Type_legion == "LEGION_USER" && l.Name.Contains(((MsgLegionSearchRequest)q).Keyword ?? "")).ToList());
 		}
@@ -269,6 +275,120 @@ namespace GameServer
 			response.Reward = gain;
 			response.Add_exp = 10;
 			LordLegion.Legion.Exp += response.Add_exp;
+		}
+
+		MsgLegionSkillResponse Skills()
+		{
+			MsgLegionSkillResponse held;
+			if (!skills.TryGetValue(LordLegion.Legion.Id, out held))
+			{
+				held = new MsgLegionSkillResponse();
+				var active = new MsgLegionActiveSkill();
+				active.Skill = Skill("LEGION_SKILL_1", "A_BUFF");
+				active.Is_usable = true;
+				active.Daily_max = active.Daily_remains = 1;
+				held.Active_skills = new List<MsgLegionActiveSkill> { active };
+				held.Passive_skills = new List<MsgLegionSkill> { Skill("LEGION_SKILL_2", "P_DEVEL"), Skill("LEGION_SKILL_3", "P_BATTLE") };
+				held.Seals = new List<MsgLegionSeal> { Seal("SEAL_GOLD", "GOLD"), Seal("SEAL_FOOD", "FOOD"), Seal("SEAL_ESSENCE_OF_VILLAINS", "ITEM") };
+				held.Donaters = new List<MsgSealDonater>();
+				skills[LordLegion.Legion.Id] = held;
+			}
+			return held;
+		}
+
+		static MsgLegionSkill Skill(string id, string type)
+		{
+			var skill = new MsgLegionSkill();
+			skill.Id = skill.Name = id;
+			skill.Desc = skill.Desc_next = "";
+			skill.Type_skill = type;
+			skill.Level_max = 5;
+			skill.Need_legion_lv = 1;
+			skill.Next_costs = new List<MsgCost> { Cost("SEAL_GOLD", 1000) };
+			return skill;
+		}
+
+		static MsgCost Cost(string id, int count)
+		{
+			var cost = new MsgCost();
+			cost.Cost_id = cost.Cost_name = cost.Type_cost = id;
+			cost.Need_count = count;
+			return cost;
+		}
+
+		static MsgLegionSeal Seal(string id, string type)
+		{
+			var seal = new MsgLegionSeal();
+			seal.Seal_id = seal.Name = id;
+			seal.Cost = Cost(type, 1);
+			return seal;
+		}
+
+		void SkillsOf(MsgLegionSkillResponse response)
+		{
+			MsgLegionSkillResponse held = Skills();
+			response.Active_skills = held.Active_skills;
+			response.Passive_skills = held.Passive_skills;
+			response.Seals = held.Seals;
+			response.Donaters = held.Donaters;
+		}
+
+		/// <summary>Gold or food into the legion's seal of that kind, a point a thousand; the lord is listed among the donaters.</summary>
+		void Donate(MsgLegionDonateRequest request, MsgLegionDonateResponse response)
+		{
+			MsgLegionSkillResponse held = Skills();
+			MsgLegionSeal seal = held.Seals.FirstOrDefault(x => x.Seal_id == request.Seal_id) ?? throw new GameError("EC_SEAL", "No seal " + request.Seal_id);
+			if (seal.Cost.Type_cost == "GOLD" && Lord.Gold >= request.Amount && request.Amount > 0)
+			{
+				Lord.Gold -= request.Amount;
+			}
+			else if (seal.Cost.Type_cost == "FOOD" && Lord.Food >= request.Amount && request.Amount > 0)
+			{
+				Lord.Food -= request.Amount;
+			}
+			else
+			{
+				throw new GameError("EC_DONATE", "Not enough to donate");
+			}
+			seal.Count += request.Amount;
+			MsgSealDonater donater = held.Donaters.FirstOrDefault(d => d.Lord_id == Lord.Id);
+			if (donater == null)
+			{
+				donater = new MsgSealDonater();
+				donater.Lord_id = Lord.Id;
+				donater.Lord_name = Lord.Name;
+				held.Donaters.Add(donater);
+			}
+			response.Point_gain = request.Amount / 1000;
+			donater.Donate_point += response.Point_gain;
+			int rank = 0;
+			foreach (MsgSealDonater d in held.Donaters.OrderByDescending(d => d.Donate_point).ToList())
+			{
+				d.Rank = ++rank;
+			}
+			response.Seals = held.Seals;
+			response.Donaters = held.Donaters;
+		}
+
+		/// <summary>A skill's next level, for the seals its costs name.</summary>
+		void SkillUp(string id, MsgLegionSkillupResponse response)
+		{
+			MsgLegionSkillResponse held = Skills();
+			MsgLegionSkill skill = held.Active_skills.Select(a => a.Skill).Concat(held.Passive_skills).FirstOrDefault(x => x.Id == id)
+				?? throw new GameError("EC_SKILL", "No skill " + id);
+			if (skill.Level >= skill.Level_max || skill.Next_costs.Any(c => held.Seals.Single(x => x.Seal_id == c.Cost_id).Count < c.Need_count))
+			{
+				throw new GameError("EC_SKILL_UP", "Not enough seals or at the top level");
+			}
+			foreach (MsgCost cost in skill.Next_costs)
+			{
+				held.Seals.Single(x => x.Seal_id == cost.Cost_id).Count -= cost.Need_count;
+				cost.Need_count += 1000;
+			}
+			skill.Level++;
+			response.Active_skills = held.Active_skills;
+			response.Passive_skills = held.Passive_skills;
+			response.Seals = held.Seals;
 		}
 
 		/// <summary>An application to a legion that takes members at once joins it; to any other it waits.</summary>
