@@ -227,4 +227,25 @@ public class LegionTests
         Assert.True(Host.Wait(() => skills.skillGrid.GetCellComponent<LegionSkillCell>(0, 0).labelLevel.text == "Lv.1 / 5"));
         Assert.Equal("0", skills.labelGold.text);
     }
+
+    // The newbie legion: the search tab offers it to a new lord of the automatic legion; the lord
+    // enters it (legion/applynewbie) for its reward and the popup turns to its info tab.
+    [Fact]
+    public void ANewLordEntersTheNewbieLegion()
+    {
+        server.Account.EnterAutoLegion();
+        int gold = server.Account.Lord.Gold;
+        LegionPopup popup = Open();
+        var search = popup.tabs.GetTab<LegionSearchTab>();
+        Assert.True(Host.Wait(() => search.IsVisible() && search.labelReward.text == "300"));
+        Assert.True(search.objNewbie.activeSelf);
+        Host.Tap(search.btnNewbie);
+        Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
+        LegionInfoTab info = popup.infoTab;
+        Assert.True(Host.Wait(() => info.IsVisible() && info.legionInfo.legionName.text == "Newcomers"));
+        Assert.Equal("LEGION_NEWBIE", server.Account.LordLegion.Legion.Type_legion);
+        Assert.Equal(gold + 300, server.Account.Lord.Gold);
+        Assert.Equal(Message.Get("7979", 10), info.noticeLabel.text);
+        Assert.True(popup.tab_switch.Is("GUILD"));
+    }
 }

@@ -3,7 +3,8 @@
 // leaving move the lord between them; the answers carry the legion the lord is in. A legion that the
 // lord makes takes applications from the rival lord and two others; its leader accepts, rejects,
 // kicks and appoints vice leaders and a new leader. Each legion has three skills and three seals
-// (its stores of gold, food and essence): donations fill the seals, skill ups spend them.
+// (its stores of gold, food and essence): donations fill the seals, skill ups spend them. A lord of
+// a low level may enter the newbie legion from the automatic one, for a reward.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -30,6 +31,7 @@ namespace GameServer
 			MsgLegionSingle other = NewLegion("Vanguard", "LEGION_USER", true);
 			other.Legion.Leader_name = "Other";
 			state["Legions"] = new List<MsgLegion> { other.Legion };
+			NewLegion("Newcomers", "LEGION_NEWBIE", true);
 			Enter(auto, false);
 			var emblem = new MsgEmblem();
 			emblem.Emblem1_max = 5;
@@ -37,6 +39,11 @@ namespace GameServer
 			emblem.Emblem3_max = 5;
 			((MsgSetting)state["Setting"]).Legion_emblem = emblem;
 			state["Can_attend"] = true;
+			var setting = (MsgSetting)state["Setting"];
+			setting.Newbie_legion_limit_lv = 10;
+			setting.Newbie_legion_join_reward = new MsgReward();
+			setting.Newbie_legion_join_reward.Id = setting.Newbie_legion_join_reward.Type_reward = setting.Newbie_legion_join_reward.Name = "GOLD";
+			setting.Newbie_legion_join_reward.Value = 300;
 			changes.Add("legion/create", (q, r) => CreateLegion((MsgLegionCreateRequest)q, (MsgLegionCreateResponse)r));
 			changes.Add("legion/apply", (q, r) => ApplyLegion((MsgLegionApplyRequest)q, (MsgLegionApplyResponse)r));
 			changes.Add("legion/leave", (q, r) => LeaveLegion((MsgLegionLeaveResponse)r));
@@ -54,6 +61,7 @@ namespace GameServer
 			changes.Add("legion/skill", (q, r) => SkillsOf((MsgLegionSkillResponse)r));
 			changes.Add("legion/donate", (q, r) => Donate((MsgLegionDonateRequest)q, (MsgLegionDonateResponse)r));
 			changes.Add("legion/skillup", (q, r) => SkillUp(((MsgLegionSkillupRequest)q).Skill_id, (MsgLegionSkillupResponse)r));
+			changes.Add("legion/applynewbie", (q, r) => ApplyNewbie((MsgLegionApplynewbieResponse)r));
 			changes.Add("legion/search", (q, r) => ((MsgLegionSearchResponse)r).Legions = legions.Values.Select(l => l.Legion)
 				.Where(l => l.Type_legion == "LEGION_USER" && l.Name.Contains(((MsgLegionSearchRequest)q).Keyword ?? "")).ToList());
 		}
@@ -403,6 +411,26 @@ namespace GameServer
 			response.Lord = Lord;
 		}
 
+		/// <summary>From the automatic legion, a lord up to the setting's level enters the newbie legion and takes its reward.</summary>
+		void ApplyNewbie(MsgLegionApplynewbieResponse response)
+		{
+			MsgSetting setting = (MsgSetting)state["Setting"];
+			if (LordLegion.Legion.Type_legion != "LEGION_AUTO" || Lord.Level > setting.Newbie_legion_limit_lv)
+			{
+				throw new GameError("EC_LEGION_NEWBIE", "Only a new lord of the automatic legion");
+			}
+			Enter(legions.Values.First(l => l.Legion.Type_legion == "LEGION_NEWBIE"), false);
+			MsgReward reward = setting.Newbie_legion_join_reward;
+			Lord.Gold = Math.Min(Lord.Gold_max, Lord.Gold + reward.Value);
+			response.Reward = new MsgRewardGain();
+			response.Reward.Type_reward = reward.Type_reward;
+			response.Reward.Reward_id = reward.Id;
+			response.Reward.Name = reward.Name;
+			response.Reward.Amount = response.Reward.Value = reward.Value;
+			response.Legion_single = LordLegion;
+			response.Lord = Lord;
+		}
+
 		/// <summary>Leaving puts the lord back into an automatic legion.</summary>
 		void LeaveLegion(MsgLegionLeaveResponse response)
 		{
@@ -411,6 +439,7 @@ namespace GameServer
 				throw new GameError("EC_0226", "Not in a legion");
 			}
 			MsgLegionSingle auto = legions.Values.First(l => l.Legion.Type_legion == "LEGION_AUTO");
+			NewLegion("Newcomers", "LEGION_NEWBIE", true);
 			Enter(auto, false);
 			var emblem = new MsgEmblem();
 			emblem.Emblem1_max = 5;
@@ -418,6 +447,11 @@ namespace GameServer
 			emblem.Emblem3_max = 5;
 			((MsgSetting)state["Setting"]).Legion_emblem = emblem;
 			state["Can_attend"] = true;
+			var setting = (MsgSetting)state["Setting"];
+			setting.Newbie_legion_limit_lv = 10;
+			setting.Newbie_legion_join_reward = new MsgReward();
+			setting.Newbie_legion_join_reward.Id = setting.Newbie_legion_join_reward.Type_reward = setting.Newbie_legion_join_reward.Name = "GOLD";
+			setting.Newbie_legion_join_reward.Value = 300;
 			response.Legion_single = auto;
 			response.Lord = Lord;
 		}
