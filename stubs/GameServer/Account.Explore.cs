@@ -13,6 +13,7 @@ namespace GameServer
 		static readonly string[] AREA_IDS = { "ADELLAN", "LYNN", "PHANTEIM", "WINCHESTER", "CHAOS", "GRAVEYARD" };
 		public const int SPAWNS_A_FIELD = 3;
 
+		public List<MsgAreaSimple> Areas { get { return (List<MsgAreaSimple>)state["Area_simples"]; } }
 		public List<MsgParty> Parties { get { return (List<MsgParty>)state["Parties"]; } }
 		public List<MsgField> ExploreFields { get { return (List<MsgField>)state["Fields"]; } }
 		readonly Dictionary<string, List<MsgSpawn>> spawns = new Dictionary<string, List<MsgSpawn>>();
@@ -37,7 +38,7 @@ namespace GameServer
 					field.Field_mode = "NORMAL";
 					field.Is_locked = f > 1;
 					field.Spawn_count = field.Original_spawn_count = SPAWNS_A_FIELD;
-					field.Pioneer_point_max = 100;
+					field.Pioneer_point_max = SPAWNS_A_FIELD;
 					field.Boss_hero = new MsgHero();
 					field.Boss_hero.Id = "boss-" + field.Field_id;
 					field.Boss_hero.Card_id = FirstCardId(resFolder);
@@ -68,7 +69,14 @@ namespace GameServer
 			changes["land/setparty"] = (q, r) => SetParty((MsgLandSetpartyRequest)q, (MsgLandSetpartyResponse)r);
 			changes["land/spawns"] = (q, r) => Spawns(((MsgLandSpawnsRequest)q).Field_id, (MsgLandSpawnsResponse)r);
 			changes["land/pioneer"] = (q, r) => Pioneer((MsgLandPioneerRequest)q, (MsgLandPioneerResponse)r);
+			changes["land/fieldproceed"] = (q, r) => Proceed(((MsgLandFieldproceedRequest)q).Field_id, (MsgLandFieldproceedResponse)r);
 			changes["land/recall"] = (q, r) => Recall(((MsgLandRecallRequest)q).Field_id, (MsgLandRecallResponse)r);
+		}
+
+		/// <summary>An event on a field or an area (a boss, a ship, a worm hole...), there only when this file puts one there.</summary>
+		static bool IsEvent(System.Reflection.PropertyInfo property)
+		{
+			return property.DeclaringType == typeof(MsgAreaSimple) || property.DeclaringType == typeof(MsgField) && property.Name != "Boss_hero";
 		}
 
 		static string AreaOf(string fieldId)
@@ -150,6 +158,23 @@ namespace GameServer
 			response.Field = field;
 			response.Spawns = list;
 			response.Lord = Lord;
+		}
+
+		/// <summary>A fully explored field proceeds to its boss, who guards it with the field's boss hero.</summary>
+		void Proceed(string fieldId, MsgLandFieldproceedResponse response)
+		{
+			MsgField field = Field(fieldId);
+			Party(fieldId);
+			if (field.Pioneer_point >= field.Pioneer_point_max && field.Field_boss == null)
+			{
+				field.Field_boss = new MsgDevan();
+				field.Field_boss.Name = field.Boss_hero.Card_id;
+				field.Field_boss.Level = field.Boss_hero.Level;
+				field.Field_boss.Hp = field.Field_boss.Hp_max = (int)field.Boss_hero.Hp_max;
+				field.Field_boss.Heroes = new List<MsgHero> { field.Boss_hero };
+			}
+			response.Field = field;
+			response.Spawns = spawns[fieldId];
 		}
 
 		/// <summary>Calls the party back from its field.</summary>
