@@ -63,6 +63,8 @@ namespace GameServer
 					spawns[field.Field_id] = list;
 				}
 			}
+			// Past the first tutorial every field may be entered.
+			Lord.Unlocked_buttons.Add("field_all");
 			state["Area_simples"] = areas;
 			state["Fields"] = fields;
 			changes["land/area"] = (q, r) => ((MsgLandAreaResponse)r).Fields = ExploreFields.FindAll(f => AreaOf(f.Field_id) == ((MsgLandAreaRequest)q).Area_id);
@@ -73,10 +75,11 @@ namespace GameServer
 			changes["land/recall"] = (q, r) => Recall(((MsgLandRecallRequest)q).Field_id, (MsgLandRecallResponse)r);
 		}
 
-		/// <summary>An event on a field or an area (a boss, a ship, a worm hole...), there only when this file puts one there.</summary>
+		/// <summary>An event on a field or an area (a boss, a super boss, a ship, a worm hole...), there only when this file puts one there.</summary>
 		static bool IsEvent(System.Reflection.PropertyInfo property)
 		{
-			return property.DeclaringType == typeof(MsgAreaSimple) || property.DeclaringType == typeof(MsgField) && property.Name != "Boss_hero";
+			return (property.DeclaringType == typeof(MsgAreaSimple) || property.DeclaringType == typeof(MsgField))
+				&& (typeof(Thrift.Protocol.TBase).IsAssignableFrom(property.PropertyType) && property.Name != "Boss_hero" || property.Name == "Super_boss_card_id");
 		}
 
 		static string AreaOf(string fieldId)

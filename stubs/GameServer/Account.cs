@@ -325,7 +325,7 @@ namespace GameServer
 			{
 				Type type = property.PropertyType;
 				object value = property.GetValue(message);
-				if (value == null)
+				if (value == null && !IsEvent(property))
 				{
 					if (type == typeof(string))
 					{
@@ -335,7 +335,7 @@ namespace GameServer
 					{
 						property.SetValue(message, Activator.CreateInstance(type));
 					}
-					else if (typeof(TBase).IsAssignableFrom(type) && depth < FILL_DEPTH && !path.Contains(type) && type.GetConstructor(Type.EmptyTypes) != null && !IsEvent(property))
+					else if (typeof(TBase).IsAssignableFrom(type) && depth < FILL_DEPTH && !path.Contains(type) && type.GetConstructor(Type.EmptyTypes) != null)
 					{
 						value = state.Values.FirstOrDefault(held => held.GetType() == type) ?? (depth > 0 ? Activator.CreateInstance(type) : null);
 						if (value != null)

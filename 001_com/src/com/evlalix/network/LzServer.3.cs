@@ -365,6 +365,8 @@ namespace com.evlalix.network {
 			}
 			new ExploreMapRequest(this, areaId).Send(delegate (MsgLandAreaResponse res) {
 				SetLandArea(areaId, res);
+				// The area's fields are what its stage cells read (Net.GetField) before any field's spawns are fetched.
+				res.Fields.ForEachEx(f => SetExploreField(f));
 				// Invoked directly rather than through Call, so a null callback throws here after
 				// the cache is already updated.
 				callback(res);
