@@ -36,7 +36,7 @@ namespace GameStart
 
 		/// <summary>The objects that live across scenes, made with the first scene under the kept root "singleton" that the code looks up.</summary>
 		public static readonly string[] CrossScene = {
-			"Initializer", "com.evlalix.network.LzServer", "SceneLoader", "PopupManager", "SpinePool", "HeroSkelPool", "TrackEventSender",
+			"Initializer", "valvanor.threading.Threading", "com.evlalix.network.LzServer", "SceneLoader", "PopupManager", "SpinePool", "HeroSkelPool", "TrackEventSender",
 		};
 
 		/// <summary>The objects of a scene, besides its root, that its code finds by type (made before the root).</summary>
@@ -57,6 +57,7 @@ namespace GameStart
 		/// <summary>The classes not in the build yet that the run needed, by name; the run stops at the first.</summary>
 		public readonly List<string> missing = new List<string>();
 		bool crossSceneMade;
+		Func<bool> timeUp;
 
 		public static int Main(string[] args)
 		{
@@ -92,14 +93,17 @@ namespace GameStart
 			if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("CDN"))) Environment.SetEnvironmentVariable("CDN", server);
 			EngineLoop.Reset();
 			Resources.Load<QUARIZA.Setting>(QUARIZA.Setting.AssetName).Host = Address;
-			int frames = (int)Math.Ceiling(seconds / EngineLoop.frameStep);
+			// Flat out, frames outrun the server's answers, which take wall-clock time: the run's time is then the wall clock's.
+			int frames = EngineLoop.pace ? (int)Math.Ceiling(seconds / EngineLoop.frameStep) : int.MaxValue;
+			var wall = System.Diagnostics.Stopwatch.StartNew();
+			timeUp = () => !EngineLoop.pace && wall.Elapsed.TotalSeconds > seconds;
 			if (guest && !QUARIZA.Core.HasAccount && !SignUpGuest(frames)) return false;
 			for (int i = 0; i < Scenes.GetLength(0); i++) {
 				string name = Scenes[i, 0], className = Scenes[i, 1];
 				EngineLoop.RegisterScene(name, () => BuildScene(name, className));
 			}
 			EngineLoop.LoadScene(firstScene);
-			return EngineLoop.RunFrames(frames, () => missing.Count > 0 || Application.loadedLevelName == targetScene)
+			return EngineLoop.RunFrames(frames, () => missing.Count > 0 || Application.loadedLevelName == targetScene || timeUp())
 				&& Application.loadedLevelName == targetScene;
 		}
 
@@ -110,7 +114,7 @@ namespace GameStart
 			QUARIZA.Callback signUp = prepared => QUARIZA.Core.Signup("GUEST", true, r => done = r);
 			if (QUARIZA.Core.IsInitialized) QUARIZA.Core.Prepare(signUp);
 			else QUARIZA.Core.Initialize(r => QUARIZA.Core.Prepare(signUp));
-			EngineLoop.RunFrames(frames, () => done != null);
+			EngineLoop.RunFrames(frames, () => done != null || timeUp());
 			Console.WriteLine("guest sign-up: " + (done == null ? "no answer" : done.Value.status + " " + done.Value.message));
 			return QUARIZA.Core.HasAccount;
 		}

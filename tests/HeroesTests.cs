@@ -35,7 +35,7 @@ public class HeroesTests
         Cdn.SetCdnServer(server.Account.CdnAddress);
         // The objects that the start makes to live across scenes, that these jobs reach.
         var root = new GameObject("singleton");
-        foreach (Type type in new[] { typeof(LzServer), typeof(PopupManager), typeof(TrackEventSender) }) {
+        foreach (Type type in new[] { typeof(valvanor.threading.Threading), typeof(LzServer), typeof(PopupManager), typeof(TrackEventSender) }) {
             EngineLoop.CreatePlaceholder(type.Name, type, root.transform);
         }
         Net.Instance.SetAddress(server.Address);

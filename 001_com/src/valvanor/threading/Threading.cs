@@ -28,8 +28,9 @@ namespace valvanor.threading
         }
 
         /// <summary>
-        /// Makes the object whose Update runs the queue, kept across scenes; the first call is made
-        /// from the main thread (a screen or the start), later calls find it there.
+        /// Makes the object whose Update runs the queue, kept across scenes, where no host made it:
+        /// the start makes it on the main thread with the objects that live across scenes, since
+        /// the first call may come from a worker (CdnDownloader's task) while the frame loop runs.
         /// </summary>
         private static void EnsureRunner()
         {
@@ -67,6 +68,11 @@ namespace valvanor.threading
                     Debug.LogException(e);
                 }
             }
+        }
+
+        void Awake()
+        {
+            runner = this;
         }
 
         void Update()
