@@ -192,8 +192,9 @@ namespace GameServer
 				context.Response.OutputStream.Write(body, 0, body.Length);
 				context.Response.Close();
 			}
-			catch (HttpListenerException)
+			catch (Exception e) when (e is HttpListenerException || e is ObjectDisposedException)
 			{
+				// The client went away, or Dispose closed the listener while this request was answered.
 			}
 		}
 
