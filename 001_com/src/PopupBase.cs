@@ -7,7 +7,7 @@ using valvanor.ngui;
 
 /// <summary>
 /// Base of every popup. PopupManager opens it with a seed: the first open runs Init, then each open
-/// runs PreOpen, GetContents (which may wait for the server and then calls back), SetContents, the
+/// runs GetContents (which may wait for the server and then calls back), PreOpen, SetContents, the
 /// window's show, PostOpen and SetContentsLazy. Close runs PreClose, the window's hide, PostClose and
 /// the close callback. While open, the popup is an input listener on the stack.
 /// </summary>
@@ -92,10 +92,12 @@ public abstract class PopupBase : MonoBehaviour, InputListener
 		this.closeCallback = closeCallback;
 		Window.buttonHandler.Selected = null;
 		gameObject.SetActive(true);
-		PreOpen();
 		InputListenerStack.Instance.Push(this);
 		EventComponent.SendEvent("popup.open_start");
+		// PreOpen reads what GetContents took from the seed (WebViewPopup, BattleDetailPopup) and
+		// resets what SetContents fills.
 		GetContents(seed, () => {
+			PreOpen();
 			SetContents();
 			if (top_info != null) {
 				EventComponent.SendEvent("topmenu.info", top_info);

@@ -77,6 +77,9 @@ namespace GameServer
 			lord.Fame_max = 100;
 			lord.Vip_id = "VIP_0";
 			lord.Legion_id = "";
+			// Past the first tutorial: its end, and the city's buildings, which the client unlocks by their district's name.
+			lord.Unlocked_buttons = new List<string> { "initial_end" };
+			lord.Unlocked_buttons.AddRange(CityId.Values.Where(c => c.buildings.Length > 0).Select(c => c.ToString()));
 
 			var hero = new MsgHero();
 			hero.Id = "hero-1";
@@ -244,6 +247,12 @@ namespace GameServer
 		{
 			Type type = property.PropertyType;
 			object value;
+			// Beside the heroes that an answer gives (a draw's, a quest's Pick_results), Equips are the
+			// equips it gives, which the client adds to the bag: none here, not the bag itself.
+			if (property.Name == "Equips" && property.DeclaringType.GetProperty("Pick_results") != null)
+			{
+				return null;
+			}
 			if (state.TryGetValue(property.Name, out value) && type.IsInstanceOfType(value))
 			{
 				return value;
@@ -277,7 +286,8 @@ namespace GameServer
 
 		/// <summary>
 		/// The element that a string field of the request names: the request's "Hero_id" names the
-		/// MsgHero whose Id it is, its "Type" the MsgBuilding whose Type_building it is; a field of
+		/// MsgHero whose Id it is ("Equip_id" the MsgEquip whose own Equip_id it is, where the element
+		/// has no Id), its "Type" the MsgBuilding whose Type_building it is; a field of
 		/// the same name in both ("Type_building") names the element holding the same value. The
 		/// element's own id naming no element is an error.
 		/// </summary>
@@ -288,7 +298,7 @@ namespace GameServer
 			{
 				var id = (string)field.GetValue(request);
 				bool key = field.Name.Equals(element + "_id", StringComparison.OrdinalIgnoreCase);
-				PropertyInfo match = key ? elementType.GetProperty("Id")
+				PropertyInfo match = key ? elementType.GetProperty("Id") ?? elementType.GetProperty(field.Name)
 					: field.Name == "Type" ? elementType.GetProperty("Type") ?? elementType.GetProperty("Type_" + element)
 					: elementType.GetProperty(field.Name);
 				if (id == null || match == null || match.PropertyType != typeof(string) || field.Name == "Name")

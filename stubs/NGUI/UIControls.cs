@@ -25,6 +25,8 @@ public class UIButtonColor : UIWidgetContainer
 	public Color defaultColor { get { return mDefaultColor; } set { mDefaultColor = value; } }
 	public virtual bool isEnabled { get { return enabled; } set { enabled = value; } }
 
+	/// <summary>NGUI tweens the button's own object when no tweenTarget is set.</summary>
+	protected virtual void Awake() { if (tweenTarget == null) tweenTarget = gameObject; }
 	public void ResetDefaultColor() { UpdateColor(true); }
 	public virtual void SetState(State state, bool instant) { mState = state; UpdateColor(instant); }
 	public void UpdateColor(bool instant)

@@ -89,15 +89,21 @@ namespace UnityEngine
 		public Vector2 deltaPosition { get; set; }
 	}
 
-	/// <summary>No device: nothing is pressed or touched unless the host sets it.</summary>
+	/// <summary>No device: nothing is pressed or touched unless the host sets it. The keys that go down,
+	/// are held and come up stand for the next frame; the frame loop clears them after it.</summary>
 	public static class Input
 	{
 		public static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
+		public static readonly HashSet<KeyCode> keysHeld = new HashSet<KeyCode>();
+		public static readonly HashSet<KeyCode> keysUp = new HashSet<KeyCode>();
 		public static readonly List<Touch> touchList = new List<Touch>();
 		public static Vector3 mousePosition { get; set; }
 		public static int touchCount { get { return touchList.Count; } }
 		public static Touch GetTouch(int index) { return touchList[index]; }
 		public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
+		public static bool GetKey(KeyCode key) { return keysDown.Contains(key) || keysHeld.Contains(key); }
+		public static bool GetKeyUp(KeyCode key) { return keysUp.Contains(key); }
+		internal static void EndFrame() { keysDown.Clear(); keysHeld.Clear(); keysUp.Clear(); }
 	}
 
 	public static class SystemInfo

@@ -88,6 +88,7 @@ namespace UnityEngine
 				destroyQueue.Remove(d);
 				DestroyNow(d.Key);
 			}
+			Input.EndFrame();
 		}
 
 		/// <summary>Runs frames until the condition holds or the count is reached; returns whether it held.</summary>

@@ -47,11 +47,11 @@ namespace valvanor.collection
         }
 
         /// <summary>
-        /// The values under the first key, as GetSlot.
+        /// The values under the first key, as GetSlot, or an empty slot: callers read its Count.
         /// </summary>
         public IDictionary<K2, V> this[K1 key1]
         {
-            get { return GetSlot(key1); }
+            get { return GetSlot(key1) ?? new Dictionary<K2, V>(); }
         }
 
         public bool Remove(K1 key1, K2 key2)
