@@ -1,0 +1,56 @@
+using System;
+using com.evlalix.network;
+using UnityEngine;
+using Xunit;
+
+// Faults that stopped jobs (issue 12): the start run flat out (--pace off) to the city, and the
+// device's back key there, which the input poller hands to the screen or the popup on top.
+[Collection("UnityEngine")]
+public class FaultsTests : IDisposable
+{
+    readonly GameServer.Server server;
+    readonly GameStart.Start start = new GameStart.Start();
+
+    public FaultsTests(StandIn standIn)
+    {
+        Net.Instance = null;
+        server = standIn.Server;
+        start.server = standIn.Url;
+        Environment.SetEnvironmentVariable("CDN", standIn.Url);
+    }
+
+    public void Dispose()
+    {
+        EngineLoop.pace = false;
+    }
+
+    /// <summary>A tap of the back key: down (and held) in one frame, up in the next.</summary>
+    static void PressBack()
+    {
+        Input.keysDown.Add(KeyCode.Escape);
+        EngineLoop.Frame();
+        Input.keysUp.Add(KeyCode.Escape);
+        EngineLoop.Frame();
+    }
+
+    [Fact]
+    public void FlatOutTheStartReachesTheCityWhereTheBackKeyOpensQuitPopupAndClosesIt()
+    {
+        start.guest = true;
+        config.ex.GamePrefs.SetBool(PrefId.INTRO, false);
+        start.targetScene = "city";
+        start.seconds = 30;
+        EngineLoop.pace = false;
+        Assert.True(start.Run(), string.Join(", ", start.missing) + " at " + Application.loadedLevelName);
+        Assert.Equal(new[] { "splash", "download", "login", "city" }, EngineLoop.scenesLoaded);
+
+        // The lord is past the first tutorial, so the city hands the key on: QuitPopup opens.
+        var quit = (QuitPopup)SingletonBehaviour<PopupManager>.Inst.GetInstance(typeof(QuitPopup).Name);
+        PressBack();
+        Assert.True(EngineLoop.RunFrames(60, quit.IsVisible));
+        // With the popup on top, the key closes it (and leaves the game running).
+        PressBack();
+        Assert.True(EngineLoop.RunFrames(60, () => !quit.IsVisible()));
+        Assert.Equal("city", Application.loadedLevelName);
+    }
+}
