@@ -4,7 +4,8 @@ using UnityEngine;
 using Xunit;
 
 // Faults that stopped jobs (issue 12): the start run flat out (--pace off) to the city, and the
-// device's back key there, which the input poller hands to the screen or the popup on top.
+// device's back key there, which the input poller hands to the screen or the popup on top; the
+// count of free developers that the development tab and its develop button read.
 [Collection("UnityEngine")]
 public class FaultsTests : IDisposable
 {
@@ -52,5 +53,15 @@ public class FaultsTests : IDisposable
         PressBack();
         Assert.True(EngineLoop.RunFrames(60, () => !quit.IsVisible()));
         Assert.Equal("city", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void WithNoBuildingInDevelopmentNoDeveloperIsAtWork()
+    {
+        HeroesTests.LogIn(server);
+        // DevTab's developer count and its develop button's check read the DEVELOP tasks' slot.
+        Assert.Empty(Net.Instance.GetCachedTasks().Get(TaskType.DEVELOP));
+        int max = Net.Instance.GetVip().Building_develop_hero_max;
+        Assert.Equal(max > 0, Net.Instance.CheckResourceEnough(1, NavigatorCondiType.DEVELOPER));
     }
 }
