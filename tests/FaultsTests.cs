@@ -1,5 +1,6 @@
 using System;
 using com.evlalix.network;
+using input.ex;
 using UnityEngine;
 using Xunit;
 
@@ -37,6 +38,9 @@ public class FaultsTests : IDisposable
     [Fact]
     public void FlatOutTheStartReachesTheCityWhereTheBackKeyOpensQuitPopupAndClosesIt()
     {
+        // The start's own process begins with no tutorial state and no popup on the input stack.
+        Singleton<TutorialManager>.Instance.Dispose();
+        InputListenerStack.Instance.Dispose();
         start.guest = true;
         config.ex.GamePrefs.SetBool(PrefId.INTRO, false);
         start.targetScene = "city";

@@ -32,7 +32,7 @@ public class LegionTests
     public void ALordInTheAutomaticLegionCreatesALegionAndLeadsIt()
     {
         // A lord who has come as far as the legion: its button is unlocked.
-        server.Account.Lord.Unlocked_buttons = new System.Collections.Generic.List<string> { "guild" };
+        server.Account.Lord.Unlocked_buttons.Add("guild");
         Resources.Load<QUARIZA.Setting>(QUARIZA.Setting.AssetName).Host = server.Address;
         QUARIZA.Result? signedIn = null;
         var account = new LoginAccountProcess();

@@ -137,6 +137,7 @@ namespace GameServer
 				{ "auth/changename", (q, r) => Lord.Name = ((MsgAuthChangenameRequest)q).New_name },
 				{ "hero/rename", (q, r) => Hero(((MsgHeroRenameRequest)q).Hero_id).Nick = ((MsgHeroRenameRequest)q).New_nick },
 				{ "hero/protect", (q, r) => Hero(((MsgHeroProtectRequest)q).Hero_id).Is_protected = ((MsgHeroProtectRequest)q).Is_protected },
+				{ "hero/protectequip", (q, r) => Equip(((MsgHeroProtectequipRequest)q).Equip_id).Is_protected = ((MsgHeroProtectequipRequest)q).Is_protected },
 				{ "hero/setheadhero", (q, r) => Lord.Head_hero_id = Hero(((MsgHeroSetheadheroRequest)q).Hero_id).Id },
 				{ "auth/pushsetting", (q, r) => PushSetting((MsgAuthPushsettingRequest)q) },
 				{ "trigger/setsave", (q, r) => Save((MsgTriggerSetsaveRequest)q) },
