@@ -194,7 +194,7 @@ namespace GameServer
 			}
 			catch (Exception e) when (e is HttpListenerException || e is ObjectDisposedException)
 			{
-				// The client went away, or Dispose closed the listener while this request was answered.
+				// The client went, or the server stopped while answering.
 			}
 		}
 
