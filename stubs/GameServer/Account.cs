@@ -155,6 +155,7 @@ namespace GameServer
 			Legions();
 			SocialState();
 			PvpState();
+			QuestState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }

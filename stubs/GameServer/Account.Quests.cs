@@ -1,0 +1,54 @@
+// Server stand-in: the quests. The lord holds a general quest and a daily quest, each done and paid in
+// gold; quest/complete takes the quest, gives its reward and puts the next quest of its kind in its place.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using TTypes;
+
+namespace GameServer
+{
+	public partial class Account
+	{
+		public List<MsgQuest> Quests { get { return (List<MsgQuest>)state["Quests"]; } }
+		public List<MsgQuest> DailyQuests { get { return (List<MsgQuest>)state["Daily_fixed_quests"]; } }
+		int questsMade;
+
+		void QuestState()
+		{
+			state["Daily_fixed_quests"] = new List<MsgQuest>();
+			state["Events"] = new List<MsgQuest>();
+			state["Daily_colosseum_fixed_quests"] = new List<MsgQuest>();
+			Quests.Add(Quest("Q", "BUILDING_DEVELOP"));
+			DailyQuests.Add(Quest("D", "EXPLORE"));
+			changes["quest/complete"] = (q, r) => CompleteQuest(((MsgQuestCompleteRequest)q).Quest_id, (MsgQuestCompleteResponse)r);
+		}
+
+		MsgQuest Quest(string kind, string type)
+		{
+			var quest = new MsgQuest();
+			quest.Quest_id = kind + (++questsMade);
+			quest.Quest_type = type;
+			quest.Title = quest.Desc = quest.Quest_id;
+			quest.Acquired_val = 1;
+			quest.Dest_val_str = "1";
+			quest.Is_completed = true;
+			quest.Reward = new MsgReward();
+			quest.Reward.Id = quest.Reward.Type_reward = quest.Reward.Name = "GOLD";
+			quest.Reward.Value = 100;
+			return quest;
+		}
+
+		void CompleteQuest(string id, MsgQuestCompleteResponse response)
+		{
+			List<MsgQuest> list = new[] { Quests, DailyQuests }.FirstOrDefault(l => l.Any(q => q.Quest_id == id));
+			MsgQuest quest = list?.Single(q => q.Quest_id == id);
+			if (quest == null || !quest.Is_completed)
+			{
+				throw new GameError("EC_QUEST_NOT_COMPLETED", "No completed quest " + id);
+			}
+			Lord.Gold = Math.Min(Lord.Gold_max, Lord.Gold + quest.Reward.Value);
+			list[list.IndexOf(quest)] = Quest(id.Substring(0, 1), quest.Quest_type);
+			response.Quests = list;
+		}
+	}
+}

@@ -1,0 +1,48 @@
+using System.Linq;
+using TTypes;
+using UnityEngine;
+using Xunit;
+
+// The quests job: from the city the lord taps the menu's quest button (quest/list), takes the reward of
+// the general quest done, then of the daily one from the daily tab (quest/complete): each pays its gold
+// and the next quest of its kind takes its place.
+[Collection("UnityEngine")]
+public class QuestTests
+{
+    readonly GameServer.Server server;
+
+    public QuestTests(StandIn standIn)
+    {
+        server = standIn.Server;
+        Host.ToCity(standIn);
+    }
+
+    /// <summary>The title and reward button of a general or a daily quest's cell.</summary>
+    static (UILabel title, UIButton reward) Parts(Transform cell)
+    {
+        var general = cell.GetComponent<QuestCell>();
+        if (general != null) return (general.title, general.rewardButton);
+        var daily = cell.GetComponent<DailyQuestCell>();
+        return (daily.title, daily.rewardButton);
+    }
+
+    [Fact]
+    public void TheRewardsOfAGeneralAndADailyQuestAreTaken()
+    {
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.QUEST.ToString());
+        QuestPopup popup = Host.Shown<QuestPopup>();
+        foreach (QuestTab tab in popup.tabs.tabs.Cast<QuestTab>()) {
+            Host.Tap(tab.tabButton);
+            var list = tab.tabType == QuestType.General ? server.Account.Quests : server.Account.DailyQuests;
+            MsgQuest done = list[0];
+            Assert.True(Host.Wait(() => tab.grid.GetCell(0, 0) != null && Parts(tab.grid.GetCell(0, 0)).title.text == done.Title));
+            int gold = server.Account.Lord.Gold;
+            Host.Tap(Parts(tab.grid.GetCell(0, 0)).reward);
+            Assert.True(Host.Wait(() => Parts(tab.grid.GetCell(0, 0)).title.text != done.Title));
+            Assert.Equal(list[0].Title, Parts(tab.grid.GetCell(0, 0)).title.text);
+            Assert.Equal(gold + done.Reward.Value, server.Account.Lord.Gold);
+            Assert.DoesNotContain(done, list);
+            Host.Shown<CompletePopup>();
+        }
+    }
+}
