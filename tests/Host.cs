@@ -19,13 +19,7 @@ internal static class Host
         Environment.SetEnvironmentVariable("CDN", standIn.Url);
         config.ex.GamePrefs.SetBool(PrefId.INTRO, false);
         var start = new GameStart.Start { server = standIn.Url, guest = true, targetScene = "city", seconds = 60 };
-        bool paced = EngineLoop.pace;
-        EngineLoop.pace = true;
-        try {
-            Assert.True(start.Run(), string.Join(", ", start.missing) + " at " + Application.loadedLevelName);
-        } finally {
-            EngineLoop.pace = paced;
-        }
+        Assert.True(start.Run(), string.Join(", ", start.missing) + " at " + Application.loadedLevelName);
     }
 
     /// <summary>The object of that type that the start made for the scene.</summary>
