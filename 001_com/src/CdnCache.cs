@@ -96,8 +96,8 @@ public class CdnCache
 
     /// <summary>
     /// The engine asset of the URL: from the editor loader when one is set, else the engine's
-    /// resource of that name. Assets are had at once here, so the hint to load asynchronously
-    /// changes nothing.
+    /// resource of the URL's path under the CDN's res/ ("download/hero_skel/x"), which comes on a
+    /// later frame as a device's asset bundle does, whatever the hint to load asynchronously says.
     /// </summary>
     public void GetAsset<T>(string url, Action<T> callback, bool asyncHint = true) where T : UnityEngine.Object
     {
@@ -106,11 +106,16 @@ public class CdnCache
         {
             asset = loader.Load(url, typeof(T)) as T;
         }
-        if (asset == null)
+        if (asset != null)
         {
-            asset = Resources.Load<T>(PathUtil.GetFileNameWithoutExt(url));
+            callback.Call(asset);
+            return;
         }
-        callback.Call(asset);
+        string relative = Cdn.GetRelativePath(url);
+        string path = relative == null ? PathUtil.GetFileNameWithoutExt(url)
+            : Path.ChangeExtension(relative.Split('?')[0], null).Substring(relative.StartsWith("res/") ? 4 : 0);
+        ResourceRequest request = Resources.LoadAsync<T>(path);
+        request.completed += op => callback.Call(request.asset as T);
     }
 
     /// <summary>

@@ -229,6 +229,8 @@ namespace Spine
 		public ExposedList<SlotData> Slots { get; private set; }
 		public ExposedList<EventData> Events { get; private set; }
 		public ExposedList<Animation> animations = new ExposedList<Animation>();
+		/// <summary>A skeleton whose art is missing: every clip asked for is an empty clip with no events.</summary>
+		public bool Blank { get; set; }
 
 		public ExposedList<Animation> Animations {
 			get { return animations; }
@@ -252,9 +254,14 @@ namespace Spine
 			return Events.Find(e => e.Name == eventName);
 		}
 
-		/// <summary>Null when the skeleton has no animation of that name.</summary>
+		/// <summary>Null when the skeleton has no animation of that name (a blank skeleton makes it, empty).</summary>
 		public Animation FindAnimation(string animationName) {
-			return animations.Find(a => a.name == animationName);
+			Animation found = animations.Find(a => a.name == animationName);
+			if (found == null && Blank && animationName != null) {
+				found = new Animation(animationName, null, 0);
+				animations.Add(found);
+			}
+			return found;
 		}
 
 		public override string ToString() {

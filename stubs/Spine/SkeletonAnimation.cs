@@ -2,11 +2,23 @@
 // the real bookkeeping (Spine/AnimationState.cs), stepped from the engine's Update by the frame
 // time; the clip helpers (PlayClip, Sample, FastForward...) are the calls the project makes on it.
 using System;
+using System.Linq;
 using Spine;
 using UnityEngine;
 
 public class SkeletonAnimation : SkeletonRenderer
 {
+	/// <summary>The CDN folders whose prefabs are Spine figures (HeroSkelPool's, SpineView's).</summary>
+	static readonly string[] figureFolders = { "hero_skel/", "city_bg/", "castle/", "explore_stage/" };
+
+	/// <summary>
+	/// What the blank placeholder of the prefab at that resource path carries: a Spine figure's is
+	/// a SkeletonAnimation, whose skeleton is blank; null for other prefabs.
+	/// </summary>
+	public static Type PlaceholderType(string path) {
+		return figureFolders.Any(f => path.Contains(f)) ? typeof(SkeletonAnimation) : null;
+	}
+
 	public float timeScale = 1;
 	public bool loop;
 

@@ -7,7 +7,7 @@ using UnityEngine;
 
 /// <summary>
 /// A skeleton's setup data. The exported skeleton JSON is art that is not in the sources, so a
-/// data asset without it gives an empty skeleton (no bones, slots or animations).
+/// data asset without it gives a blank skeleton (no bones or slots; every clip asked for is empty).
 /// </summary>
 public class SkeletonDataAsset : ScriptableObject
 {
@@ -21,7 +21,7 @@ public class SkeletonDataAsset : ScriptableObject
 		if (skeletonData == null) {
 			skeletonData = skeletonJSON != null
 				? SkeletonJson.ReadSkeletonData(skeletonJSON.text, name, scale)
-				: new SkeletonData { Name = name };
+				: new SkeletonData { Name = name, Blank = true };
 		}
 		return skeletonData;
 	}
@@ -87,7 +87,7 @@ public class SkeletonRenderer : MonoBehaviour
 		valid = false;
 		SkeletonData data = skeletonDataAsset != null
 			? skeletonDataAsset.GetSkeletonData(false)
-			: new SkeletonData { Name = name };
+			: new SkeletonData { Name = name, Blank = true };
 		skeleton = new Skeleton(data);
 		colorLegs = 0;
 		normalShader = Shader.Find(DEFAULT_SHADER);

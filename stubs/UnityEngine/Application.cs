@@ -155,7 +155,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>Text assets are read from files under res/ of Application.dataPath; a prefab or a settings asset is a blank placeholder.</summary>
-	public static class Resources
+	public static partial class Resources
 	{
 		static readonly string[] textExtensions = { ".txt", ".json", ".bytes", ".csv", ".xml" };
 		/// <summary>A settings asset is loaded once, as the engine keeps one object per asset; EngineLoop.Reset forgets them.</summary>

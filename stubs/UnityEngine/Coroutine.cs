@@ -19,6 +19,9 @@ namespace UnityEngine
 	public class AsyncOperation : YieldInstruction
 	{
 		public bool isDone { get; internal set; } = true;
+		/// <summary>Raised when the operation is done.</summary>
+		public event System.Action<AsyncOperation> completed;
+		internal void Complete() { isDone = true; completed?.Invoke(this); }
 	}
 
 	public sealed class Coroutine : YieldInstruction

@@ -410,7 +410,7 @@ namespace UnityEngine
 			if (prefabs.TryGetValue(key, out Object cached) && cached != null) return (GameObject)cached;
 			string name = path.Substring(path.LastIndexOf('/') + 1);
 			Type type = typeof(Component).IsAssignableFrom(wanted) && wanted != typeof(Component) && !wanted.IsAbstract
-				? wanted : FindType(name, typeof(MonoBehaviour));
+				? wanted : FindType(name, typeof(MonoBehaviour)) ?? global::SkeletonAnimation.PlaceholderType(path);
 			bool wasBuildingAsset = buildingAsset;
 			buildingAsset = true;
 			try {
