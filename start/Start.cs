@@ -115,7 +115,7 @@ namespace GameStart
 			return QUARIZA.Core.HasAccount;
 		}
 
-		void BuildScene(string name, string className)
+		public void BuildScene(string name, string className)
 		{
 			if (className == null) {
 				Console.WriteLine("scene '" + name + "': the sources have no class for it");

@@ -1,41 +1,134 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
 using com.evlalix.network;
-using TTypes;
 using UnityEngine;
 using Xunit;
 
-// The battles job: a party set out on an explore field fights the field's boss (ExploreBanner's
-// AttackBoss: AttackExploreBoss), the battle player ends the fight (its SendDone:
-// AttackExploreBossDone) and the result shows the win; the report popup's replay fetches the kept
-// report again. Through Net against the server stand-in.
+// The battles job: a party set out on an explore field fights the field's boss; the battle scene
+// plays the server stand-in's report to BattleResultPopup, which shows the rewards, and goes back
+// to the explore map; a replay from the battle report list plays the same report again.
+// Until ExploreBanner's views land (issue 11) the fight starts as the banner's AttackBoss does
+// after its AttackPopup: AttackExploreBoss, then BattleScene.Load.
 [Collection("UnityEngine")]
-public class BattleTests
+public class BattleTests : IDisposable
 {
 	readonly GameServer.Server server;
-	string failed;
+	readonly GameStart.Start start = new GameStart.Start();
+	readonly List<string> errors = new List<string>();
+	readonly string dataPath = Application.persistentDataPath;
 
 	public BattleTests(StandIn standIn)
 	{
-		EngineLoop.Reset();
 		Net.Instance = null;
 		server = standIn.Server;
+		start.server = standIn.Url;
+		Environment.SetEnvironmentVariable("CDN", standIn.Url);
+		Application.logMessageReceived += Logged;
+	}
+
+	public void Dispose()
+	{
+		Application.logMessageReceived -= Logged;
+		EngineLoop.pace = false;
+		Application.persistentDataPath = dataPath;
+	}
+
+	void Logged(string text, string trace, LogType type)
+	{
+		if (type == LogType.Exception || type == LogType.Error) errors.Add(text + "\n" + trace);
+	}
+
+	/// <summary>
+	/// The battle scene as the start builds it, and what the scene holds besides, as the host's part:
+	/// six cards a side, each with its legacy Animation and a thumbnail icon that takes taps; the
+	/// scene's buttons; the auto button's toggle; the camera on its rig.
+	/// </summary>
+	void BuildBattle()
+	{
+		start.BuildScene("battle", "BattleScene");
+		BattleObjManager cards = BattleObjManager.Inst;
+		cards.offenseCards = Enumerable.Range(0, 6).Select(i => Card(cards.transform)).ToArray();
+		cards.defenseCards = Enumerable.Range(0, 6).Select(i => Card(cards.transform)).ToArray();
+		BattleScene scene = UnityEngine.Object.FindObjectOfType<BattleScene>();
+		foreach (string button in new[] { BattleScene.SKIP_BUTTON, BattleScene.SPEED_BUTTON, BattleScene.PAUSE_BUTTON, BattleScene.AUTO_COMPETE_STOP_BUTTON }) {
+			new GameObject(button, typeof(UIButton)).transform.SetParent(scene.buttonHandler.transform, false);
+		}
+		scene.buttonHandler.InitButtons();
+		scene.gameObject.AddComponent<UIPanel>();
+		new GameObject("toggle", typeof(UIToggle)).transform.SetParent(scene.player.autoButton.transform, false);
+		Camera.main.transform.SetParent(new GameObject("camera").transform, false);
+		Fill(scene.player, 3);
+	}
+
+	/// <summary>The parts under a part of the scene, levels deep: blank where the start left them out.</summary>
+	static void Fill(Component part, int levels)
+	{
+		foreach (FieldInfo field in part.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)) {
+			if (field.FieldType == typeof(GameObject) && field.GetValue(part) == null) {
+				var child = new GameObject(field.Name);
+				child.transform.SetParent(part.transform, false);
+				field.SetValue(part, child);
+			}
+			if (levels == 0 || !typeof(MonoBehaviour).IsAssignableFrom(field.FieldType) || field.FieldType.IsAbstract) continue;
+			var value = (Component)field.GetValue(part);
+			if (value == null) field.SetValue(part, value = EngineLoop.CreatePlaceholder(field.Name, field.FieldType, part.transform));
+			if (value != part && value.transform.parent == part.transform) Fill(value, levels - 1);
+		}
+	}
+
+	static BattleHero Card(Transform parent)
+	{
+		var shelf = new GameObject("shelf");
+		shelf.SetActive(false);
+		var card = (BattleHero)EngineLoop.CreatePlaceholder("card", typeof(BattleHero), shelf.transform);
+		card.gameObject.AddComponent<Animation>();
+		card.thumbnail.heroIcon.gameObject.AddComponent<UIButton>();
+		card.thumbnail.hpBar = (BattleObjUi)EngineLoop.CreatePlaceholder("hpBar", typeof(BattleObjUi), card.thumbnail.transform);
+		card.gameObject.SetActive(false);
+		card.transform.SetParent(parent, false);
+		UnityEngine.Object.Destroy(shelf);
+		return card;
+	}
+
+	T Shown<T>(int frames = 3000) where T : PopupBase
+	{
+		T popup = null;
+		Assert.True(Until(() => (popup = UnityEngine.Object.FindObjectOfType<T>()) != null && popup.IsVisible(), frames), typeof(T).Name + " in " + Application.loadedLevelName + "\n" + string.Join("\n", errors));
+		return popup;
+	}
+
+	static bool Until(Func<bool> done, int frames = 3000)
+	{
+		return EngineLoop.RunFrames(frames, () => { Thread.Sleep(1); return done(); });
 	}
 
 	T Call<T>(Action<Action<T>, ErrorCallback> call) where T : class
 	{
 		T got = null;
-		failed = null;
+		string failed = null;
 		call(r => got = r, (c, m, mc) => failed = mc + " " + m);
-		ExploreTests.Wait(() => got != null || failed != null);
-		Assert.Null(failed);
+		Assert.True(Until(() => got != null || failed != null));
+		Assert.True(failed == null, failed + "\n" + string.Join("\n", errors));
 		return got;
 	}
 
 	[Fact]
-	public void AnExploreBossFightIsWonAndItsReplayShowsTheSameParty()
+	public void AnExploreBossFightPlaysToItsResultAndItsReplayPlaysTheSame()
 	{
-		HeroesTests.LogIn(server);
+		// A device of its own, so that the download step fetches today's tables.
+		Application.persistentDataPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "battle-" + Guid.NewGuid().ToString("N"));
+		start.guest = true;
+		config.ex.GamePrefs.SetBool(PrefId.INTRO, false);
+		start.targetScene = "city";
+		EngineLoop.pace = true;
+		Assert.True(start.Run(), string.Join(", ", start.missing));
+		EngineLoop.RegisterScene("battle", BuildBattle);
+		EngineLoop.pace = false;
+		TransitionPopup.ChangeScene("explore_map", true);
+		Assert.True(Until(() => Application.loadedLevelName == "explore_map"));
 		server.Account.Parties.Clear();
 		Call<MsgLandIndex2Response>((ok, fail) => Net.Instance.EnterExploreMap("NORMAL", ok, fail));
 		var party = new MsgLandSetpartyRequest();
@@ -47,16 +140,41 @@ public class BattleTests
 		boss.Field_id = "1";
 		boss.Hero_ids = party.Hero_ids;
 		boss.Slot_ids = new List<int> { 0 };
-		var data = new BattleReportData(BattleType.Boss);
-		data.exploreBossRes = Call<MsgLandBossResponse>((ok, fail) => Net.Instance.AttackExploreBoss(boss, ok, fail));
-		Assert.False(data.IsOver());
-		data.exploreBossDoneRes = Call<MsgLandBossdoneResponse>((ok, fail) => Net.Instance.AttackExploreBossDone(ExploreScene.fieldId, ok, fail));
-		Assert.True(data.IsOver());
-		Assert.True(data.Winner);
+		MsgLandBossResponse atkRes = Call<MsgLandBossResponse>((ok, fail) => Net.Instance.AttackExploreBoss(boss, ok, fail));
+		int gold = server.Account.Lord.Gold;
+		FightToItsResult(() => BattleScene.Load(new BattleReportData(BattleType.Boss) { exploreBossRes = atkRes }, "explore_map", "city"), atkRes.Report);
+		Assert.Equal(gold + 100, server.Account.Lord.Gold);
 
-		MsgBattleReport replay = Call<MsgBattleReport>((ok, fail) => Net.Instance.GetBattleReplay(data.exploreBossDoneRes.Report_id, ok, fail));
-		Assert.True(new BattleReportData("replay", replay).Winner);
-		Assert.Equal(party.Hero_ids, replay.Battle_party_attack.Hero_ids);
-		Assert.Equal(server.Account.ExploreFields[0].Boss_hero.Id, replay.Battle_party_defense.Hero_ids[0]);
+		// The battle report list names the fight; its popup's replay plays it again and comes back.
+		IList<MsgReport> reports = null;
+		Net.Instance.GetReports(r => reports = r);
+		Assert.True(Until(() => reports != null));
+		MsgReport entry = reports.Last();
+		FightToItsResult(() => {
+			BattleReportPopup.Open(entry);
+			// The replay button's handler; its button comes with the popup's view (the lead's views).
+			Shown<BattleReportPopup>().SendMessage("OnReplay");
+		}, server.Account.Report(entry.Link_id));
+	}
+
+	/// <summary>
+	/// Starts a fight and plays it: every turn of the report, then BattleResultPopup with the
+	/// report's gold and food; its close goes back to the explore map.
+	/// </summary>
+	void FightToItsResult(Action fight, MsgBattleReport report)
+	{
+		int turns = 0;
+		Action<object> counted = turn => turns++;
+		EventComponent.RegisterListener("battle.turn", counted);
+		errors.Clear();
+		fight();
+		Assert.True(Until(() => Application.loadedLevelName == "battle"));
+		BattleResultPopup result = Shown<BattleResultPopup>(6000);
+		EventComponent.DeregisterListener("battle.turn", counted);
+		Assert.Equal(report.Battle_turn_infos.Count, turns);
+		Assert.Equal(new[] { "GOLD 100", "FOOD 50" }, result.grid_reward.GetModel().GetItems().Cast<MsgReward>().Select(r => r.Type_reward + " " + r.Value));
+		errors.Clear();
+		result.Close();
+		Assert.True(Until(() => Application.loadedLevelName == "explore_map"), Application.loadedLevelName + string.Join("\n", errors));
 	}
 }

@@ -1,7 +1,8 @@
 // Server stand-in: the battles of the one account. A boss fight on an explore field answers with a
 // battle report of the lord's party (attack) against the field's boss (defense), which the attack
-// wins with no turns played (no battle rules here); "done" hands the same report back under a
-// report id, and report/replaybattle hands a kept report back by that id.
+// wins in rounds of plain attacks (no battle rules here) and which rewards gold and food; "done"
+// hands the same report back under a report id and gives the lord its rewards, the report list
+// names each kept report, and report/replaybattle hands a kept report back by that id.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -21,6 +22,7 @@ namespace GameServer
 			changes["land/boss"] = (q, r) => Boss((MsgLandBossRequest)q, (MsgLandBossResponse)r);
 			changes["land/bossdone"] = (q, r) => BossDone(((MsgLandBossdoneRequest)q).Field_id, (MsgLandBossdoneResponse)r);
 			changes["report/replaybattle"] = (q, r) => ((MsgReportReplaybattleResponse)r).Battle_report = Report(((MsgReportReplaybattleRequest)q).Link_id);
+			changes["report/index"] = (q, r) => ((MsgReportIndexResponse)r).Reports = Reports.Select(k => ReportEntry(k.Key, k.Value)).ToList();
 		}
 
 		public MsgBattleReport Report(string id)
@@ -41,11 +43,13 @@ namespace GameServer
 			report.Type_battle = "PVE";
 			report.Type_battle_result = "TURN_OVER";
 			report.Type_party_winner = "ATTACK";
-			report.Turn_max = 1;
 			report.Is_finished = true;
 			report.Battle_party_attack = BattleParty(Lord.Id, Lord.Name, heroIds.Select(Hero).ToList(), request.Slot_ids, "NORMAL");
 			report.Battle_party_defense = BattleParty("", field.Boss_hero.Card_id, new List<MsgHero> { field.Boss_hero }, null, "NORMAL_BOSS");
-			report.Battle_turn_infos = new List<MsgBattleTurnInfo>();
+			report.Battle_turn_infos = Turns(report.Battle_party_attack, report.Battle_party_defense.Hero_infos[0]);
+			report.Turn_max = report.Battle_turn_infos.Count;
+			report.Rewards = new List<MsgReward> { Reward("GOLD", 100), Reward("FOOD", 50) };
+			Fill(report, 0, new HashSet<Type> { typeof(MsgBattleReport) });
 			fights[field.Field_id] = report;
 			response.Battle_id = "battle-" + (++battleSeq);
 			response.Field = field;
@@ -72,7 +76,61 @@ namespace GameServer
 			return party;
 		}
 
-		/// <summary>Ends the boss fight begun on the field: its report is kept under a new report id.</summary>
+		/// <summary>
+		/// The turns of a won fight against one boss: in each round every hero of the attack hits the
+		/// boss for a third of its hp and the boss, while it stands, hits the first hero for a tenth of
+		/// that hero's. The heroes' and the boss's hp after are what the hits leave.
+		/// </summary>
+		static List<MsgBattleTurnInfo> Turns(MsgBattlePartyInfo attack, MsgBattleHeroInfo boss)
+		{
+			var turns = new List<MsgBattleTurnInfo>();
+			foreach (MsgBattleHeroInfo info in attack.Hero_infos.Append(boss))
+			{
+				info.Hero_after = (MsgHero)info.Hero_before.Clone();
+				info.Hero_after.Hp = info.Hero_before.Hp_max;
+			}
+			MsgHero first = attack.Hero_infos[0].Hero_after;
+			long blow = (boss.Hero_before.Hp_max + 2) / 3;
+			while (boss.Hero_after.Hp > 0)
+			{
+				foreach (MsgBattleHeroInfo hero in attack.Hero_infos.TakeWhile(h => boss.Hero_after.Hp > 0))
+				{
+					boss.Hero_after.Hp = Math.Max(0, boss.Hero_after.Hp - blow);
+					turns.Add(Attack(hero.Hero_after.Id, boss.Hero_after, blow));
+				}
+				if (boss.Hero_after.Hp > 0)
+				{
+					first.Hp -= first.Hp_max / 10;
+					turns.Add(Attack(boss.Hero_after.Id, first, first.Hp_max / 10));
+				}
+			}
+			attack.Hp_after = attack.Hero_infos.Sum(h => h.Hero_after.Hp);
+			return turns;
+		}
+
+		static MsgBattleTurnInfo Attack(string actorId, MsgHero target, long damage)
+		{
+			var turn = new MsgBattleTurnInfo { Actor_info = new MsgBattleTurnActorInfo { Hero_id = actorId } };
+			var hit = new MsgBattleTargetInfo { Hero_id = target.Id, Hp_remains = target.Hp };
+			hit.Type_info = new MsgBattleEffectTypeInfo { Type = "DAMAGE", Value = (int)damage };
+			var skill = new MsgBattleSkillInfo { Actor_info = new MsgBattleSkillActorInfo { Hero_id = actorId, Skill_id = "NORMAL_ATTACK" } };
+			skill.Target_infos = new List<MsgBattleTargetInfo> { hit };
+			turn.Skill_infos = new List<MsgBattleSkillInfo> { skill };
+			return turn;
+		}
+
+		static MsgReward Reward(string type, int value)
+		{
+			return new MsgReward { Type_reward = type, Value = value };
+		}
+
+		/// <summary>The report list's entry of a kept report: a won battle that links to it.</summary>
+		static MsgReport ReportEntry(string id, MsgBattleReport report)
+		{
+			return new MsgReport { Id = id, Link_id = id, Type_report = "BATTLE", Type_party = "ATTACK", Type_sentiment = "GOOD", Title = report.Battle_party_defense.Lord_name, Desc = "", Created_at = report.Created_at };
+		}
+
+		/// <summary>Ends the boss fight begun on the field: its report is kept under a new report id and its rewards go to the lord.</summary>
 		void BossDone(string fieldId, MsgLandBossdoneResponse response)
 		{
 			MsgBattleReport report;
@@ -84,6 +142,8 @@ namespace GameServer
 			response.Report_id = "report-" + (Reports.Count + 1);
 			Reports[response.Report_id] = report;
 			response.Report = report;
+			Lord.Gold += report.Rewards.Where(w => w.Type_reward == "GOLD").Sum(w => w.Value);
+			Lord.Food += report.Rewards.Where(w => w.Type_reward == "FOOD").Sum(w => w.Value);
 			response.Lord_simple = Lord;
 			response.Parties = Parties;
 			response.Party_heroes = report.Battle_party_attack.Hero_infos.Select(h => h.Hero_after).ToList();
