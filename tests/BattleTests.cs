@@ -171,6 +171,7 @@ public class BattleTests : IDisposable
 		Assert.True(Until(() => Application.loadedLevelName == "battle"));
 		BattleResultPopup result = Shown<BattleResultPopup>(6000);
 		EventComponent.DeregisterListener("battle.turn", counted);
+		Assert.NotEmpty(report.Battle_turn_infos);
 		Assert.Equal(report.Battle_turn_infos.Count, turns);
 		Assert.Equal(new[] { "GOLD 100", "FOOD 50" }, result.grid_reward.GetModel().GetItems().Cast<MsgReward>().Select(r => r.Type_reward + " " + r.Value));
 		errors.Clear();
