@@ -152,8 +152,7 @@ public class BattleTests : IDisposable
 		MsgReport entry = reports.Last();
 		FightToItsResult(() => {
 			BattleReportPopup.Open(entry);
-			// The replay button's handler; its button comes with the popup's view (the lead's views).
-			Shown<BattleReportPopup>().SendMessage("OnReplay");
+			Host.Tap(Shown<BattleReportPopup>().GetButton("replay_btn"));
 		}, server.Account.Report(entry.Link_id));
 	}
 
@@ -175,7 +174,7 @@ public class BattleTests : IDisposable
 		Assert.Equal(report.Battle_turn_infos.Count, turns);
 		Assert.Equal(new[] { "GOLD 100", "FOOD 50" }, result.grid_reward.GetModel().GetItems().Cast<MsgReward>().Select(r => r.Type_reward + " " + r.Value));
 		errors.Clear();
-		result.Close();
+		Host.Tap(result.GetButton(PopupBase.BTN_CLOSE));
 		Assert.True(Until(() => Application.loadedLevelName == "explore_map"), Application.loadedLevelName + string.Join("\n", errors));
 	}
 }
