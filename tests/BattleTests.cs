@@ -9,9 +9,10 @@ using Xunit;
 
 // The battles job: a party set out on an explore field fights the field's boss; the battle scene
 // plays the server stand-in's report to BattleResultPopup, which shows the rewards, and goes back
-// to the explore map; a replay from the battle report list plays the same report again.
-// Until ExploreBanner's views land (issue 11) the fight starts as the banner's AttackBoss does
-// after its AttackPopup: AttackExploreBoss, then BattleScene.Load.
+// to the scene it came from; a replay from the battle report list plays the same report again.
+// Until the explore map's content and ExploreBanner's views land (issue 11) the fight starts in the
+// city as the banner's AttackBoss does after its AttackPopup (AttackExploreBoss, BattleScene.Load),
+// back to the scene it came from where the banner names the explore map.
 [Collection("UnityEngine")]
 public class BattleTests : IDisposable
 {
@@ -33,6 +34,7 @@ public class BattleTests : IDisposable
 	{
 		Application.logMessageReceived -= Logged;
 		EngineLoop.pace = false;
+		if (Application.persistentDataPath != dataPath && System.IO.Directory.Exists(Application.persistentDataPath)) System.IO.Directory.Delete(Application.persistentDataPath, true);
 		Application.persistentDataPath = dataPath;
 	}
 
@@ -110,7 +112,7 @@ public class BattleTests : IDisposable
 		T got = null;
 		string failed = null;
 		call(r => got = r, (c, m, mc) => failed = mc + " " + m);
-		Assert.True(Until(() => got != null || failed != null));
+		Assert.True(Until(() => got != null || failed != null), string.Join("\n", errors));
 		Assert.True(failed == null, failed + "\n" + string.Join("\n", errors));
 		return got;
 	}
@@ -127,8 +129,6 @@ public class BattleTests : IDisposable
 		Assert.True(start.Run(), string.Join(", ", start.missing));
 		EngineLoop.RegisterScene("battle", BuildBattle);
 		EngineLoop.pace = false;
-		TransitionPopup.ChangeScene("explore_map", true);
-		Assert.True(Until(() => Application.loadedLevelName == "explore_map"));
 		server.Account.Parties.Clear();
 		Call<MsgLandIndex2Response>((ok, fail) => Net.Instance.EnterExploreMap("NORMAL", ok, fail));
 		var party = new MsgLandSetpartyRequest();
@@ -142,7 +142,7 @@ public class BattleTests : IDisposable
 		boss.Slot_ids = new List<int> { 0 };
 		MsgLandBossResponse atkRes = Call<MsgLandBossResponse>((ok, fail) => Net.Instance.AttackExploreBoss(boss, ok, fail));
 		int gold = server.Account.Lord.Gold;
-		FightToItsResult(() => BattleScene.Load(new BattleReportData(BattleType.Boss) { exploreBossRes = atkRes }, "explore_map", "city"), atkRes.Report);
+		FightToItsResult(() => BattleScene.Load(new BattleReportData(BattleType.Boss) { exploreBossRes = atkRes }), atkRes.Report);
 		Assert.Equal(gold + 100, server.Account.Lord.Gold);
 
 		// The battle report list names the fight; its popup's replay plays it again and comes back.
@@ -158,7 +158,7 @@ public class BattleTests : IDisposable
 
 	/// <summary>
 	/// Starts a fight and plays it: every turn of the report, then BattleResultPopup with the
-	/// report's gold and food; its close goes back to the explore map.
+	/// report's gold and food; its close goes back to the city.
 	/// </summary>
 	void FightToItsResult(Action fight, MsgBattleReport report)
 	{
@@ -175,6 +175,6 @@ public class BattleTests : IDisposable
 		Assert.Equal(new[] { "GOLD 100", "FOOD 50" }, result.grid_reward.GetModel().GetItems().Cast<MsgReward>().Select(r => r.Type_reward + " " + r.Value));
 		errors.Clear();
 		Host.Tap(result.GetButton(PopupBase.BTN_CLOSE));
-		Assert.True(Until(() => Application.loadedLevelName == "explore_map"), Application.loadedLevelName + string.Join("\n", errors));
+		Assert.True(Until(() => Application.loadedLevelName == "city"), Application.loadedLevelName + string.Join("\n", errors));
 	}
 }
