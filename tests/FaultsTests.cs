@@ -1,4 +1,3 @@
-using System;
 using com.evlalix.network;
 using input.ex;
 using UnityEngine;
@@ -8,22 +7,13 @@ using Xunit;
 // device's back key there, which the input poller hands to the screen or the popup on top; the
 // count of free developers that the development tab and its develop button read.
 [Collection("UnityEngine")]
-public class FaultsTests : IDisposable
+public class FaultsTests
 {
-    readonly GameServer.Server server;
-    readonly GameStart.Start start = new GameStart.Start();
+    readonly StandIn standIn;
 
     public FaultsTests(StandIn standIn)
     {
-        Net.Instance = null;
-        server = standIn.Server;
-        start.server = standIn.Url;
-        Environment.SetEnvironmentVariable("CDN", standIn.Url);
-    }
-
-    public void Dispose()
-    {
-        EngineLoop.pace = false;
+        this.standIn = standIn;
     }
 
     /// <summary>A tap of the back key: down (and held) in one frame, up in the next.</summary>
@@ -38,15 +28,7 @@ public class FaultsTests : IDisposable
     [Fact]
     public void FlatOutTheStartReachesTheCityWhereTheBackKeyOpensQuitPopupAndClosesIt()
     {
-        // The start's own process begins with no tutorial state and no popup on the input stack.
-        Singleton<TutorialManager>.Instance.Dispose();
-        InputListenerStack.Instance.Dispose();
-        start.guest = true;
-        config.ex.GamePrefs.SetBool(PrefId.INTRO, false);
-        start.targetScene = "city";
-        start.seconds = 30;
-        EngineLoop.pace = false;
-        Assert.True(start.Run(), string.Join(", ", start.missing) + " at " + Application.loadedLevelName);
+        Host.ToCity(standIn);
         Assert.Equal(new[] { "splash", "download", "login", "city" }, EngineLoop.scenesLoaded);
 
         // The lord is past the first tutorial, so the city hands the key on: QuitPopup opens.
@@ -62,7 +44,7 @@ public class FaultsTests : IDisposable
     [Fact]
     public void WithNoBuildingInDevelopmentNoDeveloperIsAtWork()
     {
-        HeroesTests.LogIn(server);
+        HeroesTests.LogIn(standIn.Server);
         // DevTab's developer count and its develop button's check read the DEVELOP tasks' slot.
         Assert.Empty(Net.Instance.GetCachedTasks().Get(TaskType.DEVELOP));
         int max = Net.Instance.GetVip().Building_develop_hero_max;

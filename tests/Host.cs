@@ -13,8 +13,9 @@ internal static class Host
     /// <summary>Runs the start from its first scene to the city against the server stand-in.</summary>
     internal static void ToCity(StandIn standIn)
     {
-        // A new run of the program: no popup of an earlier run is on the input stack.
+        // A new run of the program: no tutorial state and no popup of an earlier run on the input stack.
         Net.Instance = null;
+        Singleton<TutorialManager>.Instance.Dispose();
         input.ex.InputListenerStack.Instance.Dispose();
         Environment.SetEnvironmentVariable("CDN", standIn.Url);
         config.ex.GamePrefs.SetBool(PrefId.INTRO, false);
