@@ -6,7 +6,7 @@ using Xunit;
 
 // The explore job from its handler: from the city the lord taps the slide menu's station
 // (SlideMenu.GoToStation); with no party out, the explore map opens (land/index2) and shows the
-// areas of the NORMAL mode, the first open. The map's own content (the places of its cells, its
+// areas of the NORMAL mode; the first, open, shows its stages. The map's own content (the places of its cells, its
 // stage cells, its area grid's cell) is the host's part, made as the scene is enabled.
 [Collection("UnityEngine")]
 public class ExploreTests
@@ -48,10 +48,14 @@ public class ExploreTests
 			Assert.True(Host.Wait(() => Application.loadedLevelName == "explore_map"));
 			var map = Host.Find<ExploreMapScene>();
 			Assert.True(Host.Wait(() => map.areaGrid.components.Length > 0));
-			Assert.Equal(server.Account.Areas.Count, map.areaGrid.components.Length);
-			MsgAreaSimple first = map.areaGrid.GetCellComponent<ExploreAreaCell>(0, 0).Area;
-			Assert.Equal(server.Account.Areas[0].Area_id, first.Area_id);
-			Assert.False(first.Is_locked);
+			Assert.Equal(server.Account.Areas.Select(a => a.Area_id), map.areaGrid.components.Select(c => c.GetComponent<ExploreAreaCell>().Area.Area_id));
+			ExploreAreaCell first = map.areaGrid.GetCellComponent<ExploreAreaCell>(0, 0);
+			Assert.True(Host.Wait(() => first.areaName.text != ""));
+			// The open area shows its three stages (land/area), the first in progress.
+			Host.Tap(first.button);
+			Assert.True(Host.Wait(() => map.stageCell[2].title.text != ""));
+			Assert.True(map.stageCell[0].progress.activeSelf);
+			Assert.True(map.stageCell[1].locked.activeSelf);
 		} finally {
 			EventComponent.DeregisterListener("scene_changing", MakeScene);
 		}
