@@ -11,6 +11,8 @@ public class StandIn : IDisposable
 
     public StandIn()
     {
+        // A device of its own for this run: no files that an earlier run downloaded or kept.
+        UnityEngine.Application.persistentDataPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
         Server.Start();
     }
 
