@@ -195,7 +195,7 @@ public class LegionTests
     // Donations and skills (LegionSkillPopup from the info tab's donate button): gold donated
     // through LegionDonatePopup (legion/donate) fills the legion's gold seal and lists the lord
     // among the donaters; a skill up on the skill tab (LegionSkillUpgradePopup: legion/skillup)
-    // spends it.
+    // spends it; the skill's use of the day (the use tab: legion/activeskill) puts its buff on.
     [Fact]
     public void TheLordDonatesGoldAndTheLegionSpendsItOnASkill()
     {
@@ -226,6 +226,16 @@ public class LegionTests
         Assert.Equal(Message.Get("1388"), Dismiss<TitleMessagePopup>(PopupBase.BTN_CLOSE).labelMessage.text);
         Assert.True(Host.Wait(() => skills.skillGrid.GetCellComponent<LegionSkillCell>(0, 0).labelLevel.text == "Lv.1 / 5"));
         Assert.Equal("0", skills.labelGold.text);
+
+        var use = popup.tabs.GetTab<LegionSkillUseTab>();
+        Host.Tap(use.tabButton);
+        Assert.True(Host.Wait(use.IsVisible));
+        LegionActiveSkillCell active = use.skillGrid.GetCellComponent<LegionActiveSkillCell>(0, 0);
+        Assert.True(active.btn.isEnabled && active.btn.gameObject.activeSelf);
+        Host.Tap(active.btn);
+        Dismiss<TitleMessagePopup>(PopupBase.BTN_CLOSE);
+        Assert.True(Host.Wait(() => use.skillGrid.GetCellComponent<LegionActiveSkillCell>(0, 0).timebar.gameObject.activeSelf));
+        Assert.False(use.skillGrid.GetCellComponent<LegionActiveSkillCell>(0, 0).btn.gameObject.activeSelf);
     }
 
     // The newbie legion: the search tab offers it to a new lord of the automatic legion; the lord

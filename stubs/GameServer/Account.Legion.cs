@@ -3,7 +3,8 @@
 // leaving move the lord between them; the answers carry the legion the lord is in. A legion that the
 // lord makes takes applications from the rival lord and two others; its leader accepts, rejects,
 // kicks and appoints vice leaders and a new leader. Each legion has three skills and three seals
-// (its stores of gold, food and essence): donations fill the seals, skill ups spend them. A lord of
+// (its stores of gold, food and essence): donations fill the seals, skill ups spend them; an active skill of a level
+// used once a day puts a buff on the legion. A lord of
 // a low level may enter the newbie legion from the automatic one, for a reward.
 using System;
 using System.Collections.Generic;
@@ -22,6 +23,8 @@ namespace GameServer
 		readonly Dictionary<string, List<MsgLegionMember>> applications = new Dictionary<string, List<MsgLegionMember>>();
 		// Each legion's skills, seals and donaters, by legion id.
 		readonly Dictionary<string, MsgLegionSkillResponse> skills = new Dictionary<string, MsgLegionSkillResponse>();
+		// Each legion's buffs, by legion id.
+		readonly Dictionary<string, List<MsgLegionBuff>> buffs = new Dictionary<string, List<MsgLegionBuff>>();
 
 		public MsgLegionSingle LordLegion { get { return (MsgLegionSingle)state["Legion_single"]; } }
 
@@ -62,6 +65,8 @@ namespace GameServer
 			changes.Add("legion/donate", (q, r) => Donate((MsgLegionDonateRequest)q, (MsgLegionDonateResponse)r));
 			changes.Add("legion/skillup", (q, r) => SkillUp(((MsgLegionSkillupRequest)q).Skill_id, (MsgLegionSkillupResponse)r));
 			changes.Add("legion/applynewbie", (q, r) => ApplyNewbie((MsgLegionApplynewbieResponse)r));
+			changes.Add("legion/activeskill", (q, r) => UseSkill(((MsgLegionActiveskillRequest)q).Skill_id, (MsgLegionActiveskillResponse)r));
+			changes.Add("legion/mylegion", (q, r) => { ((MsgLegionMylegionResponse)r).Legion_buff = Buffs(); ((MsgLegionMylegionResponse)r).Donaters = Skills().Donaters; });
 			changes.Add("legion/search", (q, r) => ((MsgLegionSearchResponse)r).Legions = legions.Values.Select(l => l.Legion)
 				.Where(l => l.Type_legion == "LEGION_USER" && l.Name.Contains(((MsgLegionSearchRequest)q).Keyword ?? "")).ToList());
 		}
@@ -293,7 +298,6 @@ namespace GameServer
 				held = new MsgLegionSkillResponse();
 				var active = new MsgLegionActiveSkill();
 				active.Skill = Skill("LEGION_SKILL_1", "A_BUFF");
-				active.Is_usable = true;
 				active.Daily_max = active.Daily_remains = 1;
 				held.Active_skills = new List<MsgLegionActiveSkill> { active };
 				held.Passive_skills = new List<MsgLegionSkill> { Skill("LEGION_SKILL_2", "P_DEVEL"), Skill("LEGION_SKILL_3", "P_BATTLE") };
@@ -394,8 +398,43 @@ namespace GameServer
 				cost.Need_count += 1000;
 			}
 			skill.Level++;
+			held.Active_skills.ForEach(a => a.Is_usable = a.Skill.Level > 0 && a.Daily_remains > 0);
 			response.Active_skills = held.Active_skills;
 			response.Passive_skills = held.Passive_skills;
+			response.Seals = held.Seals;
+		}
+
+		List<MsgLegionBuff> Buffs()
+		{
+			List<MsgLegionBuff> list;
+			if (!buffs.TryGetValue(LordLegion.Legion.Id, out list))
+			{
+				buffs[LordLegion.Legion.Id] = list = new List<MsgLegionBuff>();
+			}
+			return list;
+		}
+
+		/// <summary>An active skill's use of the day: its buff on the legion for an hour.</summary>
+		void UseSkill(string id, MsgLegionActiveskillResponse response)
+		{
+			MsgLegionSkillResponse held = Skills();
+			MsgLegionActiveSkill active = held.Active_skills.FirstOrDefault(a => a.Skill.Id == id) ?? throw new GameError("EC_SKILL", "No active skill " + id);
+			if (!active.Is_usable)
+			{
+				throw new GameError("EC_SKILL_USE", "Not usable now");
+			}
+			active.Daily_remains--;
+			active.Is_usable = active.Daily_remains > 0;
+			var buff = new MsgLegionBuff();
+			buff.Id = id;
+			buff.Level = active.Skill.Level;
+			buff.Desc = active.Skill.Desc;
+			buff.Expires_in = buff.Life_time = 3600;
+			Buffs().RemoveAll(b => b.Id == id);
+			Buffs().Add(buff);
+			response.Active_skill = active;
+			response.Legion = LordLegion.Legion;
+			response.Legion_buff = Buffs();
 			response.Seals = held.Seals;
 		}
 
