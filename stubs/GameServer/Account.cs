@@ -157,6 +157,7 @@ namespace GameServer
 			SocialState();
 			PvpState();
 			QuestState();
+			AttendanceState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
