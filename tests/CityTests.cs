@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The city's buildings: from the city the lord taps a building (the handler the city binds to its
+// button), the camera glides to it and its info popup lists the building's buttons; each job goes on
+// from there against the server stand-in.
+[Collection("UnityEngine")]
+public class CityTests
+{
+	readonly GameServer.Server server;
+	readonly CityScene city;
+
+	public CityTests(StandIn standIn)
+	{
+		server = standIn.Server;
+		Host.ToCity(standIn);
+		city = City();
+	}
+
+	/// <summary>
+	/// The host's part: the city loaded again with what its scene holds, made before it starts: each
+	/// building (drawn as a texture; one with no building of its own bears no quest mark) with its button under the city's button handler, the notice button, and the camera's
+	/// CamTween child with a target for the base view and each building.
+	/// </summary>
+	static CityScene City()
+	{
+		EngineLoop.LoadScene("city");
+		CityScene city = Host.Find<CityScene>();
+		var targets = new List<CamTweenData> { new CamTweenData { target = new GameObject("base").transform } };
+		foreach (CityId c in CityId.Values) {
+			var building = (Building)EngineLoop.CreatePlaceholder(c.ToString(), typeof(Building), city.buttonHandler.transform);
+			building.buildingSpine = null;
+			if (c.buildings.Length == 0) {
+				building.mission_quest_obj = null;
+			}
+			new GameObject(c.ToString(), typeof(UIButton)).transform.SetParent(building.transform, false);
+			targets.Add(new CamTweenData { target = new GameObject(c.ToString()).transform });
+		}
+		new GameObject("notice_btn", typeof(UIButton)).transform.SetParent(city.buttonHandler.transform, false);
+		city.buttonHandler.InitButtons();
+		var cam = new GameObject("zoom_cam");
+		cam.SetActive(false);
+		cam.AddComponent<Camera>();
+		cam.AddComponent<CamTween>().targets = targets.ToArray();
+		cam.transform.SetParent(Camera.main.transform, false);
+		cam.SetActive(true);
+		EngineLoop.Frame();
+		return city;
+	}
+
+	/// <summary>Taps the building of the city, as a user would, and waits for its info popup.</summary>
+	CityInfoPopup Tap(CityId building)
+	{
+		Host.Tap(city.buttonHandler, building.ToString());
+		return Host.Shown<CityInfoPopup>();
+	}
+
+	static List<string> Cells(CityInfoPopup info)
+	{
+		var texts = new List<string>();
+		info.grid.ForEach<CityPopupCell>(c => texts.Add(c.labelDesc.text));
+		return texts;
+	}
+
+	[Fact]
+	public void ABuildingsInfoListsItsButtons()
+	{
+		CityInfoPopup info = Tap(CityId.palace);
+		Assert.True(Host.Wait(() => Cells(info).Count == 3));
+		Assert.Equal(new[] { Message.Get("CITY_TAB_1"), Message.Get("DEVELOP"), Message.Get("CITY_TAB_18") }, Cells(info));
+		Assert.EndsWith("Lv.1", info.labelName.text);
+	}
+}
