@@ -72,4 +72,40 @@ public class CityTests
 		Assert.Equal(new[] { Message.Get("CITY_TAB_1"), Message.Get("DEVELOP"), Message.Get("CITY_TAB_18") }, Cells(info));
 		Assert.EndsWith("Lv.1", info.labelName.text);
 	}
+
+	[Fact]
+	public void ADevelopmentRunsShorterForATicketAndIsFinishedForRunes()
+	{
+		MsgBuilding farm = server.Account.Buildings.Single(b => b.Type_building == "FARM");
+		int level = farm.Level, gold = server.Account.Lord.Gold;
+		CityInfoPopup info = Tap(CityId.farm);
+		Assert.True(Host.Wait(() => Cells(info).Count == 1));
+		Host.Tap(info.grid.GetCellComponent<CityPopupCell>(0, 0).btn);
+		var tab = (DevTab)Host.Shown<DevPopup>().tabs.GetTab(0);
+		Host.Tap(tab.GetComponent<ButtonHandler>(), "dev_btn");
+		Host.Tap(Host.Shown<HeroNewSelectPopup>().GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
+		Assert.True(Host.Wait(() => tab.heroTask.GetTask() != null));
+		MsgTask task = server.Account.Tasks.Single(t => t.Target_id == "FARM");
+		Assert.Equal(gold - farm.Need_gold, server.Account.Lord.Gold);
+
+		// The task's button offers to speed it up: a ticket cuts its time.
+		int due = task.Due_to;
+		Host.Tap(tab.heroTask.button);
+		BuyResourcePopup buy = Host.Shown<BuyResourcePopup>();
+		MsgItem ticket = server.Account.Items.Single(i => i.Type_effect == "TIME_REDUCE");
+		int tickets = ticket.Count;
+		Host.Tap(buy.invenGrid.GetCellComponent<BuyResourceCell>(0, 0).useButton);
+		Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
+		Assert.True(Host.Wait(() => ticket.Count == tickets - 1));
+		Assert.True(task.Due_to <= due - GameServer.Account.TICKET_SECONDS);
+
+		// Runes finish it now: the farm goes up a level.
+		int runes = server.Account.Lord.Rune;
+		Host.Tap(buy.GetButtonObject("rune_btn"));
+		Host.Tap(Host.Shown<SkipPopup>().GetButtonObject(SkipPopup.OK));
+		Assert.True(Host.Wait(() => farm.Level == level + 1));
+		Assert.Equal(runes - 1, server.Account.Lord.Rune);
+		Assert.DoesNotContain(task, server.Account.Tasks);
+		Assert.True(Host.Wait(() => com.evlalix.network.Net.Instance.GetLord().Rune == server.Account.Lord.Rune));
+	}
 }

@@ -155,6 +155,7 @@ namespace GameServer
 			Legions();
 			SocialState();
 			PvpState();
+			CityState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
