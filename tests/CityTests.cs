@@ -15,6 +15,12 @@ public class CityTests
 	public CityTests(StandIn standIn)
 	{
 		server = standIn.Server;
+		// A hero that no other job keeps busy (in a party, at a task), for the city's works.
+		if (!server.Account.Heroes.Exists(h => h.Id == "hero-city")) {
+			var hero = (MsgHero)server.Account.Heroes[0].Clone();
+			hero.Id = "hero-city";
+			server.Account.Heroes.Add(hero);
+		}
 		Host.ToCity(standIn);
 		city = City();
 	}
@@ -83,7 +89,9 @@ public class CityTests
 		Host.Tap(info.grid.GetCellComponent<CityPopupCell>(0, 0).btn);
 		var tab = (DevTab)Host.Shown<DevPopup>().tabs.GetTab(0);
 		Host.Tap(tab.GetComponent<ButtonHandler>(), "dev_btn");
-		Host.Tap(Host.Shown<HeroNewSelectPopup>().GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
+		HeroNewSelectPopup select = Host.Shown<HeroNewSelectPopup>();
+		Assert.True(Host.Wait(() => select.selectView.GetSelectedHero(0) != null));
+		Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
 		Assert.True(Host.Wait(() => tab.heroTask.GetTask() != null));
 		MsgTask task = server.Account.Tasks.Single(t => t.Target_id == "FARM");
 		Assert.Equal(gold - farm.Need_gold, server.Account.Lord.Gold);
@@ -98,6 +106,7 @@ public class CityTests
 		Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
 		Assert.True(Host.Wait(() => ticket.Count == tickets - 1));
 		Assert.True(task.Due_to <= due - GameServer.Account.TICKET_SECONDS);
+		Host.Tap(Host.Shown<TitleMessagePopup>().GetButtonObject(PopupBase.BTN_CLOSE));
 
 		// Runes finish it now: the farm goes up a level.
 		int runes = server.Account.Lord.Rune;

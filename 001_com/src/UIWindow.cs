@@ -22,6 +22,8 @@ public class UIWindow : MonoBehaviour
 	private UIPanelStatus status = UIPanelStatus.Init;
 	private Action onShown;
 	private Action onHidden;
+	/// <summary>The frame Show was called in: onShown waits for a later one, so what Show's caller made has started.</summary>
+	private int shownFrame;
 
 	public UIPanelStatus Status {
 		get { return status; }
@@ -79,6 +81,7 @@ public class UIWindow : MonoBehaviour
 		this.onHidden = null;
 		this.onShown = onShown;
 		status = UIPanelStatus.ShowBegin;
+		shownFrame = Time.frameCount;
 		ui.SetActive(true);
 	}
 
@@ -105,7 +108,7 @@ public class UIWindow : MonoBehaviour
 
 	void Update()
 	{
-		if (status == UIPanelStatus.ShowBegin) {
+		if (status == UIPanelStatus.ShowBegin && Time.frameCount > shownFrame) {
 			status = UIPanelStatus.Showing;
 			Action a = onShown;
 			onShown = null;

@@ -23,8 +23,11 @@ namespace GameServer
 				building.Need_gold = DEVELOP_GOLD;
 				building.Need_food = DEVELOP_FOOD;
 				building.Need_time = DevelopSeconds;
+				building.Dp_for_next = 100;
 			}
 			((List<MsgVip>)state["Vips"])[0].Building_develop_hero_max = 2;
+			// A hero's intelligence over the factor is its bonus to a development.
+			((MsgSetting)state["Setting"]).Task_bonus = new MsgTaskBonus { Develop_factor = 10 };
 			((MsgSetting)state["Setting"]).Time_rune_table = new List<MsgTimeRuneTable>
 			{
 				new MsgTimeRuneTable { Time = 0, Need_rune = 1 },
