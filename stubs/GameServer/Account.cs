@@ -335,7 +335,7 @@ namespace GameServer
 			{
 				Type type = property.PropertyType;
 				object value = property.GetValue(message);
-				if (value == null)
+				if (value == null && !IsEvent(property))
 				{
 					if (type == typeof(string))
 					{
