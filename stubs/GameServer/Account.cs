@@ -157,6 +157,7 @@ namespace GameServer
 			SocialState();
 			PvpState();
 			QuestState();
+			CityState();
 			AttendanceState();
 		}
 
@@ -335,7 +336,7 @@ namespace GameServer
 			{
 				Type type = property.PropertyType;
 				object value = property.GetValue(message);
-				if (value == null)
+				if (value == null && !IsEvent(property))
 				{
 					if (type == typeof(string))
 					{
