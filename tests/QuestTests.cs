@@ -46,3 +46,34 @@ public class QuestTests
         }
     }
 }
+
+// The main quest popups job: the lord logs in with a main quest at hand (the server stand-in is given
+// one); entering the city, the tutorial's row of that quest opens MainQuestStartPopup with it, which the
+// lord closes with its OK button.
+[Collection("UnityEngine")]
+public class MainQuestTests
+{
+    readonly StandIn standIn;
+
+    public MainQuestTests(StandIn standIn)
+    {
+        this.standIn = standIn;
+    }
+
+    [Fact]
+    public void TheMainQuestAtHandIsShownOnEnteringTheCity()
+    {
+        MsgQuest quest = standIn.Server.Account.Quest("MAIN", "EXPLORE");
+        quest.Quest_id = "MAIN1";
+        standIn.Server.Account.MainQuest = quest;
+        try {
+            Host.ToCity(standIn);
+            MainQuestStartPopup popup = Host.Shown<MainQuestStartPopup>();
+            Assert.Equal(quest.Title, popup.labelTitle.text);
+            Host.Tap(popup.GetButtonObject("ok_btn"));
+            Assert.True(Host.Wait(() => !popup.IsVisible()));
+        } finally {
+            standIn.Server.Account.MainQuest = null;
+        }
+    }
+}

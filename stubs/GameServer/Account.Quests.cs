@@ -1,5 +1,7 @@
 // Server stand-in: the quests. The lord holds a general quest and a daily quest, each done and paid in
 // gold; quest/complete takes the quest, gives its reward and puts the next quest of its kind in its place.
+// The main quest that the login and the alert hand the tutorial: none to start (the lord is past the
+// first tutorial), a test may give one.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,6 +14,7 @@ namespace GameServer
 		public List<MsgQuest> Quests { get { return (List<MsgQuest>)state["Quests"]; } }
 		public List<MsgQuest> DailyQuests { get { return (List<MsgQuest>)state["Daily_fixed_quests"]; } }
 		int questsMade;
+		public MsgQuest MainQuest;
 
 		void QuestState()
 		{
@@ -20,10 +23,12 @@ namespace GameServer
 			state["Daily_colosseum_fixed_quests"] = new List<MsgQuest>();
 			Quests.Add(Quest("Q", "BUILDING_DEVELOP"));
 			DailyQuests.Add(Quest("D", "EXPLORE"));
+			changes["auth/login2"] = (q, r) => ((MsgAuthLogin2Response)r).Main_quest = MainQuest;
+			changes["auth/alert"] = (q, r) => ((MsgAuthAlertResponse)r).Main_quest = MainQuest;
 			changes["quest/complete"] = (q, r) => CompleteQuest(((MsgQuestCompleteRequest)q).Quest_id, (MsgQuestCompleteResponse)r);
 		}
 
-		MsgQuest Quest(string kind, string type)
+		public MsgQuest Quest(string kind, string type)
 		{
 			var quest = new MsgQuest();
 			quest.Quest_id = kind + (++questsMade);
