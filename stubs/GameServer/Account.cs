@@ -157,6 +157,8 @@ namespace GameServer
 			SocialState();
 			PvpState();
 			QuestState();
+			CityState();
+			AttendanceState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
