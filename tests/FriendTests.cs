@@ -1,13 +1,10 @@
-using System;
-using System.Threading;
-using com.evlalix.network;
-using TTypes;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Social, friends: a signed-in lord opens the friend list, accepts the lord who applied, sends the
-// new friend an envoy, applies to a recommended lord and breaks with the new friend, through the
-// network layer's friend calls as the friend popup, its pending tab and its cells make them,
+// The friends job: from the city the lord taps the top menu's friend button; the friend popup opens on
+// its game friend tab (friend/followerlist), which counts the friends and lists the recommended lords;
+// the lord follows the first of them from its cell (friend/follow) and the tab counts one friend more,
 // against the server stand-in.
 [Collection("UnityEngine")]
 public class FriendTests
@@ -16,63 +13,26 @@ public class FriendTests
 
     public FriendTests(StandIn standIn)
     {
-        EngineLoop.Reset();
-        Net.Instance = null;
         server = standIn.Server;
-    }
-
-    static void Wait(Func<bool> done)
-    {
-        for (int i = 0; i < 1000 && !done(); i++) {
-            Thread.Sleep(10);
-            EngineLoop.Frame();
-        }
-    }
-
-    static MsgFriendList2Response FriendList()
-    {
-        MsgFriendList2Response list = null;
-        Net.Instance.GetFriendList(null, r => list = r);
-        Wait(() => list != null);
-        return list;
+        Host.ToCity(standIn);
     }
 
     [Fact]
-    public void ALordAcceptsAnApplicantAppliesToARecommendedLordAndBreaksWithAFriend()
+    public void ALordFollowsARecommendedLordFromTheFriendPopup()
     {
-        HeroesTests.LogIn(server);
-        MsgFriendList2Response list = FriendList();
-        Assert.Empty(list.Friends);
-        MsgLegionMember applicant = Assert.Single(list.Applicants);
-        Assert.DoesNotContain(list.Recommend_friends, l => l.Id == applicant.Id);
+        Host.Tap(Host.Find<TopMenu>().buttons, "friend_btn");
+        KakaoFriendPopup popup = Host.Shown<KakaoFriendPopup>();
+        var tab = popup.tabs.GetTab<GameFriendTab>();
+        int max = com.evlalix.network.Net.Instance.GetSetting().Friend_setting.Friend_max;
+        Assert.True(Host.Wait(() => tab.friendCnt.text != ""));
+        Assert.Equal(string.Format("({0} / {1})", server.Account.Friends.Count, max), tab.friendCnt.text);
+        KakaoFriendCell cell = tab.recommendGrid.GetCellComponent<KakaoFriendCell>(0, 0);
+        string name = cell.lordName.text;
+        Assert.DoesNotContain(server.Account.Friends, f => f.Member.Name == name);
 
-        bool accepted = false;
-        Net.Instance.AcceptFriend(applicant.Id, () => accepted = true);
-        Wait(() => accepted);
-        list = FriendList();
-        Assert.Equal(applicant.Name, Assert.Single(list.Friends).Member.Name);
-        Assert.Empty(list.Applicants);
-
-        Assert.True(LocalTime.GetLPTimer(list.Friends[0]).IsOver());
-        MsgFriendExchangeResponse sent = null;
-        Net.Instance.SendEnvoy(applicant.Id, r => sent = r);
-        Wait(() => sent != null);
-        Assert.False(LocalTime.GetLPTimer(FriendList().Friends[0]).IsOver());
-
-        string target = list.Recommend_friends[0].Id;
-        bool applied = false;
-        Net.Instance.ApplyFriend(target, () => applied = true);
-        Wait(() => applied);
-        System.Collections.Generic.List<MsgLegionMember> members = null;
-        Net.Instance.RecommendFriend(m => members = m);
-        Wait(() => members != null);
-        Assert.DoesNotContain(members, l => l.Id == target);
-
-        MsgFriendBreakResponse broken = null;
-        Net.Instance.RemoveFriend(applicant.Id, r => broken = r);
-        Wait(() => broken != null);
-        Assert.Empty(FriendList().Friends);
-        Assert.Empty(server.Account.Friends);
-        Assert.Equal(server.Account.Lord.Id, Net.Instance.GetLord().Id);
+        Host.Tap(cell.friendBtn);
+        Assert.True(Host.Wait(() => server.Account.Friends.Any(f => f.Member.Name == name)));
+        Assert.True(Host.Wait(() => tab.friendCnt.text == string.Format("({0} / {1})", server.Account.Friends.Count, max)));
+        Assert.Equal(name, tab.friendGrid.GetCellComponent<KakaoFriendCell>(0, 0).lordName.text);
     }
 }

@@ -40,6 +40,12 @@ namespace GameServer
 				lord.Id = "lord-" + (lords.Count + 2);
 				lord.Name = name;
 				lord.Level = lords.Count + 1;
+				lord.Head_hero = new MsgHeadHero();
+				lord.Head_hero.Card_id = Heroes[0].Card_id;
+				lord.Head_hero.Name = Heroes[0].Name;
+				lord.Head_hero.Nick = "";
+				lord.Head_hero.Grade = "NORMAL";
+				lord.Head_hero.Level = 1;
 				lords.Add(lord);
 			}
 			state["Friends"] = new List<MsgFriend>();
@@ -71,6 +77,8 @@ namespace GameServer
 			changes["chat/tlpost"] = (q, r) => TimelinePost((MsgChatTlpostRequest)q, (MsgChatTlpostResponse)r);
 			changes["chat/tlhistory"] = (q, r) => TimelineHistory((MsgChatTlhistoryRequest)q, (MsgChatTlhistoryResponse)r);
 			changes["friend/break"] = (q, r) => Friends.Remove(Friend(((MsgFriendBreakRequest)q).Friend_id));
+			changes["friend/followerlist"] = (q, r) => ((MsgFriendFollowerlistResponse)r).Recommend_friends = Recommended();
+			changes["friend/follow"] = (q, r) => ((MsgFriendFollowResponse)r).Added_friend = Follow(((MsgFriendFollowRequest)q).Target_lord_id);
 		}
 
 		void FriendList(MsgFriendList2Response response)
@@ -154,6 +162,21 @@ namespace GameServer
 			Friends.Add(friend);
 			applied.Remove(id);
 			return true;
+		}
+
+		/// <summary>Follows a lord: he is a friend at once.</summary>
+		MsgFriend Follow(string id)
+		{
+			MsgLegionMember lord = OtherLord(id);
+			if (Friends.Exists(f => f.Member.Id == id))
+			{
+				throw new GameError("EC_FRIEND_ALREADY", "Already a friend: " + lord.Name);
+			}
+			var friend = new MsgFriend();
+			friend.Member = lord;
+			friend.Exchange_expires_in = -1;
+			Friends.Add(friend);
+			return friend;
 		}
 
 		/// <summary>Another lord of the planet says something in a channel.</summary>

@@ -109,9 +109,10 @@ namespace valvanor.ngui
 			return go.transform;
 		}
 
+		/// <summary>Shows no cells; the grid keeps an empty model (callers sort it after clearing), unlike SetModel(null).</summary>
 		public void Clear()
 		{
-			SetModel(null);
+			SetModel(null, new object[0]);
 		}
 
 		public void InvalidateLayout()
