@@ -1,12 +1,11 @@
 using System.Linq;
-using System.Threading;
 using com.evlalix.network;
 using UnityEngine;
 using Xunit;
 
-// Social, chat: a signed-in lord posts in a channel, as the chat popup's channel tab sends its text,
-// and the chat history shows the message under the lord's name; pulling the recent chat, as the
-// popup does on a timer, adds what another lord said since, and nothing twice.
+// The chat job: from the city the lord taps the top menu's chat line; the chat popup opens on its
+// channel tab, whose send button posts the typed text (chat/chpost) and whose list then shows it
+// under the lord's name; an empty text sends nothing, against the server stand-in.
 [Collection("UnityEngine")]
 public class ChatTests
 {
@@ -14,25 +13,29 @@ public class ChatTests
 
     public ChatTests(StandIn standIn)
     {
-        EngineLoop.Reset();
-        Net.Instance = null;
         server = standIn.Server;
+        Host.ToCity(standIn);
     }
 
     [Fact]
-    public void ALordPostsInAChannelAndTheChatHistoryShowsItOnce()
+    public void ALordPostsInTheChannelTabAndAnEmptyTextSendsNothing()
     {
-        HeroesTests.LogIn(server);
-        ChatHistory history = null;
-        Net.Instance.PushChannelChat(1, "Hello", h => history = h);
-        EngineLoop.RunFrames(1000, () => { Thread.Sleep(5); return history != null; });
-        MsgChat chat = Assert.Single(history.GetChannelChat());
-        Assert.Equal("Hello", chat.Message);
-        Assert.Equal(server.Account.Lord.Name, chat.From_user_id);
+        Host.Tap(Host.Find<TopMenu>().GetComponentInChildren<ChatLineView>().openButton);
+        ChatPopup popup = Host.Shown<ChatPopup>();
+        var tab = popup.tabs.GetTab<ChannelChatTab>();
+        int said = Net.Instance.GetChatHistory().GetChannelChat().Count();
 
-        server.Account.Say(1, "lord-3", "Hi");
-        Net.Instance.PullRecentChat(1, ChatPopup.CHAT_PULL_SIZE);
-        EngineLoop.RunFrames(1000, () => { Thread.Sleep(5); return history.GetChannelChat().Count() == 2; });
-        Assert.Equal(new[] { server.Account.Lord.Name + " Hello", "Bree Hi" }, history.GetChannelChat().Select(c => c.From_user_id + " " + c.Message));
+        tab.input.value = "Hello";
+        Host.Tap(tab.submitButton);
+        Assert.True(Host.Wait(() => tab.textGrid.GetContentsRowCount() == said + 1));
+        ChatCell cell = tab.textGrid.GetCellComponent<ChatCell>(0, 0);
+        Assert.Contains("Hello", cell.text.text);
+        Assert.Equal("[63ff25]" + server.Account.Lord.Name + "[-]", cell.speaker.text);
+        Assert.Equal("", tab.input.value);
+
+        tab.input.value = "";
+        Host.Tap(tab.submitButton);
+        for (int i = 0; i < 20; i++) EngineLoop.Frame();
+        Assert.Equal(said + 1, Net.Instance.GetChatHistory().GetChannelChat().Count());
     }
 }

@@ -16,11 +16,11 @@ public class ChatCell : UILazyGridCell {
 	private MsgChat chat;
 
 	/// <summary>
-	/// True when the bound chat object changed; InitCell then skips drawing.
+	/// True when the cell was given no chat; InitCell then skips drawing.
 	/// </summary>
 	private bool invalid;
 	protected override void InitData(object val) {
-		this.invalid = this.chat != val;
+		this.invalid = !(val is MsgChat);
 		this.chat = val as MsgChat;
 	}
 
