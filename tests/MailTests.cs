@@ -1,10 +1,11 @@
-using System.Threading;
 using com.evlalix.network;
-using UnityEngine;
+using TTypes;
 using Xunit;
 
-// Social, mail: a signed-in lord opens the gift box of the mail popup and receives a gift, as its
-// gift cell's confirm does: the gift leaves the box and its gold goes to the lord.
+// The mail job: from the city the lord taps the slide menu's mail button; the mail popup opens on its
+// gift tab, which lists the gift box (depobox/list); the lord takes the gift through its cell's receive
+// button and the notice's confirm (depobox/receive): the gift leaves the box and its gold goes to the
+// lord, against the server stand-in.
 [Collection("UnityEngine")]
 public class MailTests
 {
@@ -12,29 +13,28 @@ public class MailTests
 
     public MailTests(StandIn standIn)
     {
-        EngineLoop.Reset();
-        Net.Instance = null;
         server = standIn.Server;
+        Host.ToCity(standIn);
     }
 
     [Fact]
-    public void ALordReceivesAGiftFromTheMailAndItsGoldGoesToTheLord()
+    public void ALordTakesAGiftFromTheMailAndItsGoldGoesToTheLord()
     {
-        HeroesTests.LogIn(server);
-        MsgDepoboxListResponse box = null;
-        Net.Instance.GetGiftList(r => box = r);
-        EngineLoop.RunFrames(1000, () => { Thread.Sleep(5); return box != null; });
-        MsgDeposit gift = Assert.Single(box.Depos);
-        int gold = Net.Instance.GetLord().Gold;
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.MAIL.ToString());
+        MailPopup popup = Host.Shown<MailPopup>();
+        var tab = popup.tabs.GetTab<MailGiftTab>();
+        Assert.True(Host.Wait(() => tab.grid.GetContentsRowCount() > 0));
+        MsgDeposit gift = server.Account.Deposits[0];
+        MailGiftCell cell = tab.grid.GetCellComponent<MailGiftCell>(0, 0);
+        Assert.Equal(gift.Title, cell.title.text);
+        int gold = server.Account.Lord.Gold;
 
-        MsgDepoboxReceiveResponse received = null;
-        Net.Instance.ReceiveGift(gift.Depo_id, r => received = r);
-        EngineLoop.RunFrames(1000, () => { Thread.Sleep(5); return received != null; });
-        Assert.Equal(gold + gift.Reward.Value, Net.Instance.GetLord().Gold);
-        Assert.Equal(server.Account.Lord.Gold, Net.Instance.GetLord().Gold);
-        box = null;
-        Net.Instance.GetGiftList(r => box = r);
-        Assert.Empty(box.Depos);
+        Host.Tap(cell.receiveButton);
+        NoticePopup notice = Host.Shown<NoticePopup>();
+        Host.Tap(notice.GetButtonObject(NoticePopup.CONFIRM_BUTTON));
+        Assert.True(Host.Wait(() => tab.grid.GetContentsRowCount() == 0));
         Assert.Empty(server.Account.Deposits);
+        Assert.Equal(gold + gift.Reward.Value, server.Account.Lord.Gold);
+        Assert.Equal(server.Account.Lord.Gold, Net.Instance.GetLord().Gold);
     }
 }
