@@ -1,11 +1,12 @@
 using config.ex;
 using com.evlalix.network;
 using UnityEngine;
-using valvanor.ngui;
 using Xunit;
 
-// The settings: the settings popup opens on its game tab, whose toggles keep sound in the game's prefs and send a push
-// alarm to the server stand-in, which keeps it on the account.
+// The settings job: from the city the lord taps the top menu's settings button; the settings popup
+// opens on its game tab, whose five alarm buttons switch the building and persuasion alarms in the
+// game's prefs, the defense and raid alarms on the server stand-in (auth/pushsetting), and all pushes
+// through the platform, which leaves the four alarms untouchable while off.
 [Collection("UnityEngine")]
 public class SettingsTests
 {
@@ -13,59 +14,33 @@ public class SettingsTests
 
     public SettingsTests(StandIn standIn)
     {
-        EngineLoop.Reset();
-        Net.Instance = null;
         server = standIn.Server;
-    }
-
-    /// <summary>The tab's prefab parts that the blank placeholder lacks: its alarm buttons, each holding a toggle.</summary>
-    static GameSettingTab MakeTab(UITabHandler tabs)
-    {
-        var tab = (GameSettingTab)EngineLoop.CreatePlaceholder("game_tab", typeof(GameSettingTab), tabs.transform);
-        foreach (string name in new[] { "total_check", "devel_check", "persu_check", "defense_check", "raid_check" })
-        {
-            var button = new GameObject(name);
-            button.AddComponent<UIButton>();
-            button.transform.SetParent(tab.transform, false);
-            var toggle = new GameObject("toggle").AddComponent<UIToggle>();
-            toggle.activeSprite = toggle.gameObject.AddComponent<UISprite>();
-            toggle.transform.SetParent(button.transform, false);
-        }
-        tab.GetComponent<ButtonHandler>().InitButtons();
-        return tab;
+        GamePrefs.SetBool(PrefId.SETTING_PUSH, true);
+        GamePrefs.SetBool(PrefId.SETTING_DEV, true);
+        Host.ToCity(standIn);
     }
 
     [Fact]
-    public void ThePlayerTurnsOffTheMusicAndTheDefenseAlarm()
+    public void TheLordSwitchesTheAlarmsFromTheGameTab()
     {
-        StoreTests.LogIn(server);
-        GamePrefs.SetBool(PrefId.SETTING_BGM, true);
-        GamePrefs.SetBool(PrefId.SETTING_PUSH, true);
-        var manager = (PopupManager)EngineLoop.CreatePlaceholder("PopupManager", typeof(PopupManager));
-        var popup = (SettingPopup)manager.GetInstance(typeof(SettingPopup).Name);
-        GameSettingTab tab = MakeTab(popup.tabs);
-        PopupManager.Open<SettingPopup>(null, null);
-        Assert.True(EngineLoop.RunFrames(300, popup.IsVisible));
-        UIToggle defense = tab.GetComponent<ButtonHandler>().GetButtonObject("defense_check").GetComponentInChildren<UIToggle>();
-        Assert.True(tab.bgmToggle.value);
+        Host.Tap(Host.Find<TopMenu>().buttons, "setting_btn");
+        SettingPopup popup = Host.Shown<SettingPopup>();
+        ButtonHandler buttons = popup.tabs.GetTab<GameSettingTab>().GetComponent<ButtonHandler>();
+        UIToggle defense = buttons.GetButtonObject("defense_check").GetComponentInChildren<UIToggle>();
         Assert.True(defense.value);
 
-        tab.bgmToggle.value = false;
-        Assert.False(GamePrefs.GetBool(PrefId.SETTING_BGM, true));
-
-        UICamera.Notify(tab.GetComponent<ButtonHandler>().GetButtonObject("defense_check"), "OnClick", null);
-        StoreTests.Wait(() => !Net.Instance.GetPushSetting().IsPushEnabled("SETTING_PUSH_PVP"));
+        Host.Tap(buttons, "devel_check");
+        Assert.False(GamePrefs.GetBool(PrefId.SETTING_DEV, true));
+        Host.Tap(buttons, "defense_check");
+        Assert.True(Host.Wait(() => !Net.Instance.GetPushSetting().IsPushEnabled("SETTING_PUSH_PVP")));
         Assert.False(server.Account.PushSettings.Find(s => s.Type_setting == "SETTING_PUSH_PVP").Value);
-        Assert.False(Net.Instance.GetPushSetting().IsPushEnabled("SETTING_PUSH_PVP"));
-        Assert.False(defense.value);
         Assert.True(server.Account.PushSettings.Find(s => s.Type_setting == "SETTING_PUSH_RAID").Value);
+        Assert.False(defense.value);
 
-        // The master switch goes through the platform; with it off the alarms can't be touched.
-        UICamera.Notify(tab.GetComponent<ButtonHandler>().GetButtonObject("total_check"), "OnClick", null);
-        StoreTests.Wait(() => !GamePrefs.GetBool(PrefId.SETTING_PUSH, true));
-        Assert.False(GamePrefs.GetBool(PrefId.SETTING_PUSH, true));
-        Assert.False(tab.GetComponent<ButtonHandler>().GetButton("raid_check").isEnabled);
+        Host.Tap(buttons, "total_check");
+        Assert.True(Host.Wait(() => !GamePrefs.GetBool(PrefId.SETTING_PUSH, true)));
+        Assert.False(buttons.GetButton("raid_check").isEnabled);
         GamePrefs.SetBool(PrefId.SETTING_PUSH, true);
-        GamePrefs.SetBool(PrefId.SETTING_BGM, true);
+        GamePrefs.SetBool(PrefId.SETTING_DEV, true);
     }
 }

@@ -1,12 +1,13 @@
-using System;
-using System.Threading;
+using System.Linq;
 using com.evlalix.network;
 using TTypes;
-using UnityEngine;
 using Xunit;
 
-// The store: the shop lists its goods, an item is bought with runes through the server stand-in,
-// and a cash purchase through the platform's market is never granted (the stand-in answers unpaid).
+// The shop jobs, from the city against the server stand-in. Items: the top menu's shop button opens
+// the shop; its item tab lists the rune-priced goods, a cell's buy button opens the quantity list and
+// a row buys that many (item/buy); a row that costs more runes than the lord has sends nothing and
+// opens the guide to the runes. Cash: the top menu's rune button opens the rune tab, whose cell buys
+// through the platform's market, which answers unpaid: no delivery, the runes stay.
 [Collection("UnityEngine")]
 public class StoreTests
 {
@@ -14,76 +15,63 @@ public class StoreTests
 
     public StoreTests(StandIn standIn)
     {
-        EngineLoop.Reset();
-        Net.Instance = null;
         server = standIn.Server;
-    }
-
-    internal static void Wait(Func<bool> done)
-    {
-        for (int i = 0; i < 1000 && !done(); i++) {
-            Thread.Sleep(10);
-            EngineLoop.Frame();
-        }
-    }
-
-    /// <summary>Signs in as a guest and logs the lord in, as the login scene does.</summary>
-    internal static void LogIn(GameServer.Server server)
-    {
-        Resources.Load<QUARIZA.Setting>(QUARIZA.Setting.AssetName).Host = server.Address;
-        QUARIZA.Result? signedIn = null;
-        var account = new LoginAccountProcess();
-        account.Initialize(r => account.SignUpDP("GUEST", s => signedIn = s, s => signedIn = s));
-        Wait(() => signedIn != null);
-        // The objects that the start makes with the first scene and this job uses.
-        EngineLoop.CreatePlaceholder("TrackEventSender", typeof(TrackEventSender));
-        EngineLoop.CreatePlaceholder("LzServer", typeof(LzServer));
-        Net.Instance.SetAddress(server.Address);
-        MsgAuthLogin2Response login = null;
-        Net.Instance.GetPlanetList(planets =>
-            Net.Instance.SignUp(planets.Planet_list[0].Id, signup =>
-                Net.Instance.LogIn(32400, res => login = res, null), null), null);
-        Wait(() => login != null);
-        Assert.NotNull(login);
+        Host.ToCity(standIn);
     }
 
     [Fact]
-    public void ThePlayerBuysAnItemWithRunesAndACashPurchaseIsNotGranted()
+    public void ALordBuysAnItemWithRunesAndIsGuidedToRunesWhenTooFew()
     {
-        LogIn(server);
-        int runes = Net.Instance.GetLord().Rune;
-
-        // The shop popup opens on its item tab, which lists the rune-priced goods.
-        var manager = (PopupManager)EngineLoop.CreatePlaceholder("PopupManager", typeof(PopupManager));
-        var popup = (ShopPopup)manager.GetInstance(typeof(ShopPopup).Name);
-        var tab = (StoreConsumeTab)EngineLoop.CreatePlaceholder(ShopPopupTabs.ITEM.name, typeof(StoreConsumeTab), popup.tabs.transform);
-        tab.itemGrid.cellPrefab = EngineLoop.CreatePlaceholder("StoreItemCell", typeof(StoreItemCell)).gameObject;
-        var list = (ListPopup)manager.GetInstance(typeof(ListPopup).Name);
-        list.grid.cellPrefab = EngineLoop.CreatePlaceholder("ListOrderCell", typeof(ListOrderCell)).gameObject;
-        ShopPopup.Open(ShopPopupTabs.ITEM);
-        Assert.True(EngineLoop.RunFrames(300, popup.IsVisible));
-        StoreItemCell cell = tab.itemGrid.GetComponentsInChildren<StoreItemCell>()[0];
-        MsgShopItem shopItem = server.Account.ShopItems[0];
+        Host.Tap(Host.Find<TopMenu>().buttons, "shop_btn");
+        ShopPopup shop = Host.Shown<ShopPopup>();
+        var tab = shop.tabs.GetTab<StoreConsumeTab>();
+        Host.Tap(tab.tabButton);
+        Assert.True(Host.Wait(() => tab.itemGrid.GetContentsRowCount() > 0));
+        StoreItemCell cell = tab.itemGrid.GetCellComponent<StoreItemCell>(0, 0);
+        MsgShopItem shopItem = server.Account.ShopItems.Single(s => s.Id == cell.shop_item.Id);
         Assert.Equal(shopItem.Item.Name, cell.title.text);
-        int had = shopItem.Item.Count;
+        int runes = server.Account.Lord.Rune, had = shopItem.Item.Count;
 
-        // Its buy button opens the quantity list; the second row buys five pieces.
-        cell.button.GetComponent<UIButton>().SendMessage("OnClick");
-        Assert.True(EngineLoop.RunFrames(300, list.IsVisible));
-        list.grid.GetComponentsInChildren<ListOrderCell>()[1].button.SendMessage("OnClick");
-        Wait(() => Net.Instance.GetLord().Rune < runes);
-        Assert.Equal(runes - 5 * shopItem.Price, Net.Instance.GetLord().Rune);
-        Assert.Equal(had + 5, server.Account.Items.Find(i => i.Type == shopItem.Item.Type).Count);
-
-        // ShopPopup.OnBuyInApp: the market answers unpaid, so the delivery is never asked for.
-        MsgCashItem cash = null;
-        Net.Instance.GetShopInfo(shop => cash = shop.Cash_items[0]);
-        MsgItemDeliveryResponse delivered = null;
-        int? failed = null;
-        Net.Instance.BuyRune(cash.GetProductId(), cash.Type, res => delivered = res, (code, message, msgCode) => failed = code);
-        Wait(() => failed != null || delivered != null);
-        Assert.Null(delivered);
-        Assert.True(failed < 0);
+        Host.Tap(cell.button);
+        ListPopup list = Host.Shown<ListPopup>();
+        Host.Tap(list.grid.GetCellComponent<ListOrderCell>(1, 0).button);
+        NoticePopup notice = Host.Shown<NoticePopup>();
         Assert.Equal(runes - 5 * shopItem.Price, server.Account.Lord.Rune);
+        Assert.Equal(had + 5, server.Account.Items.Single(i => i.Type == shopItem.Item.Type).Count);
+        Assert.Equal(server.Account.Lord.Rune, Net.Instance.GetLord().Rune);
+
+        // Twenty pieces cost more than the runes left: nothing is bought and the guide opens.
+        Host.Tap(notice.GetButtonObject(NoticePopup.CONFIRM_BUTTON));
+        Assert.True(Host.Wait(() => cell.itemCount.text.EndsWith(": " + (had + 5))));
+        runes = server.Account.Lord.Rune;
+        Host.Tap(cell.button);
+        list = Host.Shown<ListPopup>();
+        Host.Tap(list.grid.GetCellComponent<ListOrderCell>(3, 0).button);
+        NavigatorPopup guide = Host.Shown<NavigatorPopup>();
+        Assert.Equal(runes, server.Account.Lord.Rune);
+        Host.Tap(guide.descGrid.GetCellComponent<NavigatorCell>(0, 0).button);
+        Assert.True(Host.Wait(() => shop.IsVisible() && shop.tabs.GetActiveTab() is StoreRuneTab));
+    }
+
+    [Fact]
+    public void ACashPurchaseThroughTheMarketIsNotGranted()
+    {
+        Host.Tap(Host.Find<TopMenu>().buttons, "rune_button");
+        ShopPopup shop = Host.Shown<ShopPopup>();
+        var tab = shop.tabs.GetTab<StoreRuneTab>();
+        Assert.True(Host.Wait(() => tab.runeGrid.GetContentsRowCount() > 0));
+        int runes = server.Account.Lord.Rune;
+        // The market has no prices for the tab: it says so.
+        MessagePopup message = Host.Shown<MessagePopup>();
+        Host.Tap(message.GetButtonObject(MessagePopup.OK));
+        Assert.True(Host.Wait(() => !message.IsVisible()));
+
+        Host.Tap(tab.runeGrid.GetCellComponent<StoreRuneCell>(0, 0).buyButton);
+        ConfirmPopup confirm = Host.Shown<ConfirmPopup>();
+        Host.Tap(confirm.GetButtonObject(ConfirmPopup.OK));
+        message = Host.Shown<MessagePopup>();
+        Assert.EndsWith(")", message.message.text);
+        Assert.Equal(runes, server.Account.Lord.Rune);
+        Assert.Equal(runes, Net.Instance.GetLord().Rune);
     }
 }

@@ -12,6 +12,8 @@ namespace GameServer
 
 		void OpenStore()
 		{
+			// The lord is past the tutorial that unlocks the top menu's shop button.
+			Lord.Unlocked_buttons.Add("shop_btn");
 			foreach (string type in new[] { "ITEM_AP_POTION", "ITEM_MORALE_POTION" })
 			{
 				var shopItem = new MsgShopItem();

@@ -55,6 +55,7 @@ namespace GameServer
 
 		public string ServerAddress;
 		public string CdnAddress;
+		/// <summary>The CDN files' version: their newest change in seconds since 2020, so a client that keeps older files fetches them again.</summary>
 		public int ResourceVersion = 1;
 
 		public Account(string resFolder)
@@ -84,6 +85,8 @@ namespace GameServer
 			var hero = new MsgHero();
 			hero.Id = "hero-1";
 			hero.Card_id = FirstCardId(resFolder);
+			if (Directory.Exists(resFolder))
+				ResourceVersion = (int)(Directory.GetFiles(resFolder, "*", SearchOption.AllDirectories).Max(File.GetLastWriteTimeUtc) - new DateTime(2020, 1, 1)).TotalSeconds;
 			hero.Name = hero.Card_id;
 			hero.Nick = "";
 			hero.Level = 1;
