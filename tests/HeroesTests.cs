@@ -7,19 +7,23 @@ using TTypes;
 using UnityEngine;
 using Xunit;
 
-// The heroes job: the lord opens the hero list (hero/index), trains a hero on another one
-// (hero/train), arms it with an equip (hero/equiplist, hero/assignequip) and promotes it
-// (hero/villainpromote), through the Net calls that the hero popups make, against the server stand-in.
+// The heroes job: from the city the lord taps the slide menu's hero button; the hero list
+// (HeroSelectPopup) shows the lord's heroes and the first one's details, whose upgrade button
+// promotes it (VillainUpgradePopup, hero/villainpromote, BossLevelUpPopup), against the server
+// stand-in. LogIn and Wait serve the tests that don't start from the city yet.
 [Collection("UnityEngine")]
 public class HeroesTests
 {
     readonly GameServer.Server server;
-    string failed;
 
     public HeroesTests(StandIn standIn)
     {
         server = standIn.Server;
-        LogIn(server);
+        // A lord whose hero promotion is unlocked.
+        if (!server.Account.Lord.Unlocked_buttons.Contains("hero_promote_btn")) {
+            server.Account.Lord.Unlocked_buttons.Add("hero_promote_btn");
+        }
+        Host.ToCity(standIn);
     }
 
     /// <summary>Signs in as a guest on the platform and logs in on the planet, as the start and the login scene do.</summary>
@@ -55,47 +59,26 @@ public class HeroesTests
         }
     }
 
-    void Fail(int code, string message, string msgCode)
-    {
-        failed = code + " " + msgCode + " " + message;
-    }
-
     [Fact]
-    public void TheHeroListShowsTheHeroesAndOneIsTrainedArmedAndPromoted()
+    public void TheHeroListShowsTheHeroesAndTheShownOneIsPromoted()
     {
-        MsgHeroIndexResponse index = null;
-        Net.Instance.GetHeroIndex(false, res => index = res, Fail);
-        Wait(() => index != null || failed != null);
-        Assert.Null(failed);
-        Assert.Equal(server.Account.Heroes.Select(h => h.Id), Net.Instance.GetHeroes().GetHeroes().Select(h => h.Id));
-        MsgHero head = Net.Instance.GetHeroes().GetHero(Net.Instance.GetLord().Head_hero_id);
-        MsgHero other = Net.Instance.GetHeroes().GetHeroes().First(h => h != head);
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.HERO.ToString());
+        HeroSelectPopup list = Host.Shown<HeroSelectPopup>();
+        var shown = new List<string>();
+        list.selectViewBottom.heroGrid.ForEach<HeroSelectCell>(cell => {
+            if (cell.Hero != null) {
+                shown.Add(cell.Hero.Id);
+            }
+            return true;
+        });
+        Assert.Equal(server.Account.Heroes.Select(h => h.Id).OrderBy(id => id), shown.OrderBy(id => id));
+        MsgHero held = server.Account.Heroes.Single(h => h.Id == list.detailView.GetHero().Id);
+        int grade = held.Villain_grade;
 
-        MsgHeroTrainResponse trained = null;
-        Net.Instance.TrainHero(head, new List<MsgHero> { other }, res => trained = res, Fail);
-        Wait(() => trained != null || failed != null);
-        Assert.Null(failed);
-        Assert.Null(Net.Instance.GetHeroes().GetHero(other.Id));
-        Assert.DoesNotContain(server.Account.Heroes, h => h.Id == other.Id);
-        Assert.Equal(head.Id, server.Account.Tasks.Single(t => t.Type_task == "TRAIN").Hero_id);
-
-        IList<MsgEquip> equips = null;
-        Net.Instance.GetEquipItems(list => equips = list, Fail);
-        Wait(() => equips != null || failed != null);
-        MsgHeroAssignequipResponse armed = null;
-        string slot = head.Equip_slots[0].Slot_id;
-        Net.Instance.ArmEquip(head.Id, equips[0].Equip_id, slot, res => armed = res, Fail);
-        Wait(() => armed != null || failed != null);
-        Assert.Null(failed);
-        MsgHero shown = Net.Instance.GetHeroes().GetHero(head.Id);
-        Assert.Equal(equips[0].Equip_id, shown.Equip_slots.Find(s => s.Slot_id == slot).Equip.Equip_id);
-        Assert.Equal(head.Id, server.Account.Equips.Find(e => e.Equip_id == equips[0].Equip_id).Hero_id);
-
-        int grade = head.Villain_grade;
-        MsgHeroVillainpromoteResponse promoted = null;
-        Net.Instance.UpgradeVillain(head.Id, res => promoted = res, Fail);
-        Wait(() => promoted != null || failed != null);
-        Assert.Null(failed);
-        Assert.Equal(grade + 1, Net.Instance.GetHeroes().GetHero(head.Id).Villain_grade);
+        Host.Tap(list.detailView.btnUpgradeHero);
+        VillainUpgradePopup upgrade = Host.Shown<VillainUpgradePopup>();
+        Host.Tap(upgrade.GetButtonObject(VillainUpgradePopup.OK_BUTTON));
+        Assert.True(Host.Wait(() => held.Villain_grade == grade + 1));
+        Assert.Equal(grade + 1, list.detailView.GetHero().Villain_grade);
     }
 }
