@@ -22,6 +22,7 @@ public class UIWindow : MonoBehaviour
 	private UIPanelStatus status = UIPanelStatus.Init;
 	private Action onShown;
 	private Action onHidden;
+	private int shownFrame;
 
 	public UIPanelStatus Status {
 		get { return status; }
@@ -79,6 +80,7 @@ public class UIWindow : MonoBehaviour
 		this.onHidden = null;
 		this.onShown = onShown;
 		status = UIPanelStatus.ShowBegin;
+		shownFrame = Time.frameCount;
 		ui.SetActive(true);
 	}
 
@@ -105,7 +107,8 @@ public class UIWindow : MonoBehaviour
 
 	void Update()
 	{
-		if (status == UIPanelStatus.ShowBegin) {
+		// Not in the frame of Show itself: what Show made active starts first.
+		if (status == UIPanelStatus.ShowBegin && Time.frameCount > shownFrame) {
 			status = UIPanelStatus.Showing;
 			Action a = onShown;
 			onShown = null;
