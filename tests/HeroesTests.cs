@@ -81,4 +81,28 @@ public class HeroesTests
         Assert.True(Host.Wait(() => held.Villain_grade == grade + 1));
         Assert.Equal(grade + 1, list.detailView.GetHero().Villain_grade);
     }
+
+    [Fact]
+    public void AHeroIsTrainedOnAnotherThroughTheTrainPopupsButtons()
+    {
+        // As the knight hall's train button (BuildingPopup, E_TRAIN) opens it.
+        TrainSelectPopup.Open();
+        TrainSelectPopup train = Host.Shown<TrainSelectPopup>();
+        Host.Tap(train.GetButtonObject("text_btn"));
+        HeroNewSelectPopup select = Host.Shown<HeroNewSelectPopup>();
+        MsgHero target = server.Account.Heroes.Single(h => h.Id == select.selectView.GetSelectedHero(0).Id);
+        int level = target.Level;
+        Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
+        Host.Tap(train.GetButtonObject("confirm_btn"));
+        Assert.True(Host.Wait(() => select.data.type == HERO_SELECT_VIEW_TYPE.TRAIN_CONSUME && select.IsVisible()));
+        HeroNewSelectCell victim = select.selectView.heroGrid.GetCellComponent<HeroNewSelectCell>(0, 0);
+        string victimId = victim.Hero.Id;
+        Host.Tap(victim.thumbnail);
+        Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
+
+        Host.Shown<GrowPopup>();
+        Assert.Equal(level + 1, target.Level);
+        Assert.DoesNotContain(server.Account.Heroes, h => h.Id == victimId);
+        Assert.DoesNotContain(server.Account.Tasks, t => t.Type_task == "TRAIN");
+    }
 }

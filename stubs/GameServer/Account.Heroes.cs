@@ -1,5 +1,5 @@
 // Server stand-in: the heroes and items of the one account (a second hero, a usable item, two
-// equips and the villain grades to start with) and the answers that change them: training a hero
+// equips, the villain grades and the units to start with) and the answers that change them: training a hero
 // on others, promoting one, arming and disarming an equip, selling heroes and equips. No game rules
 // beyond keeping the answers consistent.
 using System;
@@ -21,6 +21,7 @@ namespace GameServer
 			foreach (MsgHero held in Heroes)
 			{
 				held.Equip_slots = Slots();
+				held.Unit = Unit(0);
 			}
 			var hero = new MsgHero();
 			hero.Id = "hero-2";
@@ -31,6 +32,7 @@ namespace GameServer
 			hero.Hp = hero.Hp_max = 100;
 			hero.Status_hero = "USUAL";
 			hero.Equip_slots = Slots();
+			hero.Unit = Unit(1);
 			Heroes.Add(hero);
 
 			var item = new MsgItem();
@@ -64,6 +66,35 @@ namespace GameServer
 				setting.Hero_villains.Add(villain);
 			}
 
+			// The units that heroes lead: a tier a row of the client's deploy table, one unit a type.
+			setting.World_units = new List<MsgUnit>();
+			for (int tier = 0; tier < HeroUnitView.UNIT_DEPLOY.GetLength(0); tier++)
+			{
+				for (int type = 0; type < UNIT_TYPES.Length; type++)
+				{
+					var unit = new MsgUnit();
+					unit.Unit_id = unit.Name = HeroUnitView.UNIT_DEPLOY[tier, type];
+					unit.Type_unit = UNIT_TYPES[type];
+					unit.Tier = tier + 1;
+					unit.Level = 1;
+					unit.Level_info = new List<MsgUnitLevel>();
+					for (int level = 1; level <= 5; level++)
+					{
+						var info = new MsgUnitLevel();
+						info.Atk = 10 * (tier + level);
+						info.Hp = 100 * (tier + level);
+						info.Need_gold = 100 * level;
+						unit.Level_info.Add(info);
+					}
+					unit.Next_unit_ids = new List<string>();
+					if (tier + 1 < HeroUnitView.UNIT_DEPLOY.GetLength(0))
+					{
+						unit.Next_unit_ids.Add(HeroUnitView.UNIT_DEPLOY[tier + 1, type]);
+					}
+					setting.World_units.Add(unit);
+				}
+			}
+
 			changes.Add("hero/train", (q, r) => Train((MsgHeroTrainRequest)q, (MsgHeroTrainResponse)r));
 			changes.Add("task/train", (q, r) => Trained((MsgTaskTrainRequest)q, (MsgTaskTrainResponse)r));
 			changes.Add("hero/assignequip", (q, r) => Arm((MsgHeroAssignequipRequest)q, (MsgHeroAssignequipResponse)r));
@@ -81,6 +112,17 @@ namespace GameServer
 				throw new GameError("EC_VILLAIN_MAX", "The top grade already");
 			}
 			hero.Villain_grade++;
+		}
+
+		static readonly string[] UNIT_TYPES = { "MELEE", "RANGE", "MAGE" };
+
+		/// <summary>The first tier's unit of that type (the order of the client's deploy table).</summary>
+		static MsgUnitSimple Unit(int type)
+		{
+			var unit = new MsgUnitSimple();
+			unit.Unit_id = unit.Name = HeroUnitView.UNIT_DEPLOY[0, type];
+			unit.Type_unit = UNIT_TYPES[type];
+			return unit;
 		}
 
 		static List<MsgEquipSlot> Slots()

@@ -453,9 +453,10 @@ namespace UnityEngine
 			return go;
 		}
 
-		internal static void FillPlaceholder(Component c, int depth)
+		internal static void FillPlaceholder(Component c, int depth, ICollection<string> leftOut = null)
 		{
 			foreach (FieldInfo f in SerializedFields(c.GetType())) {
+				if (leftOut != null && leftOut.Contains(f.Name)) continue;
 				Type element = f.FieldType.IsArray ? f.FieldType.GetElementType() : null;
 				if (element != null && typeof(Component).IsAssignableFrom(element) && !element.IsAbstract && f.GetValue(c) is Array { Length: 0 }) {
 					// A list of parts that the prefab holds (pages, frames...) gets one blank part.

@@ -5,8 +5,8 @@
 // array or list in order), else a field of a component type that the object carries is bound to it.
 // "field=value" sets a field of the line's components: an object of the same view, or another view (or a
 // class's blank prefab) by name, for an object field; a blank asset of that name for an art field (a clip);
-// else a number, flag, enum value or text. What a view
-// leaves out is filled blank, as for any placeholder.
+// else a number, flag, enum value or text; "field=none" leaves a field that the prefab doesn't set empty. What a
+// view leaves out is filled blank, as for any placeholder.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -85,14 +85,15 @@ namespace UnityEngine
 						if (bound != null) f.SetValue(c, bound);
 					}
 			foreach (Line line in lines)
-				foreach (var value in line.values) {
+				foreach (var value in line.values.Where(v => v.Value != "none")) {
 					var targets = line.go.components.Where(c => !(c is Transform))
 						.Select(c => new { c, f = EngineLoop.SerializedFields(c.GetType()).FirstOrDefault(f => f.Name == value.Key) }).Where(t => t.f != null);
 					var target = targets.FirstOrDefault() ?? throw new FormatException(file + ": no field " + value.Key + " on " + line.go.name);
 					target.f.SetValue(target.c, Parse(target.f.FieldType, value.Value, lines, file));
 				}
 			foreach (Line line in lines)
-				foreach (Component c in line.go.components.Where(c => !(c is Transform)).ToList()) EngineLoop.FillPlaceholder(c, 1);
+				foreach (Component c in line.go.components.Where(c => !(c is Transform)).ToList())
+					EngineLoop.FillPlaceholder(c, 1, line.values.Where(v => v.Value == "none").Select(v => v.Key).ToList());
 			return lines[0].go;
 		}
 

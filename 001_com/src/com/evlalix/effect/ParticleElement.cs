@@ -79,12 +79,13 @@ namespace com.evlalix.effect
 
         private IEnumerator Wait(float seconds)
         {
+            // A play takes a frame at least, even one of no length: its callback never runs inside Play.
             float elapsed = 0;
-            while (elapsed < seconds)
+            do
             {
                 yield return null;
                 elapsed += ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime;
-            }
+            } while (elapsed < seconds);
             running = null;
             End();
         }
