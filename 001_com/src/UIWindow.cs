@@ -22,6 +22,7 @@ public class UIWindow : MonoBehaviour
 	private UIPanelStatus status = UIPanelStatus.Init;
 	private Action onShown;
 	private Action onHidden;
+	/// <summary>The frame Show was called in: onShown waits for a later one, so what Show's caller made has started.</summary>
 	private int shownFrame;
 
 	public UIPanelStatus Status {
@@ -107,7 +108,6 @@ public class UIWindow : MonoBehaviour
 
 	void Update()
 	{
-		// Not in the frame of Show itself: what Show made active starts first.
 		if (status == UIPanelStatus.ShowBegin && Time.frameCount > shownFrame) {
 			status = UIPanelStatus.Showing;
 			Action a = onShown;
