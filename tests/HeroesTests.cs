@@ -10,7 +10,8 @@ using Xunit;
 // The heroes job: from the city the lord taps the slide menu's hero button; the hero list
 // (HeroSelectPopup) shows the lord's heroes and the first one's details, whose upgrade button
 // promotes it (VillainUpgradePopup, hero/villainpromote, BossLevelUpPopup), against the server
-// stand-in. LogIn and Wait serve the tests that don't start from the city yet.
+// stand-in; and a hero is trained on another through TrainSelectPopup's own buttons (hero/traininfo,
+// hero/train, task/train, GrowPopup). LogIn and Wait serve the tests that don't start from the city yet.
 [Collection("UnityEngine")]
 public class HeroesTests
 {
@@ -64,6 +65,7 @@ public class HeroesTests
     {
         Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.HERO.ToString());
         HeroSelectPopup list = Host.Shown<HeroSelectPopup>();
+        Assert.True(Host.Wait(() => list.detailView.GetHero() != null));
         var shown = new List<string>();
         list.selectViewBottom.heroGrid.ForEach<HeroSelectCell>(cell => {
             if (cell.Hero != null) {
@@ -78,8 +80,8 @@ public class HeroesTests
         Host.Tap(list.detailView.btnUpgradeHero);
         VillainUpgradePopup upgrade = Host.Shown<VillainUpgradePopup>();
         Host.Tap(upgrade.GetButtonObject(VillainUpgradePopup.OK_BUTTON));
-        Assert.True(Host.Wait(() => held.Villain_grade == grade + 1));
-        Assert.Equal(grade + 1, list.detailView.GetHero().Villain_grade);
+        Assert.True(Host.Wait(() => list.detailView.GetHero().Villain_grade == grade + 1));
+        Assert.Equal(grade + 1, held.Villain_grade);
     }
 
     [Fact]
@@ -90,12 +92,15 @@ public class HeroesTests
         TrainSelectPopup train = Host.Shown<TrainSelectPopup>();
         Host.Tap(train.GetButtonObject("text_btn"));
         HeroNewSelectPopup select = Host.Shown<HeroNewSelectPopup>();
+        Assert.True(Host.Wait(() => select.selectView.GetSelectedHero(0) != null));
         MsgHero target = server.Account.Heroes.Single(h => h.Id == select.selectView.GetSelectedHero(0).Id);
         int level = target.Level;
         Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
+        Assert.True(Host.Wait(() => train.GetButtonObject("confirm_btn").activeInHierarchy));
         Host.Tap(train.GetButtonObject("confirm_btn"));
-        Assert.True(Host.Wait(() => select.data.type == HERO_SELECT_VIEW_TYPE.TRAIN_CONSUME && select.IsVisible()));
-        HeroNewSelectCell victim = select.selectView.heroGrid.GetCellComponent<HeroNewSelectCell>(0, 0);
+        HeroNewSelectCell victim = null;
+        Assert.True(Host.Wait(() => select.data.type == HERO_SELECT_VIEW_TYPE.TRAIN_CONSUME
+            && (victim = select.selectView.heroGrid.GetCellComponent<HeroNewSelectCell>(0, 0)) != null && victim.Hero != null));
         string victimId = victim.Hero.Id;
         Host.Tap(victim.thumbnail);
         Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
