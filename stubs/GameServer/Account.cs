@@ -158,6 +158,7 @@ namespace GameServer
 			PvpState();
 			QuestState();
 			CityState();
+			AttendanceState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
