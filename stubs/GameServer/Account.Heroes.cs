@@ -1,5 +1,5 @@
 // Server stand-in: the heroes and items of the one account (a second hero, a usable item, two
-// equips, the villain grades and the units to start with) and the answers that change them: training a hero
+// equips and a weapon each hero holds, the villain grades and the units to start with) and the answers that change them: training a hero
 // on others, promoting one, arming and disarming an equip, selling heroes and equips. No game rules
 // beyond keeping the answers consistent.
 using System;
@@ -43,16 +43,13 @@ namespace GameServer
 			Items.Add(item);
 
 			state["Equips"] = new List<MsgEquip>();
-			foreach (string type in new[] { "WEAPON", "ARMOR" })
+			NewEquip("WEAPON");
+			NewEquip("ARMOR");
+			// Each hero holds a weapon in its first slot.
+			foreach (MsgHero held in Heroes)
 			{
-				var equip = new MsgEquip();
-				equip.Equip_id = "equip-" + (Equips.Count + 1);
-				equip.Type_equip = equip.Name = type + "_1";
-				equip.Type_equip_slot = type;
-				equip.Grade = "1";
-				equip.Hero_id = "";
-				equip.Sell_price = 100;
-				Equips.Add(equip);
+				held.Equip_slots[0].Equip = NewEquip("WEAPON");
+				held.Equip_slots[0].Equip.Hero_id = held.Id;
 			}
 
 			// The villain grades that heroes are promoted through, which the client looks up in the setting.
@@ -112,6 +109,19 @@ namespace GameServer
 				throw new GameError("EC_VILLAIN_MAX", "The top grade already");
 			}
 			hero.Villain_grade++;
+		}
+
+		MsgEquip NewEquip(string type)
+		{
+			var equip = new MsgEquip();
+			equip.Equip_id = "equip-" + (Equips.Count + 1);
+			equip.Type_equip = equip.Name = type + "_1";
+			equip.Type_equip_slot = type;
+			equip.Grade = "1";
+			equip.Hero_id = "";
+			equip.Sell_price = 100;
+			Equips.Add(equip);
+			return equip;
 		}
 
 		static readonly string[] UNIT_TYPES = { "MELEE", "RANGE", "MAGE" };
