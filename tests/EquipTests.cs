@@ -3,7 +3,8 @@ using TTypes;
 using Xunit;
 
 // The equipment jobs: from the city the lord opens the hero list (the slide menu's hero button) and the
-// shown hero's equip tab, where the held equip is protected (hero/protectequip).
+// shown hero's equip tab, where the held equip is protected (hero/protectequip) and
+// enchanted on a spare one through the manage popup's upgrade tab (hero/enchantequip, CompletePopup).
 [Collection("UnityEngine")]
 public class EquipTests
 {
@@ -38,5 +39,31 @@ public class EquipTests
         Assert.True(Host.Wait(() => held.Is_protected));
         Assert.True(Host.Wait(() => info.protect_switch.Is(true)));
         Assert.True(info.GetEquip().Is_protected);
+    }
+
+    [Fact]
+    public void TheHeldEquipIsEnchantedOnASpareOne()
+    {
+        HeroEquipView view = EquipTab();
+        MsgEquip held = server.Account.Equips.Single(e => e.Equip_id == view.equip_info.GetEquip().Equip_id);
+        int gold = server.Account.Lord.Gold;
+        int count = server.Account.Equips.Count;
+
+        Host.Tap(view.upgradeBtn);
+        EquipManagePopup manage = Host.Shown<EquipManagePopup>();
+        var tab = manage.tabs.GetTab<PromoteManageTab>();
+        // The tab shows the material slots that the equip's level needs.
+        Assert.True(Host.Wait(() => tab.stuffGrid.GetCellComponent<EquipmentCell>(0, 0) != null));
+        var buttons = tab.GetComponent<ButtonHandler>();
+        Host.Tap(buttons, "btn_auto");
+        EquipmentCell stuff = null;
+        Assert.True(Host.Wait(() => (stuff = tab.stuffGrid.GetCellComponent<EquipmentCell>(0, 0)) != null && stuff.data.equip != null));
+        Assert.Empty(stuff.data.equip.Hero_id);
+        Host.Tap(buttons, "btn_upgrade");
+
+        Host.Shown<CompletePopup>();
+        Assert.Equal(1, held.Enchant_level);
+        Assert.Equal(gold - held.Enchant_gold, server.Account.Lord.Gold);
+        Assert.Equal(count - 1, server.Account.Equips.Count);
     }
 }

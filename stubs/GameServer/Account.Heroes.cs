@@ -1,7 +1,8 @@
 // Server stand-in: the heroes and items of the one account (a second hero, a usable item, two
-// equips and a weapon each hero holds, the villain grades and the units to start with) and the answers that change them: training a hero
-// on others, promoting one, arming and disarming an equip, selling heroes and equips. No game rules
-// beyond keeping the answers consistent.
+// equips and a weapon each hero holds, the villain grades and the units to start with) and the
+// answers that change them: training a hero on others, promoting one, arming and disarming an equip,
+// protecting and enchanting one, selling heroes and equips. No game rules beyond keeping the answers
+// consistent.
 using System;
 using System.Collections.Generic;
 using Thrift.Protocol;
@@ -97,6 +98,7 @@ namespace GameServer
 			changes.Add("hero/assignequip", (q, r) => Arm((MsgHeroAssignequipRequest)q, (MsgHeroAssignequipResponse)r));
 			changes.Add("hero/disarmequip2", (q, r) => ((MsgHeroDisarmequip2Response)r).Hero = Disarm(Equip(((MsgHeroDisarmequip2Request)q).Equip_id)));
 			changes.Add("hero/villainpromote", (q, r) => Promote(Hero(((MsgHeroVillainpromoteRequest)q).Hero_id)));
+			changes.Add("hero/enchantequip", (q, r) => Enchant((MsgHeroEnchantequipRequest)q, (MsgHeroEnchantequipResponse)r));
 			changes.Add("hero/sellequip", (q, r) => SellEquips(((MsgHeroSellequipRequest)q).Equip_ids));
 			changes.Add("hero/sellinfo", (q, r) => ((MsgHeroSellinfoResponse)r).Prices = Heroes.ConvertAll(h => Price(h.Id, h.Level * 100)));
 			changes.Add("hero/sell", (q, r) => SellHeroes(((MsgHeroSellRequest)q).Ingredients, (MsgHeroSellResponse)r));
@@ -120,6 +122,7 @@ namespace GameServer
 			equip.Grade = "1";
 			equip.Hero_id = "";
 			equip.Sell_price = 100;
+			equip.Enchant_gold = 100;
 			Equips.Add(equip);
 			return equip;
 		}
@@ -244,6 +247,27 @@ namespace GameServer
 			}
 			equip.Hero_id = "";
 			return hero;
+		}
+
+		/// <summary>Raises the equip's enchant level for its gold, taking in the ingredient equips.</summary>
+		void Enchant(MsgHeroEnchantequipRequest request, MsgHeroEnchantequipResponse response)
+		{
+			MsgEquip equip = Equip(request.Equip_id);
+			List<MsgEquip> ingredients = request.Ingredient_equip_ids.ConvertAll(Equip);
+			if (ingredients.Count == 0 || ingredients.Contains(equip))
+			{
+				throw new GameError("EC_EQUIP", "Nothing to enchant with");
+			}
+			if (Lord.Gold < equip.Enchant_gold)
+			{
+				throw new GameError("EC_GOLD", "Not enough gold");
+			}
+			Lord.Gold -= equip.Enchant_gold;
+			ingredients.ForEach(e => Equips.Remove(e));
+			equip.Enchant_level++;
+			response.Is_succeed = true;
+			response.Target_equip = equip;
+			response.Hero = Heroes.Find(h => h.Id == equip.Hero_id);
 		}
 
 		void SellEquips(List<string> ids)
