@@ -4,7 +4,9 @@ using Xunit;
 
 // The equipment jobs: from the city the lord opens the hero list (the slide menu's hero button) and the
 // shown hero's equip tab, where the held equip is protected (hero/protectequip) and
-// enchanted on a spare one through the manage popup's upgrade tab (hero/enchantequip, CompletePopup).
+// enchanted on a spare one through the manage popup's upgrade tab (hero/enchantequip, CompletePopup);
+// from the inventory's equip tab a spare equip of the top level is refined through the manage popup's
+// refine tab (hero/refineequip, hero/refineequipaccept).
 [Collection("UnityEngine")]
 public class EquipTests
 {
@@ -65,5 +67,39 @@ public class EquipTests
         Assert.Equal(1, held.Enchant_level);
         Assert.Equal(gold - held.Enchant_gold, server.Account.Lord.Gold);
         Assert.Equal(count - 1, server.Account.Equips.Count);
+    }
+
+    [Fact]
+    public void ASpareEquipIsRefinedFromTheInventory()
+    {
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.INVENTORY.ToString());
+        InventoryPopup inventory = Host.Shown<InventoryPopup>();
+        var equips = inventory.tabs.GetTab<ItemTab>();
+        Host.Tap(equips.tabButton);
+        MsgEquip top = server.Account.Equips.Single(e => e.Enchant_level == 5);
+        EquipCell cell = null;
+        Assert.True(Host.Wait(() => equips.grid.GetCellComponent<EquipCell>(0, 0) != null));
+        equips.grid.ForEach<EquipCell>(c => (cell = c).data.equip.Equip_id != top.Equip_id);
+        if (!cell.toggle.value) {
+            Host.Tap(cell);
+        }
+        Host.Tap(equips.GetComponent<ButtonHandler>(), "manage_btn");
+        EquipManagePopup manage = Host.Shown<EquipManagePopup>();
+        Assert.Equal(top.Equip_id, manage.selectedEquip.Equip_id);
+        var tab = manage.tabs.GetTab<RefinementManageTab>();
+        Host.Tap(tab.tabButton);
+        Assert.True(Host.Wait(() => tab.btnRefine.isEnabled));
+        int stones = server.Account.Items.Single(i => i.Type == "REFINE_STONE").Count;
+        Host.Tap(tab.btnRefine);
+        Assert.True(Host.Wait(() => tab.refineSelView.btnOk.gameObject.activeInHierarchy));
+        Assert.Equal(stones - top.Refine_need_stone, server.Account.Items.Single(i => i.Type == "REFINE_STONE").Count);
+        Assert.True(top.Has_refine_result);
+
+        Host.Tap(tab.refineSelView.boxSel2);
+        Host.Tap(tab.refineSelView.btnOk);
+        Host.Shown<CompletePopup>();
+        Assert.Equal(new[] { "REFINED_2" }, top.Option_desces);
+        Assert.False(top.Has_refine_result);
+        Assert.Equal(top.Option_desces, manage.selectedEquip.Option_desces);
     }
 }

@@ -1,10 +1,11 @@
 // Server stand-in: the heroes and items of the one account (a second hero, a usable item, two
-// equips and a weapon each hero holds, the villain grades and the units to start with) and the
-// answers that change them: training a hero on others, promoting one, arming and disarming an equip,
-// protecting and enchanting one, selling heroes and equips. No game rules beyond keeping the answers
-// consistent.
+// spare equips, one at the top enchant level, refine stones, a weapon each hero holds, the villain
+// grades and the units to start with) and the answers that change them: training a hero on others,
+// promoting one, arming and disarming an equip, protecting, enchanting and refining one, selling
+// heroes and equips. No game rules beyond keeping the answers consistent.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using Thrift.Protocol;
 using TTypes;
 
@@ -45,7 +46,15 @@ namespace GameServer
 
 			state["Equips"] = new List<MsgEquip>();
 			NewEquip("WEAPON");
-			NewEquip("ARMOR");
+			// A spare armour at the top enchant level, to be refined with the refine stones.
+			MsgEquip top = NewEquip("ARMOR");
+			top.Enchant_level = 5;
+			top.Refine_need_gold = 100;
+			top.Refine_need_stone = 1;
+			var stone = new MsgItem();
+			stone.Type = stone.Name = "REFINE_STONE";
+			stone.Count = 3;
+			Items.Add(stone);
 			// Each hero holds a weapon in its first slot.
 			foreach (MsgHero held in Heroes)
 			{
@@ -99,6 +108,9 @@ namespace GameServer
 			changes.Add("hero/disarmequip2", (q, r) => ((MsgHeroDisarmequip2Response)r).Hero = Disarm(Equip(((MsgHeroDisarmequip2Request)q).Equip_id)));
 			changes.Add("hero/villainpromote", (q, r) => Promote(Hero(((MsgHeroVillainpromoteRequest)q).Hero_id)));
 			changes.Add("hero/enchantequip", (q, r) => Enchant((MsgHeroEnchantequipRequest)q, (MsgHeroEnchantequipResponse)r));
+			changes.Add("hero/refineequip", (q, r) => Refine(Equip(((MsgHeroRefineequipRequest)q).Equip_id), (MsgHeroRefineequipResponse)r));
+			changes.Add("hero/refineequipaccept", (q, r) => RefineAccept((MsgHeroRefineequipacceptRequest)q, (MsgHeroRefineequipacceptResponse)r));
+			changes.Add("hero/refineequipcancel", (q, r) => RefineResult(((MsgHeroRefineequipcancelRequest)q).Equip_id));
 			changes.Add("hero/sellequip", (q, r) => SellEquips(((MsgHeroSellequipRequest)q).Equip_ids));
 			changes.Add("hero/sellinfo", (q, r) => ((MsgHeroSellinfoResponse)r).Prices = Heroes.ConvertAll(h => Price(h.Id, h.Level * 100)));
 			changes.Add("hero/sell", (q, r) => SellHeroes(((MsgHeroSellRequest)q).Ingredients, (MsgHeroSellResponse)r));
@@ -266,6 +278,61 @@ namespace GameServer
 			ingredients.ForEach(e => Equips.Remove(e));
 			equip.Enchant_level++;
 			response.Is_succeed = true;
+			response.Target_equip = equip;
+			response.Hero = Heroes.Find(h => h.Id == equip.Hero_id);
+		}
+
+		// The two results of each equip's pending refine.
+		readonly Dictionary<string, List<MsgEquip>> refines = new Dictionary<string, List<MsgEquip>>();
+
+		/// <summary>Spends the stones and gold of a refine and keeps two results of new options to choose from.</summary>
+		void Refine(MsgEquip equip, MsgHeroRefineequipResponse response)
+		{
+			MsgItem stone = Items.Find(i => i.Type == "REFINE_STONE");
+			if (equip.Enchant_level < 5 || stone == null || stone.Count < equip.Refine_need_stone || Lord.Gold < equip.Refine_need_gold)
+			{
+				throw new GameError("EC_REFINE", "Not refinable now");
+			}
+			stone.Count -= equip.Refine_need_stone;
+			Lord.Gold -= equip.Refine_need_gold;
+			var results = new List<MsgEquip>();
+			for (int i = 1; i <= 2; i++)
+			{
+				var result = new MsgEquip();
+				foreach (PropertyInfo field in Fields(typeof(MsgEquip)))
+				{
+					field.SetValue(result, field.GetValue(equip));
+				}
+				result.Pow_bonus = equip.Pow_bonus + i;
+				result.Option_desces = new List<string> { "REFINED_" + i };
+				results.Add(result);
+			}
+			refines[equip.Equip_id] = results;
+			equip.Has_refine_result = true;
+			response.Refine_results = results;
+			response.Refine_stone = stone;
+		}
+
+		/// <summary>The pending refine's results of the equip, taken off it (a cancel keeps the equip as it was).</summary>
+		List<MsgEquip> RefineResult(string equipId)
+		{
+			MsgEquip equip = Equip(equipId);
+			List<MsgEquip> results;
+			if (!refines.Remove(equipId, out results))
+			{
+				throw new GameError("EC_REFINE", "No refine of " + equipId);
+			}
+			equip.Has_refine_result = false;
+			return results;
+		}
+
+		/// <summary>The equip takes the options of the chosen result.</summary>
+		void RefineAccept(MsgHeroRefineequipacceptRequest request, MsgHeroRefineequipacceptResponse response)
+		{
+			MsgEquip equip = Equip(request.Equip_id);
+			MsgEquip result = RefineResult(equip.Equip_id)[request.Result_idx];
+			equip.Pow_bonus = result.Pow_bonus;
+			equip.Option_desces = result.Option_desces;
 			response.Target_equip = equip;
 			response.Hero = Heroes.Find(h => h.Id == equip.Hero_id);
 		}
