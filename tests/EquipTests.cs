@@ -3,7 +3,8 @@ using TTypes;
 using Xunit;
 
 // The equipment jobs: from the city the lord opens the hero list (the slide menu's hero button) and the
-// shown hero's equip tab, where the held equip is protected (hero/protectequip) and
+// shown hero's equip tab, where the held equip is protected (hero/protectequip), taken off for runes
+// through the release popup (hero/disarmequip2) and
 // enchanted on a spare one through the manage popup's upgrade tab (hero/enchantequip, CompletePopup);
 // from the inventory's equip tab a spare equip of the top level is refined through the manage popup's
 // refine tab (hero/refineequip, hero/refineequipaccept).
@@ -101,5 +102,25 @@ public class EquipTests
         Assert.Equal(new[] { "REFINED_2" }, top.Option_desces);
         Assert.False(top.Has_refine_result);
         Assert.Equal(top.Option_desces, manage.selectedEquip.Option_desces);
+    }
+
+    [Fact]
+    public void TheHeldEquipIsTakenOffForRunes()
+    {
+        HeroEquipView view = EquipTab();
+        MsgEquip held = server.Account.Equips.Single(e => e.Equip_id == view.equip_info.GetEquip().Equip_id);
+        MsgHero hero = server.Account.Heroes.Single(h => h.Id == held.Hero_id);
+        int runes = server.Account.Lord.Rune;
+
+        Host.Tap(view.unEquipBtn);
+        EquipReleasePopup release = Host.Shown<EquipReleasePopup>();
+        Host.Tap(release.GetButtonObject(EquipReleasePopup.RELEASE_BUTTON_RUNE));
+        ConfirmPopup confirm = Host.Shown<ConfirmPopup>();
+        Host.Tap(confirm.GetButtonObject(ConfirmPopup.OK));
+        Assert.True(Host.Wait(() => release.IsUnEquip() && !release.IsVisible()));
+        Assert.Empty(held.Hero_id);
+        Assert.DoesNotContain(hero.Equip_slots, s => s.Equip == held);
+        Assert.Equal(runes - held.Disarm_need_rune, server.Account.Lord.Rune);
+        Assert.False(view.curImage.activeSelf);
     }
 }

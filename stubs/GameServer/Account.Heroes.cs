@@ -105,7 +105,7 @@ namespace GameServer
 			changes.Add("hero/train", (q, r) => Train((MsgHeroTrainRequest)q, (MsgHeroTrainResponse)r));
 			changes.Add("task/train", (q, r) => Trained((MsgTaskTrainRequest)q, (MsgTaskTrainResponse)r));
 			changes.Add("hero/assignequip", (q, r) => Arm((MsgHeroAssignequipRequest)q, (MsgHeroAssignequipResponse)r));
-			changes.Add("hero/disarmequip2", (q, r) => ((MsgHeroDisarmequip2Response)r).Hero = Disarm(Equip(((MsgHeroDisarmequip2Request)q).Equip_id)));
+			changes.Add("hero/disarmequip2", (q, r) => ((MsgHeroDisarmequip2Response)r).Hero = Disarm((MsgHeroDisarmequip2Request)q));
 			changes.Add("hero/villainpromote", (q, r) => Promote(Hero(((MsgHeroVillainpromoteRequest)q).Hero_id)));
 			changes.Add("hero/enchantequip", (q, r) => Enchant((MsgHeroEnchantequipRequest)q, (MsgHeroEnchantequipResponse)r));
 			changes.Add("hero/refineequip", (q, r) => Refine(Equip(((MsgHeroRefineequipRequest)q).Equip_id), (MsgHeroRefineequipResponse)r));
@@ -135,6 +135,7 @@ namespace GameServer
 			equip.Hero_id = "";
 			equip.Sell_price = 100;
 			equip.Enchant_gold = 100;
+			equip.Disarm_need_rune = 10;
 			Equips.Add(equip);
 			return equip;
 		}
@@ -247,6 +248,21 @@ namespace GameServer
 			slot.Equip = equip;
 			equip.Hero_id = hero.Id;
 			response.Hero = hero;
+		}
+
+		/// <summary>Takes the equip off its hero for its runes where the request says so.</summary>
+		MsgHero Disarm(MsgHeroDisarmequip2Request request)
+		{
+			MsgEquip equip = Equip(request.Equip_id);
+			if (request.Use_rune)
+			{
+				if (Lord.Rune < equip.Disarm_need_rune)
+				{
+					throw new GameError("EC_RUNE", "Not enough runes");
+				}
+				Lord.Rune -= equip.Disarm_need_rune;
+			}
+			return Disarm(equip);
 		}
 
 		/// <summary>Takes the equip off its hero; the hero it came off, or null.</summary>
