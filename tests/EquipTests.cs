@@ -7,7 +7,8 @@ using Xunit;
 // through the release popup (hero/disarmequip2) and
 // enchanted on a spare one through the manage popup's upgrade tab (hero/enchantequip, CompletePopup);
 // from the inventory's equip tab a spare equip of the top level is refined through the manage popup's
-// refine tab (hero/refineequip, hero/refineequipaccept).
+// refine tab (hero/refineequip, hero/refineequipaccept); from the inventory's gem tab three gems
+// combine into one of the next grade (GemManagePopup, gem/combine).
 [Collection("UnityEngine")]
 public class EquipTests
 {
@@ -70,13 +71,19 @@ public class EquipTests
         Assert.Equal(count - 1, server.Account.Equips.Count);
     }
 
+    /// <summary>The inventory's tab of that class, tapped open.</summary>
+    static T InventoryTab<T>() where T : UITab
+    {
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.INVENTORY.ToString());
+        var tab = Host.Shown<InventoryPopup>().tabs.GetTab<T>();
+        Host.Tap(tab.tabButton);
+        return tab;
+    }
+
     [Fact]
     public void ASpareEquipIsRefinedFromTheInventory()
     {
-        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.INVENTORY.ToString());
-        InventoryPopup inventory = Host.Shown<InventoryPopup>();
-        var equips = inventory.tabs.GetTab<ItemTab>();
-        Host.Tap(equips.tabButton);
+        var equips = InventoryTab<ItemTab>();
         MsgEquip top = server.Account.Equips.Single(e => e.Enchant_level == 5);
         EquipCell cell = null;
         Assert.True(Host.Wait(() => equips.grid.GetCellComponent<EquipCell>(0, 0) != null));
@@ -122,5 +129,25 @@ public class EquipTests
         Assert.DoesNotContain(hero.Equip_slots, s => s.Equip == held);
         Assert.Equal(runes - held.Disarm_need_rune, server.Account.Lord.Rune);
         Assert.False(view.curImage.activeSelf);
+    }
+
+    [Fact]
+    public void GemsAreCombinedFromTheInventory()
+    {
+        var gems = InventoryTab<GemTab>();
+        GemCell cell = null;
+        Assert.True(Host.Wait(() => (cell = gems.grid.GetCellComponent<GemCell>(0, 0)) != null && gems.btnCombine.gameObject.activeSelf));
+        MsgGem held = server.Account.Gems.Single(g => g.Id == cell.data.Id);
+        int gold = server.Account.Lord.Gold;
+
+        Host.Tap(gems.btnCombine);
+        GemManagePopup combine = Host.Shown<GemManagePopup>();
+        Assert.True(Host.Wait(() => combine.GetButtonObject("btnCombine").GetComponent<UIButton>().isEnabled));
+        Host.Tap(combine.GetButtonObject("btnCombine"));
+        Assert.True(Host.Wait(() => !combine.IsVisible()));
+        Assert.DoesNotContain(held, server.Account.Gems);
+        Assert.Equal(held.Combine_result.Id, server.Account.Gems.Single().Id);
+        Assert.Equal(gold - GameServer.Account.GemCombineGold, server.Account.Lord.Gold);
+        Assert.True(Host.Wait(() => gems.grid.GetCellComponent<GemCell>(0, 0).data.Id == held.Combine_result.Id));
     }
 }

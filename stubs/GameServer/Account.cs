@@ -154,6 +154,7 @@ namespace GameServer
 			OpenStore();
 			HoldPushSettings();
 			HeroesAndItems();
+			GemState();
 			AddExplore(resFolder);
 			AddBattles();
 			Legions();
@@ -339,7 +340,7 @@ namespace GameServer
 			{
 				Type type = property.PropertyType;
 				object value = property.GetValue(message);
-				if (value == null && !IsEvent(property))
+				if (value == null && !IsEvent(property) && !IsSlotGem(property))
 				{
 					if (type == typeof(string))
 					{
