@@ -17,6 +17,8 @@ public class EquipTests
     public EquipTests(StandIn standIn)
     {
         server = standIn.Server;
+        // The shown hero holds a weapon (an earlier test may have taken it off).
+        server.Account.HoldWeapons();
         Host.ToCity(standIn);
     }
 

@@ -1,7 +1,7 @@
 // Server stand-in: the gems of the one account (three rubies of the first grade in the inventory, a
-// gem slot on each equip) and the answers that change them: three gems of a grade and gold combine
-// into one of the next, one divides into two of the grade below, a gem goes into an equip's empty
-// slot and comes out of it again. No game rules beyond keeping the answers consistent.
+// gem slot on each held weapon) and the answers that change them: three gems of a grade and gold
+// combine into one of the next, one divides into two of the grade below, a gem goes into an equip's
+// empty slot and comes out of it again. No game rules beyond keeping the answers consistent.
 using System.Collections.Generic;
 using TTypes;
 
@@ -19,22 +19,10 @@ namespace GameServer
 		{
 			state["Gems"] = new List<MsgGem>();
 			AddGems("RUBY", 1, GEM_COMBINE_COUNT);
-			foreach (MsgEquip equip in Equips)
-			{
-				var slot = new MsgGemSlot();
-				slot.Slot_id = "1";
-				equip.Gem_slots = new List<MsgGemSlot> { slot };
-			}
 			changes.Add("gem/combine", (q, r) => CombineGem(Gem(((MsgGemCombineRequest)q).Gem_id), (MsgGemCombineResponse)r));
 			changes.Add("gem/divide", (q, r) => DivideGem(Gem(((MsgGemDivideRequest)q).Gem_id)));
 			changes.Add("gem/assign", (q, r) => AssignGem((MsgGemAssignRequest)q, (MsgGemAssignResponse)r));
 			changes.Add("gem/disarm", (q, r) => DisarmGem((MsgGemDisarmRequest)q, (MsgGemDisarmResponse)r));
-		}
-
-		/// <summary>A gem slot's gem, there only while the slot holds one.</summary>
-		static bool IsSlotGem(System.Reflection.PropertyInfo property)
-		{
-			return property.DeclaringType == typeof(MsgGemSlot) && property.Name == "Gem";
 		}
 
 		/// <summary>A gem of the kind and grade, as the inventory lists it (with what it combines and divides into) or as a slot holds it.</summary>

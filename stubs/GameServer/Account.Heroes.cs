@@ -15,6 +15,7 @@ namespace GameServer
 	{
 		const int VILLAIN_GRADE_MAX = 5;
 		public int TrainSeconds = 60;
+		int equipSeq;
 
 		public List<MsgEquip> Equips { get { return (List<MsgEquip>)state["Equips"]; } }
 
@@ -55,12 +56,7 @@ namespace GameServer
 			stone.Type = stone.Name = "REFINE_STONE";
 			stone.Count = 3;
 			Items.Add(stone);
-			// Each hero holds a weapon in its first slot.
-			foreach (MsgHero held in Heroes)
-			{
-				held.Equip_slots[0].Equip = NewEquip("WEAPON");
-				held.Equip_slots[0].Equip.Hero_id = held.Id;
-			}
+			HoldWeapons();
 
 			// The villain grades that heroes are promoted through, which the client looks up in the setting.
 			var setting = (MsgSetting)state["Setting"];
@@ -125,10 +121,31 @@ namespace GameServer
 			hero.Villain_grade++;
 		}
 
+		/// <summary>A gem slot's gem and an equip slot's equip, there only while the slot holds one.</summary>
+		static bool IsSlotted(PropertyInfo property)
+		{
+			return property.DeclaringType == typeof(MsgGemSlot) && property.Name == "Gem"
+				|| property.DeclaringType == typeof(MsgEquipSlot) && property.Name == "Equip";
+		}
+
+		/// <summary>Puts a new weapon with a gem slot in the first slot of each hero whose first slot is empty.</summary>
+		public void HoldWeapons()
+		{
+			foreach (MsgHero held in Heroes.FindAll(h => h.Equip_slots[0].Equip == null))
+			{
+				MsgEquip equip = NewEquip("WEAPON");
+				var slot = new MsgGemSlot();
+				slot.Slot_id = "1";
+				equip.Gem_slots = new List<MsgGemSlot> { slot };
+				equip.Hero_id = held.Id;
+				held.Equip_slots[0].Equip = equip;
+			}
+		}
+
 		MsgEquip NewEquip(string type)
 		{
 			var equip = new MsgEquip();
-			equip.Equip_id = "equip-" + (Equips.Count + 1);
+			equip.Equip_id = "equip-" + (++equipSeq);
 			equip.Type_equip = equip.Name = type + "_1";
 			equip.Type_equip_slot = type;
 			equip.Grade = "1";
@@ -240,8 +257,7 @@ namespace GameServer
 				throw new GameError("EC_SLOT", "No slot " + request.Slot_id);
 			}
 			Disarm(equip);
-			// An empty slot goes out (and is kept) as a blank equip.
-			if (slot.Equip != null && !string.IsNullOrEmpty(slot.Equip.Equip_id))
+			if (slot.Equip != null)
 			{
 				Disarm(Equip(slot.Equip.Equip_id));
 			}

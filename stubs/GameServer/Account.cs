@@ -340,7 +340,7 @@ namespace GameServer
 			{
 				Type type = property.PropertyType;
 				object value = property.GetValue(message);
-				if (value == null && !IsEvent(property) && !IsSlotGem(property))
+				if (value == null && !IsEvent(property) && !IsSlotted(property))
 				{
 					if (type == typeof(string))
 					{
