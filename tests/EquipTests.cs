@@ -8,7 +8,8 @@ using Xunit;
 // enchanted on a spare one through the manage popup's upgrade tab (hero/enchantequip, CompletePopup);
 // from the inventory's equip tab a spare equip of the top level is refined through the manage popup's
 // refine tab (hero/refineequip, hero/refineequipaccept); from the inventory's gem tab three gems
-// combine into one of the next grade (GemManagePopup, gem/combine).
+// combine into one of the next grade (GemManagePopup, gem/combine); a gem goes into the held equip's
+// slot through the manage popup's gem tab (StuffPopup, gem/assign).
 [Collection("UnityEngine")]
 public class EquipTests
 {
@@ -145,11 +146,34 @@ public class EquipTests
         Host.Tap(gems.btnCombine);
         GemManagePopup combine = Host.Shown<GemManagePopup>();
         Assert.True(Host.Wait(() => combine.GetButtonObject("btnCombine").GetComponent<UIButton>().isEnabled));
+        int count = held.Amount;
         Host.Tap(combine.GetButtonObject("btnCombine"));
-        Assert.True(Host.Wait(() => !combine.IsVisible()));
-        Assert.DoesNotContain(held, server.Account.Gems);
-        Assert.Equal(held.Combine_result.Id, server.Account.Gems.Single().Id);
+        Assert.True(Host.Wait(() => combine.bSuccess));
+        Assert.Equal(count - 3, held.Amount);
+        Assert.Equal(1, server.Account.Gems.Single(g => g.Id == held.Combine_result.Id).Amount);
         Assert.Equal(gold - GameServer.Account.GemCombineGold, server.Account.Lord.Gold);
-        Assert.True(Host.Wait(() => gems.grid.GetCellComponent<GemCell>(0, 0).data.Id == held.Combine_result.Id));
+        Assert.Equal(1, combine.gems.Single(g => g.Id == held.Combine_result.Id).Amount);
+    }
+
+    [Fact]
+    public void AGemGoesIntoTheHeldEquip()
+    {
+        HeroEquipView view = EquipTab();
+        MsgEquip held = server.Account.Equips.Single(e => e.Equip_id == view.equip_info.GetEquip().Equip_id);
+        Host.Tap(view.gemBtn);
+        var tab = Host.Shown<EquipManagePopup>().tabs.GetTab<GemManageTab>();
+        Assert.True(Host.Wait(() => tab.IsVisible() && tab.btnStuff[0].isEnabled));
+        Assert.True(tab.objPluss[0].activeSelf);
+
+        Host.Tap(tab.btnStuff[0]);
+        StuffPopup gems = Host.Shown<StuffPopup>();
+        StuffItemCell cell = null;
+        Assert.True(Host.Wait(() => (cell = gems.grid.GetCellComponent<StuffItemCell>(0, 0)) != null && cell.toggle.value));
+        MsgGem gem = server.Account.Gems.Single(g => g.Id == ((MsgGem)cell.cell_data.data).Id);
+        int count = gem.Amount;
+        Host.Tap(gems.GetButtonObject(StuffPopup.USE_BUTTON));
+        Assert.True(Host.Wait(() => !tab.objPluss[0].activeSelf));
+        Assert.Equal(gem.Id, held.Gem_slots[0].Gem.Id);
+        Assert.Equal(count - 1, server.Account.Gems.Where(g => g.Id == gem.Id).Sum(g => g.Amount));
     }
 }

@@ -1,4 +1,4 @@
-// Server stand-in: the gems of the one account (three rubies of the first grade in the inventory, a
+// Server stand-in: the gems of the one account (four rubies of the first grade in the inventory, a
 // gem slot on each held weapon) and the answers that change them: three gems of a grade and gold
 // combine into one of the next, one divides into two of the grade below, a gem goes into an equip's
 // empty slot and comes out of it again. No game rules beyond keeping the answers consistent.
@@ -18,7 +18,7 @@ namespace GameServer
 		void GemState()
 		{
 			state["Gems"] = new List<MsgGem>();
-			AddGems("RUBY", 1, GEM_COMBINE_COUNT);
+			AddGems("RUBY", 1, GEM_COMBINE_COUNT + 1);
 			changes.Add("gem/combine", (q, r) => CombineGem(Gem(((MsgGemCombineRequest)q).Gem_id), (MsgGemCombineResponse)r));
 			changes.Add("gem/divide", (q, r) => DivideGem(Gem(((MsgGemDivideRequest)q).Gem_id)));
 			changes.Add("gem/assign", (q, r) => AssignGem((MsgGemAssignRequest)q, (MsgGemAssignResponse)r));
