@@ -148,11 +148,10 @@ public class EquipTests
         Assert.True(Host.Wait(() => combine.GetButtonObject("btnCombine").GetComponent<UIButton>().isEnabled));
         int count = held.Amount;
         Host.Tap(combine.GetButtonObject("btnCombine"));
-        Assert.True(Host.Wait(() => combine.bSuccess));
+        Assert.True(Host.Wait(() => combine.gems.Exists(g => g.Id == held.Combine_result.Id && g.Amount == 1)));
         Assert.Equal(count - 3, held.Amount);
         Assert.Equal(1, server.Account.Gems.Single(g => g.Id == held.Combine_result.Id).Amount);
         Assert.Equal(gold - GameServer.Account.GemCombineGold, server.Account.Lord.Gold);
-        Assert.Equal(1, combine.gems.Single(g => g.Id == held.Combine_result.Id).Amount);
     }
 
     [Fact]
