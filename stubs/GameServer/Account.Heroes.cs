@@ -15,7 +15,7 @@ namespace GameServer
 	{
 		const int VILLAIN_GRADE_MAX = 5;
 		public int TrainSeconds = 60;
-		int equipSeq;
+		int equipSeq, heroSeq;
 
 		public List<MsgEquip> Equips { get { return (List<MsgEquip>)state["Equips"]; } }
 
@@ -26,15 +26,7 @@ namespace GameServer
 				held.Equip_slots = Slots();
 				held.Unit = Unit(0);
 			}
-			var hero = new MsgHero();
-			hero.Id = "hero-2";
-			hero.Card_id = hero.Name = Heroes[0].Card_id;
-			hero.Nick = "";
-			hero.Level = 1;
-			hero.Level_max = 30;
-			hero.Hp = hero.Hp_max = 100;
-			hero.Status_hero = "USUAL";
-			hero.Equip_slots = Slots();
+			MsgHero hero = NewHero(Heroes[0].Card_id);
 			hero.Unit = Unit(1);
 			Heroes.Add(hero);
 
@@ -155,6 +147,22 @@ namespace GameServer
 			equip.Disarm_need_rune = 10;
 			Equips.Add(equip);
 			return equip;
+		}
+
+		/// <summary>A new hero of the card, with the next hero id.</summary>
+		MsgHero NewHero(string cardId)
+		{
+			var hero = new MsgHero();
+			hero.Id = "hero-" + (++heroSeq + 1);
+			hero.Card_id = hero.Name = cardId;
+			hero.Nick = "";
+			hero.Level = 1;
+			hero.Level_max = 30;
+			hero.Hp = hero.Hp_max = 100;
+			hero.Status_hero = "USUAL";
+			hero.Equip_slots = Slots();
+			hero.Unit = Unit(0);
+			return hero;
 		}
 
 		static readonly string[] UNIT_TYPES = { "MELEE", "RANGE", "MAGE" };

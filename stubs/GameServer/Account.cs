@@ -155,6 +155,7 @@ namespace GameServer
 			HoldPushSettings();
 			HeroesAndItems();
 			GemState();
+			HireState(resFolder);
 			AddExplore(resFolder);
 			AddBattles();
 			Legions();
