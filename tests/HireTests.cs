@@ -5,7 +5,8 @@ using Xunit;
 // The hire jobs: from the city the top menu's shop button opens the shop, whose lottery tab lists the
 // draws (item/shop); a draw's buy button, after its confirmation, draws a hero for its gold (hero/pick).
 // A card the lord holds already merges into the held hero, which the hire popup shows and the limit
-// break popup raises.
+// break popup raises. A hero box from the inventory's item tab offers the cards (item/heroboxinfo);
+// the chosen one's hero comes out of it (item/heroboxselect).
 [Collection("UnityEngine")]
 public class HireTests
 {
@@ -40,5 +41,36 @@ public class HireTests
         LimitBreakPopup limit = Host.Shown<LimitBreakPopup>();
         Assert.True(Host.Wait(() => limit.levelTo.text != ""));
         Assert.Equal("[b]MAX [65FF02]Lv." + held.Level_max + "[-][/b]", limit.levelTo.text);
+    }
+
+    [Fact]
+    public void AHeroComesOutOfAHeroBox()
+    {
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.INVENTORY.ToString());
+        var tab = Host.Shown<InventoryPopup>().tabs.GetTab<ConsumeItemTab>();
+        Host.Tap(tab.tabButton);
+        Assert.True(Host.Wait(() => tab.count.text != ""));
+        MsgItem box = server.Account.Items.Single(i => i.Type.StartsWith("HERO_BOX_SELECT"));
+        ConsumeItemCell cell = null;
+        tab.grid.ForEach<ConsumeItemCell>(c => (cell = c).data.Type != box.Type);
+        Host.Tap(cell);
+        Host.Tap(tab.useButton);
+        Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
+
+        HeroSelectionPopup select = Host.Shown<HeroSelectionPopup>();
+        SelectionCell card = null;
+        Assert.True(Host.Wait(() => (card = select.gridCards.GetCellComponent<SelectionCell>(0, 0)) != null));
+        MsgHero held = server.Account.Heroes.First(h => h.Card_id == card.data.card_id);
+        int levelMax = held.Level_max, count = box.Count;
+        Host.Tap(card.button);
+        Host.Tap(Host.Shown<HeroSelectionCardPopup>().GetButtonObject(HeroSelectionCardPopup.OK_BUTTON));
+        Assert.True(Host.Wait(() => select.rewardBox.activeSelf));
+        Host.Tap(select.rewardBtn);
+        Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
+        Assert.True(Host.Wait(() => select.IsComplete()));
+        Assert.Equal(count - 1, box.Count);
+        Assert.True(levelMax < held.Level_max);
+        Host.Shown<HirePopup>();
+        Assert.True(Host.Wait(() => cell.labelNum.text == "x" + box.Count));
     }
 }

@@ -48,6 +48,11 @@ namespace GameServer
 			stone.Type = stone.Name = "REFINE_STONE";
 			stone.Count = 3;
 			Items.Add(stone);
+			var box = new MsgItem();
+			box.Type = box.Name = "HERO_BOX_SELECT_1";
+			box.Count = 1;
+			box.Is_useable = true;
+			Items.Add(box);
 			HoldWeapons();
 
 			// The villain grades that heroes are promoted through, which the client looks up in the setting.

@@ -1,6 +1,7 @@
 // Server stand-in: hiring heroes. The shop lists one gold-priced draw; a draw charges its cost and
 // gives a hero of the next card of hero_wiki.csv, or, where the lord holds a hero of that card
 // already, merges it into that hero (Merged_hero): its level limit breaks and it gains exp and power.
+// A hero box offers the wiki's cards and gives the hero of the chosen one the same way.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -36,6 +37,8 @@ namespace GameServer
 			pick.Need_cost = HireGold;
 			pick.Pick_count = 1;
 			state["Picks"] = new List<MsgPick> { pick };
+			changes.Add("item/heroboxinfo", (q, r) => ((MsgItemHeroboxinfoResponse)r).Card_ids = wikiCards);
+			changes.Add("item/heroboxselect", (q, r) => OpenHeroBox((MsgItemHeroboxselectRequest)q, (MsgItemHeroboxselectResponse)r));
 			changes.Add("hero/pick", (q, r) => Hire(((MsgHeroPickRequest)q).Type_pick, (MsgHeroPickResponse)r));
 		}
 
@@ -51,9 +54,16 @@ namespace GameServer
 				throw new GameError("EC_GOLD", "Not enough gold");
 			}
 			Lord.Gold -= pick.Need_cost;
+			response.Pick_results = new List<MsgPickResult> { Draw(wikiCards[draws++ % wikiCards.Count]) };
+			response.Pick = pick;
+		}
+
+		/// <summary>A hero of the card: a new one, or merged into the held hero of that card.</summary>
+		MsgPickResult Draw(string cardId)
+		{
 			var result = new MsgPickResult();
-			result.Picked_hero = NewHero(wikiCards[draws++ % wikiCards.Count]);
-			MsgHero held = Heroes.Find(h => h.Card_id == result.Picked_hero.Card_id);
+			result.Picked_hero = NewHero(cardId);
+			MsgHero held = Heroes.Find(h => h.Card_id == cardId);
 			if (held == null)
 			{
 				Heroes.Add(result.Picked_hero);
@@ -67,10 +77,23 @@ namespace GameServer
 				result.Add_pow = MERGE_POW;
 				result.Merged_hero = held;
 			}
-			// Whole records, as the answer's own were filled before this change.
-			Fill(result, 1, new HashSet<System.Type> { typeof(MsgHeroPickResponse), typeof(MsgPickResult) });
-			response.Pick_results = new List<MsgPickResult> { result };
-			response.Pick = pick;
+			// A whole record, as the answer's own were filled before the change.
+			Fill(result, 1, new HashSet<System.Type> { typeof(MsgPickResult) });
+			return result;
+		}
+
+		/// <summary>Uses a hero box for the hero of the card chosen from the box's cards.</summary>
+		void OpenHeroBox(MsgItemHeroboxselectRequest request, MsgItemHeroboxselectResponse response)
+		{
+			MsgItem box = Items.Find(i => i.Type == request.Item_type);
+			if (box == null || box.Count < 1 || !wikiCards.Contains(request.Card_id))
+			{
+				throw new GameError("EC_ITEM", "No box " + request.Item_type + " for " + request.Card_id);
+			}
+			box.Count--;
+			response.Item = box;
+			response.Reward = new MsgRewardGain();
+			response.Reward.Pick_result = Draw(request.Card_id);
 		}
 	}
 }
