@@ -11,7 +11,8 @@ using Xunit;
 // (HeroSelectPopup) shows the lord's heroes and the first one's details, whose upgrade button
 // promotes it (VillainUpgradePopup, hero/villainpromote, BossLevelUpPopup), against the server
 // stand-in; and a hero is trained on another through TrainSelectPopup's own buttons (hero/traininfo,
-// hero/train, task/train, GrowPopup). LogIn and Wait serve the tests that don't start from the city yet.
+// hero/train, task/train, GrowPopup); the shown hero's unit tab raises the level of the unit it leads
+// (HeroPromotionConfirmPopup, hero/unitupgrade, UpgradePopup). LogIn and Wait serve the tests that don't start from the city yet.
 [Collection("UnityEngine")]
 public class HeroesTests
 {
@@ -109,5 +110,26 @@ public class HeroesTests
         Assert.Equal(level + 1, target.Level);
         Assert.DoesNotContain(server.Account.Heroes, h => h.Id == victimId);
         Assert.DoesNotContain(server.Account.Tasks, t => t.Type_task == "TRAIN");
+    }
+
+    [Fact]
+    public void TheShownHerosUnitGoesUpALevel()
+    {
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.HERO.ToString());
+        HeroSelectPopup list = Host.Shown<HeroSelectPopup>();
+        Assert.True(Host.Wait(() => list.detailView.GetHero() != null));
+        MsgUnit unit = server.Account.HeroUnit(server.Account.Heroes.Single(h => h.Id == list.detailView.GetHero().Id));
+        int level = unit.Level, gold = server.Account.Lord.Gold;
+        Host.Tap(list.detailView.tabUnit);
+        HeroUnitLevelUpView view = list.detailView.unitView.levelUpView;
+        Assert.True(Host.Wait(() => view.unitAtk.text != ""));
+        Assert.True(view.btnUpgrade.isEnabled);
+
+        Host.Tap(view.btnUpgrade);
+        HeroPromotionConfirmPopup confirm = Host.Shown<HeroPromotionConfirmPopup>();
+        Host.Tap(confirm.GetButtonObject(HeroPromotionConfirmPopup.CONTINUE_BUTTON));
+        Host.Shown<UpgradePopup>();
+        Assert.Equal(level + 1, unit.Level);
+        Assert.Equal(gold - unit.Level_info[level].Need_gold, server.Account.Lord.Gold);
     }
 }

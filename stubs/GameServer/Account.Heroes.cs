@@ -343,11 +343,7 @@ namespace GameServer
 			var results = new List<MsgEquip>();
 			for (int i = 1; i <= 2; i++)
 			{
-				var result = new MsgEquip();
-				foreach (PropertyInfo field in Fields(typeof(MsgEquip)))
-				{
-					field.SetValue(result, field.GetValue(equip));
-				}
+				MsgEquip result = Copy(equip);
 				result.Pow_bonus = equip.Pow_bonus + i;
 				result.Option_desces = new List<string> { "REFINED_" + i };
 				results.Add(result);
@@ -356,6 +352,17 @@ namespace GameServer
 			equip.Has_refine_result = true;
 			response.Refine_results = results;
 			response.Refine_stone = stone;
+		}
+
+		/// <summary>A copy of the record's fields (the lists and records in it shared).</summary>
+		static T Copy<T>(T message) where T : TBase, new()
+		{
+			var copy = new T();
+			foreach (PropertyInfo field in Fields(typeof(T)))
+			{
+				field.SetValue(copy, field.GetValue(message));
+			}
+			return copy;
 		}
 
 		/// <summary>The pending refine's results of the equip, taken off it (a cancel keeps the equip as it was).</summary>

@@ -156,6 +156,7 @@ namespace GameServer
 			HeroesAndItems();
 			GemState();
 			HireState(resFolder);
+			UnitState();
 			AddExplore(resFolder);
 			AddBattles();
 			Legions();
