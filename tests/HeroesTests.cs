@@ -12,7 +12,8 @@ using Xunit;
 // promotes it (VillainUpgradePopup, hero/villainpromote, BossLevelUpPopup), against the server
 // stand-in; and a hero is trained on another through TrainSelectPopup's own buttons (hero/traininfo,
 // hero/train, task/train, GrowPopup); the shown hero's unit tab raises the level of the unit it leads
-// (HeroPromotionConfirmPopup, hero/unitupgrade, UpgradePopup). LogIn and Wait serve the tests that don't start from the city yet.
+// (HeroPromotionConfirmPopup, hero/unitupgrade, UpgradePopup); a hurt hero recovers for runes from the
+// barracks' medicine tab (ElixerTab, HeroRecoveryPopup, hero/recoverinfo, hero/recover). LogIn and Wait serve the tests that don't start from the city yet.
 [Collection("UnityEngine")]
 public class HeroesTests
 {
@@ -131,5 +132,29 @@ public class HeroesTests
         Host.Shown<UpgradePopup>();
         Assert.Equal(level + 1, unit.Level);
         Assert.Equal(gold - unit.Level_info[level].Need_gold, server.Account.Lord.Gold);
+    }
+
+    [Fact]
+    public void AHurtHeroRecoversForRunes()
+    {
+        // A hero hurt in a battle.
+        MsgHero hurt = server.Account.Heroes.Last();
+        hurt.Status_hero = "INJURY";
+        hurt.Hp = 1;
+        int runes = server.Account.Lord.Rune;
+        // As the barracks' button (CityPopupCell, E_BARRACK) opens it.
+        BarrackPopup.Open();
+        var tab = Host.Shown<BarrackPopup>().tabs.GetTab<ElixerTab>();
+        HeroTroopThumbnailCell cell = null;
+        Assert.True(Host.Wait(() => (cell = tab.heroGrid.GetCellComponent<HeroTroopThumbnailCell>(0, 0)) != null));
+        Assert.Equal(hurt.Id, cell.GetHero().Id);
+
+        Host.Tap(tab.GetComponent<ButtonHandler>(), "recruit_btn");
+        Host.Tap(Host.Shown<HeroRecoveryPopup>().GetButtonObject("rune_btn"));
+        Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
+        Assert.True(Host.Wait(() => hurt.Status_hero == "USUAL"));
+        Assert.Equal(hurt.Hp_max, hurt.Hp);
+        Assert.Equal(runes - GameServer.Account.RecoverRunes, server.Account.Lord.Rune);
+        Assert.True(Host.Wait(() => tab.heroGrid.GetCellComponent<HeroTroopThumbnailCell>(0, 0) == null));
     }
 }

@@ -157,6 +157,7 @@ namespace GameServer
 			GemState();
 			HireState(resFolder);
 			UnitState();
+			RecoveryState();
 			AddExplore(resFolder);
 			AddBattles();
 			Legions();
