@@ -74,4 +74,47 @@ public class StoreTests
         Assert.Equal(runes, server.Account.Lord.Rune);
         Assert.Equal(runes, Net.Instance.GetLord().Rune);
     }
+
+    [Fact]
+    public void ALordBuysActionPointsWithRunesAtTheVipPrice()
+    {
+        Host.Tap(Host.Find<TopMenu>().buttons, "buy_ap_btn");
+        BuyResourcePopup popup = Host.Shown<BuyResourcePopup>();
+        MsgVipPurchaseInfo price = server.Account.Lord.Vip_prices.Ap;
+        int runes = server.Account.Lord.Rune, ap = server.Account.Lord.Action_point, chances = price.Remain_chance;
+        Assert.EndsWith(chances + "[-]", popup.runeRemainCount.text);
+
+        Host.Tap(popup.GetButton("rune_btn"));
+        ConfirmPopup confirm = Host.Shown<ConfirmPopup>();
+        Host.Tap(confirm.GetButtonObject(ConfirmPopup.OK));
+        Host.Shown<TitleMessagePopup>();
+        Assert.Equal(runes - price.Price, server.Account.Lord.Rune);
+        Assert.Equal(ap + price.Effect, server.Account.Lord.Action_point);
+        Assert.Equal(ap + price.Effect, Net.Instance.GetLord().Action_point);
+        Assert.EndsWith(chances - 1 + "[-]", popup.runeRemainCount.text);
+    }
+
+    [Fact]
+    public void ALordBuysAPackageOfItemsWithRunes()
+    {
+        Host.Tap(Host.Find<TopMenu>().buttons, "shop_btn");
+        ShopPopup shop = Host.Shown<ShopPopup>();
+        var tab = shop.tabs.GetTab<StoreConsumeTab>();
+        Host.Tap(tab.tabButton);
+        Assert.True(Host.Wait(() => tab.packGrid.GetContentsRowCount() > 0));
+        StorePackCell cell = tab.packGrid.GetCellComponent<StorePackCell>(0, 0);
+        MsgPackItem pack = server.Account.ShopPackages.Single(p => p.Name == cell.title.text);
+        int runes = server.Account.Lord.Rune, bought = pack.Buy_count;
+        MsgReward reward = pack.Items[0];
+        int had = server.Account.Items.Where(i => i.Type == reward.Type_reward).Sum(i => i.Count);
+
+        Host.Tap(cell.button);
+        ConfirmPopup confirm = Host.Shown<ConfirmPopup>();
+        Host.Tap(confirm.GetButtonObject(ConfirmPopup.OK));
+        Host.Shown<NoticePopup>();
+        Assert.Equal(runes - pack.Price, server.Account.Lord.Rune);
+        Assert.Equal(bought + 1, pack.Buy_count);
+        Assert.Equal(had + reward.Value, server.Account.Items.Single(i => i.Type == reward.Type_reward).Count);
+        Assert.Equal(runes - pack.Price, Net.Instance.GetLord().Rune);
+    }
 }

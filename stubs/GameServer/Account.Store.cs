@@ -1,6 +1,7 @@
 // Server stand-in: the shop. It lists rune-priced items and one cash item of the market, sells an
 // item for runes from the lord's stock, and accepts the check before a cash purchase; the cash
-// purchase itself is never paid (the platform answers unpaid), so nothing here delivers one.
+// purchase itself is never paid (the platform answers unpaid), so nothing here delivers one. It sells
+// AP and morale for runes at the VIP's price, a few times a day, and a rune-priced package of items.
 using System.Collections.Generic;
 using TTypes;
 
@@ -9,6 +10,7 @@ namespace GameServer
 	public partial class Account
 	{
 		public readonly List<MsgShopItem> ShopItems = new List<MsgShopItem>();
+		public readonly List<MsgPackItem> ShopPackages = new List<MsgPackItem>();
 
 		void OpenStore()
 		{
@@ -38,6 +40,23 @@ namespace GameServer
 			}
 			state["Cash_items"] = new List<MsgCashItem> { cash };
 			state["Expansion_shop"] = new MsgExpansionShop();
+			Lord.Vip_prices = new MsgVipPrices();
+			Lord.Vip_prices.Ap = new MsgVipPurchaseInfo { Effect = 10, Price = 20, Remain_chance = 3 };
+			Lord.Vip_prices.Morale = new MsgVipPurchaseInfo { Effect = 50, Price = 20, Remain_chance = 3 };
+			var pack = new MsgPackItem();
+			pack.Type = pack.Name = pack.Icon_id = "PACK_POTIONS";
+			pack.Price = 30;
+			pack.Buy_limit = 1;
+			pack.Items = new List<MsgReward>();
+			foreach (string type in new[] { "ITEM_AP_POTION", "ITEM_MORALE_POTION" })
+			{
+				pack.Items.Add(new MsgReward { Type_reward = type, Name = type, Value = 3 });
+			}
+			state["Package_items"] = ShopPackages;
+			ShopPackages.Add(pack);
+			changes["item/buyap"] = (q, r) => Lord.Action_point += Charge(Lord.Vip_prices.Ap);
+			changes["item/buymorale"] = (q, r) => Lord.Morale += Charge(Lord.Vip_prices.Morale);
+			changes["item/buypack"] = (q, r) => BuyPack(((MsgItemBuypackRequest)q).Type);
 			changes["item/shop"] = (q, r) => ((MsgItemShopResponse)r).Items = ShopItems;
 			changes["item/buy"] = (q, r) => Buy((MsgItemBuyRequest)q, (MsgItemBuyResponse)r);
 			changes["item/checkbuy"] = (q, r) => CashItem(((MsgItemCheckbuyRequest)q).Cash_item_id);
@@ -68,6 +87,41 @@ namespace GameServer
 			shopItem.Item.Count = item.Count;
 			response.Item = item;
 			response.Lord_simple = Lord;
+		}
+
+		/// <summary>Charges the runes of a purchase at the VIP's price and spends one of its chances; the effect bought.</summary>
+		int Charge(MsgVipPurchaseInfo info)
+		{
+			if (info.Remain_chance < 1 || Lord.Rune < info.Price)
+			{
+				throw new GameError("EC_NOT_ENOUGH_RUNE", "Not enough rune or chance");
+			}
+			Lord.Rune -= info.Price;
+			info.Remain_chance--;
+			return info.Effect;
+		}
+
+		/// <summary>Sells a package for its runes, up to its limit: each of its items goes to the lord's stock.</summary>
+		void BuyPack(string type)
+		{
+			MsgPackItem pack = ShopPackages.Find(p => p.Type == type);
+			if (pack == null || pack.Buy_count >= pack.Buy_limit || Lord.Rune < pack.Price)
+			{
+				throw new GameError("EC_NOT_ENOUGH_RUNE", "No package " + type + " to buy");
+			}
+			Lord.Rune -= pack.Price;
+			pack.Buy_count++;
+			foreach (MsgReward reward in pack.Items)
+			{
+				MsgItem item = Items.Find(i => i.Type == reward.Type_reward);
+				if (item == null)
+				{
+					item = new MsgItem();
+					item.Type = item.Name = reward.Type_reward;
+					Items.Add(item);
+				}
+				item.Count += reward.Value;
+			}
 		}
 
 		void CashItem(string type)
