@@ -117,4 +117,23 @@ public class StoreTests
         Assert.Equal(had + reward.Value, server.Account.Items.Single(i => i.Type == reward.Type_reward).Count);
         Assert.Equal(runes - pack.Price, Net.Instance.GetLord().Rune);
     }
+
+    [Fact]
+    public void TheVipBarShowsTheLordsLevelAndTheNextLevelsPerks()
+    {
+        Host.Tap(Host.Find<TopMenu>().buttons, "shop_btn");
+        ShopPopup shop = Host.Shown<ShopPopup>();
+        Host.Tap(shop.vip_bar.vipBtn);
+        VipInfoPopup vip = Host.Shown<VipInfoPopup>();
+        Assert.EndsWith(" " + server.Account.Lord.Vip_id, vip.labelTitle.text);
+        Assert.StartsWith("0 ", vip.myVipName.text);
+        int perks = vip.grid.GetContentsRowCount();
+        Assert.False(vip.GetButton("left_btn").gameObject.activeSelf);
+
+        Host.Tap(vip.GetButton("right_btn"));
+        Assert.True(Host.Wait(() => vip.myVipName.text.StartsWith("1 ")));
+        Assert.True(vip.grid.GetContentsRowCount() > perks);
+        Assert.True(vip.GetButton("left_btn").gameObject.activeSelf);
+        Assert.False(vip.GetButton("right_btn").gameObject.activeSelf);
+    }
 }
