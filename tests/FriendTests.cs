@@ -5,7 +5,7 @@ using Xunit;
 // The friends job: from the city the lord taps the top menu's friend button; the friend popup opens on
 // its game friend tab (friend/followerlist), which counts the friends and lists the recommended lords;
 // the lord follows the first of them from its cell (friend/follow) and the tab counts one friend more,
-// against the server stand-in.
+// against the server stand-in. The Facebook tab, with Facebook never signed in, offers its sign-in.
 [Collection("UnityEngine")]
 public class FriendTests
 {
@@ -34,5 +34,21 @@ public class FriendTests
         Assert.True(Host.Wait(() => server.Account.Friends.Any(f => f.Member.Name == name)));
         Assert.True(Host.Wait(() => tab.friendCnt.text == string.Format("({0} / {1})", server.Account.Friends.Count, max)));
         Assert.Equal(name, tab.friendGrid.GetCellComponent<KakaoFriendCell>(0, 0).lordName.text);
+    }
+
+    [Fact]
+    public void TheFacebookTabOffersASignInThatFailsWhileFacebookNeverSignsIn()
+    {
+        Host.Tap(Host.Find<TopMenu>().buttons, "friend_btn");
+        KakaoFriendPopup popup = Host.Shown<KakaoFriendPopup>();
+        var tab = popup.tabs.GetTab<FacebookFriendTab>();
+        Host.Tap(tab.tabButton);
+        Assert.True(Host.Wait(() => tab.switchFriendView.Is(false)));
+        Assert.Equal(0, tab.friendGrid.GetContentsRowCount());
+
+        // The guest's account is linked to its provider, so the prompt tries Facebook's sign-in, which fails.
+        Host.Tap(tab.btnFacebook);
+        Assert.StartsWith(Message.Get("19"), Host.Shown<MessagePopup>().message.text);
+        Assert.True(tab.switchFriendView.Is(false));
     }
 }

@@ -7,7 +7,9 @@ using Xunit;
 // the shop; its item tab lists the rune-priced goods, a cell's buy button opens the quantity list and
 // a row buys that many (item/buy); a row that costs more runes than the lord has sends nothing and
 // opens the guide to the runes. Cash: the top menu's rune button opens the rune tab, whose cell buys
-// through the platform's market, which answers unpaid: no delivery, the runes stay.
+// through the platform's market, which answers unpaid: no delivery, the runes stay. The top menu's
+// buy-AP button buys AP for runes at the VIP's price; the item tab sells a package of items for runes;
+// the shop's VIP bar opens the VIP levels and their perks.
 [Collection("UnityEngine")]
 public class StoreTests
 {

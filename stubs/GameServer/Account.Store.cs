@@ -47,11 +47,11 @@ namespace GameServer
 			vips[0].Buy_ap_effect = 10;
 			vips.Add(new MsgVip { Id = "1", Name = "1", Need_point = 500, Buy_ap_chance = 5, Buy_ap_effect = 10, Can_battle_skip = true, Daily_reward_gold = 1000 });
 			Lord.Vip_prices = new MsgVipPrices();
-			Lord.Vip_prices.Ap = new MsgVipPurchaseInfo { Effect = 10, Price = 20, Remain_chance = 3 };
-			Lord.Vip_prices.Morale = new MsgVipPurchaseInfo { Effect = 50, Price = 20, Remain_chance = 3 };
+			Lord.Vip_prices.Ap = new MsgVipPurchaseInfo { Effect = 10, Price = 2, Remain_chance = 3 };
+			Lord.Vip_prices.Morale = new MsgVipPurchaseInfo { Effect = 50, Price = 2, Remain_chance = 3 };
 			var pack = new MsgPackItem();
 			pack.Type = pack.Name = pack.Icon_id = "PACK_POTIONS";
-			pack.Price = 30;
+			pack.Price = 3;
 			pack.Buy_limit = 1;
 			pack.Items = new List<MsgReward>();
 			foreach (string type in new[] { "ITEM_AP_POTION", "ITEM_MORALE_POTION" })
