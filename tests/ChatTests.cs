@@ -5,7 +5,8 @@ using Xunit;
 
 // The chat job: from the city the lord taps the top menu's chat line; the chat popup opens on its
 // channel tab, whose send button posts the typed text (chat/chpost) and whose list then shows it
-// under the lord's name; an empty text sends nothing, against the server stand-in.
+// under the lord's name; an empty text sends nothing, against the server stand-in. The tab's channel
+// list changes the channel that the lord's posts go to.
 [Collection("UnityEngine")]
 public class ChatTests
 {
@@ -37,5 +38,29 @@ public class ChatTests
         Host.Tap(tab.submitButton);
         for (int i = 0; i < 20; i++) EngineLoop.Frame();
         Assert.Equal(said + 1, Net.Instance.GetChatHistory().GetChannelChat().Count());
+    }
+
+    [Fact]
+    public void ALordChangesTheChannelFromTheTabsListAndPostsThere()
+    {
+        Host.Tap(Host.Find<TopMenu>().GetComponentInChildren<ChatLineView>().openButton);
+        ChatPopup popup = Host.Shown<ChatPopup>();
+        var tab = popup.tabs.GetTab<ChannelChatTab>();
+        int from = ChatPopup.GetChannel();
+
+        Host.Tap(tab.channelDropDown.button);
+        Assert.True(tab.channelDropDown.grid.gameObject.activeSelf);
+        // The last of the channel table's languages, after the global channel.
+        ChannelChatCell cell = tab.channelDropDown.grid.GetComponentsInChildren<ChannelChatCell>().Last();
+        string name = cell.langName.text;
+        Host.Tap(cell.button);
+        Assert.Equal(name, tab.channelDropDown.label.text);
+        int to = ChatPopup.GetChannel();
+        Assert.NotEqual(from, to);
+
+        tab.input.value = "Hi there";
+        Host.Tap(tab.submitButton);
+        Assert.True(Host.Wait(() => server.Account.Channel(to).Any(c => c.Message == "Hi there")));
+        Assert.DoesNotContain(server.Account.Channel(from), c => c.Message == "Hi there");
     }
 }

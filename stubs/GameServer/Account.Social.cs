@@ -199,7 +199,7 @@ namespace GameServer
 			return chat;
 		}
 
-		List<MsgChat> Channel(int channel)
+		public List<MsgChat> Channel(int channel)
 		{
 			List<MsgChat> chats;
 			if (!channels.TryGetValue(channel, out chats))
