@@ -160,6 +160,7 @@ namespace GameServer
 			CityState();
 			AttendanceState();
 			DenState();
+			VisitorState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
