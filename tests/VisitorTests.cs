@@ -68,6 +68,13 @@ public class VisitorTests
 		Host.Tap(popup.GetButtonObject(VisitorPopup.USE_1_TICKET_BUTTON));
 		Assert.True(Host.Wait(() => account.Heroes.Count == heroes + 1));
 		Assert.Equal(1, account.Items.Single(i => i.Type == visitor.Visitor_id).Count);
+		// The new hero is shown; the lord taps on.
+		HirePopup hired = Host.Shown<HirePopup>();
+		for (int i = 0; i < 5 && hired.IsVisible(); i++) {
+			Host.Tap(hired.GetButtonObject(PopupBase.BTN_CLOSE));
+			EngineLoop.RunFrames(30, () => !hired.IsVisible());
+		}
+		Assert.False(hired.IsVisible());
 
 		Host.Tap(popup.GetButtonObject(VisitorPopup.LOG_BUTTON));
 		InvestLogPopup log = Host.Shown<InvestLogPopup>();
