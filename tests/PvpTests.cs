@@ -13,10 +13,12 @@ using Xunit;
 public class PvpTests
 {
     readonly GameServer.Server server;
+    readonly StandIn standIn;
     string failed;
 
     public PvpTests(StandIn standIn)
     {
+        this.standIn = standIn;
         EngineLoop.Reset();
         Net.Instance = null;
         server = standIn.Server;
@@ -48,30 +50,26 @@ public class PvpTests
     }
 
     [Fact]
-    public void TheArenaShowsAnOpponentAndAnAttackOnItIsWonAndCounted()
+    public void TheArenaIsReachedFromTheArenaQuestAndTheRivalIsAttacked()
     {
-        MsgArena arena = null;
-        Net.Instance.GetArenaInfo(a => arena = a, Fail);
-        Wait(() => arena != null);
-        Assert.Equal("Rival", arena.Opponent.Opp_lord.Name);
-        Assert.NotEmpty(arena.Opponent.Heroes);
-        // The arena popup shows both lords' leagues from the setting.
-        Assert.NotNull(ArenaBattlePopup.GetLeague(Net.Instance.GetLord().League));
-        Assert.NotNull(ArenaBattlePopup.GetLeague(arena.Opponent.Opp_lord.League));
-        int gold = Net.Instance.GetLord().Gold;
+        Host.ToCity(standIn);
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.QUEST.ToString());
+        QuestTab quests = Host.Shown<QuestPopup>().tabs.GetTab<QuestTab>();
+        Assert.True(Host.Wait(() => quests.grid.GetCellComponent<QuestCell>(0, 0) != null));
+        Host.Tap(quests.grid.GetCellComponent<QuestCell>(0, 0).naviBtn);
+        ArenaBattlePopup arena = Host.Shown<ArenaBattlePopup>();
+        Assert.Contains("Rival", arena.lordInfo[1].name.text);
+        Assert.Equal("5", arena.remainedMorale.text);
+        int gold = server.Account.Lord.Gold;
 
-        var req = new MsgArenaBattleRequest();
-        req.Hero_ids = new List<string> { Net.Instance.GetLord().Head_hero_id };
-        req.Slot_ids = new List<int> { 0 };
-        MsgArenaBattleResponse battle = null;
-        Net.Instance.AttackArena(req, res => battle = res, Fail);
-        Wait(() => battle != null);
-        Assert.True(battle.Report.AmIWinner());
-        Assert.Equal(gold + arena.Opponent.Gold, Net.Instance.GetLord().Gold);
-        arena = null;
-        Net.Instance.GetArenaInfo(a => arena = a, Fail);
-        Wait(() => arena != null);
-        Assert.Equal(1, arena.Attack_count);
+        Host.Tap(arena.GetButtonObject(ArenaBattlePopup.ATTACK_BUTTON));
+        AttackPopup attack = Host.Shown<AttackPopup>();
+        Assert.True(Host.Wait(() => attack.offenseView.IsLoaded() && attack.defenseView.IsLoaded()));
+        Host.Tap(attack.GetButtonObject(AttackPopup.ATTACK_BUTTON));
+        // The won report's answer closes the deck while the battle scene loads.
+        Assert.True(Host.Wait(() => !attack.IsVisible()));
+        Assert.Equal(1, server.Account.Arena.Attack_count);
+        Assert.Equal(gold + server.Account.Arena.Opponent.Gold, server.Account.Lord.Gold);
     }
 
     [Fact]

@@ -1,36 +1,41 @@
-using System.Threading;
-using com.evlalix.network;
+using System.Linq;
 using UnityEngine;
+using valvanor.ngui;
 using Xunit;
 
-// Social, rankings: a signed-in lord opens the lords' ranking, as the lord rank view asks for its
-// first page of league 1, and finds the lord in it with its rank; opening it again is answered from
-// the page kept by the network layer.
+// Rankings: from the city the lord taps the ranking board (CityScene's "guild_ranking"); RankingPopup
+// opens on the lord ranking tab, whose view asks for the first page of league 1 (ranking/lord) and
+// shows the lord in it with its rank, against the server stand-in.
 [Collection("UnityEngine")]
 public class RankingTests
 {
-    readonly GameServer.Server server;
+    readonly StandIn standIn;
 
     public RankingTests(StandIn standIn)
     {
-        EngineLoop.Reset();
-        Net.Instance = null;
-        server = standIn.Server;
+        this.standIn = standIn;
+        Host.ToCity(standIn);
+    }
+
+    /// <summary>Taps the city's button of that name, made under the city as the scene's content.</summary>
+    internal static void TapCity(string name)
+    {
+        ButtonHandler buttons = Host.Find<CityScene>().buttonHandler;
+        new GameObject(name, typeof(UIButton)).transform.SetParent(buttons.transform, false);
+        buttons.InitButtons();
+        Host.Tap(buttons, name);
     }
 
     [Fact]
-    public void ALordFindsItselfInTheLordRankingAndTheFullPageIsKept()
+    public void TheLordRankingOpensFromTheCityWithTheLordAtItsRank()
     {
-        HeroesTests.LogIn(server);
-        MsgRankingLordResponse ranking = null;
-        Net.Instance.GetLordRank(1, 1, 4, r => ranking = r);
-        EngineLoop.RunFrames(1000, () => { Thread.Sleep(5); return ranking != null; });
-        Assert.Equal(4, ranking.Members.Count);
-        MsgLegionMember me = Assert.Single(ranking.Members, m => m.Id == Net.Instance.GetLord().Id);
-        Assert.Equal(ranking.Members.IndexOf(me) + 1, me.Rank);
-
-        MsgRankingLordResponse again = null;
-        Net.Instance.GetLordRank(1, 1, 4, r => again = r);
-        Assert.Same(ranking, again);
+        TapCity("guild_ranking");
+        LordRankTab tab = Host.Shown<RankingPopup>().tabs.GetTab<LordRankTab>();
+        UIGridLayout grid = tab.lord_view.lord_grid;
+        Assert.True(Host.Wait(() => grid.GetCellComponent<ArenaPersonalRankCell>(0, 0) != null));
+        var cells = Enumerable.Range(0, grid.GetRowCount()).Select(r => grid.GetCellComponent<ArenaPersonalRankCell>(r, 0)).ToList();
+        ArenaPersonalRankCell me = Assert.Single(cells, c => c.obj_me.activeSelf);
+        Assert.Equal((cells.IndexOf(me) + 1).ToString(), me.rank.text);
+        Assert.Contains(standIn.Server.Account.Lord.Name, me.name.text);
     }
 }

@@ -32,9 +32,9 @@ namespace GameServer
 
 			// One arena league and one VFC league ("1", the whole league) that the lords are in.
 			var setting = (MsgSetting)state["Setting"];
-			setting.Leagues = new List<MsgLeague> { League("LEAGUE_1") };
+			setting.Leagues = new List<MsgLeague> { League("1") };
 			setting.Vfc_leagues = new List<MsgLeague> { League("1") };
-			Lord.League = rival.League = "LEAGUE_1";
+			Lord.League = rival.League = "1";
 
 			var arena = new MsgArena();
 			arena.Attack_count_max = 5;
@@ -43,6 +43,13 @@ namespace GameServer
 			arena.Opponent.Gold = 100;
 			arena.Opponent.Heroes = new List<MsgHero> { rivalHero };
 			state["Arena"] = arena;
+			// The quest whose guide leads from the city to the arena (navigator_action "arena").
+			var quest = new MsgQuest();
+			quest.Quest_id = "Q_ARENA_1";
+			quest.Quest_type = "ARENA";
+			quest.Title = quest.Quest_id;
+			quest.Dest_val_str = "1";
+			((List<MsgQuest>)state["Quests"]).Add(quest);
 
 			var colosseum = new MsgColosseum();
 			colosseum.Status = "IDLE";
@@ -116,7 +123,7 @@ namespace GameServer
 			changes["tower/battledone"] = (q, r) => TowerBattleDone((MsgTowerBattledoneRequest)q, (MsgTowerBattledoneResponse)r);
 		}
 
-		MsgArena Arena { get { return (MsgArena)state["Arena"]; } }
+		public MsgArena Arena { get { return (MsgArena)state["Arena"]; } }
 		MsgColosseum Colosseum { get { return (MsgColosseum)state["Colosseum"]; } }
 
 		MsgTower Tower(string id)
