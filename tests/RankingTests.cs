@@ -5,7 +5,8 @@ using Xunit;
 
 // Rankings: from the city the lord taps the ranking board (CityScene's "guild_ranking"); RankingPopup
 // opens on the lord ranking tab, whose view asks for the first page of league 1 (ranking/lord) and
-// shows the lord in it with its rank, against the server stand-in.
+// shows the lord in it with its rank; its legion tab shows the legions by rank (ranking/legion),
+// against the server stand-in.
 [Collection("UnityEngine")]
 public class RankingTests
 {
@@ -37,5 +38,17 @@ public class RankingTests
         ArenaPersonalRankCell me = Assert.Single(cells, c => c.obj_me.activeSelf);
         Assert.Equal((cells.IndexOf(me) + 1).ToString(), me.rank.text);
         Assert.Contains(standIn.Server.Account.Lord.Name, me.name.text);
+    }
+
+    [Fact]
+    public void TheLegionRankingTabShowsTheLegionsByRank()
+    {
+        TapCity("guild_ranking");
+        GuildRankTab tab = Host.Shown<RankingPopup>().tabs.GetTab<GuildRankTab>();
+        Host.Tap(tab.tabButton);
+        Assert.True(Host.Wait(() => tab.rank_view.legion_grid.GetCellComponent<LegionRankCell>(0, 0) != null));
+        LegionRankCell first = tab.rank_view.legion_grid.GetCellComponent<LegionRankCell>(0, 0);
+        Assert.StartsWith("Vanguard(", first.legionName.text);
+        Assert.Equal("icon_rank_1", first.rankSprite.spriteName);
     }
 }

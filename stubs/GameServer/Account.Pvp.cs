@@ -13,6 +13,7 @@ namespace GameServer
 	public partial class Account
 	{
 		int reportSeq;
+		MsgColosseumRanker colosseumRival;
 		// The VFC index as the client reads it; vfc/index answers a copy of its fields.
 		readonly MsgVfcIndexResponse vfc = new MsgVfcIndexResponse();
 
@@ -63,7 +64,8 @@ namespace GameServer
 			state["Fight_hero_ids"] = new List<string>();
 			var ranker = new MsgColosseumRanker();
 			ranker.Member = rival;
-			state["Rankers"] = new List<MsgColosseumRanker> { ranker };
+			ranker.Win_count = 2;
+			colosseumRival = ranker;
 
 			var floor = new MsgTowerFloor();
 			floor.Id = "floor-1";
@@ -119,6 +121,8 @@ namespace GameServer
 			changes["colosseum/battle"] = (q, r) => ColosseumBattle((MsgColosseumBattleResponse)r);
 			changes["colosseum/battledone"] = (q, r) => ColosseumBattleDone((MsgColosseumBattledoneResponse)r);
 			changes["colosseum/retreat"] = (q, r) => Colosseum.Status = "IDLE";
+			changes["colosseum/ranking"] = (q, r) => ColosseumRanking((MsgColosseumRankingResponse)r);
+			changes["ranking/legion"] = (q, r) => LegionRanking((MsgRankingLegionResponse)r);
 			changes["tower/battle"] = (q, r) => TowerBattle((MsgTowerBattleRequest)q, (MsgTowerBattleResponse)r);
 			changes["tower/battledone"] = (q, r) => TowerBattleDone((MsgTowerBattledoneRequest)q, (MsgTowerBattledoneResponse)r);
 		}
@@ -229,7 +233,6 @@ namespace GameServer
 			Colosseum.Progress++;
 			Colosseum.Win_count++;
 			Colosseum.Win_count_best = Math.Max(Colosseum.Win_count_best, Colosseum.Win_count);
-			((List<MsgColosseumRanker>)state["Rankers"])[0].Win_count = Colosseum.Win_count_best;
 			response.Report_id = "report-" + (++reportSeq);
 			response.Report = Won("COLOSSEUM");
 		}
@@ -300,6 +303,33 @@ namespace GameServer
 				response.Members[i].Rank = i + 1;
 			}
 			vfc.Ranking_info.Rank = me.Rank;
+		}
+
+		/// <summary>The colosseum's ranking: the lord at its best run and the rival, the one with more wins first.</summary>
+		void ColosseumRanking(MsgColosseumRankingResponse response)
+		{
+			var me = new MsgColosseumRanker();
+			me.Member = new MsgLegionMember();
+			me.Member.Id = Lord.Id;
+			me.Member.Name = Lord.Name;
+			me.Member.Level = Lord.Level;
+			me.Win_count = Colosseum.Win_count_best;
+			response.Rankers = new List<MsgColosseumRanker> { me, colosseumRival }.OrderByDescending(r => r.Win_count).ToList();
+			for (int i = 0; i < response.Rankers.Count; i++)
+			{
+				response.Rankers[i].Member.Rank = i + 1;
+			}
+			response.My_rank = me.Member.Rank;
+		}
+
+		/// <summary>The legions ranked by their medals.</summary>
+		void LegionRanking(MsgRankingLegionResponse response)
+		{
+			response.Legions = response.Legions.OrderByDescending(l => l.Medal_count).ThenBy(l => l.Id).ToList();
+			for (int i = 0; i < response.Legions.Count; i++)
+			{
+				response.Legions[i].Rank = i + 1;
+			}
 		}
 
 		/// <summary>Persuasion with gold: the hero works on the prisoner in a PERSUADE task of the prisoner's Need_time.</summary>
