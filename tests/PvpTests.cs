@@ -7,8 +7,10 @@ using TTypes;
 using UnityEngine;
 using Xunit;
 
-// PvP modes: the arena, the colosseum and the tower, through the network layer LzServer's calls
-// that their scenes and popups make, against the server stand-in.
+// PvP modes against the server stand-in. The arena runs as a job: from the city's arena quest (its
+// guide button) to ArenaBattlePopup, whose attack button opens the deck and attacks the rival. The
+// colosseum, tower, VFC and prison still go through the network layer LzServer's calls that their
+// scenes and popups make (issue 19: each to become a job from its handler).
 [Collection("UnityEngine")]
 public class PvpTests
 {
@@ -55,8 +57,11 @@ public class PvpTests
         Host.ToCity(standIn);
         Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.QUEST.ToString());
         QuestTab quests = Host.Shown<QuestPopup>().tabs.GetTab<QuestTab>();
-        Assert.True(Host.Wait(() => quests.grid.GetCellComponent<QuestCell>(0, 0) != null));
-        Host.Tap(quests.grid.GetCellComponent<QuestCell>(0, 0).naviBtn);
+        // The arena quest is the one not done yet: its cell shows the guide button.
+        QuestCell arenaQuest = null;
+        Assert.True(Host.Wait(() => (arenaQuest = Enumerable.Range(0, quests.grid.GetRowCount())
+            .Select(r => quests.grid.GetCellComponent<QuestCell>(r, 0)).FirstOrDefault(c => c != null && c.naviBtn.gameObject.activeSelf)) != null));
+        Host.Tap(arenaQuest.naviBtn);
         ArenaBattlePopup arena = Host.Shown<ArenaBattlePopup>();
         Assert.Contains("Rival", arena.lordInfo[1].name.text);
         Assert.Equal("5", arena.remainedMorale.text);
@@ -101,7 +106,9 @@ public class PvpTests
         MsgColosseumRankingResponse ranking = null;
         Net.Instance.GetColoRanking(1, 10, res => ranking = res, Fail);
         Wait(() => ranking != null);
-        Assert.Equal(1, ranking.Rankers[0].Win_count);
+        MsgColosseumRanker me = Assert.Single(ranking.Rankers, r => r.Member.Id == Net.Instance.GetLord().Id);
+        Assert.Equal(1, me.Win_count);
+        Assert.Equal(ranking.Rankers.IndexOf(me) + 1, ranking.My_rank);
     }
 
     [Fact]

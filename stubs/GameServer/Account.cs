@@ -138,6 +138,7 @@ namespace GameServer
 				{ "auth/changename", (q, r) => Lord.Name = ((MsgAuthChangenameRequest)q).New_name },
 				{ "hero/rename", (q, r) => Hero(((MsgHeroRenameRequest)q).Hero_id).Nick = ((MsgHeroRenameRequest)q).New_nick },
 				{ "hero/protect", (q, r) => Hero(((MsgHeroProtectRequest)q).Hero_id).Is_protected = ((MsgHeroProtectRequest)q).Is_protected },
+				{ "hero/protectequip", (q, r) => Equip(((MsgHeroProtectequipRequest)q).Equip_id).Is_protected = ((MsgHeroProtectequipRequest)q).Is_protected },
 				{ "hero/setheadhero", (q, r) => Lord.Head_hero_id = Hero(((MsgHeroSetheadheroRequest)q).Hero_id).Id },
 				{ "auth/pushsetting", (q, r) => PushSetting((MsgAuthPushsettingRequest)q) },
 				{ "trigger/setsave", (q, r) => Save((MsgTriggerSetsaveRequest)q) },
@@ -155,6 +156,7 @@ namespace GameServer
 			AddBattles();
 			Legions();
 			SocialState();
+			QuestState();
 			PvpState();
 		}
 
@@ -253,6 +255,12 @@ namespace GameServer
 		{
 			Type type = property.PropertyType;
 			object value;
+			// Beside the heroes that an answer gives (a draw's, a quest's Pick_results), Equips are the
+			// equips it gives, which the client adds to the bag: none here, not the bag itself.
+			if (property.Name == "Equips" && property.DeclaringType.GetProperty("Pick_results") != null)
+			{
+				return null;
+			}
 			if (state.TryGetValue(property.Name, out value) && type.IsInstanceOfType(value))
 			{
 				return value;
@@ -286,7 +294,8 @@ namespace GameServer
 
 		/// <summary>
 		/// The element that a string field of the request names: the request's "Hero_id" names the
-		/// MsgHero whose Id it is, its "Type" the MsgBuilding whose Type_building it is; a field of
+		/// MsgHero whose Id it is ("Equip_id" the MsgEquip whose own Equip_id it is, where the element
+		/// has no Id), its "Type" the MsgBuilding whose Type_building it is; a field of
 		/// the same name in both ("Type_building") names the element holding the same value. The
 		/// element's own id naming no element is an error.
 		/// </summary>
@@ -297,7 +306,7 @@ namespace GameServer
 			{
 				var id = (string)field.GetValue(request);
 				bool key = field.Name.Equals(element + "_id", StringComparison.OrdinalIgnoreCase);
-				PropertyInfo match = key ? elementType.GetProperty("Id")
+				PropertyInfo match = key ? elementType.GetProperty("Id") ?? elementType.GetProperty(field.Name)
 					: field.Name == "Type" ? elementType.GetProperty("Type") ?? elementType.GetProperty("Type_" + element)
 					: elementType.GetProperty(field.Name);
 				if (id == null || match == null || match.PropertyType != typeof(string) || field.Name == "Name")
@@ -331,7 +340,7 @@ namespace GameServer
 			{
 				Type type = property.PropertyType;
 				object value = property.GetValue(message);
-				if (value == null)
+				if (value == null && !IsEvent(property))
 				{
 					if (type == typeof(string))
 					{
