@@ -158,6 +158,7 @@ namespace GameServer
 			SocialState();
 			QuestState();
 			PvpState();
+			CityState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
