@@ -159,6 +159,7 @@ namespace GameServer
 			QuestState();
 			PvpState();
 			CityState();
+			AttendanceState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
