@@ -122,6 +122,9 @@ namespace GameServer
 			changes["colosseum/battledone"] = (q, r) => ColosseumBattleDone((MsgColosseumBattledoneResponse)r);
 			changes["colosseum/retreat"] = (q, r) => Colosseum.Status = "IDLE";
 			changes["colosseum/ranking"] = (q, r) => ColosseumRanking((MsgColosseumRankingResponse)r);
+			// The ranked lords are sent whole (a head hero, as the ranking's cells read it).
+			Action<TBase, TBase> lordRanking = changes["ranking/lord"];
+			changes["ranking/lord"] = (q, r) => { lordRanking(q, r); Fill(r, 0, new HashSet<Type> { r.GetType() }); };
 			changes["ranking/legion"] = (q, r) => LegionRanking((MsgRankingLegionResponse)r);
 			changes["tower/battle"] = (q, r) => TowerBattle((MsgTowerBattleRequest)q, (MsgTowerBattleResponse)r);
 			changes["tower/battledone"] = (q, r) => TowerBattleDone((MsgTowerBattledoneRequest)q, (MsgTowerBattledoneResponse)r);

@@ -224,11 +224,6 @@ namespace GameServer
 			if (changes.TryGetValue(key, out change))
 			{
 				change(request, response);
-				// What the change put in is sent whole too.
-				if (response != null)
-				{
-					Fill(response, 0, new HashSet<Type> { type });
-				}
 			}
 			return response;
 		}
