@@ -71,8 +71,8 @@ public class PvpTests
         AttackPopup attack = Host.Shown<AttackPopup>();
         Assert.True(Host.Wait(() => attack.offenseView.IsLoaded() && attack.defenseView.IsLoaded()));
         Host.Tap(attack.GetButtonObject(AttackPopup.ATTACK_BUTTON));
-        // The won report's answer closes the deck while the battle scene loads.
-        Assert.True(Host.Wait(() => !attack.IsVisible()));
+        // The won report's answer closes the deck and loads the battle scene with it.
+        Assert.True(Host.Wait(() => !attack.IsVisible() && Application.loadedLevelName == "battle"));
         Assert.Equal(1, server.Account.Arena.Attack_count);
         Assert.Equal(gold + server.Account.Arena.Opponent.Gold, server.Account.Lord.Gold);
     }

@@ -1,7 +1,9 @@
 // Server stand-in: the PvP modes of the one account (arena, colosseum, tower, VFC, prison). One
 // rival lord is the arena's and the VFC's opponent and the rankings' other lord, and one of its
-// heroes sits in the prison; an attack is a won battle whose report names the attacker the winner;
-// the counts it moves are the ones the client shows.
+// heroes sits in the prison; an attack is a won battle whose report is built from the two parties
+// (the lord's heroes named in the request, the rival's) and names the attacker the winner; the counts
+// it moves are the ones the client shows. The rankings: the colosseum's (the lord and the rival) and
+// the legions' (by medals); the arena quest leads from the city to the arena.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -115,10 +117,10 @@ namespace GameServer
 			changes["vfc/index"] = (q, r) => Copy(vfc, r);
 			changes["vfc/battle"] = (q, r) => VfcBattle((MsgVfcBattleRequest)q, (MsgVfcBattleResponse)r);
 			changes["vfc/ranking"] = (q, r) => VfcRanking((MsgVfcRankingResponse)r);
-			changes["arena/battle"] = (q, r) => ArenaBattle((MsgArenaBattleResponse)r);
+			changes["arena/battle"] = (q, r) => ArenaBattle((MsgArenaBattleRequest)q, (MsgArenaBattleResponse)r);
 			changes["colosseum/enter"] = (q, r) => ColosseumEnter((MsgColosseumEnterRequest)q);
 			changes["colosseum/choice"] = (q, r) => Colosseum.Status = Colosseum.Status == "CHOICE" ? "FIGHT" : throw new GameError("EC_COLOSSEUM", "Not choosing");
-			changes["colosseum/battle"] = (q, r) => ColosseumBattle((MsgColosseumBattleResponse)r);
+			changes["colosseum/battle"] = (q, r) => ColosseumBattle((MsgColosseumBattleRequest)q, (MsgColosseumBattleResponse)r);
 			changes["colosseum/battledone"] = (q, r) => ColosseumBattleDone((MsgColosseumBattledoneResponse)r);
 			changes["colosseum/retreat"] = (q, r) => Colosseum.Status = "IDLE";
 			changes["colosseum/ranking"] = (q, r) => ColosseumRanking((MsgColosseumRankingResponse)r);
@@ -172,25 +174,28 @@ namespace GameServer
 			}
 		}
 
-		/// <summary>A won battle's report: the attacker's party, the lord's, wins against the rival's.</summary>
-		MsgBattleReport Won(string typeBattle)
+		/// <summary>
+		/// A won battle's report built from the parties: the lord's heroes (its head hero where the
+		/// request names none) beat the rival's, in the turns of Account.Battles.cs.
+		/// </summary>
+		MsgBattleReport Won(string typeBattle, List<string> heroIds, List<int> slots, List<MsgHero> defenders)
 		{
 			var report = new MsgBattleReport();
 			report.Type_battle = typeBattle;
 			report.Type_party_winner = "ATTACK";
 			report.Type_battle_result = "TURN_OVER";
 			report.Is_finished = true;
-			report.Battle_party_attack = new MsgBattlePartyInfo();
-			report.Battle_party_attack.Lord_id = Lord.Id;
-			report.Battle_party_attack.Lord_name = Lord.Name;
-			report.Battle_party_defense = new MsgBattlePartyInfo();
-			report.Battle_party_defense.Lord_id = Arena.Opponent.Opp_lord.Id;
-			report.Battle_party_defense.Lord_name = Arena.Opponent.Opp_lord.Name;
-			Fill(report, 1, new HashSet<Type> { typeof(MsgBattleReport) });
+			List<string> ids = (heroIds ?? new List<string>()).Where(id => !string.IsNullOrEmpty(id)).ToList();
+			List<MsgHero> heroes = (ids.Count > 0 ? ids : new List<string> { Lord.Head_hero_id }).Select(Hero).ToList();
+			report.Battle_party_attack = BattleParty(Lord.Id, Lord.Name, heroes, slots, "NORMAL");
+			report.Battle_party_defense = BattleParty(Arena.Opponent.Opp_lord.Id, Arena.Opponent.Opp_lord.Name, defenders, null, "NORMAL");
+			report.Battle_turn_infos = Turns(report.Battle_party_attack, report.Battle_party_defense.Hero_infos[0]);
+			report.Turn_max = report.Battle_turn_infos.Count;
+			Fill(report, 0, new HashSet<Type> { typeof(MsgBattleReport) });
 			return report;
 		}
 
-		void ArenaBattle(MsgArenaBattleResponse response)
+		void ArenaBattle(MsgArenaBattleRequest request, MsgArenaBattleResponse response)
 		{
 			if (Arena.Attack_count >= Arena.Attack_count_max)
 			{
@@ -200,7 +205,7 @@ namespace GameServer
 			Arena.Opponent.Arena_win_count++;
 			Lord.Gold += Arena.Opponent.Gold;
 			response.Report_id = "report-" + (++reportSeq);
-			response.Report = Won("ARENA");
+			response.Report = Won("ARENA", request.Hero_ids, request.Slot_ids, Arena.Opponent.Heroes);
 		}
 
 		void ColosseumEnter(MsgColosseumEnterRequest request)
@@ -215,7 +220,7 @@ namespace GameServer
 			state["Fight_hero_ids"] = new List<string>(request.Hero_ids ?? new List<string>());
 		}
 
-		void ColosseumBattle(MsgColosseumBattleResponse response)
+		void ColosseumBattle(MsgColosseumBattleRequest request, MsgColosseumBattleResponse response)
 		{
 			if (Colosseum.Status != "FIGHT")
 			{
@@ -223,7 +228,7 @@ namespace GameServer
 			}
 			Colosseum.Battle_id = "battle-" + (++reportSeq);
 			response.Battle_id = Colosseum.Battle_id;
-			response.Report = Won("COLOSSEUM");
+			response.Report = Won("COLOSSEUM", request.Hero_ids, request.Slot_ids, Colosseum.Opp_heroes);
 		}
 
 		void ColosseumBattleDone(MsgColosseumBattledoneResponse response)
@@ -237,7 +242,7 @@ namespace GameServer
 			Colosseum.Win_count++;
 			Colosseum.Win_count_best = Math.Max(Colosseum.Win_count_best, Colosseum.Win_count);
 			response.Report_id = "report-" + (++reportSeq);
-			response.Report = Won("COLOSSEUM");
+			response.Report = Won("COLOSSEUM", (List<string>)state["Fight_hero_ids"], null, Colosseum.Opp_heroes);
 		}
 
 		void TowerBattle(MsgTowerBattleRequest request, MsgTowerBattleResponse response)
@@ -249,12 +254,13 @@ namespace GameServer
 			}
 			tower.Ticket_remains--;
 			response.Battle_id = "battle-" + (++reportSeq);
-			response.Report = Won("TOWER");
+			response.Report = Won("TOWER", request.Hero_ids, request.Slot_ids, tower.Floor_now.Heroes);
 		}
 
 		void TowerBattleDone(MsgTowerBattledoneRequest request, MsgTowerBattledoneResponse response)
 		{
 			MsgTower tower = Tower(request.Tower_id);
+			MsgBattleReport report = Won("TOWER", null, null, tower.Floor_now.Heroes);
 			var floor = new MsgTowerFloor();
 			floor.Id = "floor-" + (int.Parse(tower.Floor_now.Id.Substring(6)) + 1);
 			floor.Name = floor.Id;
@@ -263,7 +269,7 @@ namespace GameServer
 			tower.Tower_clear_count++;
 			response.Tower = tower;
 			response.Report_id = "report-" + (++reportSeq);
-			response.Report = Won("TOWER");
+			response.Report = report;
 		}
 
 		void VfcBattle(MsgVfcBattleRequest request, MsgVfcBattleResponse response)
@@ -282,7 +288,7 @@ namespace GameServer
 			vfc.Ranking_info.Win_count++;
 			vfc.Ranking_info.Score += 10;
 			response.Battle_id = "battle-" + (++reportSeq);
-			response.Report = Won("VFC");
+			response.Report = Won("VFC", request.Hero_ids, request.Slot_ids, opponent.Defence_info.Heroes);
 			response.Remain_attack_count = vfc.Remain_attack_count;
 		}
 
