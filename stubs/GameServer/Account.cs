@@ -163,6 +163,8 @@ namespace GameServer
 			PvpState();
 			CityState();
 			AttendanceState();
+			DenState();
+			VisitorState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
