@@ -159,8 +159,8 @@ namespace GameServer
 			AddBattles();
 			Legions();
 			SocialState();
-			PvpState();
 			QuestState();
+			PvpState();
 			CityState();
 			AttendanceState();
 			DenState();
