@@ -105,7 +105,7 @@ public class CityTests
 		Host.Tap(buy.invenGrid.GetCellComponent<BuyResourceCell>(0, 0).useButton);
 		Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
 		Assert.True(Host.Wait(() => ticket.Count == tickets - 1));
-		Assert.True(task.Due_to <= due - GameServer.Account.TICKET_SECONDS);
+		Assert.True(task.Due_to <= due - GameServer.Account.TICKET_SECONDS, task.Due_to + " after " + due);
 		Host.Tap(Host.Shown<TitleMessagePopup>().GetButtonObject(PopupBase.BTN_CLOSE));
 
 		// Runes finish it now: the farm goes up a level.
