@@ -1,7 +1,8 @@
 // Server stand-in: the city's buildings. What a development needs (the palace at a level, gold, food,
 // time) and charges, the VIP's developers, the runes that finish a task at once (the setting's
 // time-rune table, charged when a development is finished quick) and a ticket that cuts a task's
-// time. No game rules beyond keeping the answers consistent.
+// time; the expansions of the hero, prison and bag slots, a level a time for runes. No game rules
+// beyond keeping the answers consistent.
 using System;
 using System.Collections.Generic;
 using TTypes;
@@ -13,6 +14,11 @@ namespace GameServer
 		public const int TICKET_SECONDS = 30;
 		const int DEVELOP_GOLD = 100;
 		const int DEVELOP_FOOD = 100;
+		const int EXPAND_LEVELS = 3;
+		const int EXPAND_AMOUNT = 5;
+		const int EXPAND_PRICE = 10;
+
+		public List<MsgExpandPair> ExpandPairs { get { return (List<MsgExpandPair>)state["Expand_pairs"]; } }
 
 		void CityState()
 		{
@@ -39,6 +45,14 @@ namespace GameServer
 			ticket.Count = 2;
 			Items.Add(ticket);
 
+			Lord.Prison_cell_base_count = 3;
+			state["Expand_pairs"] = new List<MsgExpandPair>();
+			foreach (string type in new[] { "HERO_EXPAND", "PRISON_EXPAND", "BAG_EXPAND" })
+			{
+				ExpandPairs.Add(new MsgExpandPair { Type_expand = type, Current_expand = ExpandLevel(type, 0), Next_expand = ExpandLevel(type, 1) });
+			}
+			changes["auth/expand"] = (q, r) => ((MsgAuthExpandResponse)r).Expand_pair = Expand(((MsgAuthExpandRequest)q).Type_expand);
+
 			changes["building/develop"] = (q, r) =>
 			{
 				Develop((MsgBuildingDevelopRequest)q, (MsgBuildingDevelopResponse)r);
@@ -57,6 +71,42 @@ namespace GameServer
 				Lord.Rune -= rune;
 			};
 			changes["item/usetimereduceticket"] = (q, r) => Shorten((MsgItemUsetimereduceticketRequest)q);
+		}
+
+		static MsgExpand ExpandLevel(string type, int level)
+		{
+			if (level > EXPAND_LEVELS)
+			{
+				return null;
+			}
+			return new MsgExpand { Id = type + "_" + level, Name = type + "_" + level, Desc = "", Expand_amount = level * EXPAND_AMOUNT, Price = level * EXPAND_PRICE };
+		}
+
+		/// <summary>Buys the next expansion of the type: the pair advances, the lord's maximum rises by the difference and the runes are taken.</summary>
+		MsgExpandPair Expand(string type)
+		{
+			MsgExpandPair pair = ExpandPairs.Find(p => p.Type_expand == type);
+			if (pair == null || pair.Next_expand == null || string.IsNullOrEmpty(pair.Next_expand.Id))
+			{
+				throw new GameError("EC_EXPAND", "No expansion of " + type);
+			}
+			if (Lord.Rune < pair.Next_expand.Price)
+			{
+				throw new GameError("EC_NOT_ENOUGH_RUNE", "Not enough rune");
+			}
+			int more = pair.Next_expand.Expand_amount - pair.Current_expand.Expand_amount;
+			if (type == "HERO_EXPAND")
+			{
+				Lord.Heroes_count_max += more;
+			}
+			else if (type == "BAG_EXPAND")
+			{
+				Lord.Equip_count_max += more;
+			}
+			Lord.Rune -= pair.Next_expand.Price;
+			pair.Current_expand = pair.Next_expand;
+			pair.Next_expand = ExpandLevel(type, int.Parse(pair.Current_expand.Id.Substring(type.Length + 1)) + 1);
+			return pair;
 		}
 
 		/// <summary>The runes that finish the task now: the setting's time-rune table, between its rows in proportion to the time left.</summary>

@@ -1,0 +1,47 @@
+using System.Linq;
+using Xunit;
+
+// The city's buildings past their info and development: expand, harvest, research, barrack and
+// training, guardian and defense, palace. Each job runs from the building the lord taps (CityTests
+// makes the city's buildings as the host's part) against the server stand-in.
+[Collection("UnityEngine")]
+public class CityBuildingsTests
+{
+	readonly GameServer.Server server;
+	readonly CityScene city;
+
+	public CityBuildingsTests(StandIn standIn)
+	{
+		server = standIn.Server;
+		Host.ToCity(standIn);
+		city = CityTests.City();
+	}
+
+	/// <summary>Taps the building, waits for its info popup and taps its cell of that text key.</summary>
+	void Open(CityId building, string key)
+	{
+		Host.Tap(city.buttonHandler, building.ToString());
+		CityInfoPopup info = Host.Shown<CityInfoPopup>();
+		CityPopupCell cell = null;
+		Assert.True(Host.Wait(() => (cell = info.grid.GetComponentsInChildren<CityPopupCell>().FirstOrDefault(c => c.labelDesc.text == Message.Get(key))) != null));
+		Host.Tap(cell.btn);
+	}
+
+	[Fact]
+	public void ThePalaceExpandsTheHeroSlotsForRunes()
+	{
+		MsgExpandPair pair = server.Account.ExpandPairs.Single(p => p.Type_expand == "HERO_EXPAND");
+		int max = server.Account.Lord.Heroes_count_max, runes = server.Account.Lord.Rune;
+		MsgExpand next = pair.Next_expand;
+		int more = next.Expand_amount - pair.Current_expand.Expand_amount;
+		Open(CityId.palace, "CITY_TAB_18");
+		var tab = (ExpandTab)Host.Shown<BuildingExpandPopup>().tabs.GetTab(0);
+		Assert.True(Host.Wait(() => tab.title.text == pair.Current_expand.Name));
+		Host.Tap(tab.GetComponent<ButtonHandler>(), "expand_btn");
+		Host.Shown<TitleMessagePopup>();
+		Assert.Same(next, pair.Current_expand);
+		Assert.Equal(max + more, server.Account.Lord.Heroes_count_max);
+		Assert.Equal(runes - next.Price, server.Account.Lord.Rune);
+		Assert.True(Host.Wait(() => tab.title.text == next.Name));
+	}
+}
