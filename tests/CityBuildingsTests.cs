@@ -44,4 +44,33 @@ public class CityBuildingsTests
 		Assert.Equal(runes - next.Price, server.Account.Lord.Rune);
 		Assert.True(Host.Wait(() => tab.title.text == next.Name));
 	}
+
+	[Fact]
+	public void TheBagExpandsForRunesAndListsItsBags()
+	{
+		MsgExpandPair pair = server.Account.ExpandPairs.Single(p => p.Type_expand == "BAG_EXPAND");
+		int max = server.Account.Lord.Equip_count_max, runes = server.Account.Lord.Rune;
+		MsgExpand next = pair.Next_expand;
+		int more = next.Expand_amount - pair.Current_expand.Expand_amount;
+		Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.INVENTORY.ToString());
+		var bag = Host.Shown<InventoryPopup>().tabs.GetTab<ItemTab>();
+		Host.Tap(bag.tabButton);
+		Assert.True(Host.Wait(() => bag.totalCount.text.EndsWith("/ " + max)));
+		Host.Tap(bag.GetComponent<ButtonHandler>(), ItemTab.EXPAND_RUNE);
+		var tab = (ExpandTab)Host.Shown<ExpandPopup>().tabs.GetTab(0);
+		Host.Tap(tab.GetComponent<ButtonHandler>(), "expand_btn");
+		Host.Tap(Host.Shown<TitleMessagePopup>().GetButtonObject(PopupBase.BTN_CLOSE));
+		Assert.Equal(max + more, server.Account.Lord.Equip_count_max);
+		Assert.Equal(runes - next.Price, server.Account.Lord.Rune);
+		Assert.True(Host.Wait(() => bag.totalCount.text.EndsWith("/ " + (max + more))));
+
+		// The bag button lists the bags: the open one and the locked ones up to four.
+		Host.Tap(bag.GetComponent<ButtonHandler>(), ItemTab.EXPAND_BAG);
+		ExpandBagPopup bags = Host.Shown<ExpandBagPopup>();
+		EquipBagCell[] cells = bags.grid.GetComponentsInChildren<EquipBagCell>();
+		Assert.Equal(4, cells.Length);
+		Assert.Equal("BAG_1", cells[0].GetItem().Slot_id);
+		Assert.False(cells[0].texLock.gameObject.activeSelf);
+		Assert.True(cells[1].texLock.gameObject.activeSelf);
+	}
 }

@@ -51,6 +51,12 @@ namespace GameServer
 			{
 				ExpandPairs.Add(new MsgExpandPair { Type_expand = type, Current_expand = ExpandLevel(type, 0), Next_expand = ExpandLevel(type, 1) });
 			}
+			// The equip bags: one open slot and one still locked.
+			state["Bags"] = new List<MsgEquipBag>
+			{
+				new MsgEquipBag { Slot_id = "BAG_1", Is_open = true, Item_type = "" },
+				new MsgEquipBag { Slot_id = "BAG_2", Is_open = false, Item_type = "" },
+			};
 			changes["auth/expand"] = (q, r) => ((MsgAuthExpandResponse)r).Expand_pair = Expand(((MsgAuthExpandRequest)q).Type_expand);
 
 			changes["building/develop"] = (q, r) =>
