@@ -73,4 +73,19 @@ public class CityBuildingsTests
 		Assert.False(cells[0].texLock.gameObject.activeSelf);
 		Assert.True(cells[1].texLock.gameObject.activeSelf);
 	}
+
+	[Fact]
+	public void TheGoldMinesProductionIsHarvestedForGold()
+	{
+		MsgProduction production = server.Account.Productions.Single(p => p.Type_building == "GOLDMINE");
+		int gold = server.Account.Lord.Gold, amount = production.Product;
+		HarvestNotice notice = city.GetComponentsInChildren<Building>().Single(b => b.GetBuildingId() == BuildingId.GOLDMINE).harvestNotice;
+		Assert.True(amount > 0);
+		Assert.True(Host.Wait(() => notice.goldButton.gameObject.activeSelf));
+		Host.Tap(city.buttonHandler, CityId.goldmine.ToString());
+		Assert.True(Host.Wait(() => production.Product == 0));
+		Assert.Equal(gold + amount, server.Account.Lord.Gold);
+		Assert.True(Host.Wait(() => com.evlalix.network.Net.Instance.GetLord().Gold == gold + amount));
+		Assert.False(notice.goldButton.gameObject.activeSelf);
+	}
 }

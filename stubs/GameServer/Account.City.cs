@@ -1,7 +1,8 @@
 // Server stand-in: the city's buildings. What a development needs (the palace at a level, gold, food,
 // time) and charges, the VIP's developers, the runes that finish a task at once (the setting's
 // time-rune table, charged when a development is finished quick) and a ticket that cuts a task's
-// time; the expansions of the hero, prison and bag slots, a level a time for runes. No game rules
+// time; the productions of the farm, fishing, ranch, market and gold mine that a harvest takes
+// in; the expansions of the hero, prison and bag slots, a level a time for runes. No game rules
 // beyond keeping the answers consistent.
 using System;
 using System.Collections.Generic;
@@ -18,6 +19,12 @@ namespace GameServer
 		const int EXPAND_AMOUNT = 5;
 		const int EXPAND_PRICE = 10;
 
+		const int PRODUCT_MAX = 1000;
+		const int PRODUCT_PER_HOUR = 36;
+		// When each production's Product was counted; it grows by Product_per_turn an hour from there.
+		readonly Dictionary<string, DateTime> productSince = new Dictionary<string, DateTime>();
+
+		public List<MsgProduction> Productions { get { return (List<MsgProduction>)state["Productions"]; } }
 		public List<MsgExpandPair> ExpandPairs { get { return (List<MsgExpandPair>)state["Expand_pairs"]; } }
 
 		void CityState()
@@ -44,6 +51,17 @@ namespace GameServer
 			ticket.Type_effect = "TIME_REDUCE";
 			ticket.Count = 2;
 			Items.Add(ticket);
+
+			// All but the farm hold enough to harvest at once.
+			state["Productions"] = new List<MsgProduction>();
+			foreach (string type in new[] { "FARM", "FISHING", "RANCH", "MARKET", "GOLDMINE" })
+			{
+				Productions.Add(new MsgProduction { Type_building = type, Type_reward = type == "MARKET" || type == "GOLDMINE" ? "GOLD" : "FOOD",
+					Product = type == "FARM" ? 0 : PRODUCT_MAX / 5, Product_max = PRODUCT_MAX, Product_per_turn = PRODUCT_PER_HOUR });
+				productSince[type] = DateTime.UtcNow;
+			}
+			changes["auth/login2"] = (q, r) => Productions.ForEach(p => Produced(p));
+			changes["building/harvest"] = (q, r) => Harvest(((MsgBuildingHarvestRequest)q).Type_building, (MsgBuildingHarvestResponse)r);
 
 			Lord.Prison_cell_base_count = 3;
 			state["Expand_pairs"] = new List<MsgExpandPair>();
@@ -77,6 +95,41 @@ namespace GameServer
 				Lord.Rune -= rune;
 			};
 			changes["item/usetimereduceticket"] = (q, r) => Shorten((MsgItemUsetimereduceticketRequest)q);
+		}
+
+		/// <summary>Counts what the production made since it was last counted, up to its maximum.</summary>
+		void Produced(MsgProduction production)
+		{
+			DateTime now = DateTime.UtcNow;
+			int made = (int)((now - productSince[production.Type_building]).TotalSeconds * production.Product_per_turn / 3600);
+			if (made > 0)
+			{
+				production.Product = Math.Min(production.Product + made, production.Product_max);
+				productSince[production.Type_building] = now;
+			}
+		}
+
+		/// <summary>Takes in a building's production: the lord's gold or food rises by the amount, and the production starts again from none.</summary>
+		void Harvest(string type, MsgBuildingHarvestResponse response)
+		{
+			MsgProduction production = Productions.Find(p => p.Type_building == type);
+			if (production == null)
+			{
+				throw new GameError("EC_BUILDING", "No production at " + type);
+			}
+			Produced(production);
+			response.Amount = production.Product;
+			if (production.Type_reward == "GOLD")
+			{
+				Lord.Gold = Math.Min(Lord.Gold + production.Product, Lord.Gold_max);
+			}
+			else
+			{
+				Lord.Food = Math.Min(Lord.Food + production.Product, Lord.Food_max);
+			}
+			production.Product = 0;
+			productSince[type] = DateTime.UtcNow;
+			response.Production = production;
 		}
 
 		static MsgExpand ExpandLevel(string type, int level)
