@@ -88,4 +88,32 @@ public class CityBuildingsTests
 		Assert.True(Host.Wait(() => com.evlalix.network.Net.Instance.GetLord().Gold == gold + amount));
 		Assert.False(notice.goldButton.gameObject.activeSelf);
 	}
+
+	[Fact]
+	public void TheLabResearchesWithAHeroAndFinishesForRunes()
+	{
+		Open(CityId.lab, "1233");
+		var tab = (ResearchTab)Host.Shown<ResearchPopup>().tabs.GetTab(0);
+		Assert.True(Host.Wait(() => tab.iconGrid.GetComponentsInChildren<ResearchCell>().Length > 0));
+		MsgResearch research = server.Account.Researches.Single(r => r.Type_research == "BATTLE" && r.Name == tab.title.text.Substring(tab.title.text.LastIndexOf(' ') + 1));
+		int level = research.Level, gold = server.Account.Lord.Gold;
+		Host.Tap(tab.GetComponent<ButtonHandler>(), "research_btn");
+		HeroNewSelectPopup select = Host.Shown<HeroNewSelectPopup>();
+		Assert.True(Host.Wait(() => select.selectView.GetSelectedHero(0) != null));
+		Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
+		Assert.True(Host.Wait(() => tab.heroTask.GetTask() != null));
+		MsgTask task = server.Account.Tasks.Single(t => t.Target_id == research._id);
+		Assert.Equal("RESEARCH_BATTLE", task.Type_task);
+		Assert.Equal(gold - research.Need_gold, server.Account.Lord.Gold);
+
+		// Runes finish it now: the research goes up a level.
+		int runes = server.Account.Lord.Rune;
+		Host.Tap(tab.heroTask.button);
+		Host.Tap(Host.Shown<BuyResourcePopup>().GetButtonObject("rune_btn"));
+		Host.Tap(Host.Shown<SkipPopup>().GetButtonObject(SkipPopup.OK));
+		Assert.True(Host.Wait(() => research.Level == level + 1));
+		Assert.True(server.Account.Lord.Rune < runes);
+		Assert.DoesNotContain(task, server.Account.Tasks);
+		Assert.True(Host.Wait(() => tab.title.text.Contains((level + 2).ToString())));
+	}
 }

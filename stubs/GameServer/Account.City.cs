@@ -2,7 +2,7 @@
 // time) and charges, the VIP's developers, the runes that finish a task at once (the setting's
 // time-rune table, charged when a development is finished quick) and a ticket that cuts a task's
 // time; the productions of the farm, fishing, ranch, market and gold mine that a harvest takes
-// in; the expansions of the hero, prison and bag slots, a level a time for runes. No game rules
+// in; the lab's researches, which a hero works on as a RESEARCH task; the expansions of the hero, prison and bag slots, a level a time for runes. No game rules
 // beyond keeping the answers consistent.
 using System;
 using System.Collections.Generic;
@@ -24,6 +24,7 @@ namespace GameServer
 		// When each production's Product was counted; it grows by Product_per_turn an hour from there.
 		readonly Dictionary<string, DateTime> productSince = new Dictionary<string, DateTime>();
 
+		public List<MsgResearch> Researches { get { return (List<MsgResearch>)state["Researches"]; } }
 		public List<MsgProduction> Productions { get { return (List<MsgProduction>)state["Productions"]; } }
 		public List<MsgExpandPair> ExpandPairs { get { return (List<MsgExpandPair>)state["Expand_pairs"]; } }
 
@@ -63,6 +64,16 @@ namespace GameServer
 			changes["auth/login2"] = (q, r) => Productions.ForEach(p => Produced(p));
 			changes["building/harvest"] = (q, r) => Harvest(((MsgBuildingHarvestRequest)q).Type_building, (MsgBuildingHarvestResponse)r);
 
+			state["Researches"] = new List<MsgResearch>();
+			foreach (string id in new[] { "BATTLE.ATTACK", "BATTLE.DEFENSE", "PRODUCTION.GOLD" })
+			{
+				Researches.Add(new MsgResearch { _id = id, Type_research = id.Substring(0, id.IndexOf('.')), Name = id, Desc = "", Hero_id = "",
+					Can_research = true, Need_level = 1, Need_gold = DEVELOP_GOLD, Need_food = DEVELOP_FOOD, Need_time = DevelopSeconds });
+			}
+			changes["research/index"] = (q, r) => ((MsgResearchIndexResponse)r).Researches = Researches.FindAll(x => x.Type_research == ((MsgResearchIndexRequest)q).Type_research);
+			changes["research/exec"] = (q, r) => Research((MsgResearchExecRequest)q, (MsgResearchExecResponse)r);
+			changes["task/research"] = (q, r) => Researched((MsgTaskResearchRequest)q, (MsgTaskResearchResponse)r);
+
 			Lord.Prison_cell_base_count = 3;
 			state["Expand_pairs"] = new List<MsgExpandPair>();
 			foreach (string type in new[] { "HERO_EXPAND", "PRISON_EXPAND", "BAG_EXPAND" })
@@ -95,6 +106,59 @@ namespace GameServer
 				Lord.Rune -= rune;
 			};
 			changes["item/usetimereduceticket"] = (q, r) => Shorten((MsgItemUsetimereduceticketRequest)q);
+		}
+
+		/// <summary>Starts a research by a hero: a RESEARCH_ task on the research that ends after its time; its gold and food are charged.</summary>
+		void Research(MsgResearchExecRequest request, MsgResearchExecResponse response)
+		{
+			MsgResearch research = Researches.Find(x => x._id == request.Research_id);
+			MsgHero hero = Hero(request.Hero_id);
+			if (research == null || !research.Can_research || Tasks.Exists(t => t.Hero_id == hero.Id || t.Target_id == research._id))
+			{
+				throw new GameError("EC_RESEARCH", "No research " + request.Research_id + " for hero " + hero.Id);
+			}
+			if (Lord.Gold < research.Need_gold || Lord.Food < research.Need_food)
+			{
+				throw new GameError("EC_NOT_ENOUGH_RESOURCE", "Not enough gold or food");
+			}
+			Lord.Gold -= research.Need_gold;
+			Lord.Food -= research.Need_food;
+			var task = new MsgTask();
+			task.Id = "task-" + (++taskSeq);
+			task.Type_task = "RESEARCH_" + research.Type_research;
+			task.Target_id = research._id;
+			task.Hero_id = hero.Id;
+			task.Time_total = task.Due_to = research.Need_time;
+			taskEnds[task.Id] = DateTime.UtcNow.AddSeconds(research.Need_time);
+			Tasks.Add(task);
+			research.Hero_id = hero.Id;
+			response.Task = task;
+			response.Research = research;
+			response.Hero = hero;
+		}
+
+		/// <summary>Ends a research task, at once for runes when quick: the research goes up a level and its hero is free.</summary>
+		void Researched(MsgTaskResearchRequest request, MsgTaskResearchResponse response)
+		{
+			MsgTask task = Tasks.Find(t => t.Id == request.Task_id && t.Type_task.StartsWith("RESEARCH_"));
+			if (task == null || !request.Is_quick && taskEnds[task.Id] > DateTime.UtcNow)
+			{
+				throw new GameError("EC_TASK", "No finished task " + request.Task_id);
+			}
+			int rune = request.Is_quick ? SkipRune(task) : 0;
+			if (Lord.Rune < rune)
+			{
+				throw new GameError("EC_NOT_ENOUGH_RUNE", "Not enough rune");
+			}
+			Lord.Rune -= rune;
+			Tasks.Remove(task);
+			taskEnds.Remove(task.Id);
+			MsgResearch research = Researches.Find(x => x._id == task.Target_id);
+			response.Old_research = (MsgResearch)typeof(object).GetMethod("MemberwiseClone", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(research, null);
+			research.Level++;
+			research.Hero_id = "";
+			response.Research = research;
+			response.Hero = Hero(task.Hero_id);
 		}
 
 		/// <summary>Counts what the production made since it was last counted, up to its maximum.</summary>

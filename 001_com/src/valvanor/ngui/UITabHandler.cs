@@ -25,10 +25,7 @@ namespace valvanor.ngui
 		/// <summary>Finds and initialises the tabs; container is what their GetContainer finds first.</summary>
 		public void Init(object container)
 		{
-			if (tabs == null || tabs.Count == 0) {
-				tabs = GetComponentsInChildren<UITab>(true).ToList();
-			}
-			foreach (UITab t in tabs) {
+			foreach (UITab t in Found()) {
 				UITab tab = t;
 				tab.InitTab(this, container);
 				if (tab.tabButton != null) {
@@ -146,14 +143,23 @@ namespace valvanor.ngui
 			return active;
 		}
 
+		/// <summary>The tabs, found under this object when left empty; a popup's Init (ResearchPopup) reaches them before they are initialised.</summary>
+		List<UITab> Found()
+		{
+			if (tabs == null || tabs.Count == 0) {
+				tabs = GetComponentsInChildren<UITab>(true).ToList();
+			}
+			return tabs;
+		}
+
 		public UITab GetTab(int index)
 		{
-			return index >= 0 && index < tabs.Count ? tabs[index] : null;
+			return index >= 0 && index < Found().Count ? tabs[index] : null;
 		}
 
 		public T GetTab<T>() where T : UITab
 		{
-			return tabs.OfType<T>().FirstOrDefault();
+			return Found().OfType<T>().FirstOrDefault();
 		}
 	}
 }
