@@ -7,11 +7,13 @@ using Xunit;
 [Collection("UnityEngine")]
 public class CityBuildingsTests
 {
+	readonly StandIn standIn;
 	readonly GameServer.Server server;
-	readonly CityScene city;
+	CityScene city;
 
 	public CityBuildingsTests(StandIn standIn)
 	{
+		this.standIn = standIn;
 		server = standIn.Server;
 		Host.ToCity(standIn);
 		city = CityTests.City();
@@ -115,5 +117,30 @@ public class CityBuildingsTests
 		Assert.True(server.Account.Lord.Rune < runes);
 		Assert.DoesNotContain(task, server.Account.Tasks);
 		Assert.True(Host.Wait(() => tab.title.text.Contains((level + 2).ToString())));
+	}
+
+	[Fact]
+	public void TheBarrackHealsAHurtHeroWithMedicine()
+	{
+		// A hero hurt in a battle, as the lord signs in.
+		var hurt = (MsgHero)server.Account.Heroes[0].Clone();
+		hurt.Id = "hero-hurt";
+		hurt.Status_hero = "INJURY";
+		server.Account.Heroes.Add(hurt);
+		MsgItem medicine = server.Account.Items.Single(i => i.Type_effect == "EFFECT006");
+		int count = medicine.Count;
+		Host.ToCity(standIn);
+		city = CityTests.City();
+		Open(CityId.barrack, "5477");
+		var tab = Host.Shown<BarrackPopup>().tabs.GetTab<ElixerTab>();
+		HeroTroopThumbnailCell cell = null;
+		Assert.True(Host.Wait(() => (cell = tab.heroGrid.GetCellComponent<HeroTroopThumbnailCell>(0, 0)) != null));
+		Assert.Equal(hurt.Id, cell.GetHero().Id);
+		Host.Tap(tab.GetComponent<ButtonHandler>(), "recruit_btn");
+		Host.Tap(Host.Shown<HeroRecoveryPopup>().GetButtonObject("item_btn"));
+		Host.Shown<TitleMessagePopup>();
+		Assert.Equal("USUAL", hurt.Status_hero);
+		Assert.Equal(count - 1, medicine.Count);
+		Assert.True(Host.Wait(() => tab.heroGrid.GetCellComponent<HeroTroopThumbnailCell>(0, 0) == null));
 	}
 }

@@ -2,7 +2,7 @@
 // time) and charges, the VIP's developers, the runes that finish a task at once (the setting's
 // time-rune table, charged when a development is finished quick) and a ticket that cuts a task's
 // time; the productions of the farm, fishing, ranch, market and gold mine that a harvest takes
-// in; the lab's researches, which a hero works on as a RESEARCH task; the expansions of the hero, prison and bag slots, a level a time for runes. No game rules
+// in; the barrack's medicine that heals a hurt hero, or runes; the lab's researches, which a hero works on as a RESEARCH task; the expansions of the hero, prison and bag slots, a level a time for runes. No game rules
 // beyond keeping the answers consistent.
 using System;
 using System.Collections.Generic;
@@ -19,6 +19,7 @@ namespace GameServer
 		const int EXPAND_AMOUNT = 5;
 		const int EXPAND_PRICE = 10;
 
+		const int RECOVER_RUNE = 10;
 		const int PRODUCT_MAX = 1000;
 		const int PRODUCT_PER_HOUR = 36;
 		// When each production's Product was counted; it grows by Product_per_turn an hour from there.
@@ -64,6 +65,20 @@ namespace GameServer
 			changes["auth/login2"] = (q, r) => Productions.ForEach(p => Produced(p));
 			changes["building/harvest"] = (q, r) => Harvest(((MsgBuildingHarvestRequest)q).Type_building, (MsgBuildingHarvestResponse)r);
 
+			var medicine = new MsgItem();
+			medicine.Type = medicine.Name = "EFFECT006";
+			medicine.Type_effect = "EFFECT006";
+			medicine.Count = 3;
+			Items.Add(medicine);
+			((MsgSetting)state["Setting"]).Hero_injury_need_medicine_count = 1;
+			((MsgSetting)state["Setting"]).Hero_agony_need_medicine_count = 2;
+			changes["hero/recoverinfo"] = (q, r) =>
+			{
+				((MsgHeroRecoverinfoResponse)r).Item_count = medicine.Count;
+				((MsgHeroRecoverinfoResponse)r).Need_rune = RECOVER_RUNE;
+			};
+			changes["hero/recover"] = (q, r) => ((MsgHeroRecoverResponse)r).Hero = Recover((MsgHeroRecoverRequest)q, medicine);
+
 			state["Researches"] = new List<MsgResearch>();
 			foreach (string id in new[] { "BATTLE.ATTACK", "BATTLE.DEFENSE", "PRODUCTION.GOLD" })
 			{
@@ -106,6 +121,28 @@ namespace GameServer
 				Lord.Rune -= rune;
 			};
 			changes["item/usetimereduceticket"] = (q, r) => Shorten((MsgItemUsetimereduceticketRequest)q);
+		}
+
+		/// <summary>Heals a hurt hero for runes or for the medicine its hurt needs.</summary>
+		MsgHero Recover(MsgHeroRecoverRequest request, MsgItem medicine)
+		{
+			MsgHero hero = Hero(request.Hero_id);
+			var setting = (MsgSetting)state["Setting"];
+			int need = hero.Status_hero == "INJURY" ? setting.Hero_injury_need_medicine_count : setting.Hero_agony_need_medicine_count;
+			if (hero.Status_hero != "INJURY" && hero.Status_hero != "AGONY" || (request.Use_rune ? Lord.Rune < RECOVER_RUNE : medicine.Count < need))
+			{
+				throw new GameError("EC_RECOVER", "Hero " + hero.Id + " can't be healed");
+			}
+			if (request.Use_rune)
+			{
+				Lord.Rune -= RECOVER_RUNE;
+			}
+			else
+			{
+				medicine.Count -= need;
+			}
+			hero.Status_hero = "USUAL";
+			return hero;
 		}
 
 		/// <summary>Starts a research by a hero: a RESEARCH_ task on the research that ends after its time; its gold and food are charged.</summary>
