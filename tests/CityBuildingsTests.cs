@@ -143,4 +143,19 @@ public class CityBuildingsTests
 		Assert.Equal(count - 1, medicine.Count);
 		Assert.True(Host.Wait(() => tab.heroGrid.GetCellComponent<HeroTroopThumbnailCell>(0, 0) == null));
 	}
+
+	[Fact]
+	public void TheGuardiansWallIsRepairedForGold()
+	{
+		MsgBuilding wall = server.Account.Buildings.Single(b => b.Type_building == "WALL");
+		int gold = server.Account.Lord.Gold;
+		Open(CityId.guardian, "CITY_TAB_10");
+		var tab = (DevTab)Host.Shown<DevWallPopup>().tabs.GetTab(0);
+		Assert.True(Host.Wait(() => tab.labelDurability.text == wall.Durability + "  /  " + wall.Durability_max));
+		Host.Tap(tab.btnRepair);
+		Host.Tap(Host.Shown<TitleMessagePopup>().GetButtonObject(PopupBase.BTN_CLOSE));
+		Assert.Equal(wall.Durability_max, wall.Durability);
+		Assert.Equal(gold - wall.Repair_cost.Need_count, server.Account.Lord.Gold);
+		Assert.True(Host.Wait(() => tab.labelDurability.text == wall.Durability_max + "  /  " + wall.Durability_max));
+	}
 }

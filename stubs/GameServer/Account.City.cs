@@ -2,7 +2,7 @@
 // time) and charges, the VIP's developers, the runes that finish a task at once (the setting's
 // time-rune table, charged when a development is finished quick) and a ticket that cuts a task's
 // time; the productions of the farm, fishing, ranch, market and gold mine that a harvest takes
-// in; the barrack's medicine that heals a hurt hero, or runes; the lab's researches, which a hero works on as a RESEARCH task; the expansions of the hero, prison and bag slots, a level a time for runes. No game rules
+// in; the wall, worn down, that a repair for gold mends; the barrack's medicine that heals a hurt hero, or runes; the lab's researches, which a hero works on as a RESEARCH task; the expansions of the hero, prison and bag slots, a level a time for runes. No game rules
 // beyond keeping the answers consistent.
 using System;
 using System.Collections.Generic;
@@ -20,6 +20,7 @@ namespace GameServer
 		const int EXPAND_PRICE = 10;
 
 		const int RECOVER_RUNE = 10;
+		const int REPAIR_GOLD = 50;
 		const int PRODUCT_MAX = 1000;
 		const int PRODUCT_PER_HOUR = 36;
 		// When each production's Product was counted; it grows by Product_per_turn an hour from there.
@@ -64,6 +65,21 @@ namespace GameServer
 			}
 			changes["auth/login2"] = (q, r) => Productions.ForEach(p => Produced(p));
 			changes["building/harvest"] = (q, r) => Harvest(((MsgBuildingHarvestRequest)q).Type_building, (MsgBuildingHarvestResponse)r);
+
+			MsgBuilding wall = Building("WALL");
+			wall.Durability = wall.Durability_max * 3 / 5;
+			wall.Repair_cost = new MsgCost { Type_cost = "GOLD", Cost_id = "GOLD", Cost_name = "GOLD", Need_count = REPAIR_GOLD };
+			// A repair mends the wall fully for its cost.
+			changes["building/repair"] = (q, r) =>
+			{
+				MsgBuilding repaired = Building(((MsgBuildingRepairRequest)q).Type_building);
+				if (repaired.Repair_cost == null || Lord.Gold < repaired.Repair_cost.Need_count)
+				{
+					throw new GameError("EC_NOT_ENOUGH_GOLD", "Not enough gold");
+				}
+				Lord.Gold -= repaired.Repair_cost.Need_count;
+				repaired.Durability = repaired.Durability_max;
+			};
 
 			var medicine = new MsgItem();
 			medicine.Type = medicine.Name = "EFFECT006";
