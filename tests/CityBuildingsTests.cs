@@ -158,4 +158,17 @@ public class CityBuildingsTests
 		Assert.Equal(gold - wall.Repair_cost.Need_count, server.Account.Lord.Gold);
 		Assert.True(Host.Wait(() => tab.labelDurability.text == wall.Durability_max + "  /  " + wall.Durability_max));
 	}
+
+	[Fact]
+	public void ThePalaceShowsTheLordAndItsHeadHero()
+	{
+		Open(CityId.palace, "CITY_TAB_1");
+		var tab = (LordTab)Host.Shown<PalacePopup>().tabs.GetTab(0);
+		MsgLord lord = server.Account.Lord;
+		MsgHero head = server.Account.Heroes.Single(h => h.Id == lord.Head_hero_id);
+		Assert.True(Host.Wait(() => tab.bossLevel.text != ""));
+		Assert.Equal(string.Format(Message.Get("8058"), lord.Name), tab.cityName.text);
+		Assert.Equal("[ffff00]" + head.Level + "[-]/" + head.Level_max, tab.bossLevel.text);
+		Assert.Equal("VILLAIN_" + head.Villain_grade, tab.villainGrade.text);
+	}
 }
