@@ -1,8 +1,8 @@
 using System.Linq;
 using Xunit;
 
-// The city's buildings past their info and development: expand, harvest, research, barrack and
-// training, guardian and defense, palace. Each job runs from the building the lord taps (CityTests
+// The city's buildings past their info and development: expand (the palace's and the bag's), harvest,
+// research, the barrack's healing, the wall's repair, the palace. Each job runs from the building the lord taps (CityTests
 // makes the city's buildings as the host's part) against the server stand-in.
 [Collection("UnityEngine")]
 public class CityBuildingsTests
