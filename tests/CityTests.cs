@@ -30,7 +30,7 @@ public class CityTests
 	/// building (drawn as a texture; one with no building of its own bears no quest mark) with its button under the city's button handler, the notice button, and the camera's
 	/// CamTween child with a target for the base view and each building.
 	/// </summary>
-	static CityScene City()
+	internal static CityScene City()
 	{
 		EngineLoop.LoadScene("city");
 		CityScene city = Host.Find<CityScene>();
@@ -105,7 +105,7 @@ public class CityTests
 		Host.Tap(buy.invenGrid.GetCellComponent<BuyResourceCell>(0, 0).useButton);
 		Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
 		Assert.True(Host.Wait(() => ticket.Count == tickets - 1));
-		Assert.True(task.Due_to <= due - GameServer.Account.TICKET_SECONDS);
+		Assert.True(task.Due_to <= due - GameServer.Account.TICKET_SECONDS, task.Due_to + " after " + due);
 		Host.Tap(Host.Shown<TitleMessagePopup>().GetButtonObject(PopupBase.BTN_CLOSE));
 
 		// Runes finish it now: the farm goes up a level.

@@ -76,6 +76,7 @@ namespace GameServer
 			lord.Heroes_count_max = 20;
 			lord.Equip_count_max = 50;
 			lord.Fame_max = 100;
+			// A VIP id is its level as a number, as AttackPopup and AchieveVipTab read it.
 			lord.Vip_id = "0";
 			lord.Legion_id = "";
 			// A lord past the first tutorial: the menu buttons and the buildings are unlocked.
@@ -158,10 +159,12 @@ namespace GameServer
 			AddBattles();
 			Legions();
 			SocialState();
-			PvpState();
 			QuestState();
+			PvpState();
 			CityState();
 			AttendanceState();
+			DenState();
+			VisitorState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }

@@ -1,0 +1,174 @@
+using System.Linq;
+using Xunit;
+
+// The city's buildings past their info and development: expand (the palace's and the bag's), harvest,
+// research, the barrack's healing, the wall's repair, the palace. Each job runs from the building the lord taps (CityTests
+// makes the city's buildings as the host's part) against the server stand-in.
+[Collection("UnityEngine")]
+public class CityBuildingsTests
+{
+	readonly StandIn standIn;
+	readonly GameServer.Server server;
+	CityScene city;
+
+	public CityBuildingsTests(StandIn standIn)
+	{
+		this.standIn = standIn;
+		server = standIn.Server;
+		Host.ToCity(standIn);
+		city = CityTests.City();
+	}
+
+	/// <summary>Taps the building, waits for its info popup and taps its cell of that text key.</summary>
+	void Open(CityId building, string key)
+	{
+		Host.Tap(city.buttonHandler, building.ToString());
+		CityInfoPopup info = Host.Shown<CityInfoPopup>();
+		CityPopupCell cell = null;
+		Assert.True(Host.Wait(() => (cell = info.grid.GetComponentsInChildren<CityPopupCell>().FirstOrDefault(c => c.labelDesc.text == Message.Get(key))) != null));
+		Host.Tap(cell.btn);
+	}
+
+	[Fact]
+	public void ThePalaceExpandsTheHeroSlotsForRunes()
+	{
+		MsgExpandPair pair = server.Account.ExpandPairs.Single(p => p.Type_expand == "HERO_EXPAND");
+		int max = server.Account.Lord.Heroes_count_max, runes = server.Account.Lord.Rune;
+		MsgExpand next = pair.Next_expand;
+		int more = next.Expand_amount - pair.Current_expand.Expand_amount;
+		Open(CityId.palace, "CITY_TAB_18");
+		var tab = (ExpandTab)Host.Shown<BuildingExpandPopup>().tabs.GetTab(0);
+		Assert.True(Host.Wait(() => tab.title.text == pair.Current_expand.Name));
+		Host.Tap(tab.GetComponent<ButtonHandler>(), "expand_btn");
+		Host.Shown<TitleMessagePopup>();
+		Assert.Same(next, pair.Current_expand);
+		Assert.Equal(max + more, server.Account.Lord.Heroes_count_max);
+		Assert.Equal(runes - next.Price, server.Account.Lord.Rune);
+		Assert.True(Host.Wait(() => tab.title.text == next.Name));
+	}
+
+	[Fact]
+	public void TheBagExpandsForRunesAndListsItsBags()
+	{
+		MsgExpandPair pair = server.Account.ExpandPairs.Single(p => p.Type_expand == "BAG_EXPAND");
+		int max = server.Account.Lord.Equip_count_max, runes = server.Account.Lord.Rune;
+		MsgExpand next = pair.Next_expand;
+		int more = next.Expand_amount - pair.Current_expand.Expand_amount;
+		Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.INVENTORY.ToString());
+		var bag = Host.Shown<InventoryPopup>().tabs.GetTab<ItemTab>();
+		Host.Tap(bag.tabButton);
+		Assert.True(Host.Wait(() => bag.totalCount.text.EndsWith("/ " + max)));
+		Host.Tap(bag.GetComponent<ButtonHandler>(), ItemTab.EXPAND_RUNE);
+		var tab = (ExpandTab)Host.Shown<ExpandPopup>().tabs.GetTab(0);
+		Host.Tap(tab.GetComponent<ButtonHandler>(), "expand_btn");
+		Host.Tap(Host.Shown<TitleMessagePopup>().GetButtonObject(PopupBase.BTN_CLOSE));
+		Assert.Equal(max + more, server.Account.Lord.Equip_count_max);
+		Assert.Equal(runes - next.Price, server.Account.Lord.Rune);
+		Assert.True(Host.Wait(() => bag.totalCount.text.EndsWith("/ " + (max + more))));
+
+		// The bag button lists the bags: the open one and the locked ones up to four.
+		Host.Tap(bag.GetComponent<ButtonHandler>(), ItemTab.EXPAND_BAG);
+		ExpandBagPopup bags = Host.Shown<ExpandBagPopup>();
+		EquipBagCell[] cells = bags.grid.GetComponentsInChildren<EquipBagCell>();
+		Assert.Equal(4, cells.Length);
+		Assert.Equal("BAG_1", cells[0].GetItem().Slot_id);
+		Assert.False(cells[0].texLock.gameObject.activeSelf);
+		Assert.True(cells[1].texLock.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void TheGoldMinesProductionIsHarvestedForGold()
+	{
+		MsgProduction production = server.Account.Productions.Single(p => p.Type_building == "GOLDMINE");
+		int gold = server.Account.Lord.Gold, amount = production.Product;
+		HarvestNotice notice = city.GetComponentsInChildren<Building>().Single(b => b.GetBuildingId() == BuildingId.GOLDMINE).harvestNotice;
+		Assert.True(amount > 0);
+		Assert.True(Host.Wait(() => notice.goldButton.gameObject.activeSelf));
+		Host.Tap(city.buttonHandler, CityId.goldmine.ToString());
+		Assert.True(Host.Wait(() => production.Product == 0));
+		Assert.Equal(gold + amount, server.Account.Lord.Gold);
+		Assert.True(Host.Wait(() => com.evlalix.network.Net.Instance.GetLord().Gold == gold + amount));
+		Assert.False(notice.goldButton.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void TheLabResearchesWithAHeroAndFinishesForRunes()
+	{
+		Open(CityId.lab, "1233");
+		var tab = (ResearchTab)Host.Shown<ResearchPopup>().tabs.GetTab(0);
+		Assert.True(Host.Wait(() => tab.iconGrid.GetComponentsInChildren<ResearchCell>().Length > 0));
+		MsgResearch research = server.Account.Researches.Single(r => r.Type_research == "BATTLE" && r.Name == tab.title.text.Substring(tab.title.text.LastIndexOf(' ') + 1));
+		int level = research.Level, gold = server.Account.Lord.Gold;
+		Host.Tap(tab.GetComponent<ButtonHandler>(), "research_btn");
+		HeroNewSelectPopup select = Host.Shown<HeroNewSelectPopup>();
+		Assert.True(Host.Wait(() => select.selectView.GetSelectedHero(0) != null));
+		Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
+		Assert.True(Host.Wait(() => tab.heroTask.GetTask() != null));
+		MsgTask task = server.Account.Tasks.Single(t => t.Target_id == research._id);
+		Assert.Equal("RESEARCH_BATTLE", task.Type_task);
+		Assert.Equal(gold - research.Need_gold, server.Account.Lord.Gold);
+
+		// Runes finish it now: the research goes up a level.
+		int runes = server.Account.Lord.Rune;
+		Host.Tap(tab.heroTask.button);
+		Host.Tap(Host.Shown<BuyResourcePopup>().GetButtonObject("rune_btn"));
+		Host.Tap(Host.Shown<SkipPopup>().GetButtonObject(SkipPopup.OK));
+		Assert.True(Host.Wait(() => research.Level == level + 1));
+		Assert.True(server.Account.Lord.Rune < runes);
+		Assert.DoesNotContain(task, server.Account.Tasks);
+		Assert.True(Host.Wait(() => tab.title.text.Contains((level + 2).ToString())));
+	}
+
+	[Fact]
+	public void TheBarrackHealsAHurtHeroWithMedicine()
+	{
+		// A hero hurt in a battle, as the lord signs in.
+		var hurt = (MsgHero)server.Account.Heroes[0].Clone();
+		hurt.Id = "hero-hurt";
+		hurt.Status_hero = "INJURY";
+		server.Account.Heroes.Add(hurt);
+		MsgItem medicine = server.Account.Items.Single(i => i.Type_effect == "EFFECT006");
+		int count = medicine.Count;
+		Host.ToCity(standIn);
+		city = CityTests.City();
+		Open(CityId.barrack, "5477");
+		var tab = Host.Shown<BarrackPopup>().tabs.GetTab<ElixerTab>();
+		HeroTroopThumbnailCell cell = null;
+		Assert.True(Host.Wait(() => (cell = tab.heroGrid.GetCellComponent<HeroTroopThumbnailCell>(0, 0)) != null));
+		Assert.Equal(hurt.Id, cell.GetHero().Id);
+		Host.Tap(tab.GetComponent<ButtonHandler>(), "recruit_btn");
+		Host.Tap(Host.Shown<HeroRecoveryPopup>().GetButtonObject("item_btn"));
+		Host.Shown<TitleMessagePopup>();
+		Assert.Equal("USUAL", hurt.Status_hero);
+		Assert.Equal(count - 1, medicine.Count);
+		Assert.True(Host.Wait(() => tab.heroGrid.GetCellComponent<HeroTroopThumbnailCell>(0, 0) == null));
+	}
+
+	[Fact]
+	public void TheGuardiansWallIsRepairedForGold()
+	{
+		MsgBuilding wall = server.Account.Buildings.Single(b => b.Type_building == "WALL");
+		int gold = server.Account.Lord.Gold;
+		Open(CityId.guardian, "CITY_TAB_10");
+		var tab = (DevTab)Host.Shown<DevWallPopup>().tabs.GetTab(0);
+		Assert.True(Host.Wait(() => tab.labelDurability.text == wall.Durability + "  /  " + wall.Durability_max));
+		Host.Tap(tab.btnRepair);
+		Host.Tap(Host.Shown<TitleMessagePopup>().GetButtonObject(PopupBase.BTN_CLOSE));
+		Assert.Equal(wall.Durability_max, wall.Durability);
+		Assert.Equal(gold - wall.Repair_cost.Need_count, server.Account.Lord.Gold);
+		Assert.True(Host.Wait(() => tab.labelDurability.text == wall.Durability_max + "  /  " + wall.Durability_max));
+	}
+
+	[Fact]
+	public void ThePalaceShowsTheLordAndItsHeadHero()
+	{
+		Open(CityId.palace, "CITY_TAB_1");
+		var tab = (LordTab)Host.Shown<PalacePopup>().tabs.GetTab(0);
+		MsgLord lord = server.Account.Lord;
+		MsgHero head = server.Account.Heroes.Single(h => h.Id == lord.Head_hero_id);
+		Assert.True(Host.Wait(() => tab.bossLevel.text != ""));
+		Assert.Equal(string.Format(Message.Get("8058"), lord.Name), tab.cityName.text);
+		Assert.Equal("[ffff00]" + head.Level + "[-]/" + head.Level_max, tab.bossLevel.text);
+		Assert.Equal("VILLAIN_" + head.Villain_grade, tab.villainGrade.text);
+	}
+}
