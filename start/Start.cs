@@ -43,7 +43,7 @@ namespace GameStart
 		public static readonly Dictionary<string, string[]> SceneObjects = new Dictionary<string, string[]> {
 			{ "city", new[] { "TopMenu" } },
 			{ "explore_map", new[] { "TopMenu" } },
-			{ "explore", new[] { "TopMenu" } },
+			{ "explore", new[] { "TopMenu", "ExploreSceneConfig" } },
 			{ "portal", new[] { "TopMenu", "SpotInfoView" } },
 			{ "battle", new[] { "BattleObjManager", "BattleEffectManager", "BattleSceneConfig" } },
 		};

@@ -66,7 +66,7 @@ public class BattleTests : IDisposable
 	}
 
 	/// <summary>The parts under a part of the scene, levels deep: blank where the start left them out.</summary>
-	static void Fill(Component part, int levels)
+	internal static void Fill(Component part, int levels)
 	{
 		foreach (FieldInfo field in part.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)) {
 			if (field.FieldType == typeof(GameObject) && field.GetValue(part) == null) {

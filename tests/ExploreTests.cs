@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using TTypes;
 using UnityEngine;
 using Xunit;
@@ -31,6 +32,29 @@ public class ExploreTests
 			map.stageCell = Enumerable.Range(0, 3).Select(i => Part<ExploreCell>(map, "stage")).ToArray();
 			map.areaGrid.cellPrefab = Resources.Load<GameObject>("ExploreAreaCell");
 		}
+		if ((string)name == "explore") {
+			var scene = Host.Find<ExploreScene>();
+			Fill(scene, scene, 3);
+			foreach (Spotlight light in scene.GetComponentsInChildren<Spotlight>(true)) light.radarAnim.gameObject.AddComponent<UIWidget>();
+			new GameObject("back_camera", typeof(Camera)) { layer = RenderLayerMethod.GetLayerNo(RenderLayer.EXPLORE_BACK1) }.transform.SetParent(scene.transform, false);
+		}
+	}
+
+	/// <summary>The scene's parts under a part, levels deep: one of a class that the scene holds already is that one, else a blank one.</summary>
+	static void Fill(Component scene, Component part, int levels)
+	{
+		foreach (FieldInfo field in part.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)) {
+			object value = field.GetValue(part);
+			if (value == null && (field.FieldType == typeof(GameObject) || field.FieldType == typeof(Transform))) {
+				var child = new GameObject(field.Name);
+				child.transform.SetParent(part.transform, false);
+				field.SetValue(part, field.FieldType == typeof(Transform) ? child.transform : child);
+			} else if (value == null && typeof(Component).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract) {
+				Component held = typeof(MonoBehaviour).IsAssignableFrom(field.FieldType) ? scene.GetComponentInChildren(field.FieldType, true) : null;
+				field.SetValue(part, value = held ?? EngineLoop.CreatePlaceholder(field.Name, field.FieldType, part.transform));
+			}
+			if (levels > 0 && value is MonoBehaviour inner && inner != part && inner.transform.parent == part.transform) Fill(scene, inner, levels - 1);
+		}
 	}
 
 	static T Part<T>(Component parent, string name) where T : Component
@@ -56,6 +80,14 @@ public class ExploreTests
 			Assert.True(Host.Wait(() => map.stageCell[2].title.text != ""));
 			Assert.True(map.stageCell[0].progress.activeSelf);
 			Assert.True(map.stageCell[1].locked.activeSelf);
+			// The stage shows its field (the boss, the rewards); explore goes on to the party.
+			Host.Tap(map.stageCell[0]);
+			var info = Host.Shown<ExploreInfoPopup>();
+			Host.Tap(info.GetButton(ExploreInfoPopup.EXPLORE_BUTTON));
+			var party = Host.Shown<PartySelectPopup>();
+			Assert.True(Host.Wait(() => party.selectView.GetSelectedHeroes().Count > 0));
+			Host.Tap(party.GetButton("explore_btn"));
+			Assert.True(Host.Wait(() => Application.loadedLevelName == "explore"));
 		} finally {
 			EventComponent.DeregisterListener("scene_changing", MakeScene);
 		}

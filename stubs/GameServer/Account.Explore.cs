@@ -131,6 +131,7 @@ namespace GameServer
 		{
 			response.Field = Field(fieldId);
 			response.Spawns = spawns[fieldId];
+			response.Prison_info = new MsgPrisonInfo();
 		}
 
 		/// <summary>

@@ -2,10 +2,10 @@
 // file under res/prefab/ (res/prefab/<resource path>.txt, else a file of the prefab's or its class's name
 // anywhere under res/prefab/). One object a line, indented under its parent: "name: Component ... field=value".
 // A child named like a field of its parent's components is bound to that field (a name repeated fills an
-// array or list in order), else a field of a component type that the object carries is bound to it.
+// array or list in order; an entry of a [Serializable] class binds its fields to its own children), else a field of a component type that the object carries is bound to it.
 // "field=value" sets a field of the line's components: an object of the same view, or another view (or a
 // class's blank prefab) by name, for an object field; a blank asset of that name for an art field (a clip);
-// else a number, flag, enum value or text. What a view
+// else a number, flag, enum value or text; "none" leaves an object field null (a part the prefab lacks). What a view
 // leaves out is filled blank, as for any placeholder.
 using System;
 using System.Collections;
@@ -84,15 +84,23 @@ namespace UnityEngine
 							: f.FieldType != typeof(Transform) && typeof(Component).IsAssignableFrom(f.FieldType) && f.GetValue(c) == null ? line.go.GetComponent(f.FieldType) : null;
 						if (bound != null) f.SetValue(c, bound);
 					}
+			// "field=none": the prefab leaves that part out, so it stays null after the blank filling.
+			var none = new List<KeyValuePair<Component, FieldInfo>>();
 			foreach (Line line in lines)
 				foreach (var value in line.values) {
 					var targets = line.go.components.Where(c => !(c is Transform))
 						.Select(c => new { c, f = EngineLoop.SerializedFields(c.GetType()).FirstOrDefault(f => f.Name == value.Key) }).Where(t => t.f != null);
 					var target = targets.FirstOrDefault() ?? throw new FormatException(file + ": no field " + value.Key + " on " + line.go.name);
-					target.f.SetValue(target.c, Parse(target.f.FieldType, value.Value, lines, file));
+					if (value.Value == "none") none.Add(new KeyValuePair<Component, FieldInfo>(target.c, target.f));
+					else target.f.SetValue(target.c, Parse(target.f.FieldType, value.Value, lines, file));
 				}
 			foreach (Line line in lines)
 				foreach (Component c in line.go.components.Where(c => !(c is Transform)).ToList()) EngineLoop.FillPlaceholder(c, 1);
+			foreach (var left in none) {
+				object blank = left.Value.GetValue(left.Key);
+				if (blank is Component || blank is GameObject) Object.DestroyImmediate(blank is Component part ? part.gameObject : (GameObject)blank);
+				left.Value.SetValue(left.Key, null);
+			}
 			return lines[0].go;
 		}
 
@@ -102,7 +110,7 @@ namespace UnityEngine
 			Type element = type.IsArray ? type.GetElementType()
 				: type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>) ? type.GetGenericArguments()[0] : null;
 			if (element == null) return Bind(type, named[0]);
-			if (!(element == typeof(GameObject) || typeof(Component).IsAssignableFrom(element))) return null;
+			if (!(element == typeof(GameObject) || typeof(Component).IsAssignableFrom(element) || IsRecord(element))) return null;
 			IList list = type.IsArray ? (IList)Array.CreateInstance(element, named.Count) : (IList)Activator.CreateInstance(type);
 			for (int i = 0; i < named.Count; i++)
 				if (type.IsArray) list[i] = Bind(element, named[i]); else list.Add(Bind(element, named[i]));
@@ -112,8 +120,22 @@ namespace UnityEngine
 		static object Bind(Type type, GameObject go)
 		{
 			if (type == typeof(GameObject)) return go;
+			if (IsRecord(type)) {
+				// An entry of a [Serializable] class: its fields bound to the children of their names.
+				object record = Activator.CreateInstance(type);
+				foreach (FieldInfo f in EngineLoop.SerializedFields(type)) {
+					var named = go.transform.children.Where(t => t.name == f.Name).Select(t => t.gameObject).ToList();
+					if (named.Count > 0) f.SetValue(record, Bind(f.FieldType, named));
+				}
+				return record;
+			}
 			if (!typeof(Component).IsAssignableFrom(type)) return null;
 			return go.GetComponent(type) ?? (type.IsAbstract ? null : go.AddComponent(type));
+		}
+
+		static bool IsRecord(Type type)
+		{
+			return type.IsClass && !typeof(Object).IsAssignableFrom(type) && type.IsDefined(typeof(SerializableAttribute), false) && type.GetConstructor(Type.EmptyTypes) != null;
 		}
 
 		static object Parse(Type type, string text, List<Line> lines, string file)
