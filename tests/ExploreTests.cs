@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using TTypes;
@@ -7,8 +8,10 @@ using Xunit;
 
 // The explore job from its handler: from the city the lord taps the slide menu's station
 // (SlideMenu.GoToStation); with no party out, the explore map opens (land/index2) and shows the
-// areas of the NORMAL mode; the first, open, shows its stages. The map's own content (the places of its cells, its
-// stage cells, its area grid's cell) is the host's part, made as the scene is enabled.
+// areas of the NORMAL mode; the first, open, shows its stages; a stage sends a party out on its
+// field, which clears the field's spawns and meets its boss. The scenes' own content (the map's
+// cell places and stage cells, the explore scene's banner, spawn row and buttons) is the host's
+// part, made as each scene is enabled.
 [Collection("UnityEngine")]
 public class ExploreTests
 {
@@ -34,26 +37,53 @@ public class ExploreTests
 		}
 		if ((string)name == "explore") {
 			var scene = Host.Find<ExploreScene>();
-			Fill(scene, scene, 3);
-			foreach (Spotlight light in scene.GetComponentsInChildren<Spotlight>(true)) light.radarAnim.gameObject.AddComponent<UIWidget>();
+			Fill(scene, 3, new Dictionary<Type, Component> {
+				{ typeof(SpawnManager), scene.spawnMgr }, { typeof(Spotlight), scene.spawnMgr.spotlight }, { typeof(BlackHoleManager), scene.blackholeMgr },
+			});
+			scene.spawnMgr.spotlight.radarAnim.gameObject.AddComponent<UIWidget>();
 			new GameObject("back_camera", typeof(Camera)) { layer = RenderLayerMethod.GetLayerNo(RenderLayer.EXPLORE_BACK1) }.transform.SetParent(scene.transform, false);
+			foreach (string button in new[] { "ship_btn", "prison_btn", "retreat_btn", "refresh_btn" }) {
+				new GameObject(button, typeof(UIButton)).transform.SetParent(scene.buttonHandler.transform, false);
+			}
+			scene.buttonHandler.InitButtons();
+			// The heroes' talks and alarms play their clips.
+			foreach (UIWidget talk in scene.talks.Concat<UIWidget>(scene.enemyAlarm)) {
+				talk.gameObject.AddComponent<Animation>();
+				new GameObject("back", typeof(UISprite)).transform.SetParent(talk.transform, false);
+			}
+			// The banner's states, each with its button; the spawn cell; the boss spawn's icon.
+			ExploreBanner banner = scene.spawnMgr.exploreBanner;
+			banner.bannerSwitch.transform.SetParent(banner.buttonHandler.transform, false);
+			foreach (var state in new[] { "SCOUT/scout_banner", "BOSS/battle_banner" }) {
+				var shown = new GameObject(state.Split('/')[0]);
+				shown.transform.SetParent(banner.bannerSwitch.transform, false);
+				new GameObject(state.Split('/')[1], typeof(UIButton)).transform.SetParent(shown.transform, false);
+			}
+			banner.buttonHandler.InitButtons();
+			scene.spawnMgr.spawnPref = Resources.Load<GameObject>("ExploreSpawn");
+			scene.spawnMgr.bossSpawn.AddComponent<valvanor.ngui.TexLoader>();
 		}
 	}
 
-	/// <summary>The scene's parts under a part, levels deep: one of a class that the scene holds already is that one, else a blank one.</summary>
-	static void Fill(Component scene, Component part, int levels)
+	/// <summary>The scene's parts under a part, levels deep: blank ones, but the scene's one part of each class that is shared.</summary>
+	static void Fill(Component part, int levels, Dictionary<Type, Component> shared)
 	{
 		foreach (FieldInfo field in part.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)) {
 			object value = field.GetValue(part);
-			if (value == null && (field.FieldType == typeof(GameObject) || field.FieldType == typeof(Transform))) {
+			Component one;
+			if (shared.TryGetValue(field.FieldType, out one)) {
+				if (value != null && value != one && ((Component)value).transform.parent == part.transform) UnityEngine.Object.DestroyImmediate(((Component)value).gameObject);
+				field.SetValue(part, value = one);
+			} else if (value == null && (field.FieldType == typeof(GameObject) || field.FieldType == typeof(Transform))) {
 				var child = new GameObject(field.Name);
 				child.transform.SetParent(part.transform, false);
 				field.SetValue(part, field.FieldType == typeof(Transform) ? child.transform : child);
+			} else if (value == null && field.FieldType == typeof(AnimationClip)) {
+				field.SetValue(part, new AnimationClip { name = field.Name });
 			} else if (value == null && typeof(Component).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract) {
-				Component held = typeof(MonoBehaviour).IsAssignableFrom(field.FieldType) ? scene.GetComponentInChildren(field.FieldType, true) : null;
-				field.SetValue(part, value = held ?? EngineLoop.CreatePlaceholder(field.Name, field.FieldType, part.transform));
+				field.SetValue(part, value = EngineLoop.CreatePlaceholder(field.Name, field.FieldType, part.transform));
 			}
-			if (levels > 0 && value is MonoBehaviour inner && inner != part && inner.transform.parent == part.transform) Fill(scene, inner, levels - 1);
+			if (levels > 0 && value is MonoBehaviour inner && inner != part && inner.transform.parent == part.transform) Fill(inner, levels - 1, shared);
 		}
 	}
 
@@ -63,33 +93,74 @@ public class ExploreTests
 	}
 
 	[Fact]
-	public void TheStationOpensTheExploreMapWithItsAreas()
+	public void APartySentFromTheStationClearsItsFieldAndMeetsTheBossFromTheBanner()
 	{
-		server.Account.Parties.Clear();
 		EventComponent.RegisterListener("scene_changing", MakeScene);
 		try {
-			SlideMenu.GoToStation();
-			Assert.True(Host.Wait(() => Application.loadedLevelName == "explore_map"));
-			var map = Host.Find<ExploreMapScene>();
-			Assert.True(Host.Wait(() => map.areaGrid.components.Length > 0));
-			Assert.Equal(server.Account.Areas.Select(a => a.Area_id), map.areaGrid.components.Select(c => c.GetComponent<ExploreAreaCell>().Area.Area_id));
-			ExploreAreaCell first = map.areaGrid.GetCellComponent<ExploreAreaCell>(0, 0);
-			Assert.True(Host.Wait(() => first.areaName.text != ""));
-			// The open area shows its three stages (land/area), the first in progress.
-			Host.Tap(first.button);
-			Assert.True(Host.Wait(() => map.stageCell[2].title.text != ""));
-			Assert.True(map.stageCell[0].progress.activeSelf);
-			Assert.True(map.stageCell[1].locked.activeSelf);
-			// The stage shows its field (the boss, the rewards); explore goes on to the party.
-			Host.Tap(map.stageCell[0]);
-			var info = Host.Shown<ExploreInfoPopup>();
-			Host.Tap(info.GetButton(ExploreInfoPopup.EXPLORE_BUTTON));
-			var party = Host.Shown<PartySelectPopup>();
-			Assert.True(Host.Wait(() => party.selectView.GetSelectedHeroes().Count > 0));
-			Host.Tap(party.GetButton("explore_btn"));
-			Assert.True(Host.Wait(() => Application.loadedLevelName == "explore"));
+			AttackPopup attack = ToTheBoss(server);
+			Assert.Equal(server.Account.Parties.Single().Hero_ids, attack.GetHeroIds());
 		} finally {
 			EventComponent.DeregisterListener("scene_changing", MakeScene);
 		}
+	}
+
+	/// <summary>
+	/// The explore job from the city to the boss (the host makes the scenes' content as they come,
+	/// MakeScene listening): the station opens the map; the open area shows its stages; the first
+	/// stage's info and party popups set a party out on the field; the field is scouted and its
+	/// spawns cleared; the boss spawn summons the boss, whose attack the scene opens itself; the back
+	/// key closes it and the banner's boss button opens it again.
+	/// </summary>
+	internal static AttackPopup ToTheBoss(GameServer.Server server)
+	{
+		server.Account.Parties.Clear();
+		server.Account.NewRound(server.Account.Field("1"));
+		SlideMenu.GoToStation();
+		Assert.True(Host.Wait(() => Application.loadedLevelName == "explore_map"));
+		var map = Host.Find<ExploreMapScene>();
+		Assert.True(Host.Wait(() => map.areaGrid.components.Length > 0));
+		Assert.Equal(server.Account.Areas.Select(a => a.Area_id), map.areaGrid.components.Select(c => c.GetComponent<ExploreAreaCell>().Area.Area_id));
+		ExploreAreaCell first = map.areaGrid.GetCellComponent<ExploreAreaCell>(0, 0);
+		Assert.True(Host.Wait(() => first.areaName.text != ""));
+		// The open area shows its three stages (land/area), the first in progress.
+		Host.Tap(first.button);
+		Assert.True(Host.Wait(() => map.stageCell[2].title.text != ""));
+		Assert.True(map.stageCell[0].progress.activeSelf);
+		Assert.True(map.stageCell[1].locked.activeSelf);
+		// The stage shows its field; explore goes on to the party, which sets out.
+		Host.Tap(map.stageCell[0]);
+		var info = Host.Shown<ExploreInfoPopup>();
+		Host.Tap(info.GetButton(ExploreInfoPopup.EXPLORE_BUTTON));
+		var party = Host.Shown<PartySelectPopup>();
+		Assert.True(Host.Wait(() => party.selectView.GetSelectedHeroes().Count > 0));
+		var heroIds = party.selectView.GetSelectedMsgHeroes().Select(h => h.Id).ToList();
+		Host.Tap(party.GetButton("explore_btn"));
+		Assert.True(Host.Wait(() => Application.loadedLevelName == "explore"));
+		Assert.Equal(heroIds, server.Account.Parties.Single().Hero_ids);
+		// The field is scouted from the banner; then its spawns are cleared one by one.
+		SpawnManager spawns = Host.Find<ExploreScene>().spawnMgr;
+		int gold = server.Account.Lord.Gold;
+		Assert.True(Host.Wait(() => spawns.exploreBanner.BannerState == SpawnBannerState.SCOUT));
+		Host.Tap(spawns.exploreBanner.buttonHandler, "scout_banner");
+		for (int left = GameServer.Account.SPAWNS_A_FIELD; left > 0; left--) {
+			Assert.True(Host.Wait(() => spawns.SpawnList?.Count == left && spawns.SpawnList[0].trigger.onClick.Count > 0 && ExploreSpawn.removedCell == null));
+			Host.Tap(spawns.SpawnList[0].trigger);
+		}
+		// The cleared field shows its boss spawn, and the server has the clears.
+		Assert.True(Host.Wait(() => spawns.bossSpawn.activeSelf));
+		Assert.Equal(0, server.Account.Field("1").Spawn_count);
+		Assert.Equal(gold + 10 * GameServer.Account.SPAWNS_A_FIELD, server.Account.Lord.Gold);
+		// The boss spawn summons the boss (land/fieldproceed): the banner shows it and the scene opens the attack.
+		Host.Tap(spawns.bossSpawnBtn);
+		var attack = Host.Shown<AttackPopup>();
+		Assert.True(spawns.exploreBanner.bannerSwitch.transform.Find("BOSS").gameObject.activeSelf);
+		// The back key: down in one frame, up in the next.
+		Input.keysDown.Add(KeyCode.Escape);
+		EngineLoop.Frame();
+		Input.keysUp.Add(KeyCode.Escape);
+		Assert.True(Host.Wait(() => !attack.IsVisible()));
+		Host.Tap(spawns.exploreBanner.buttonHandler, "battle_banner");
+		Assert.Same(attack, Host.Shown<AttackPopup>());
+		return attack;
 	}
 }

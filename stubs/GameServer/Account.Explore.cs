@@ -37,7 +37,6 @@ namespace GameServer
 					field.Name = area.Area_id + " " + f;
 					field.Field_mode = "NORMAL";
 					field.Is_locked = f > 1;
-					field.Spawn_count = field.Original_spawn_count = SPAWNS_A_FIELD;
 					field.Pioneer_point_max = SPAWNS_A_FIELD;
 					field.Boss_hero = new MsgHero();
 					field.Boss_hero.Id = "boss-" + field.Field_id;
@@ -45,22 +44,7 @@ namespace GameServer
 					field.Boss_hero.Level = 1;
 					field.Boss_hero.Hp = field.Boss_hero.Hp_max = 100;
 					fields.Add(field);
-					var list = new List<MsgSpawn>();
-					for (int s = 0; s < SPAWNS_A_FIELD; s++)
-					{
-						var spawn = new MsgSpawn();
-						spawn.Position = s;
-						spawn.Name = "spawn " + s;
-						spawn.Type_location = "LOCATION_" + s;
-						spawn.Need_action_point = 1;
-						var reward = new MsgSpawnReward();
-						reward.Type_reward = reward.Type_reward_premium = "GOLD";
-						reward.Reward_value = reward.Reward_value_premium = 10;
-						reward.Develop = reward.Combo_count = 1;
-						spawn.Rewards = new List<MsgSpawnReward> { reward };
-						list.Add(spawn);
-					}
-					spawns[field.Field_id] = list;
+					NewRound(field);
 				}
 			}
 			// Past the first tutorial every field may be entered.
@@ -137,7 +121,8 @@ namespace GameServer
 		/// <summary>
 		/// Clears the spawns at the request's positions by the field's party, as the client has
 		/// already counted them: each spawn's gold or food goes to the lord, its develop points to the
-		/// field, its action points are spent. A position holding no spawn is passed over.
+		/// field, its action points are spent, and the answer names what each gave. A position holding
+		/// no spawn is passed over.
 		/// </summary>
 		void Pioneer(MsgLandPioneerRequest request, MsgLandPioneerResponse response)
 		{
@@ -157,6 +142,12 @@ namespace GameServer
 				Lord.Food += reward.Type_reward == "FOOD" ? reward.Reward_value : 0;
 				Lord.Action_point -= spawn.Need_action_point;
 				field.Pioneer_point += reward.Develop;
+				var gain = new MsgPioneerGain();
+				gain.Type_spawn_gain = reward.Type_reward;
+				gain.Gain_amount = reward.Reward_value;
+				gain.Added_pioneer_point = reward.Develop;
+				gain.Message = reward.Message;
+				response.Gains.Add(gain);
 			}
 			field.Spawn_count = list.Count;
 			response.Field = field;
@@ -179,6 +170,31 @@ namespace GameServer
 			}
 			response.Field = field;
 			response.Spawns = spawns[fieldId];
+		}
+
+		/// <summary>The field's next round: its spawns anew, unexplored, no boss.</summary>
+		public void NewRound(MsgField field)
+		{
+			field.Spawn_count = field.Original_spawn_count = SPAWNS_A_FIELD;
+			field.Pioneer_point = 0;
+			field.Field_boss = null;
+			var list = new List<MsgSpawn>();
+			for (int s = 0; s < SPAWNS_A_FIELD; s++)
+			{
+				var spawn = new MsgSpawn();
+				spawn.Position = s;
+				spawn.Name = "spawn " + s;
+				spawn.Type_location = "LOCATION_" + s;
+				spawn.Need_action_point = spawn.Grade = 1;
+				var reward = new MsgSpawnReward();
+				reward.Type_reward = reward.Type_reward_premium = "GOLD";
+				reward.Reward_value = reward.Reward_value_premium = 10;
+				reward.Message = reward.Message_premium = "GOLD +10";
+				reward.Develop = reward.Combo_count = 1;
+				spawn.Rewards = new List<MsgSpawnReward> { reward };
+				list.Add(spawn);
+			}
+			spawns[field.Field_id] = list;
 		}
 
 		/// <summary>Calls the party back from its field.</summary>

@@ -75,7 +75,8 @@ namespace GameServer
 			lord.Heroes_count_max = 20;
 			lord.Equip_count_max = 50;
 			lord.Fame_max = 100;
-			lord.Vip_id = "VIP_0";
+			// A VIP id is its level as a number, as AttackPopup and AchieveVipTab read it.
+			lord.Vip_id = "0";
 			lord.Legion_id = "";
 			// A lord past the first tutorial: the menu buttons and the buildings are unlocked.
 			lord.Unlocked_buttons = EnumClass<BottomButton>.Values.Select(b => b.ToString())
