@@ -7,12 +7,10 @@ using com.evlalix.network;
 using UnityEngine;
 using Xunit;
 
-// The battles job: a party set out on an explore field fights the field's boss; the battle scene
+// The battles job: a party set out on an explore field fights the field's boss from the banner's
+// boss button and AttackPopup (the explore job's steps, ExploreTests.ToTheBoss); the battle scene
 // plays the server stand-in's report to BattleResultPopup, which shows the rewards, and goes back
-// to the scene it came from; a replay from the battle report list plays the same report again.
-// Until the explore map's content and ExploreBanner's views land (issue 11) the fight starts in the
-// city as the banner's AttackBoss does after its AttackPopup (AttackExploreBoss, BattleScene.Load),
-// back to the scene it came from where the banner names the explore map.
+// to the scene it came from, the explore map, where the won stage's clear picks a random reward.
 [Collection("UnityEngine")]
 public class BattleTests : IDisposable
 {
@@ -24,6 +22,8 @@ public class BattleTests : IDisposable
 	public BattleTests(StandIn standIn)
 	{
 		Net.Instance = null;
+		Singleton<TutorialManager>.Instance.Dispose();
+		input.ex.InputListenerStack.Instance.Dispose();
 		server = standIn.Server;
 		start.server = standIn.Url;
 		Environment.SetEnvironmentVariable("CDN", standIn.Url);
@@ -66,7 +66,7 @@ public class BattleTests : IDisposable
 	}
 
 	/// <summary>The parts under a part of the scene, levels deep: blank where the start left them out.</summary>
-	internal static void Fill(Component part, int levels)
+	static void Fill(Component part, int levels)
 	{
 		foreach (FieldInfo field in part.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)) {
 			if (field.FieldType == typeof(GameObject) && field.GetValue(part) == null) {
@@ -107,18 +107,8 @@ public class BattleTests : IDisposable
 		return EngineLoop.RunFrames(frames, () => { Thread.Sleep(1); return done(); });
 	}
 
-	T Call<T>(Action<Action<T>, ErrorCallback> call) where T : class
-	{
-		T got = null;
-		string failed = null;
-		call(r => got = r, (c, m, mc) => failed = mc + " " + m);
-		Assert.True(Until(() => got != null || failed != null), string.Join("\n", errors));
-		Assert.True(failed == null, failed + "\n" + string.Join("\n", errors));
-		return got;
-	}
-
 	[Fact]
-	public void AnExploreBossFightPlaysToItsResultAndItsReplayPlaysTheSame()
+	public void AnExploreBossFightFromTheBannerPlaysToItsResultAndBackToTheMapsStageClear()
 	{
 		// A device of its own, so that the download step fetches today's tables.
 		Application.persistentDataPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "battle-" + Guid.NewGuid().ToString("N"));
@@ -129,38 +119,26 @@ public class BattleTests : IDisposable
 		Assert.True(start.Run(), string.Join(", ", start.missing));
 		EngineLoop.RegisterScene("battle", BuildBattle);
 		EngineLoop.pace = false;
-		server.Account.Parties.Clear();
-		Call<MsgLandIndex2Response>((ok, fail) => Net.Instance.EnterExploreMap("NORMAL", ok, fail));
-		var party = new MsgLandSetpartyRequest();
-		party.Field_id = ExploreScene.fieldId = "1";
-		party.Hero_ids = new List<string> { Net.Instance.GetLord().Head_hero_id };
-		Call<MsgLandSetpartyResponse>((ok, fail) => Net.Instance.EnterExplore(party, ok, fail));
-		Call<MsgLandSpawnsResponse>((ok, fail) => Net.Instance.GetExploreInfo("1", ok, fail));
-		var boss = new MsgLandBossRequest();
-		boss.Field_id = "1";
-		boss.Hero_ids = party.Hero_ids;
-		boss.Slot_ids = new List<int> { 0 };
-		MsgLandBossResponse atkRes = Call<MsgLandBossResponse>((ok, fail) => Net.Instance.AttackExploreBoss(boss, ok, fail));
-		int gold = server.Account.Lord.Gold;
-		FightToItsResult(() => BattleScene.Load(new BattleReportData(BattleType.Boss) { exploreBossRes = atkRes }), atkRes.Report);
-		Assert.Equal(gold + 100, server.Account.Lord.Gold);
-
-		// The battle report list names the fight; its popup's replay plays it again and comes back.
-		IList<MsgReport> reports = null;
-		Net.Instance.GetReports(r => reports = r);
-		Assert.True(Until(() => reports != null));
-		MsgReport entry = reports.Last();
-		FightToItsResult(() => {
-			BattleReportPopup.Open(entry);
-			Host.Tap(Shown<BattleReportPopup>().GetButton("replay_btn"));
-		}, server.Account.Report(entry.Link_id));
+		EventComponent.RegisterListener("scene_changing", ExploreTests.MakeScene);
+		try {
+			AttackPopup attack = ExploreTests.ToTheBoss(server);
+			int gold = server.Account.Lord.Gold;
+			FightToItsResult(() => Host.Tap(attack.GetButton(AttackPopup.ATTACK_BUTTON)), () => server.Account.Reports.Values.Last());
+			// Back on the map the won stage's clear picks one of the field's random rewards.
+			StageClearPopup clear = Shown<StageClearPopup>();
+			Assert.True(Until(() => clear.GetButton(PopupBase.BTN_CLOSE).isEnabled), string.Join("\n", errors));
+			Assert.Equal(gold + 100 + server.Account.Field("1").Random_rewards[0].Value, server.Account.Lord.Gold);
+			Assert.Empty(server.Account.Parties);
+		} finally {
+			EventComponent.DeregisterListener("scene_changing", ExploreTests.MakeScene);
+		}
 	}
 
 	/// <summary>
 	/// Starts a fight and plays it: every turn of the report, then BattleResultPopup with the
-	/// report's gold and food; its close goes back to the city.
+	/// report's gold and food; its close goes back to the explore map.
 	/// </summary>
-	void FightToItsResult(Action fight, MsgBattleReport report)
+	void FightToItsResult(Action fight, Func<MsgBattleReport> played)
 	{
 		int turns = 0;
 		Action<object> counted = turn => turns++;
@@ -170,11 +148,12 @@ public class BattleTests : IDisposable
 		Assert.True(Until(() => Application.loadedLevelName == "battle"));
 		BattleResultPopup result = Shown<BattleResultPopup>(6000);
 		EventComponent.DeregisterListener("battle.turn", counted);
+		MsgBattleReport report = played();
 		Assert.NotEmpty(report.Battle_turn_infos);
 		Assert.Equal(report.Battle_turn_infos.Count, turns);
 		Assert.Equal(new[] { "GOLD 100", "FOOD 50" }, result.grid_reward.GetModel().GetItems().Cast<MsgReward>().Select(r => r.Type_reward + " " + r.Value));
 		errors.Clear();
 		Host.Tap(result.GetButton(PopupBase.BTN_CLOSE));
-		Assert.True(Until(() => Application.loadedLevelName == "city"), Application.loadedLevelName + string.Join("\n", errors));
+		Assert.True(Until(() => Application.loadedLevelName == "explore_map"), Application.loadedLevelName + string.Join("\n", errors));
 	}
 }

@@ -26,7 +26,7 @@ public class ExploreTests
 	internal static void Wait(Func<bool> done) { Host.Wait(done); }
 
 	/// <summary>The host's part: what the scene holds, made as the scene is enabled (before its Start).</summary>
-	static void MakeScene(object name)
+	internal static void MakeScene(object name)
 	{
 		if ((string)name == "explore_map") {
 			var map = Host.Find<ExploreMapScene>();

@@ -130,7 +130,7 @@ namespace GameServer
 			return new MsgReport { Id = id, Link_id = id, Type_report = "BATTLE", Type_party = "ATTACK", Type_sentiment = "GOOD", Title = report.Battle_party_defense.Lord_name, Desc = "", Created_at = report.Created_at };
 		}
 
-		/// <summary>Ends the boss fight begun on the field: its report is kept under a new report id and its rewards go to the lord.</summary>
+		/// <summary>Ends the boss fight begun on the field: its report is kept under a new report id and its rewards (and the field's random pick) go to the lord.</summary>
 		void BossDone(string fieldId, MsgLandBossdoneResponse response)
 		{
 			MsgBattleReport report;
@@ -147,6 +147,14 @@ namespace GameServer
 			response.Lord_simple = Lord;
 			response.Parties = Parties;
 			response.Party_heroes = report.Battle_party_attack.Hero_infos.Select(h => h.Hero_after).ToList();
+			// The won field's random pick gives its first reward; the field begins its next round and its party comes home.
+			MsgField field = Field(fieldId);
+			response.Random_rewards = field.Random_rewards;
+			MsgReward picked = field.Random_rewards[0];
+			response.Received_random_reward = new MsgRewardGain { Type_reward = picked.Type_reward, Reward_id = picked.Id, Amount = picked.Value };
+			Lord.Gold += picked.Type_reward == "GOLD" ? picked.Value : 0;
+			Parties.RemoveAll(p => p.Field_id == fieldId);
+			NewRound(field);
 		}
 	}
 }

@@ -43,6 +43,12 @@ namespace GameServer
 					field.Boss_hero.Card_id = FirstCardId(resFolder);
 					field.Boss_hero.Level = 1;
 					field.Boss_hero.Hp = field.Boss_hero.Hp_max = 100;
+					// The three rewards of the clear's random pick.
+					field.Random_rewards = new List<MsgReward>();
+					for (int r = 1; r <= 3; r++)
+					{
+						field.Random_rewards.Add(new MsgReward { Id = "GOLD", Type_reward = "GOLD", Name = "GOLD", Value = 10 * r });
+					}
 					fields.Add(field);
 					NewRound(field);
 				}

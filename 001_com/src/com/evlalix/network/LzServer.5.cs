@@ -612,6 +612,8 @@ namespace com.evlalix.network {
 
 		void ClearExploreSpawnNet(MsgLandPioneerRequest req, Action<MsgLandPioneerResponse> callback, ErrorCallback errorCallback) {
 			new ClearExploreSpawnRequest(this, req).Send((MsgLandPioneerResponse res) => {
+				// The clears sent are done: the field's next clears make a new request.
+				exploreFieldMap.Get(req.Field_id)?.ClearCache();
 				SetExploreField(res.Field, res.Spawns);
 				SetLord(res.Lord, TrackCategory.PIONEER);
 				if (res.New_heroes != null) {
