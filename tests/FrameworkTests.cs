@@ -126,6 +126,8 @@ public class FrameworkTests
         {
             Cdn.SetCdnServer(cdn);
             Cdn.Cache.ToLocal();
+            // The runner of the main thread's queue, which the start makes with the objects that live across scenes.
+            new GameObject("Threading").AddComponent<valvanor.threading.Threading>();
             CdnDownloader downloader = new GameObject("download").AddComponent<CdnDownloader>();
             Exception result = new Exception("not called");
             downloader.Download("7", e => result = e);
