@@ -161,6 +161,7 @@ public class ExploreTests
 		Assert.True(Host.Wait(() => !attack.IsVisible()));
 		Host.Tap(spawns.exploreBanner.buttonHandler, "battle_banner");
 		Assert.Same(attack, Host.Shown<AttackPopup>());
+		Assert.True(Host.Wait(() => attack.GetHeroIds().Count == heroIds.Count));
 		return attack;
 	}
 }
