@@ -21,6 +21,8 @@ public class CityTests
 			hero.Id = "hero-city";
 			server.Account.Heroes.Add(hero);
 		}
+		// No building in development that an earlier job left running.
+		server.Account.Tasks.RemoveAll(t => t.Type_task == "DEVELOP");
 		Host.ToCity(standIn);
 		city = City();
 	}
