@@ -45,7 +45,8 @@ public class WorldBossPopup : PopupBase {
 		// Locked heroes are left out of the offense pool.
 		var heroes = heroMap.GetHeroes().Filter(h=>!h.Is_locked);
 
-		WorldBossAttackPopup.Open(new AttackPopupData(
+		// The deck is AttackPopup's: attackRequest is its request, which WorldBossAttackPopup never runs.
+		PopupManager.Open<AttackPopup>(new AttackPopupData(
 			AttackPopup.DECK.E_DECK_WORLDBOSS,
 			"WORLD_BOSS",
 			res.World_boss.Name,
@@ -54,11 +55,9 @@ public class WorldBossPopup : PopupBase {
 				offenseFilter:new HeroCellFilter(HeroSelectView.DefaultSelectableFilter)
 		) {
 			attackRequest = (AttackPopup p) => {
-					// Closing with the close button sends nothing. Otherwise a transition covers
-					// the request. It is closed here only on error, because success loads the
-					// battle scene.
+					// Closing with the close button sends nothing. No transition covers the request:
+					// one still open would drop the battle scene's own, and the scene never loads.
 					if (!p.IsCloseButtonClicked()) {
-						TransitionPopup.Open(false);
 						Net.Instance.AttackWorldBoss(
 								res.World_boss.Boss_id,
 								worldbossPart.Part_id,

@@ -165,6 +165,7 @@ namespace GameServer
 			AttendanceState();
 			DenState();
 			VisitorState();
+			WorldBossState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }

@@ -126,9 +126,12 @@ namespace com.evlalix.network {
       api.worldboss_info(ApiCallback, this.ErrorCallback);
     }
 
+    /// <summary>
+    /// An answer may carry no boss (none summoned) and no lord; each is converted where present.
+    /// </summary>
     protected override void Preprocess(MsgWorldbossInfoResponse payload) {
-      payload.World_boss.ToLocalTime();
-      payload.Lord.ToLocalTime();
+      if (payload.World_boss != null) payload.World_boss.ToLocalTime();
+      if (payload.Lord != null) payload.Lord.ToLocalTime();
       payload.Cool_time = LocalTime.TimeLeftToLocalTime(payload.Cool_time);
       // This value is time already passed, not time left, so it goes through
       // TimePassedToLocalTime.
