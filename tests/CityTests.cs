@@ -30,7 +30,7 @@ public class CityTests
 	/// building (drawn as a texture; one with no building of its own bears no quest mark) with its button under the city's button handler, the notice button, and the camera's
 	/// CamTween child with a target for the base view and each building.
 	/// </summary>
-	static CityScene City()
+	internal static CityScene City()
 	{
 		EngineLoop.LoadScene("city");
 		CityScene city = Host.Find<CityScene>();

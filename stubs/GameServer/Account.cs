@@ -159,6 +159,7 @@ namespace GameServer
 			QuestState();
 			CityState();
 			AttendanceState();
+			MissionState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }

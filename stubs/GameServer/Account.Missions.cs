@@ -1,0 +1,140 @@
+// Server stand-in: the council's missions. The saloon offers a list of missions, the first one
+// available: saloon/start sends a hero on it (a SALOON task), task/saloonmission ends the task once its
+// time is over (at once for runes when quick) and pays the mission's gold and food, saloon/instantcomplete
+// pays it at once for its runes; either clears the mission and makes the next one available.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using TTypes;
+
+namespace GameServer
+{
+	public partial class Account
+	{
+		public readonly List<MsgSaloonMission> SaloonMissions = new List<MsgSaloonMission>();
+		public int SaloonCleared;
+		public int SaloonMileage;
+		public int SaloonSeconds = 1;
+		const int SALOON_MISSIONS = 3;
+
+		void MissionState()
+		{
+			for (int i = 1; i <= SALOON_MISSIONS; i++)
+			{
+				var mission = new MsgSaloonMission();
+				mission.Id = (100 + i).ToString();
+				mission.Title = "SALOON_" + mission.Id;
+				mission.Type_stat = "POW";
+				mission.Need_time = SaloonSeconds;
+				mission.Reward_gold = 100 * i;
+				mission.Reward_food = 50 * i;
+				mission.Drop_item_id = mission.Drop_item_desc = "";
+				mission.Mileage = 10;
+				mission.Instant_need_rune = 5;
+				SaloonMissions.Add(mission);
+			}
+			changes["saloon/index"] = (q, r) => SaloonIndex((MsgSaloonIndexResponse)r);
+			changes["saloon/start"] = (q, r) => StartSaloon((MsgSaloonStartRequest)q, (MsgSaloonStartResponse)r);
+			changes["task/saloonmission"] = (q, r) => EndSaloon((MsgTaskSaloonmissionRequest)q, (MsgTaskSaloonmissionResponse)r);
+			changes["saloon/instantcomplete"] = (q, r) => InstantSaloon(((MsgSaloonInstantcompleteRequest)q).Mission_id, (MsgSaloonInstantcompleteResponse)r);
+		}
+
+		MsgTask SaloonTask { get { return Tasks.Find(t => t.Type_task == "SALOON"); } }
+
+		void SaloonIndex(MsgSaloonIndexResponse response)
+		{
+			MsgTask task = SaloonTask;
+			response.Status_saloon = task != null ? "STARTED" : SaloonMissions.Count == 0 ? "EMPTY" : "READY";
+			response.Hero_id = task != null ? task.Hero_id : "";
+			response.Available_mission_id = SaloonMissions.Count > 0 ? SaloonMissions[0].Id : "";
+			response.Missions = SaloonMissions;
+			response.Cleared_mission_count = SaloonCleared;
+			response.Mission_count_max = SALOON_MISSIONS;
+			response.Mileage = SaloonMileage;
+			response.Mileage_max = 100;
+			response.Event_start_time = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			response.Remain_time = response.Next_schedule_remain_time = 3600;
+		}
+
+		/// <summary>The mission that is available now, as the request names it; none else may be taken.</summary>
+		MsgSaloonMission AvailableSaloon(string id)
+		{
+			if (SaloonMissions.Count == 0 || SaloonMissions[0].Id != id || SaloonTask != null)
+			{
+				throw new GameError("EC_SALOON", "Mission " + id + " is not available");
+			}
+			return SaloonMissions[0];
+		}
+
+		void StartSaloon(MsgSaloonStartRequest request, MsgSaloonStartResponse response)
+		{
+			MsgSaloonMission mission = AvailableSaloon(request.Mission_id);
+			MsgHero hero = Hero(request.Hero_id);
+			if (Tasks.Exists(t => t.Hero_id == hero.Id))
+			{
+				throw new GameError("EC_TASK_BUSY", "Already at work");
+			}
+			var task = new MsgTask();
+			task.Id = "task-" + (++taskSeq);
+			task.Type_task = "SALOON";
+			task.Target_id = mission.Id;
+			task.Hero_id = hero.Id;
+			task.Time_total = task.Due_to = mission.Need_time;
+			taskEnds[task.Id] = DateTime.UtcNow.AddSeconds(mission.Need_time);
+			Tasks.Add(task);
+			response.Task = task;
+			response.Hero = hero;
+		}
+
+		void EndSaloon(MsgTaskSaloonmissionRequest request, MsgTaskSaloonmissionResponse response)
+		{
+			MsgTask task = Tasks.Find(t => t.Id == request.Task_id && t.Type_task == "SALOON");
+			if (task == null)
+			{
+				throw new GameError("EC_TASK", "No task " + request.Task_id);
+			}
+			// The client counts the time left in whole seconds, so it may end the task up to a second early.
+			if (!request.Is_quick && taskEnds[task.Id] > DateTime.UtcNow.AddSeconds(1))
+			{
+				throw new GameError("EC_TASK_RUNNING", "The task is not over");
+			}
+			int rune = request.Is_quick ? SkipRune(task) : 0;
+			if (Lord.Rune < rune)
+			{
+				throw new GameError("EC_NOT_ENOUGH_RUNE", "Not enough rune");
+			}
+			Lord.Rune -= rune;
+			Tasks.Remove(task);
+			taskEnds.Remove(task.Id);
+			MsgSaloonMission mission = SaloonMissions.Single(m => m.Id == task.Target_id);
+			ClearSaloon(mission);
+			response.Hero = Hero(task.Hero_id);
+			response.Reward_gold = mission.Reward_gold;
+			response.Reward_food = mission.Reward_food;
+		}
+
+		void InstantSaloon(string id, MsgSaloonInstantcompleteResponse response)
+		{
+			MsgSaloonMission mission = AvailableSaloon(id);
+			if (Lord.Rune < mission.Instant_need_rune)
+			{
+				throw new GameError("EC_NOT_ENOUGH_RUNE", "Not enough rune");
+			}
+			Lord.Rune -= mission.Instant_need_rune;
+			ClearSaloon(mission);
+			response.Reward_gold = mission.Reward_gold;
+			response.Reward_food = mission.Reward_food;
+			response.Mileage = SaloonMileage;
+		}
+
+		/// <summary>Pays the mission's gold, food and mileage and takes it off the list: the next one is available.</summary>
+		void ClearSaloon(MsgSaloonMission mission)
+		{
+			Lord.Gold = Math.Min(Lord.Gold_max, Lord.Gold + mission.Reward_gold);
+			Lord.Food = Math.Min(Lord.Food_max, Lord.Food + mission.Reward_food);
+			SaloonMileage += mission.Mileage;
+			SaloonCleared++;
+			SaloonMissions.Remove(mission);
+		}
+	}
+}
