@@ -1,7 +1,7 @@
 // Server stand-in: the quests. The lord holds a general quest and a daily quest, each done and paid in
 // gold; quest/complete takes the quest, gives its reward and puts the next quest of its kind in its place.
 // The main quest that the login and the alert hand the tutorial: none to start (the lord is past the
-// first tutorial), a test may give one.
+// first tutorial), a test may give one; they hand the mission quest at hand too (Account.Missions.cs).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,8 +23,16 @@ namespace GameServer
 			state["Daily_colosseum_fixed_quests"] = new List<MsgQuest>();
 			Quests.Add(Quest("Q", "BUILDING_DEVELOP"));
 			DailyQuests.Add(Quest("D", "EXPLORE"));
-			changes["auth/login2"] = (q, r) => ((MsgAuthLogin2Response)r).Main_quest = MainQuest;
-			changes["auth/alert"] = (q, r) => ((MsgAuthAlertResponse)r).Main_quest = MainQuest;
+			changes["auth/login2"] = (q, r) =>
+			{
+				((MsgAuthLogin2Response)r).Main_quest = MainQuest;
+				((MsgAuthLogin2Response)r).Mission_quest_simple = MissionQuestSimple;
+			};
+			changes["auth/alert"] = (q, r) =>
+			{
+				((MsgAuthAlertResponse)r).Main_quest = MainQuest;
+				((MsgAuthAlertResponse)r).Mission_quest_simple = MissionQuestSimple;
+			};
 			changes["quest/complete"] = (q, r) => CompleteQuest(((MsgQuestCompleteRequest)q).Quest_id, (MsgQuestCompleteResponse)r);
 		}
 

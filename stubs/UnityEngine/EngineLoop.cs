@@ -456,12 +456,23 @@ namespace UnityEngine
 
 		internal static void FillPlaceholder(Component c, int depth)
 		{
+			FillFields(c, c.transform, depth);
+		}
+
+		static void FillFields(object c, Transform parent, int depth)
+		{
 			foreach (FieldInfo f in SerializedFields(c.GetType())) {
+				object held = f.GetValue(c);
+				if (held != null && !(held is Object) && held.GetType().IsClass && held.GetType().IsDefined(typeof(SerializableAttribute), false) && !(held.GetType().Namespace ?? "").StartsWith("System")) {
+					// A [Serializable] part (a dialog's character) gets blank parts for its own fields too.
+					FillFields(held, parent, depth);
+					continue;
+				}
 				Type element = f.FieldType.IsArray ? f.FieldType.GetElementType() : null;
 				if (element != null && typeof(Component).IsAssignableFrom(element) && !element.IsAbstract && f.GetValue(c) is Array { Length: 0 }) {
 					// A list of parts that the prefab holds (pages, frames...) gets one blank part.
 					var part = new GameObject(f.Name);
-					part.transform.SetParent(c.transform, false);
+					part.transform.SetParent(parent, false);
 					Array one = Array.CreateInstance(element, 1);
 					Component blank = element == typeof(Transform) ? part.transform : part.AddComponent(element);
 					one.SetValue(blank, 0);
@@ -477,12 +488,12 @@ namespace UnityEngine
 					// A part of a class that has a view is built from it.
 					GameObject built = Views.Build(view);
 					built.name = f.Name;
-					built.transform.SetParent(c.transform, false);
+					built.transform.SetParent(parent, false);
 					f.SetValue(c, built.GetComponent(f.FieldType));
 					continue;
 				}
 				var child = new GameObject(f.Name);
-				child.transform.SetParent(c.transform, false);
+				child.transform.SetParent(parent, false);
 				Component value = isGameObject ? null : f.FieldType == typeof(Transform) ? child.transform : child.AddComponent(f.FieldType);
 				f.SetValue(c, isGameObject ? (object)child : value);
 				if (value != null && !(value is Transform) && depth < 2) FillPlaceholder(value, depth + 1);

@@ -40,6 +40,7 @@ namespace com.evlalix.network
 				t.ToLocalTime();
 			});
 			payload.Alert.ToLocalTime();
+			payload.Mission_quest_simple.ToLocalTime();
 			
 			payload.Supporter_heroes.ForEachEx (delegate(MsgHero s) {
 				s.ToLocalTime ();

@@ -122,7 +122,9 @@ namespace com.evlalix.network
             CheckLegion(alert);
             alert2.Set(alertResponse);
         }
-        private void SetAlertMissionQuest(MsgMissionQuestSimple mqs, bool doInvalidate = true) {
+        // Without doInvalidate (GetMissionQuest, on the detail it has just fetched) the detail is kept:
+        // dropping it made each fetch's "mission_quest.chagned" ask for another fetch.
+        private void SetAlertMissionQuest(MsgMissionQuestSimple mqs, bool doInvalidate = false) {
             if(mqs != null) {
                 EventComponent.SendEvent("insert_quest", mqs.Quest_id);     
             }

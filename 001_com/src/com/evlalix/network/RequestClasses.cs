@@ -245,11 +245,12 @@ class DevCompleteRequest : PayloadRequest<MsgTaskDevelopResponse>
 
 	protected override void Preprocess(MsgTaskDevelopResponse payload)
 	{
-		// Completing a task can change a building, a hero and the lord, so all three are
-		// converted.
+		// Completing a task can change a building, a hero, the lord and the mission quest, so all
+		// four are converted.
 		LocalTime.ToLocalTime(payload.Building);
 		MsgHeroEx.ToLocalTime(payload.Hero);
 		MsgLordEx.ToLocalTime(payload.Lord);
+		payload.Mission_quest_simple.ToLocalTime();
 	}
 }
 
