@@ -5,7 +5,8 @@ using Xunit;
 
 // The quests job: from the city the lord taps the menu's quest button (quest/list), takes the reward of
 // the general quest done, then of the daily one from the daily tab (quest/complete): each pays its gold
-// and the next quest of its kind takes its place.
+// and the next quest of its kind takes its place. The navigator: the cell of a quest not done yet guides
+// the lord to its work (the navigator's action of the quest's type).
 [Collection("UnityEngine")]
 public class QuestTests
 {
@@ -44,6 +45,26 @@ public class QuestTests
             Assert.DoesNotContain(done, list);
             Host.Shown<CompletePopup>();
         }
+    }
+
+    [Fact]
+    public void AQuestNotDoneGuidesToItsWork()
+    {
+        MsgQuest open = server.Account.Quests.Single(q => !q.Is_completed);
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.QUEST.ToString());
+        QuestPopup popup = Host.Shown<QuestPopup>();
+        var tab = popup.tabs.tabs.Cast<QuestTab>().Single(t => t.tabType == QuestType.General);
+        Host.Tap(tab.tabButton);
+        QuestCell cell = null;
+        Assert.True(Host.Wait(() => {
+            tab.grid.ForEach<QuestCell>(c => { if (c.title.text == open.Title) cell = c; });
+            return cell != null;
+        }));
+        Assert.True(cell.naviBtn.gameObject.activeSelf);
+        Assert.False(cell.rewardButton.gameObject.activeSelf);
+        Host.Tap(cell.naviBtn);
+        Host.Shown<DevPopup>();
+        Assert.True(Host.Wait(() => !popup.IsVisible()));
     }
 }
 

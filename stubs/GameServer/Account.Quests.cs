@@ -1,5 +1,6 @@
 // Server stand-in: the quests. The lord holds a general quest and a daily quest, each done and paid in
-// gold; quest/complete takes the quest, gives its reward and puts the next quest of its kind in its place.
+// gold, and a general quest not done yet; quest/complete takes the quest, gives its reward and puts the
+// next quest of its kind in its place.
 // The main quest that the login and the alert hand the tutorial: none to start (the lord is past the
 // first tutorial), a test may give one; they hand the mission quest at hand too (Account.Missions.cs).
 using System;
@@ -22,6 +23,11 @@ namespace GameServer
 			state["Events"] = new List<MsgQuest>();
 			state["Daily_colosseum_fixed_quests"] = new List<MsgQuest>();
 			Quests.Add(Quest("Q", "BUILDING_DEVELOP"));
+			// A quest not done yet, whose cell guides the lord to its work.
+			MsgQuest open = Quest("Q", "BUILDING_DEVELOP");
+			open.Acquired_val = 0;
+			open.Is_completed = false;
+			Quests.Add(open);
 			DailyQuests.Add(Quest("D", "EXPLORE"));
 			changes["auth/login2"] = (q, r) =>
 			{
