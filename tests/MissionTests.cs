@@ -68,6 +68,9 @@ public class MissionTests
 		Assert.True(Host.Wait(() => !server.Account.SaloonMissions.Contains(next)));
 		Assert.Equal(runes - next.Instant_need_rune, server.Account.Lord.Rune);
 		Assert.Equal(gold + next.Reward_gold, server.Account.Lord.Gold);
+		complete = Host.Shown<CompletePopup>();
+		Host.Tap(complete.GetButtonObject(PopupBase.BTN_CLOSE));
+		Assert.True(Host.Wait(() => !complete.IsVisible()));
 	}
 
 	/// <summary>Taps the mark of the mission quest at hand over the building, as a user would.</summary>
@@ -100,7 +103,7 @@ public class MissionTests
 	public void AMissionQuestIsAcceptedFinishedByTheBuildingsDevelopmentAndPaidAndTheNextDeclined()
 	{
 		MsgMissionQuest quest = server.Account.MissionQuestAtHand();
-		var building = city.buttonHandler.GetButtonObject(CityId.ranch.ToString()).GetComponentInParent<Building>();
+		var building = city.buttonHandler.GetButtonObject(CityId.warehouse.ToString()).GetComponentInParent<Building>();
 		TapMark(building, "READY");
 		MissionQuestPopup popup = FromInfo(quest);
 		Host.Tap(popup.GetButtonObject("request_btn"));
@@ -108,8 +111,8 @@ public class MissionTests
 		Assert.True(Host.Wait(() => !popup.IsVisible()));
 		Assert.Equal("STARTED", quest.Mission_quest_simple.Type_status);
 
-		// The ranch's development, finished at once for runes, finishes the quest.
-		Host.Tap(city.buttonHandler, CityId.ranch.ToString());
+		// The warehouse's development, finished at once for runes, finishes the quest.
+		Host.Tap(city.buttonHandler, CityId.warehouse.ToString());
 		CityInfoPopup info = Host.Shown<CityInfoPopup>();
 		Assert.True(Host.Wait(() => info.grid.GetCell(0, 0) != null));
 		Host.Tap(info.grid.GetCellComponent<CityPopupCell>(0, 0).btn);

@@ -7,16 +7,20 @@ using TTypes;
 using UnityEngine;
 using Xunit;
 
-// PvP modes: the arena, the colosseum and the tower, through the network layer LzServer's calls
-// that their scenes and popups make, against the server stand-in.
+// PvP modes against the server stand-in. The arena runs as a job: from the city's arena quest (its
+// guide button) to ArenaBattlePopup, whose attack button opens the deck and attacks the rival. The
+// colosseum, tower, VFC and prison still go through the network layer LzServer's calls that their
+// scenes and popups make (issue 19: each to become a job from its handler).
 [Collection("UnityEngine")]
 public class PvpTests
 {
     readonly GameServer.Server server;
+    readonly StandIn standIn;
     string failed;
 
     public PvpTests(StandIn standIn)
     {
+        this.standIn = standIn;
         EngineLoop.Reset();
         Net.Instance = null;
         server = standIn.Server;
@@ -48,30 +52,29 @@ public class PvpTests
     }
 
     [Fact]
-    public void TheArenaShowsAnOpponentAndAnAttackOnItIsWonAndCounted()
+    public void TheArenaIsReachedFromTheArenaQuestAndTheRivalIsAttacked()
     {
-        MsgArena arena = null;
-        Net.Instance.GetArenaInfo(a => arena = a, Fail);
-        Wait(() => arena != null);
-        Assert.Equal("Rival", arena.Opponent.Opp_lord.Name);
-        Assert.NotEmpty(arena.Opponent.Heroes);
-        // The arena popup shows both lords' leagues from the setting.
-        Assert.NotNull(ArenaBattlePopup.GetLeague(Net.Instance.GetLord().League));
-        Assert.NotNull(ArenaBattlePopup.GetLeague(arena.Opponent.Opp_lord.League));
-        int gold = Net.Instance.GetLord().Gold;
+        Host.ToCity(standIn);
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.QUEST.ToString());
+        QuestTab quests = Host.Shown<QuestPopup>().tabs.GetTab<QuestTab>();
+        // The arena quest is the one not done yet: its cell shows the guide button.
+        QuestCell arenaQuest = null;
+        Assert.True(Host.Wait(() => (arenaQuest = Enumerable.Range(0, quests.grid.GetRowCount())
+            .Select(r => quests.grid.GetCellComponent<QuestCell>(r, 0)).FirstOrDefault(c => c != null && c.naviBtn.gameObject.activeSelf)) != null));
+        Host.Tap(arenaQuest.naviBtn);
+        ArenaBattlePopup arena = Host.Shown<ArenaBattlePopup>();
+        Assert.Contains("Rival", arena.lordInfo[1].name.text);
+        Assert.Equal("5", arena.remainedMorale.text);
+        int gold = server.Account.Lord.Gold;
 
-        var req = new MsgArenaBattleRequest();
-        req.Hero_ids = new List<string> { Net.Instance.GetLord().Head_hero_id };
-        req.Slot_ids = new List<int> { 0 };
-        MsgArenaBattleResponse battle = null;
-        Net.Instance.AttackArena(req, res => battle = res, Fail);
-        Wait(() => battle != null);
-        Assert.True(battle.Report.AmIWinner());
-        Assert.Equal(gold + arena.Opponent.Gold, Net.Instance.GetLord().Gold);
-        arena = null;
-        Net.Instance.GetArenaInfo(a => arena = a, Fail);
-        Wait(() => arena != null);
-        Assert.Equal(1, arena.Attack_count);
+        Host.Tap(arena.GetButtonObject(ArenaBattlePopup.ATTACK_BUTTON));
+        AttackPopup attack = Host.Shown<AttackPopup>();
+        Assert.True(Host.Wait(() => attack.offenseView.IsLoaded() && attack.defenseView.IsLoaded()));
+        Host.Tap(attack.GetButtonObject(AttackPopup.ATTACK_BUTTON));
+        // The won report's answer closes the deck and loads the battle scene with it.
+        Assert.True(Host.Wait(() => !attack.IsVisible() && Application.loadedLevelName == "battle"));
+        Assert.Equal(1, server.Account.Arena.Attack_count);
+        Assert.Equal(gold + server.Account.Arena.Opponent.Gold, server.Account.Lord.Gold);
     }
 
     [Fact]
@@ -103,7 +106,9 @@ public class PvpTests
         MsgColosseumRankingResponse ranking = null;
         Net.Instance.GetColoRanking(1, 10, res => ranking = res, Fail);
         Wait(() => ranking != null);
-        Assert.Equal(1, ranking.Rankers[0].Win_count);
+        MsgColosseumRanker me = Assert.Single(ranking.Rankers, r => r.Member.Id == Net.Instance.GetLord().Id);
+        Assert.Equal(1, me.Win_count);
+        Assert.Equal(ranking.Rankers.IndexOf(me) + 1, ranking.My_rank);
     }
 
     [Fact]

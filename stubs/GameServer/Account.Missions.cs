@@ -2,7 +2,7 @@
 // available: saloon/start sends a hero on it (a SALOON task), task/saloonmission ends the task once its
 // time is over (at once for runes when quick) and pays the mission's gold and food, saloon/instantcomplete
 // pays it at once for its runes; either clears the mission and makes the next one available.
-// The mission quests: offered one at a time at a building (READY, for an hour), mission/questaccept starts
+// The mission quests: offered one at a time at the warehouse (READY, for an hour), mission/questaccept starts
 // the one at hand (STARTED, for its limit time), the end of a development of its building finishes it
 // (task/develop tells the client), mission/questcomplete pays its gold and food and offers the next one,
 // mission/questdecline drops it for the next one. No invader quest.
@@ -54,7 +54,7 @@ namespace GameServer
 				quest.Limit_time = 3600;
 				quest.Mission_quest_simple = new MsgMissionQuestSimple();
 				quest.Mission_quest_simple.Quest_id = id;
-				quest.Mission_quest_simple.Type_building = "RANCH";
+				quest.Mission_quest_simple.Type_building = "WAREHOUSE";
 				MissionQuests.Add(quest);
 			}
 			OfferMissionQuest();
@@ -62,6 +62,14 @@ namespace GameServer
 			changes["mission/questaccept"] = (q, r) => ((MsgMissionQuestacceptResponse)r).Mission_quest = AcceptMissionQuest();
 			changes["mission/questdecline"] = (q, r) => ((MsgMissionQuestdeclineResponse)r).Mission_quest = EndMissionQuest("READY");
 			changes["mission/questcomplete"] = (q, r) => CompleteMissionQuest((MsgMissionQuestcompleteResponse)r);
+			// The login hands the main quest and the mission quest at hand, besides the city's productions.
+			Action<TBase, TBase> login = changes["auth/login2"];
+			changes["auth/login2"] = (q, r) =>
+			{
+				login(q, r);
+				((MsgAuthLogin2Response)r).Main_quest = MainQuest;
+				((MsgAuthLogin2Response)r).Mission_quest_simple = MissionQuestSimple;
+			};
 			Action<TBase, TBase> developed = changes["task/develop"];
 			changes["task/develop"] = (q, r) => { developed(q, r); Developed((MsgTaskDevelopResponse)r); };
 			changes["saloon/index"] = (q, r) => SaloonIndex((MsgSaloonIndexResponse)r);

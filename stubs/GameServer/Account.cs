@@ -55,6 +55,7 @@ namespace GameServer
 
 		public string ServerAddress;
 		public string CdnAddress;
+		/// <summary>The CDN files' version: their newest change in seconds since 2020, so a client that keeps older files fetches them again.</summary>
 		public int ResourceVersion = 1;
 
 		public Account(string resFolder)
@@ -75,7 +76,8 @@ namespace GameServer
 			lord.Heroes_count_max = 20;
 			lord.Equip_count_max = 50;
 			lord.Fame_max = 100;
-			lord.Vip_id = "VIP_0";
+			// A VIP id is its level as a number, as AttackPopup and AchieveVipTab read it.
+			lord.Vip_id = "0";
 			lord.Legion_id = "";
 			// A lord past the first tutorial: the menu buttons and the buildings are unlocked.
 			lord.Unlocked_buttons = EnumClass<BottomButton>.Values.Select(b => b.ToString())
@@ -84,6 +86,8 @@ namespace GameServer
 			var hero = new MsgHero();
 			hero.Id = "hero-1";
 			hero.Card_id = FirstCardId(resFolder);
+			if (Directory.Exists(resFolder))
+				ResourceVersion = (int)(Directory.GetFiles(resFolder, "*", SearchOption.AllDirectories).Max(File.GetLastWriteTimeUtc) - new DateTime(2020, 1, 1)).TotalSeconds;
 			hero.Name = hero.Card_id;
 			hero.Nick = "";
 			hero.Level = 1;
@@ -155,11 +159,13 @@ namespace GameServer
 			AddBattles();
 			Legions();
 			SocialState();
-			PvpState();
 			QuestState();
+			PvpState();
 			CityState();
 			AttendanceState();
 			MissionState();
+			DenState();
+			VisitorState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }

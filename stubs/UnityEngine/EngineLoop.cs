@@ -454,14 +454,15 @@ namespace UnityEngine
 			return go;
 		}
 
-		internal static void FillPlaceholder(Component c, int depth)
+		internal static void FillPlaceholder(Component c, int depth, ICollection<string> leftOut = null)
 		{
-			FillFields(c, c.transform, depth);
+			FillFields(c, c.transform, depth, leftOut);
 		}
 
-		static void FillFields(object c, Transform parent, int depth)
+		static void FillFields(object c, Transform parent, int depth, ICollection<string> leftOut = null)
 		{
 			foreach (FieldInfo f in SerializedFields(c.GetType())) {
+				if (leftOut != null && leftOut.Contains(f.Name)) continue;
 				object held = f.GetValue(c);
 				if (held != null && !(held is Object) && held.GetType().IsClass && held.GetType().IsDefined(typeof(SerializableAttribute), false) && !(held.GetType().Namespace ?? "").StartsWith("System")) {
 					// A [Serializable] part (a dialog's character) gets blank parts for its own fields too.
