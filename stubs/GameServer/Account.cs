@@ -163,6 +163,7 @@ namespace GameServer
 			PvpState();
 			CityState();
 			AttendanceState();
+			MissionState();
 			DenState();
 			VisitorState();
 			WorldBossState();
