@@ -1,7 +1,9 @@
 // Server stand-in: the city's buildings. What a development needs (the palace at a level, gold, food,
 // time) and charges, the VIP's developers, the runes that finish a task at once (the setting's
 // time-rune table, charged when a development is finished quick) and a ticket that cuts a task's
-// time. No game rules beyond keeping the answers consistent.
+// time; the productions of the farm, fishing, ranch, market and gold mine that a harvest takes
+// in; the wall, worn down, that a repair for gold mends; the barrack's medicine that heals a hurt hero, or runes; the lab's researches, which a hero works on as a RESEARCH task; the expansions of the hero, prison and bag slots, a level a time for runes. No game rules
+// beyond keeping the answers consistent.
 using System;
 using System.Collections.Generic;
 using TTypes;
@@ -13,6 +15,20 @@ namespace GameServer
 		public const int TICKET_SECONDS = 30;
 		const int DEVELOP_GOLD = 100;
 		const int DEVELOP_FOOD = 100;
+		const int EXPAND_LEVELS = 3;
+		const int EXPAND_AMOUNT = 5;
+		const int EXPAND_PRICE = 10;
+
+		const int RECOVER_RUNE = 10;
+		const int REPAIR_GOLD = 50;
+		const int PRODUCT_MAX = 1000;
+		const int PRODUCT_PER_HOUR = 36;
+		// When each production's Product was counted; it grows by Product_per_turn an hour from there.
+		readonly Dictionary<string, DateTime> productSince = new Dictionary<string, DateTime>();
+
+		public List<MsgResearch> Researches { get { return (List<MsgResearch>)state["Researches"]; } }
+		public List<MsgProduction> Productions { get { return (List<MsgProduction>)state["Productions"]; } }
+		public List<MsgExpandPair> ExpandPairs { get { return (List<MsgExpandPair>)state["Expand_pairs"]; } }
 
 		void CityState()
 		{
@@ -39,6 +55,70 @@ namespace GameServer
 			ticket.Count = 2;
 			Items.Add(ticket);
 
+			// All but the farm hold enough to harvest at once.
+			state["Productions"] = new List<MsgProduction>();
+			foreach (string type in new[] { "FARM", "FISHING", "RANCH", "MARKET", "GOLDMINE" })
+			{
+				Productions.Add(new MsgProduction { Type_building = type, Type_reward = type == "MARKET" || type == "GOLDMINE" ? "GOLD" : "FOOD",
+					Product = type == "FARM" ? 0 : PRODUCT_MAX / 5, Product_max = PRODUCT_MAX, Product_per_turn = PRODUCT_PER_HOUR });
+				productSince[type] = DateTime.UtcNow;
+			}
+			changes["auth/login2"] = (q, r) => Productions.ForEach(p => Produced(p));
+			changes["building/harvest"] = (q, r) => Harvest(((MsgBuildingHarvestRequest)q).Type_building, (MsgBuildingHarvestResponse)r);
+
+			MsgBuilding wall = Building("WALL");
+			wall.Durability = wall.Durability_max * 3 / 5;
+			wall.Repair_cost = new MsgCost { Type_cost = "GOLD", Cost_id = "GOLD", Cost_name = "GOLD", Need_count = REPAIR_GOLD };
+			// A repair mends the wall fully for its cost.
+			changes["building/repair"] = (q, r) =>
+			{
+				MsgBuilding repaired = Building(((MsgBuildingRepairRequest)q).Type_building);
+				if (repaired.Repair_cost == null || Lord.Gold < repaired.Repair_cost.Need_count)
+				{
+					throw new GameError("EC_NOT_ENOUGH_GOLD", "Not enough gold");
+				}
+				Lord.Gold -= repaired.Repair_cost.Need_count;
+				repaired.Durability = repaired.Durability_max;
+			};
+
+			var medicine = new MsgItem();
+			medicine.Type = medicine.Name = "EFFECT006";
+			medicine.Type_effect = "EFFECT006";
+			medicine.Count = 3;
+			Items.Add(medicine);
+			((MsgSetting)state["Setting"]).Hero_injury_need_medicine_count = 1;
+			((MsgSetting)state["Setting"]).Hero_agony_need_medicine_count = 2;
+			changes["hero/recoverinfo"] = (q, r) =>
+			{
+				((MsgHeroRecoverinfoResponse)r).Item_count = medicine.Count;
+				((MsgHeroRecoverinfoResponse)r).Need_rune = RECOVER_RUNE;
+			};
+			changes["hero/recover"] = (q, r) => ((MsgHeroRecoverResponse)r).Hero = Recover((MsgHeroRecoverRequest)q, medicine);
+
+			state["Researches"] = new List<MsgResearch>();
+			foreach (string id in new[] { "BATTLE.ATTACK", "BATTLE.DEFENSE", "PRODUCTION.GOLD" })
+			{
+				Researches.Add(new MsgResearch { _id = id, Type_research = id.Substring(0, id.IndexOf('.')), Name = id, Desc = "", Hero_id = "",
+					Can_research = true, Need_level = 1, Need_gold = DEVELOP_GOLD, Need_food = DEVELOP_FOOD, Need_time = DevelopSeconds });
+			}
+			changes["research/index"] = (q, r) => ((MsgResearchIndexResponse)r).Researches = Researches.FindAll(x => x.Type_research == ((MsgResearchIndexRequest)q).Type_research);
+			changes["research/exec"] = (q, r) => Research((MsgResearchExecRequest)q, (MsgResearchExecResponse)r);
+			changes["task/research"] = (q, r) => Researched((MsgTaskResearchRequest)q, (MsgTaskResearchResponse)r);
+
+			Lord.Prison_cell_base_count = 3;
+			state["Expand_pairs"] = new List<MsgExpandPair>();
+			foreach (string type in new[] { "HERO_EXPAND", "PRISON_EXPAND", "BAG_EXPAND" })
+			{
+				ExpandPairs.Add(new MsgExpandPair { Type_expand = type, Current_expand = ExpandLevel(type, 0), Next_expand = ExpandLevel(type, 1) });
+			}
+			// The equip bags: one open slot and one still locked.
+			state["Bags"] = new List<MsgEquipBag>
+			{
+				new MsgEquipBag { Slot_id = "BAG_1", Is_open = true, Item_type = "" },
+				new MsgEquipBag { Slot_id = "BAG_2", Is_open = false, Item_type = "" },
+			};
+			changes["auth/expand"] = (q, r) => ((MsgAuthExpandResponse)r).Expand_pair = Expand(((MsgAuthExpandRequest)q).Type_expand);
+
 			changes["building/develop"] = (q, r) =>
 			{
 				Develop((MsgBuildingDevelopRequest)q, (MsgBuildingDevelopResponse)r);
@@ -57,6 +137,152 @@ namespace GameServer
 				Lord.Rune -= rune;
 			};
 			changes["item/usetimereduceticket"] = (q, r) => Shorten((MsgItemUsetimereduceticketRequest)q);
+		}
+
+		/// <summary>Heals a hurt hero for runes or for the medicine its hurt needs.</summary>
+		MsgHero Recover(MsgHeroRecoverRequest request, MsgItem medicine)
+		{
+			MsgHero hero = Hero(request.Hero_id);
+			var setting = (MsgSetting)state["Setting"];
+			int need = hero.Status_hero == "INJURY" ? setting.Hero_injury_need_medicine_count : setting.Hero_agony_need_medicine_count;
+			if (hero.Status_hero != "INJURY" && hero.Status_hero != "AGONY" || (request.Use_rune ? Lord.Rune < RECOVER_RUNE : medicine.Count < need))
+			{
+				throw new GameError("EC_RECOVER", "Hero " + hero.Id + " can't be healed");
+			}
+			if (request.Use_rune)
+			{
+				Lord.Rune -= RECOVER_RUNE;
+			}
+			else
+			{
+				medicine.Count -= need;
+			}
+			hero.Status_hero = "USUAL";
+			return hero;
+		}
+
+		/// <summary>Starts a research by a hero: a RESEARCH_ task on the research that ends after its time; its gold and food are charged.</summary>
+		void Research(MsgResearchExecRequest request, MsgResearchExecResponse response)
+		{
+			MsgResearch research = Researches.Find(x => x._id == request.Research_id);
+			MsgHero hero = Hero(request.Hero_id);
+			if (research == null || !research.Can_research || Tasks.Exists(t => t.Hero_id == hero.Id || t.Target_id == research._id))
+			{
+				throw new GameError("EC_RESEARCH", "No research " + request.Research_id + " for hero " + hero.Id);
+			}
+			if (Lord.Gold < research.Need_gold || Lord.Food < research.Need_food)
+			{
+				throw new GameError("EC_NOT_ENOUGH_RESOURCE", "Not enough gold or food");
+			}
+			Lord.Gold -= research.Need_gold;
+			Lord.Food -= research.Need_food;
+			var task = new MsgTask();
+			task.Id = "task-" + (++taskSeq);
+			task.Type_task = "RESEARCH_" + research.Type_research;
+			task.Target_id = research._id;
+			task.Hero_id = hero.Id;
+			task.Time_total = task.Due_to = research.Need_time;
+			taskEnds[task.Id] = DateTime.UtcNow.AddSeconds(research.Need_time);
+			Tasks.Add(task);
+			research.Hero_id = hero.Id;
+			response.Task = task;
+			response.Research = research;
+			response.Hero = hero;
+		}
+
+		/// <summary>Ends a research task, at once for runes when quick: the research goes up a level and its hero is free.</summary>
+		void Researched(MsgTaskResearchRequest request, MsgTaskResearchResponse response)
+		{
+			MsgTask task = Tasks.Find(t => t.Id == request.Task_id && t.Type_task.StartsWith("RESEARCH_"));
+			if (task == null || !request.Is_quick && taskEnds[task.Id] > DateTime.UtcNow)
+			{
+				throw new GameError("EC_TASK", "No finished task " + request.Task_id);
+			}
+			int rune = request.Is_quick ? SkipRune(task) : 0;
+			if (Lord.Rune < rune)
+			{
+				throw new GameError("EC_NOT_ENOUGH_RUNE", "Not enough rune");
+			}
+			Lord.Rune -= rune;
+			Tasks.Remove(task);
+			taskEnds.Remove(task.Id);
+			MsgResearch research = Researches.Find(x => x._id == task.Target_id);
+			response.Old_research = (MsgResearch)typeof(object).GetMethod("MemberwiseClone", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(research, null);
+			research.Level++;
+			research.Hero_id = "";
+			response.Research = research;
+			response.Hero = Hero(task.Hero_id);
+		}
+
+		/// <summary>Counts what the production made since it was last counted, up to its maximum.</summary>
+		void Produced(MsgProduction production)
+		{
+			DateTime now = DateTime.UtcNow;
+			int made = (int)((now - productSince[production.Type_building]).TotalSeconds * production.Product_per_turn / 3600);
+			if (made > 0)
+			{
+				production.Product = Math.Min(production.Product + made, production.Product_max);
+				productSince[production.Type_building] = now;
+			}
+		}
+
+		/// <summary>Takes in a building's production: the lord's gold or food rises by the amount, and the production starts again from none.</summary>
+		void Harvest(string type, MsgBuildingHarvestResponse response)
+		{
+			MsgProduction production = Productions.Find(p => p.Type_building == type);
+			if (production == null)
+			{
+				throw new GameError("EC_BUILDING", "No production at " + type);
+			}
+			Produced(production);
+			response.Amount = production.Product;
+			if (production.Type_reward == "GOLD")
+			{
+				Lord.Gold = Math.Min(Lord.Gold + production.Product, Lord.Gold_max);
+			}
+			else
+			{
+				Lord.Food = Math.Min(Lord.Food + production.Product, Lord.Food_max);
+			}
+			production.Product = 0;
+			productSince[type] = DateTime.UtcNow;
+			response.Production = production;
+		}
+
+		static MsgExpand ExpandLevel(string type, int level)
+		{
+			if (level > EXPAND_LEVELS)
+			{
+				return null;
+			}
+			return new MsgExpand { Id = type + "_" + level, Name = type + "_" + level, Desc = "", Expand_amount = level * EXPAND_AMOUNT, Price = level * EXPAND_PRICE };
+		}
+
+		/// <summary>Buys the next expansion of the type: the pair advances, the lord's maximum rises by the difference and the runes are taken.</summary>
+		MsgExpandPair Expand(string type)
+		{
+			MsgExpandPair pair = ExpandPairs.Find(p => p.Type_expand == type);
+			if (pair == null || pair.Next_expand == null || string.IsNullOrEmpty(pair.Next_expand.Id))
+			{
+				throw new GameError("EC_EXPAND", "No expansion of " + type);
+			}
+			if (Lord.Rune < pair.Next_expand.Price)
+			{
+				throw new GameError("EC_NOT_ENOUGH_RUNE", "Not enough rune");
+			}
+			int more = pair.Next_expand.Expand_amount - pair.Current_expand.Expand_amount;
+			if (type == "HERO_EXPAND")
+			{
+				Lord.Heroes_count_max += more;
+			}
+			else if (type == "BAG_EXPAND")
+			{
+				Lord.Equip_count_max += more;
+			}
+			Lord.Rune -= pair.Next_expand.Price;
+			pair.Current_expand = pair.Next_expand;
+			pair.Next_expand = ExpandLevel(type, int.Parse(pair.Current_expand.Id.Substring(type.Length + 1)) + 1);
+			return pair;
 		}
 
 		/// <summary>The runes that finish the task now: the setting's time-rune table, between its rows in proportion to the time left.</summary>
