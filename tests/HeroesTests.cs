@@ -12,7 +12,8 @@ using Xunit;
 // promotes it (VillainUpgradePopup, hero/villainpromote, BossLevelUpPopup), against the server
 // stand-in; and a hero is trained on another through TrainSelectPopup's own buttons (hero/traininfo,
 // hero/train, task/train, GrowPopup); the shown hero's unit tab raises the level of the unit it leads
-// (HeroPromotionConfirmPopup, hero/unitupgrade, UpgradePopup). LogIn and Wait serve the tests that don't start from the city yet.
+// (HeroPromotionConfirmPopup, hero/unitupgrade, UpgradePopup); on its rate tab a comment is posted
+// (hero/wikisingle, hero/comment) and liked (hero/likecomment). LogIn and Wait serve the tests that don't start from the city yet.
 [Collection("UnityEngine")]
 public class HeroesTests
 {
@@ -131,5 +132,30 @@ public class HeroesTests
         Host.Shown<UpgradePopup>();
         Assert.Equal(level + 1, unit.Level);
         Assert.Equal(gold - unit.Level_info[level].Need_gold, server.Account.Lord.Gold);
+    }
+
+    [Fact]
+    public void ACommentIsPostedOnTheShownHeroAndLiked()
+    {
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.HERO.ToString());
+        HeroSelectPopup list = Host.Shown<HeroSelectPopup>();
+        Assert.True(Host.Wait(() => list.detailView.GetHero() != null));
+        List<MsgHeroComment> kept = server.Account.Comments(list.detailView.GetHero().Card_id);
+        int count = kept.Count;
+        Host.Tap(list.detailView.tabRate);
+        HeroRateView rate = list.detailView.rateView;
+        Assert.True(Host.Wait(() => rate.ratingGrid.GetModel() != null && rate.btnSend.isEnabled));
+
+        rate.ratingInput.value = "Strong";
+        Host.Tap(rate.btnSend);
+        HeroCommentCell cell = null;
+        Assert.True(Host.Wait(() => (cell = rate.ratingGrid.GetCellComponent<HeroCommentCell>(0, 0)) != null && cell.data.Comment == "Strong"));
+        Assert.Equal(count + 1, kept.Count);
+        Assert.Equal("Strong", kept[0].Comment);
+        Assert.Equal("", rate.ratingInput.value);
+
+        Host.Tap(cell.likeBtn);
+        Assert.True(Host.Wait(() => kept[0].Like_count == 1));
+        Assert.True(Host.Wait(() => cell.data.Like_count == 1));
     }
 }

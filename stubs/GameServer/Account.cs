@@ -158,6 +158,7 @@ namespace GameServer
 			GemState();
 			HireState(resFolder);
 			UnitState();
+			CommentState();
 			AddExplore(resFolder);
 			AddBattles();
 			Legions();
