@@ -26,6 +26,9 @@ namespace GameServer
 		// Each legion's buffs, by legion id.
 		readonly Dictionary<string, List<MsgLegionBuff>> buffs = new Dictionary<string, List<MsgLegionBuff>>();
 
+		// The lord's won legion battles of the day.
+		public int GuildBattleWins;
+
 		public MsgLegionSingle LordLegion { get { return (MsgLegionSingle)state["Legion_single"]; } }
 
 		void Legions()
@@ -67,6 +70,9 @@ namespace GameServer
 			changes.Add("legion/applynewbie", (q, r) => ApplyNewbie((MsgLegionApplynewbieResponse)r));
 			changes.Add("legion/activeskill", (q, r) => UseSkill(((MsgLegionActiveskillRequest)q).Skill_id, (MsgLegionActiveskillResponse)r));
 			changes.Add("legion/mylegion", (q, r) => { ((MsgLegionMylegionResponse)r).Legion_buff = Buffs(); ((MsgLegionMylegionResponse)r).Donaters = Skills().Donaters; });
+			changes.Add("legion/battlelist", (q, r) => BattleList((MsgLegionBattlelistResponse)r));
+			changes.Add("legion/scout", (q, r) => Scout(((MsgLegionScoutRequest)q).Target_id, (MsgLegionScoutResponse)r));
+			changes.Add("legion/battle", (q, r) => LegionBattle((MsgLegionBattleRequest)q, (MsgLegionBattleResponse)r));
 			changes.Add("legion/search", (q, r) => ((MsgLegionSearchResponse)r).Legions = legions.Values.Select(l => l.Legion)
 				.Where(l => l.Type_legion == "LEGION_USER" && l.Name.Contains(((MsgLegionSearchRequest)q).Keyword ?? "")).ToList());
 		}
@@ -468,6 +474,65 @@ namespace GameServer
 			response.Reward.Amount = response.Reward.Value = reward.Value;
 			response.Legion_single = LordLegion;
 			response.Lord = Lord;
+		}
+
+		/// <summary>The rival lord's legion, the opponent of a user legion in legion battles: the other user legion, the rival among its members.</summary>
+		MsgLegionSingle RivalLegion()
+		{
+			MsgLegionMember rival = Arena.Opponent.Opp_lord;
+			MsgLegionSingle legion = legions.Values.First(l => l.Legion.Name == "Vanguard");
+			if (!legion.Members.Any(m => m.Id == rival.Id))
+			{
+				rival.Legion_id = legion.Legion.Id;
+				rival.Head_hero = rival.Head_hero ?? Member(rival.Id, rival.Name, rival.Level).Head_hero;
+				legion.Members.Add(rival);
+				legion.Legion.Member_count = legion.Members.Count;
+			}
+			return legion;
+		}
+
+		/// <summary>A user legion's battle list: the rival's legion and its members as opponents, each won fight counted.</summary>
+		void BattleList(MsgLegionBattlelistResponse response)
+		{
+			if (LordLegion.Legion.Type_legion != "LEGION_USER")
+			{
+				throw new GameError("EC_LEGION_BATTLE", "Only a user legion battles");
+			}
+			response.Legion_pair = new MsgLegionPair();
+			response.Legion_pair.Legion = LordLegion.Legion;
+			response.Legion_pair.Opp_legion = RivalLegion().Legion;
+			response.Opponents = RivalLegion().Members.Select(m => new MsgOppLegionMember { Legion_member = m, Type_sentiment = "USAUL", Need_morale = 1, Rewards = new List<MsgReward> { Reward("GOLD", 200), Reward("FOOD", 100) } }).ToList();
+			response.Win_count = GuildBattleWins;
+			response.Win_count_max = 3;
+		}
+
+		/// <summary>The heroes that a rival legion's member fights with: the rival's arena heroes.</summary>
+		void Scout(string id, MsgLegionScoutResponse response)
+		{
+			if (RivalLegion().Members.All(m => m.Id != id))
+			{
+				throw new GameError("EC_LEGION_MEMBER", "No opponent " + id);
+			}
+			response.Heroes = Arena.Opponent.Heroes;
+			response.Slot_ids = Enumerable.Range(0, response.Heroes.Count).ToList();
+			Fill(response, 0, new HashSet<Type> { typeof(MsgLegionScoutResponse) });
+		}
+
+		/// <summary>A fight against a member of the rival's legion: a won report, its gold and food for the lord, one more win.</summary>
+		void LegionBattle(MsgLegionBattleRequest request, MsgLegionBattleResponse response)
+		{
+			var list = new MsgLegionBattlelistResponse();
+			BattleList(list);
+			MsgOppLegionMember opponent = list.Opponents.FirstOrDefault(o => o.Legion_member.Id == request.Target_lord_id) ?? throw new GameError("EC_LEGION_MEMBER", "No opponent " + request.Target_lord_id);
+			if (list.Win_count >= list.Win_count_max)
+			{
+				throw new GameError("EC_LEGION_BATTLE", "No battle left");
+			}
+			GuildBattleWins++;
+			Lord.Gold = Math.Min(Lord.Gold_max, Lord.Gold + opponent.Rewards[0].Value);
+			Lord.Food += opponent.Rewards[1].Value;
+			response.Report = Won("GUILD_BATTLE", request.Hero_ids, request.Slot_ids, Arena.Opponent.Heroes);
+			response.Report_id = "report-" + (++reportSeq);
 		}
 
 		/// <summary>Leaving puts the lord back into an automatic legion.</summary>

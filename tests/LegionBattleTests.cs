@@ -1,0 +1,65 @@
+using System.Linq;
+using TTypes;
+using UnityEngine;
+using Xunit;
+
+// The legion's fights against the server stand-in: the legion battle, from a quest's guide (the
+// navigator opens GuildBattlePopup), against a member of the rival's legion; the raid, from the slide
+// menu's raid button (RaidPopup), against the elite the legion fights.
+[Collection("UnityEngine")]
+public class LegionBattleTests
+{
+    readonly StandIn standIn;
+    readonly GameServer.Server server;
+
+    public LegionBattleTests(StandIn standIn)
+    {
+        this.standIn = standIn;
+        server = standIn.Server;
+    }
+
+    /// <summary>Taps the attack popup's attack button once both decks are loaded; its won report loads the battle scene.</summary>
+    static void Fight()
+    {
+        AttackPopup attack = Host.Shown<AttackPopup>();
+        Assert.True(Host.Wait(() => attack.offenseView.IsLoaded() && attack.defenseView.IsLoaded()));
+        Host.Tap(attack.GetButtonObject(AttackPopup.ATTACK_BUTTON));
+        Assert.True(Host.Wait(() => !attack.IsVisible() && Application.loadedLevelName == "battle"));
+    }
+
+    // The leader of a user legion follows the legion battle quest's guide; the battle list pairs the
+    // legion with the rival's, whose member the lord beats for its gold.
+    [Fact]
+    public void TheGuideOpensTheLegionBattleAndTheRivalsMemberIsBeaten()
+    {
+        server.Account.LeadNewLegion("Lancers");
+        MsgQuest quest = server.Account.Quest("Q", "GUILD_BATTLE");
+        quest.Is_completed = false;
+        server.Account.Quests.Add(quest);
+        try {
+            Host.ToCity(standIn);
+            Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.QUEST.ToString());
+            QuestTab quests = Host.Shown<QuestPopup>().tabs.tabs.Cast<QuestTab>().First(t => t.tabType == QuestType.General);
+            Host.Tap(quests.tabButton);
+            QuestCell cell = null;
+            Assert.True(Host.Wait(() => (cell = Enumerable.Range(0, quests.grid.GetRowCount())
+                .Select(r => quests.grid.GetCellComponent<QuestCell>(r, 0)).FirstOrDefault(c => c != null && c.title.text == quest.Title)) != null));
+            Host.Tap(cell.naviBtn);
+            GuildBattlePopup battle = Host.Shown<GuildBattlePopup>();
+            Assert.True(Host.Wait(() => battle.memberGrid.GetRowCount() > 0));
+            Assert.Equal("Lancers", battle.guildInfo[0].name.text);
+            Assert.Equal("Vanguard", battle.guildInfo[1].name.text);
+            Assert.Equal("3 / 3", battle.win_cnt.text);
+            GuildBattleCell rival = battle.memberGrid.GetCellComponent<GuildBattleCell>(0, 0);
+            Assert.Equal("Rival", rival.name.text);
+            int gold = server.Account.Lord.Gold;
+
+            Host.Tap(rival.attackButton);
+            Fight();
+            Assert.Equal(1, server.Account.GuildBattleWins);
+            Assert.Equal(gold + 200, server.Account.Lord.Gold);
+        } finally {
+            server.Account.Quests.Remove(quest);
+        }
+    }
+}
