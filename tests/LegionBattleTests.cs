@@ -62,4 +62,45 @@ public class LegionBattleTests
             server.Account.Quests.Remove(quest);
         }
     }
+
+    /// <summary>Runs to the city and taps the slide menu's raid button.</summary>
+    RaidPopup OpenRaid()
+    {
+        Host.ToCity(standIn);
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.RAID.ToString());
+        return Host.Shown<RaidPopup>();
+    }
+
+    // The raid in battle shows its elite; the lord's fight takes its hp with a won report and lists
+    // the lord in its history; the elite down, the raid popup of the next visit hands the reward,
+    // after which no raid is left.
+    [Fact]
+    public void TheRaidsEliteIsFoughtDownAndItsRewardTaken()
+    {
+        var elite = server.Account.RaidElite;
+        Assert.Equal("BATTLE", server.Account.RaidStatus);
+        RaidPopup raid = OpenRaid();
+        Assert.Equal("Lv.5 Elite", raid.raidName.text);
+        Assert.True(server.Account.Alert.Has_raid);
+        int morale = server.Account.Lord.Morale;
+
+        Host.Tap(raid.GetButtonObject("btnAttack"));
+        Fight();
+        Assert.Equal(0, elite.Hp);
+        Assert.Equal(morale - 1, server.Account.Lord.Morale);
+        Assert.Equal(server.Account.Lord.Name, Assert.Single(elite.Histories).Name);
+        Assert.Equal("REWARD", server.Account.RaidStatus);
+        Assert.True(server.Account.Alert.Has_raid_reward);
+
+        raid = OpenRaid();
+        Assert.Equal(1, raid.historyGrid.GetRowCount());
+        int gold = server.Account.Lord.Gold;
+        Host.Tap(raid.GetButtonObject("btnReward"));
+        RaidRewardPopup reward = Host.Shown<RaidRewardPopup>();
+        Assert.Equal(1, reward.rewardGrid.GetRowCount());
+        Host.Tap(reward.GetButtonObject("btnReward"));
+        Assert.True(Host.Wait(() => !reward.IsVisible() && !raid.IsVisible()));
+        Assert.Equal("NONE", server.Account.RaidStatus);
+        Assert.Equal(gold + 500, server.Account.Lord.Gold);
+    }
 }

@@ -39,6 +39,10 @@ public class SlideMenu : MonoBehaviour
         {
             buttons.SetCallback("collection", OnCollectionButton);
         }
+        if(buttons.GetButtonObject(BottomButton.RAID.ToString()) != null)
+        {
+            buttons.SetCallback(BottomButton.RAID.ToString(), GoToRaid);
+        }
         
         EventComponent.RegisterListener("unlock", UnlockButtons);
         EventComponent.RegisterListener("alert", OnAlert);

@@ -26,6 +26,10 @@ namespace GameServer
 		// Each legion's buffs, by legion id.
 		readonly Dictionary<string, List<MsgLegionBuff>> buffs = new Dictionary<string, List<MsgLegionBuff>>();
 
+		// The raid's elite and status (BATTLE, REWARD, NONE).
+		public MsgDevanElite RaidElite;
+		public string RaidStatus;
+		public MsgAlert Alert { get { return (MsgAlert)state["Alert"]; } }
 		// The lord's won legion battles of the day.
 		public int GuildBattleWins;
 
@@ -70,6 +74,7 @@ namespace GameServer
 			changes.Add("legion/applynewbie", (q, r) => ApplyNewbie((MsgLegionApplynewbieResponse)r));
 			changes.Add("legion/activeskill", (q, r) => UseSkill(((MsgLegionActiveskillRequest)q).Skill_id, (MsgLegionActiveskillResponse)r));
 			changes.Add("legion/mylegion", (q, r) => { ((MsgLegionMylegionResponse)r).Legion_buff = Buffs(); ((MsgLegionMylegionResponse)r).Donaters = Skills().Donaters; });
+			Raid();
 			changes.Add("legion/battlelist", (q, r) => BattleList((MsgLegionBattlelistResponse)r));
 			changes.Add("legion/scout", (q, r) => Scout(((MsgLegionScoutRequest)q).Target_id, (MsgLegionScoutResponse)r));
 			changes.Add("legion/battle", (q, r) => LegionBattle((MsgLegionBattleRequest)q, (MsgLegionBattleResponse)r));
@@ -533,6 +538,137 @@ namespace GameServer
 			Lord.Food += opponent.Rewards[1].Value;
 			response.Report = Won("GUILD_BATTLE", request.Hero_ids, request.Slot_ids, Arena.Opponent.Heroes);
 			response.Report_id = "report-" + (++reportSeq);
+		}
+
+		/// <summary>
+		/// The raid to start: an elite of one hero in battle, fought with a normal or an all-in tactic;
+		/// the alert tells of it.
+		/// </summary>
+		void Raid()
+		{
+			var hero = (MsgHero)Heroes[0].Clone();
+			hero.Id = "hero-elite-1";
+			hero.Name = "Elite";
+			hero.Level = 5;
+			hero.Hp = hero.Hp_max = 300;
+			RaidElite = new MsgDevanElite();
+			RaidElite.Card_id = hero.Card_id;
+			RaidElite.Name = hero.Name;
+			RaidElite.Level = hero.Level;
+			RaidElite.Heroes = new List<MsgHero> { hero };
+			RaidElite.Hp = RaidElite.Hp_max = (int)hero.Hp_max;
+			RaidElite.Expires_in = RaidElite.Life_time = 24 * 3600;
+			RaidElite.Histories = new List<MsgRaidHistory>();
+			RaidElite.Rankers = new List<MsgRaidRanker>();
+			RaidStatus = "BATTLE";
+			RaidAlert();
+			((MsgSetting)state["Setting"]).Raid_tactics = new List<MsgTactic>
+			{
+				new MsgTactic { Type_tactic = "NORMAL", Name = "NORMAL", Desc = "", Effect = "", Need_morale = 1 },
+				new MsgTactic { Type_tactic = "ALL_IN", Name = "ALL_IN", Desc = "", Effect = "", Need_morale = 3 },
+			};
+			changes.Add("legion/raidinfo", (q, r) => RaidInfo((MsgLegionRaidinfoResponse)r));
+			changes.Add("legion/raid", (q, r) => RaidFight((MsgLegionRaidRequest)q, (MsgLegionRaidResponse)r));
+			changes.Add("legion/raidreward", (q, r) => RaidReward((MsgLegionRaidrewardResponse)r));
+			changes.Add("report/raidhistory", (q, r) => ((MsgReportRaidhistoryResponse)r).Histories = RaidElite.Histories);
+		}
+
+		/// <summary>The alert's raid: in battle, or a reward to take.</summary>
+		void RaidAlert()
+		{
+			var simple = new MsgDevanEliteSimple();
+			simple.Card_id = RaidElite.Card_id;
+			simple.Status_raid = RaidStatus;
+			simple.Rankers = RaidElite.Rankers;
+			state["Elite_simple"] = simple;
+			Alert.Has_raid = RaidStatus == "BATTLE";
+			Alert.Has_raid_reward = RaidStatus == "REWARD";
+		}
+
+		void RaidInfo(MsgLegionRaidinfoResponse response)
+		{
+			response.Status_raid = RaidStatus;
+			response.All_out_factor = 50;
+			response.Hit_count = RaidElite.Histories.Count(h => h.Name == Lord.Name);
+			if (RaidStatus == "BATTLE")
+			{
+				response.Active_elite = RaidElite;
+			}
+			else if (RaidStatus == "REWARD")
+			{
+				response.Reward_elite = RaidElite;
+				response.Type_raid_result = "WIN";
+				response.Rewards = new List<MsgReward> { Reward("GOLD", 500) };
+				response.Rewards[0].Id = response.Rewards[0].Name = response.Rewards[0].Title = "GOLD";
+			}
+			Fill(response, 0, new HashSet<Type> { typeof(MsgLegionRaidinfoResponse) });
+		}
+
+		/// <summary>
+		/// A fight against the elite in battle: a won report against its first standing hero, whose hp
+		/// the elite loses; the lord's damage is listed in its history and ranking, and the elite down
+		/// the raid waits for its reward.
+		/// </summary>
+		void RaidFight(MsgLegionRaidRequest request, MsgLegionRaidResponse response)
+		{
+			MsgTactic tactic = ((MsgSetting)state["Setting"]).Raid_tactics.FirstOrDefault(t => t.Type_tactic == request.Type_tactic);
+			if (RaidStatus != "BATTLE" || tactic == null || Lord.Morale < tactic.Need_morale)
+			{
+				throw new GameError("EC_0049", "No raid to fight");
+			}
+			Lord.Morale -= tactic.Need_morale;
+			List<MsgHero> heroes = (request.Hero_ids ?? new List<string>()).Where(id => !string.IsNullOrEmpty(id)).Select(Hero).ToList();
+			MsgHero target = RaidElite.Heroes.First(h => h.Hp > 0);
+			var report = new MsgBattleReport();
+			report.Type_battle = "RAID";
+			report.Type_battle_result = "TURN_OVER";
+			report.Type_party_winner = "ATTACK";
+			report.Is_finished = true;
+			report.Battle_party_attack = BattleParty(Lord.Id, Lord.Name, heroes.Count > 0 ? heroes : new List<MsgHero> { Hero(Lord.Head_hero_id) }, request.Slot_ids, "NORMAL");
+			report.Battle_party_defense = BattleParty("", RaidElite.Name, new List<MsgHero> { target }, null, "NORMAL");
+			report.Battle_turn_infos = Turns(report.Battle_party_attack, report.Battle_party_defense.Hero_infos[0]);
+			report.Turn_max = report.Battle_turn_infos.Count;
+			Fill(report, 0, new HashSet<Type> { typeof(MsgBattleReport) });
+			int damage = (int)target.Hp;
+			target.Hp = 0;
+			RaidElite.Hp = Math.Max(0, RaidElite.Hp - damage);
+			var history = new MsgRaidHistory();
+			history.Card_id = Hero(Lord.Head_hero_id).Card_id;
+			history.Name = Lord.Name;
+			history.Level = Lord.Level;
+			history.Legion_id = Lord.Legion_id;
+			history.Damage = damage;
+			history.Morale = tactic.Need_morale;
+			history.Type_raid_history = "ATTACK";
+			history.Link_id = response.Report_id = "report-" + (++reportSeq);
+			RaidElite.Histories.Add(history);
+			MsgRaidRanker ranker = RaidElite.Rankers.FirstOrDefault(r => r.Name == Lord.Name);
+			if (ranker == null)
+			{
+				ranker = new MsgRaidRanker { Name = Lord.Name, Level = Lord.Level, Card_id = history.Card_id, Legion_id = Lord.Legion_id };
+				RaidElite.Rankers.Add(ranker);
+			}
+			ranker.Damage += damage;
+			RaidElite.Mylegion_damage_pct = 100;
+			RaidStatus = RaidElite.Hp > 0 ? "BATTLE" : "REWARD";
+			RaidAlert();
+			response.Report = report;
+			response.Heroes = heroes;
+			response.Lord_simple = Lord;
+		}
+
+		/// <summary>The won raid's reward: gold for the lord, and no raid after it.</summary>
+		void RaidReward(MsgLegionRaidrewardResponse response)
+		{
+			if (RaidStatus != "REWARD")
+			{
+				throw new GameError("EC_RAID_REWARD", "No raid reward");
+			}
+			Lord.Gold = Math.Min(Lord.Gold_max, Lord.Gold + 500);
+			RaidStatus = "NONE";
+			RaidAlert();
+			response.Status_raid = RaidStatus;
+			response.Lord = Lord;
 		}
 
 		/// <summary>Leaving puts the lord back into an automatic legion.</summary>
