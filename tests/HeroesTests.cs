@@ -13,7 +13,8 @@ using Xunit;
 // stand-in; and a hero is trained on another through TrainSelectPopup's own buttons (hero/traininfo,
 // hero/train, task/train, GrowPopup); the shown hero's unit tab raises the level of the unit it leads
 // (HeroPromotionConfirmPopup, hero/unitupgrade, UpgradePopup); on its rate tab a comment is posted
-// (hero/wikisingle, hero/comment) and liked (hero/likecomment). LogIn and Wait serve the tests that don't start from the city yet.
+// (hero/wikisingle, hero/comment) and liked (hero/likecomment); on its skill tab a trait point raises
+// the chosen trait (hero/traitpoint, CompletePopup). LogIn and Wait serve the tests that don't start from the city yet.
 [Collection("UnityEngine")]
 public class HeroesTests
 {
@@ -157,5 +158,26 @@ public class HeroesTests
         Host.Tap(cell.likeBtn);
         Assert.True(Host.Wait(() => kept[0].Like_count == 1));
         Assert.True(Host.Wait(() => cell.data.Like_count == 1));
+    }
+
+    [Fact]
+    public void ATraitPointRaisesTheShownHerosTrait()
+    {
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.HERO.ToString());
+        HeroSelectPopup list = Host.Shown<HeroSelectPopup>();
+        Assert.True(Host.Wait(() => list.detailView.GetHero() != null));
+        MsgHero held = server.Account.Heroes.Single(h => h.Id == list.detailView.GetHero().Id);
+        Host.Tap(list.detailView.tabSkill);
+        HeroSkillView skills = list.detailView.skillView;
+        HeroSkillCell cell = null;
+        Assert.True(Host.Wait(() => (cell = skills.skill_grid.GetCellComponent<HeroSkillCell>(0, 0)) != null && skills.btnUpgrade.isEnabled));
+        MsgTrait trait = held.Traits.Single(t => t.Slot_id == cell.GetSkill().Slot_id);
+        int level = trait.Level, points = held.Levelup_event_count, gold = server.Account.Lord.Gold;
+
+        Host.Tap(skills.btnUpgrade);
+        Host.Shown<CompletePopup>();
+        Assert.Equal(level + 1, trait.Level);
+        Assert.Equal(points - 1, held.Levelup_event_count);
+        Assert.True(gold > server.Account.Lord.Gold);
     }
 }

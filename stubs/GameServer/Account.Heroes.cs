@@ -167,6 +167,7 @@ namespace GameServer
 			hero.Status_hero = "USUAL";
 			hero.Equip_slots = Slots();
 			hero.Unit = Unit(0);
+			GiveTraits(hero);
 			return hero;
 		}
 

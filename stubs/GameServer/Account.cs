@@ -159,6 +159,7 @@ namespace GameServer
 			HireState(resFolder);
 			UnitState();
 			CommentState();
+			TraitState();
 			AddExplore(resFolder);
 			AddBattles();
 			Legions();
