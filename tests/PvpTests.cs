@@ -57,6 +57,8 @@ public class PvpTests
         Host.ToCity(standIn);
         Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.QUEST.ToString());
         QuestTab quests = Host.Shown<QuestPopup>().tabs.GetTab<QuestTab>();
+        // The general quests' tab (the popup may open on another, as the lord's alert has it).
+        Host.Tap(quests.tabButton);
         // The arena quest is the one not done yet: its cell shows the guide button.
         QuestCell arenaQuest = null;
         Assert.True(Host.Wait(() => (arenaQuest = Enumerable.Range(0, quests.grid.GetRowCount())
