@@ -10,7 +10,8 @@ using Xunit;
 // The battles job: a party set out on an explore field fights the field's boss from the banner's
 // boss button and AttackPopup (the explore job's steps, ExploreTests.ToTheBoss); the battle scene
 // plays the server stand-in's report to BattleResultPopup, which shows the rewards, and goes back
-// to the scene it came from, the explore map, where the won stage's clear picks a random reward.
+// to the scene it came from, the explore map, where the won stage's clear picks a random reward;
+// the mail's report list opens the fight's report, whose replay plays the same turns to the result.
 [Collection("UnityEngine")]
 public class BattleTests : IDisposable
 {
@@ -108,7 +109,7 @@ public class BattleTests : IDisposable
 	}
 
 	[Fact]
-	public void AnExploreBossFightFromTheBannerPlaysToItsResultAndBackToTheMapsStageClear()
+	public void AnExploreBossFightFromTheBannerPlaysToItsResultBackToTheMapsStageClearAndItsReplayFromTheMailPlaysTheSame()
 	{
 		// A device of its own, so that the download step fetches today's tables.
 		Application.persistentDataPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "battle-" + Guid.NewGuid().ToString("N"));
@@ -129,6 +130,24 @@ public class BattleTests : IDisposable
 			Assert.True(Until(() => clear.GetButton(PopupBase.BTN_CLOSE).isEnabled), string.Join("\n", errors));
 			Assert.Equal(gold + 100 + server.Account.Field("1").Random_rewards[0].Value, server.Account.Lord.Gold);
 			Assert.Empty(server.Account.Parties);
+			// The pick's reward shows in CompletePopup; its close, then the stage clear's.
+			CompletePopup complete = Shown<CompletePopup>();
+			Host.Tap(complete.GetButton(PopupBase.BTN_CLOSE));
+			Assert.True(Until(() => !complete.IsVisible()), string.Join("\n", errors));
+			Host.Tap(clear.GetButton(PopupBase.BTN_CLOSE));
+			Assert.True(Until(() => !clear.IsVisible()), string.Join("\n", errors));
+			// The mail's report tab lists the fight; its cell opens the report, whose replay plays it again.
+			Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.MAIL.ToString());
+			MailReportTab reports = Shown<MailPopup>().tabs.GetTab<MailReportTab>();
+			// The popup opens on the gift tab when the gift list, which comes later, holds gifts: the lord taps the report tab once that has settled.
+			Assert.True(Until(() => {
+				if (!reports.gameObject.activeSelf) Host.Tap(reports.tabButton);
+				return reports.gameObject.activeSelf && reports.grid.GetContentsRowCount() == server.Account.Reports.Count;
+			}), reports.grid.GetContentsRowCount() + " reports shown\n" + string.Join("\n", errors));
+			string played = server.Account.Reports.Keys.Last();
+			Host.Tap(reports.grid.GetCellComponent<MailReportCell>(server.Account.Reports.Count - 1, 0).button);
+			BattleReportPopup entry = Shown<BattleReportPopup>();
+			FightToItsResult(() => Host.Tap(entry.GetButton("replay_btn")), () => server.Account.Reports[played]);
 		} finally {
 			EventComponent.DeregisterListener("scene_changing", ExploreTests.MakeScene);
 		}

@@ -95,6 +95,8 @@ public class MailReportTab : UITab
                     dropDwonIndex = 0;
                 }
             });
+            // Init calls nothing back (DropDown): the first list is shown as a pick shows it.
+            filter.Sort();
         }
         else
         {

@@ -54,7 +54,7 @@ namespace valvanor.ngui
 			if (button != null) {
 				button.SetCallback(Toggle);
 			}
-			Select(this.items.Count > 0 ? this.items[Mathf.Clamp(selectedIndex, 0, this.items.Count - 1)] : null);
+			Show(this.items.Count > 0 ? this.items[Mathf.Clamp(selectedIndex, 0, this.items.Count - 1)] : null);
 			ShowList(false);
 		}
 
@@ -73,8 +73,15 @@ namespace valvanor.ngui
 			return selected;
 		}
 
-		/// <summary>Shows the entry as the selected one, without calling back.</summary>
+		/// <summary>Selects the entry and calls back, as a pick does (MailReportTab reselects so on a refresh).</summary>
 		public void Select(DropDownCellData data)
+		{
+			Show(data);
+			Sort();
+		}
+
+		/// <summary>Shows the entry as the selected one, without calling back.</summary>
+		void Show(DropDownCellData data)
 		{
 			selected = data;
 			label.SetText(data != null ? data.title : string.Empty);
@@ -91,7 +98,7 @@ namespace valvanor.ngui
 		/// <summary>An entry of the open list was picked.</summary>
 		public void OnSelectItem(DropDownCellData data)
 		{
-			Select(data);
+			Show(data);
 			if (prefKey != null && items != null) {
 				GamePrefs.SetInt(prefKey, items.IndexOf(data));
 			}
