@@ -54,7 +54,7 @@ public class ExploreTests
 			// The banner's states, each with its button; the spawn cell; the boss spawn's icon.
 			ExploreBanner banner = scene.spawnMgr.exploreBanner;
 			banner.bannerSwitch.transform.SetParent(banner.buttonHandler.transform, false);
-			foreach (var state in new[] { "SCOUT/scout_banner", "BOSS/battle_banner" }) {
+			foreach (var state in new[] { "SCOUT/scout_banner", "BOSS/battle_banner", "SHIP/ship_banner" }) {
 				var shown = new GameObject(state.Split('/')[0]);
 				shown.transform.SetParent(banner.bannerSwitch.transform, false);
 				new GameObject(state.Split('/')[1], typeof(UIButton)).transform.SetParent(shown.transform, false);
@@ -104,6 +104,27 @@ public class ExploreTests
 		}
 	}
 
+	[Fact]
+	public void ARandomShipOnTheFieldIsSentAwayFromTheBanner()
+	{
+		EventComponent.RegisterListener("scene_changing", MakeScene);
+		try {
+			ToTheField(server, server.Account.PutShip);
+			ExploreBanner banner = Host.Find<ExploreScene>().spawnMgr.exploreBanner;
+			Assert.True(Host.Wait(() => banner.BannerState == SpawnBannerState.SHIP));
+			Host.Tap(banner.buttonHandler, "ship_banner");
+			var ship = Host.Shown<RandomShipPopup>();
+			Assert.Equal("Wanderer", ship.lordName.text);
+			Host.Tap(ship.GetButton(RandomShipPopup.AWAY_BUTTON));
+			Assert.True(Host.Wait(() => !ship.IsVisible()));
+			Assert.Null(server.Account.Field("1").Random_ship);
+			// The banner goes back to the field's scout.
+			Assert.True(Host.Wait(() => banner.BannerState == SpawnBannerState.SCOUT));
+		} finally {
+			EventComponent.DeregisterListener("scene_changing", MakeScene);
+		}
+	}
+
 	/// <summary>
 	/// The explore job from the city to the boss (the host makes the scenes' content as they come,
 	/// MakeScene listening): the station opens the map; the open area shows its stages; the first
@@ -113,30 +134,7 @@ public class ExploreTests
 	/// </summary>
 	internal static AttackPopup ToTheBoss(GameServer.Server server)
 	{
-		server.Account.Parties.Clear();
-		server.Account.NewRound(server.Account.Field("1"));
-		SlideMenu.GoToStation();
-		Assert.True(Host.Wait(() => Application.loadedLevelName == "explore_map"));
-		var map = Host.Find<ExploreMapScene>();
-		Assert.True(Host.Wait(() => map.areaGrid.components.Length > 0));
-		Assert.Equal(server.Account.Areas.Select(a => a.Area_id), map.areaGrid.components.Select(c => c.GetComponent<ExploreAreaCell>().Area.Area_id));
-		ExploreAreaCell first = map.areaGrid.GetCellComponent<ExploreAreaCell>(0, 0);
-		Assert.True(Host.Wait(() => first.areaName.text != ""));
-		// The open area shows its three stages (land/area), the first in progress.
-		Host.Tap(first.button);
-		Assert.True(Host.Wait(() => map.stageCell[2].title.text != ""));
-		Assert.True(map.stageCell[0].progress.activeSelf);
-		Assert.True(map.stageCell[1].locked.activeSelf);
-		// The stage shows its field; explore goes on to the party, which sets out.
-		Host.Tap(map.stageCell[0]);
-		var info = Host.Shown<ExploreInfoPopup>();
-		Host.Tap(info.GetButton(ExploreInfoPopup.EXPLORE_BUTTON));
-		var party = Host.Shown<PartySelectPopup>();
-		Assert.True(Host.Wait(() => party.selectView.GetSelectedHeroes().Count > 0));
-		var heroIds = party.selectView.GetSelectedMsgHeroes().Select(h => h.Id).ToList();
-		Host.Tap(party.GetButton("explore_btn"));
-		Assert.True(Host.Wait(() => Application.loadedLevelName == "explore"));
-		Assert.Equal(heroIds, server.Account.Parties.Single().Hero_ids);
+		List<string> heroIds = ToTheField(server, field => { });
 		// The field is scouted from the banner; then its spawns are cleared one by one.
 		SpawnManager spawns = Host.Find<ExploreScene>().spawnMgr;
 		int gold = server.Account.Lord.Gold;
@@ -163,5 +161,36 @@ public class ExploreTests
 		Assert.Same(attack, Host.Shown<AttackPopup>());
 		Assert.True(Host.Wait(() => attack.GetHeroIds().Count == heroIds.Count));
 		return attack;
+	}
+
+	/// <summary>From the city to the first field's explore scene, as a new round whose field has what the server puts on it.</summary>
+	static List<string> ToTheField(GameServer.Server server, Action<MsgField> events)
+	{
+		server.Account.Parties.Clear();
+		server.Account.NewRound(server.Account.Field("1"));
+		events(server.Account.Field("1"));
+		SlideMenu.GoToStation();
+		Assert.True(Host.Wait(() => Application.loadedLevelName == "explore_map"));
+		var map = Host.Find<ExploreMapScene>();
+		Assert.True(Host.Wait(() => map.areaGrid.components.Length > 0));
+		Assert.Equal(server.Account.Areas.Select(a => a.Area_id), map.areaGrid.components.Select(c => c.GetComponent<ExploreAreaCell>().Area.Area_id));
+		ExploreAreaCell first = map.areaGrid.GetCellComponent<ExploreAreaCell>(0, 0);
+		Assert.True(Host.Wait(() => first.areaName.text != ""));
+		// The open area shows its three stages (land/area), the first in progress.
+		Host.Tap(first.button);
+		Assert.True(Host.Wait(() => map.stageCell[2].title.text != ""));
+		Assert.True(map.stageCell[0].progress.activeSelf);
+		Assert.True(map.stageCell[1].locked.activeSelf);
+		// The stage shows its field; explore goes on to the party, which sets out.
+		Host.Tap(map.stageCell[0]);
+		var info = Host.Shown<ExploreInfoPopup>();
+		Host.Tap(info.GetButton(ExploreInfoPopup.EXPLORE_BUTTON));
+		var party = Host.Shown<PartySelectPopup>();
+		Assert.True(Host.Wait(() => party.selectView.GetSelectedHeroes().Count > 0));
+		var heroIds = party.selectView.GetSelectedMsgHeroes().Select(h => h.Id).ToList();
+		Host.Tap(party.GetButton("explore_btn"));
+		Assert.True(Host.Wait(() => Application.loadedLevelName == "explore"));
+		Assert.Equal(heroIds, server.Account.Parties.Single().Hero_ids);
+		return heroIds;
 	}
 }

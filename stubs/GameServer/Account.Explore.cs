@@ -63,6 +63,29 @@ namespace GameServer
 			changes["land/pioneer"] = (q, r) => Pioneer((MsgLandPioneerRequest)q, (MsgLandPioneerResponse)r);
 			changes["land/fieldproceed"] = (q, r) => Proceed(((MsgLandFieldproceedRequest)q).Field_id, (MsgLandFieldproceedResponse)r);
 			changes["land/recall"] = (q, r) => Recall(((MsgLandRecallRequest)q).Field_id, (MsgLandRecallResponse)r);
+			// The ship is followed, sent away or traded with: it leaves the field.
+			changes["land/shipfollow"] = (q, r) => ((MsgLandShipfollowResponse)r).Field = ShipGone(((MsgLandShipfollowRequest)q).Field_id);
+			changes["land/shipleave"] = (q, r) => ((MsgLandShipleaveResponse)r).Field = ShipGone(((MsgLandShipleaveRequest)q).Field_id);
+			changes["land/shipexchange"] = (q, r) => ((MsgLandShipexchangeResponse)r).Field = ShipGone(((MsgLandShipexchangeRequest)q).Field_id);
+		}
+
+		/// <summary>A random ship of a lord who is not a friend puts in at the field, for an hour.</summary>
+		public void PutShip(MsgField field)
+		{
+			var ship = new MsgRandomShip { Name = "Wanderer", Level = 5, Card_id = Heroes[0].Card_id, Lord_desc = "Ahoy", Legion_id = "none", Time_limit = 3600, Expires_in = 3600 };
+			ship.Fight_reward = new MsgReward { Id = "GOLD", Type_reward = "GOLD", Name = "GOLD", Value = 50 };
+			field.Random_ship = ship;
+		}
+
+		MsgField ShipGone(string fieldId)
+		{
+			MsgField field = Field(fieldId);
+			if (field.Random_ship == null)
+			{
+				throw new GameError("EC_SHIP", "No ship on field " + fieldId);
+			}
+			field.Random_ship = null;
+			return field;
 		}
 
 		/// <summary>An event on a field or an area (a boss, a super boss, a ship, a worm hole...), there only when this file puts one there.</summary>
