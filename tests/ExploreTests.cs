@@ -125,6 +125,28 @@ public class ExploreTests
 		}
 	}
 
+	[Fact]
+	public void TheShipButtonShowsThePartyOutOnTheFieldAndItsButtonsCloseIt()
+	{
+		EventComponent.RegisterListener("scene_changing", MakeScene);
+		try {
+			List<string> heroIds = ToTheField(server, field => { });
+			var scene = Host.Find<ExploreScene>();
+			Assert.True(Host.Wait(() => scene.spawnMgr.exploreBanner.BannerState == SpawnBannerState.SCOUT));
+			Host.Tap(scene.buttonHandler, "ship_btn");
+			var party = Host.Shown<ExpeditionPopup>();
+			Assert.Equal(heroIds, party.memberGrid.GetModel().GetItems().Cast<MsgHero>().Select(h => h.Id));
+			MsgHero first = server.Account.Heroes.Find(h => h.Id == heroIds[0]);
+			Assert.Equal(first.Hp + " / " + first.Hp_max, party.memberGrid.GetCellComponent<ExpeditionCell>(0, 0).troopCount.text);
+			Host.Tap(party.GetButton(ExpeditionPopup.RETREAT_BUTTON));
+			Assert.True(Host.Wait(() => !party.IsVisible()));
+			// The retreat is the scene's own button: the popup's only closes, and the party stays out.
+			Assert.Equal(heroIds, server.Account.Parties.Single().Hero_ids);
+		} finally {
+			EventComponent.DeregisterListener("scene_changing", MakeScene);
+		}
+	}
+
 	/// <summary>
 	/// The explore job from the city to the boss (the host makes the scenes' content as they come,
 	/// MakeScene listening): the station opens the map; the open area shows its stages; the first
