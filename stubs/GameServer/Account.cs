@@ -163,8 +163,10 @@ namespace GameServer
 			PvpState();
 			CityState();
 			AttendanceState();
+			MissionState();
 			DenState();
 			VisitorState();
+			WorldBossState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
