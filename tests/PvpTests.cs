@@ -112,26 +112,39 @@ public class PvpTests
     }
 
     [Fact]
-    public void ATowerFloorIsAttackedAndTheTowerClimbsAFloor()
+    public void ATowerFloorIsAttackedFromTheTowerScene()
     {
-        MsgTowerIndexResponse index = null;
-        Net.Instance.GetTowerInfo(res => index = res, Fail);
-        Wait(() => index != null);
-        MsgTower tower = index.Towers[0];
-        string floor = tower.Floor_now.Id;
-        var req = new MsgTowerBattleRequest();
-        req.Tower_id = tower.Id;
-        req.Hero_ids = new List<string> { Net.Instance.GetLord().Head_hero_id };
-        req.Slot_ids = new List<int> { 0 };
-        MsgTowerBattleResponse battle = null;
-        Net.Instance.AttackTower(req, res => battle = res, Fail);
-        Wait(() => battle != null);
-        Assert.True(battle.Report.AmIWinner());
-        MsgTowerBattledoneResponse done = null;
-        Net.Instance.AttackTowerDone(tower.Id, res => done = res, Fail);
-        Wait(() => done != null);
-        Assert.NotEqual(floor, done.Tower.Floor_now.Id);
-        Assert.Equal(tower.Tower_clear_count + 1, done.Tower.Tower_clear_count);
+        Host.ToCity(standIn);
+        CityScene city = CityTests.City();
+        MsgTower tower = server.Account.Towers[0];
+        int tickets = tower.Ticket_remains;
+        // The host's part: the scene's buttons, its floor grid's cells and the cursor's texture.
+        using (new SceneContent("tower", () => {
+            TowerScene scene = Host.Find<TowerScene>();
+            foreach (string button in new[] { TowerScene.ENTER_TOWER, TowerScene.INFO_BTN, TowerScene.RESET_BTN, TowerScene.TICKET_BUY_BUTTON }) {
+                new GameObject(button, typeof(UIButton)).transform.SetParent(scene.buttonHandler.transform, false);
+            }
+            scene.buttonHandler.InitButtons();
+            scene.gridTower.cellPrefab = Resources.Load<GameObject>("TowerStageCell");
+            scene.curTrans.gameObject.AddComponent<UITexture>();
+        })) {
+            Host.Tap(city.buttonHandler, CityId.tower.ToString());
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "tower"));
+            TowerScene scene = Host.Find<TowerScene>();
+            Assert.True(Host.Wait(() => scene.dispview.activeSelf));
+            Assert.Equal(tower.Floor_now.Name, scene.labelTitle.text);
+            Assert.Equal(10, scene.gridTower.components.Length);
+
+            Host.Tap(scene.buttonHandler, TowerScene.ENTER_TOWER);
+            Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject("ok_button"));
+            AttackPopup attack = Host.Shown<AttackPopup>();
+            Assert.True(Host.Wait(() => attack.offenseView.IsLoaded() && attack.defenseView.IsLoaded()));
+            Host.Tap(attack.GetButtonObject(AttackPopup.ATTACK_BUTTON));
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "battle"));
+            Assert.True(BattleScene.data.battleTowerRes.Report.AmIWinner());
+            Assert.Equal(tower.Id, BattleScene.data.attack_tower.Id);
+            Assert.Equal(tickets - 1, tower.Ticket_remains);
+        }
     }
 
     [Fact]

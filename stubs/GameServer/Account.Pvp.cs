@@ -70,8 +70,8 @@ namespace GameServer
 			colosseumRival = ranker;
 
 			var floor = new MsgTowerFloor();
-			floor.Id = "floor-1";
-			floor.Name = floor.Id;
+			floor.Id = "1";
+			floor.Name = "floor-" + floor.Id;
 			floor.Heroes = new List<MsgHero> { rivalHero };
 			var tower = new MsgTower();
 			tower.Id = "tower-1";
@@ -135,9 +135,11 @@ namespace GameServer
 		public MsgArena Arena { get { return (MsgArena)state["Arena"]; } }
 		MsgColosseum Colosseum { get { return (MsgColosseum)state["Colosseum"]; } }
 
+		public List<MsgTower> Towers { get { return (List<MsgTower>)state["Towers"]; } }
+
 		MsgTower Tower(string id)
 		{
-			MsgTower tower = ((List<MsgTower>)state["Towers"]).Find(t => t.Id == id);
+			MsgTower tower = Towers.Find(t => t.Id == id);
 			if (tower == null)
 			{
 				throw new GameError("EC_TOWER", "No tower " + id);
@@ -262,8 +264,8 @@ namespace GameServer
 			MsgTower tower = Tower(request.Tower_id);
 			MsgBattleReport report = Won("TOWER", null, null, tower.Floor_now.Heroes);
 			var floor = new MsgTowerFloor();
-			floor.Id = "floor-" + (int.Parse(tower.Floor_now.Id.Substring(6)) + 1);
-			floor.Name = floor.Id;
+			floor.Id = (int.Parse(tower.Floor_now.Id) + 1).ToString();
+			floor.Name = "floor-" + floor.Id;
 			floor.Heroes = tower.Floor_now.Heroes;
 			tower.Floor_now = floor;
 			tower.Tower_clear_count++;
