@@ -77,38 +77,74 @@ public class PvpTests
         Assert.Equal(gold + server.Account.Arena.Opponent.Gold, server.Account.Lord.Gold);
     }
 
-    [Fact]
-    public void AColosseumRunIsEnteredChosenFoughtAndRanked()
+    /// <summary>The colosseum out of a run, its battle (an earlier test's) left behind.</summary>
+    static void AtRest(MsgColosseum colosseum)
     {
-        MsgColosseumIndexResponse index = null;
-        Net.Instance.GetColosseumIndex(res => index = res, Fail);
-        Wait(() => index != null);
-        Assert.Equal("IDLE", index.Colosseum.Status);
-        var heroIds = new List<string> { Net.Instance.GetLord().Head_hero_id };
-        MsgColosseumEnterResponse entered = null;
-        Net.Instance.EnterColosseum(heroIds, res => entered = res, Fail);
-        Wait(() => entered != null);
-        Assert.Equal("CHOICE", entered.Colosseum.Status);
-        MsgColosseumChoiceResponse chosen = null;
-        Net.Instance.SelectColoOption(index.Colosseum.Options[0].Id, heroIds, res => chosen = res, Fail);
-        Wait(() => chosen != null);
-        Assert.Equal("FIGHT", chosen.Colosseum.Status);
+        colosseum.Status = "IDLE";
+        colosseum.Battle_id = "";
+    }
 
-        MsgColosseumBattleResponse battle = null;
-        Net.Instance.AttackColosseum(heroIds, new List<int> { 0 }, res => battle = res, Fail);
-        Wait(() => battle != null);
-        Assert.True(battle.Report.AmIWinner());
-        MsgColosseumBattledoneResponse done = null;
-        Net.Instance.AttackColosseumDone(res => done = res, Fail);
-        Wait(() => done != null);
-        Assert.Equal(1, done.Colosseum.Win_count);
-        Assert.Equal(heroIds, done.Fight_hero_ids);
-        MsgColosseumRankingResponse ranking = null;
-        Net.Instance.GetColoRanking(1, 10, res => ranking = res, Fail);
-        Wait(() => ranking != null);
-        MsgColosseumRanker me = Assert.Single(ranking.Rankers, r => r.Member.Id == Net.Instance.GetLord().Id);
-        Assert.Equal(1, me.Win_count);
-        Assert.Equal(ranking.Rankers.IndexOf(me) + 1, ranking.My_rank);
+    [Fact]
+    public void AColosseumRunIsEnteredChosenAndFoughtFromTheColosseumScene()
+    {
+        AtRest(server.Account.Colosseum);
+        Host.ToCity(standIn);
+        CityScene city = CityTests.City();
+        // The host's part: the scene's buttons; its silhouettes play no clip.
+        using (new SceneContent("colosseum", () => {
+            ColosseumScene scene = Host.Find<ColosseumScene>();
+            foreach (string button in new[] { "enter_btn", "rank_btn", "city_btn", "info_btn", "vfc_info_btn", "pvp_rank_btn", "pvp_btn", "stop_auto_btn" }) {
+                new GameObject(button, typeof(UIButton)).transform.SetParent(scene.buttonHandler.transform, false);
+            }
+            scene.buttonHandler.InitButtons();
+            scene.sillhoutteAnims = new Animation[0];
+        })) {
+            Host.Tap(city.buttonHandler, CityId.colosseum.ToString());
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
+            ColosseumScene scene = Host.Find<ColosseumScene>();
+            Host.Tap(scene.buttonHandler, "enter_btn");
+            ColoSelectPopup select = Host.Shown<ColoSelectPopup>();
+            Assert.True(Host.Wait(() => select.selectView.GetSelectedHeroes().Count == server.Account.Heroes.Count));
+            var heroIds = select.selectView.GetSelectedMsgHeroes().Select(h => h.Id).ToList();
+            Host.Tap(select.GetButtonObject("select_btn"));
+            if (heroIds.Count < 7) Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject("ok_button"));
+            ColoOptionPopup option = Host.Shown<ColoOptionPopup>();
+            Assert.Equal(heroIds, server.Account.Fight_hero_ids);
+            Assert.True(Host.Wait(() => option.optionGrid.components.Length == 1));
+            Host.Tap(option.optionGrid.GetCellComponent<ColosseumOptionCell>(0, 0).button);
+            Host.Tap(option.GetButtonObject("start_btn"));
+            // The chosen door opens and the fight is asked for by itself; its won report loads the battle.
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "battle"));
+            Assert.True(BattleScene.data.coloRes.Report.AmIWinner());
+            Assert.Equal(heroIds, BattleScene.data.coloRes.Report.Battle_party_attack.Hero_infos.Select(h => h.Hero_before.Id).ToList());
+        }
+    }
+
+    [Fact]
+    public void TheColosseumRankingIsShownFromTheColosseumScenesRankButton()
+    {
+        AtRest(server.Account.Colosseum);
+        Host.ToCity(standIn);
+        // The host's part: the scene's buttons; its silhouettes play no clip.
+        using (new SceneContent("colosseum", () => {
+            ColosseumScene scene = Host.Find<ColosseumScene>();
+            foreach (string button in new[] { "rank_btn", "pvp_rank_btn", "stop_auto_btn" }) {
+                new GameObject(button, typeof(UIButton)).transform.SetParent(scene.buttonHandler.transform, false);
+            }
+            scene.buttonHandler.InitButtons();
+            scene.sillhoutteAnims = new Animation[0];
+        })) {
+            Host.Tap(CityTests.City().buttonHandler, CityId.colosseum.ToString());
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
+            Host.Tap(Host.Find<ColosseumScene>().buttonHandler, "rank_btn");
+            ColoRankingTab all = Host.Shown<ColoRankingPopup>().tabs.GetTab<ColoRankingTab>();
+            Assert.True(Host.Wait(() => all.rankingGrid.components.Length == 2));
+            ColoRankerCell first = all.rankingGrid.GetCellComponent<ColoRankerCell>(0, 0);
+            Assert.Equal("Lv.1 Rival", first.lordInfo.text);
+            Assert.Equal("2", first.winCnt.text);
+            // The lord's own row bears the arrow.
+            Assert.True(all.rankingGrid.GetCellComponent<ColoRankerCell>(1, 0).arrowObj.activeSelf);
+        }
     }
 
     [Fact]

@@ -119,7 +119,7 @@ namespace GameServer
 			changes["vfc/ranking"] = (q, r) => VfcRanking((MsgVfcRankingResponse)r);
 			changes["arena/battle"] = (q, r) => ArenaBattle((MsgArenaBattleRequest)q, (MsgArenaBattleResponse)r);
 			changes["colosseum/enter"] = (q, r) => ColosseumEnter((MsgColosseumEnterRequest)q);
-			changes["colosseum/choice"] = (q, r) => Colosseum.Status = Colosseum.Status == "CHOICE" ? "FIGHT" : throw new GameError("EC_COLOSSEUM", "Not choosing");
+			changes["colosseum/choice"] = (q, r) => ColosseumChoice();
 			changes["colosseum/battle"] = (q, r) => ColosseumBattle((MsgColosseumBattleRequest)q, (MsgColosseumBattleResponse)r);
 			changes["colosseum/battledone"] = (q, r) => ColosseumBattleDone((MsgColosseumBattledoneResponse)r);
 			changes["colosseum/retreat"] = (q, r) => Colosseum.Status = "IDLE";
@@ -133,7 +133,8 @@ namespace GameServer
 		}
 
 		public MsgArena Arena { get { return (MsgArena)state["Arena"]; } }
-		MsgColosseum Colosseum { get { return (MsgColosseum)state["Colosseum"]; } }
+		public MsgColosseum Colosseum { get { return (MsgColosseum)state["Colosseum"]; } }
+		public List<string> Fight_hero_ids { get { return (List<string>)state["Fight_hero_ids"]; } }
 
 		public List<MsgTower> Towers { get { return (List<MsgTower>)state["Towers"]; } }
 
@@ -220,6 +221,22 @@ namespace GameServer
 			Colosseum.Progress = 0;
 			Colosseum.Win_count = 0;
 			state["Fight_hero_ids"] = new List<string>(request.Hero_ids ?? new List<string>());
+			// The entered heroes fight the run at full health.
+			foreach (string id in Fight_hero_ids)
+			{
+				Hero(id).Colosseum_hp = Hero(id).Hp_max;
+			}
+		}
+
+		/// <summary>The option chosen: the run fights the option's count of the rival's heroes.</summary>
+		void ColosseumChoice()
+		{
+			if (Colosseum.Status != "CHOICE")
+			{
+				throw new GameError("EC_COLOSSEUM", "Not choosing");
+			}
+			Colosseum.Status = "FIGHT";
+			Colosseum.Opponents = Enumerable.Range(0, Colosseum.Options[0].Battle_count).Select(i => new MsgColosseumOpp { Card_id = Colosseum.Opp_heroes[0].Card_id, Level = 1, Name = Arena.Opponent.Opp_lord.Name }).ToList();
 		}
 
 		void ColosseumBattle(MsgColosseumBattleRequest request, MsgColosseumBattleResponse response)
@@ -331,6 +348,8 @@ namespace GameServer
 				response.Rankers[i].Member.Rank = i + 1;
 			}
 			response.My_rank = me.Member.Rank;
+			// The rankers are sent whole (a head hero, as the ranking's cells read it).
+			Fill(response, 0, new HashSet<Type> { response.GetType() });
 		}
 
 		/// <summary>The legions ranked by their medals.</summary>
