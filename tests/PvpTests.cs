@@ -213,25 +213,39 @@ public class PvpTests
     }
 
     [Fact]
-    public void APrisonerIsPersuadedWithGoldByAHeroThenDismissed()
+    public void APrisonerIsPersuadedWithGoldByAHeroThenDismissedFromThePrison()
     {
-        MsgPrisonListResponse prison = null;
-        Net.Instance.GetPrison(res => prison = res, Fail);
-        Wait(() => prison != null);
-        MsgPrisoner prisoner = prison.Prisoners[0];
-        int gold = Net.Instance.GetLord().Gold;
-        MsgHero hero = Net.Instance.GetHeroes().GetHeroes().First();
-        MsgPrisonPersuadeResponse persuaded = null;
-        Net.Instance.PersuadeByGold(prisoner.Hero, hero, res => persuaded = res, Fail);
-        Wait(() => persuaded != null);
-        Assert.Equal(gold - prisoner.Need_gold, Net.Instance.GetLord().Gold);
-        Assert.Equal(hero.Id, persuaded.Task.Hero_id);
-        Assert.Equal(hero.Id, persuaded.Prisoners[0].Persuading_hero_id);
+        Host.ToCity(standIn);
+        CityScene city = CityTests.City();
+        // The prison shows the first of its prisoners.
+        MsgPrisoner prisoner = server.Account.Prisoners[0], other = server.Account.Prisoners[1];
+        int gold = server.Account.Lord.Gold;
+        Host.Tap(city.buttonHandler, CityId.prison.ToString());
+        CityInfoPopup info = Host.Shown<CityInfoPopup>();
+        Assert.True(Host.Wait(() => info.grid.components.Length == 3));
+        Host.Tap(info.grid.GetCellComponent<CityPopupCell>(0, 0).btn);
+        PrisonTab prison = Host.Shown<PrisonPopup>().tabs.GetTab<PrisonTab>();
+        ButtonHandler buttons = prison.GetComponent<ButtonHandler>();
+        Assert.True(Host.Wait(() => prison.heroName.text.EndsWith(prisoner.Hero.Name) && prison.prisonGrid.components.Length == 3));
 
-        prison = null;
-        Net.Instance.KickOffPrisoner(prisoner.Hero.Id, res => prison = res, Fail);
-        Wait(() => prison != null);
-        Assert.Empty(prison.Prisoners);
-        Assert.DoesNotContain(server.Account.Tasks, t => t.Hero_id == hero.Id);
+        // Gold persuasion: the hero chosen works on the prisoner, who can't be dismissed meanwhile.
+        Host.Tap(buttons, "persuade_btn");
+        Host.Tap(Host.Shown<PrisonPersuadePopup>().GetButtonObject(PrisonPersuadePopup.GOLD_BUTTON));
+        HeroNewSelectPopup select = Host.Shown<HeroNewSelectPopup>();
+        MsgHero hero = null;
+        Assert.True(Host.Wait(() => (hero = select.selectView.GetSelectedHero(0)) != null));
+        Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
+        Assert.True(Host.Wait(() => prison.heroTask.GetTask() != null && !buttons.GetButton("kick_btn").isEnabled));
+        Assert.Equal(hero.Id, prisoner.Persuading_hero_id);
+        Assert.Equal(gold - prisoner.Need_gold, server.Account.Lord.Gold);
+        Assert.Contains(server.Account.Tasks, t => t.Hero_id == hero.Id && t.Type_task == "PERSUADE");
+
+        // The other prisoner, chosen from the grid, is dismissed.
+        Host.Tap(prison.prisonGrid.components[1].GetComponent<PrisonerCell>().button);
+        Assert.True(Host.Wait(() => buttons.GetButton("kick_btn").isEnabled));
+        Host.Tap(buttons, "kick_btn");
+        Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject("ok_button"));
+        Assert.True(Host.Wait(() => !server.Account.Prisoners.Contains(other)));
+        Assert.Equal(new[] { prisoner }, server.Account.Prisoners);
     }
 }

@@ -104,6 +104,10 @@ public class PrisonTab : UITab
 			return GetPrisoner() != null && p.Hero != null && p.Hero.Id == GetPrisoner().Hero.Id;
 		});
 		if(prisonerCount > 0) {
+			// Enabled before the selection, which blocks the release of a prisoner under persuasion.
+			buttons.GetButton(KICKOFF_BUTTON).isEnabled = true;
+			buttons.GetButton(APPEASE_BUTTON).isEnabled = true;
+			buttons.GetButton(PERSUADE_BUTTON).isEnabled = true;
 			prisonGrid.ForEach<PrisonerCell>(delegate(PrisonerCell cell) {
 				MsgPrisoner p = cell.GetCellData<MsgPrisoner>();
 				// With no prior selection every cell is selected in turn, so the last real
@@ -112,9 +116,6 @@ public class PrisonTab : UITab
 					OnSelectPrisoner(cell);
 				return true;
 			},false);
-			buttons.GetButton(KICKOFF_BUTTON).isEnabled = true;
-			buttons.GetButton(APPEASE_BUTTON).isEnabled = true;
-			buttons.GetButton(PERSUADE_BUTTON).isEnabled = true;
 			obj_until_escape.SetActiveEx(true);
 		} else {
 			// No prisoners: reset every field to neutral values and disable all actions.

@@ -100,16 +100,18 @@ namespace GameServer
 			vfc.Remain_attack_count = vfc.Max_attack_count = 5;
 			vfc.Remain_refresh_count = vfc.Max_refresh_count = 3;
 
-			var prisoner = new MsgPrisoner();
-			prisoner.Hero = new MsgHero();
-			prisoner.Hero.Id = "hero-prisoner-1";
-			prisoner.Hero.Card_id = rivalHero.Card_id;
-			prisoner.Hero.Name = rivalHero.Name;
-			prisoner.Hero.Level = 1;
-			prisoner.Need_gold = 1000;
-			prisoner.Need_time = 600;
-			prisoner.Escapes_in = 86400;
-			state["Prisoners"] = new List<MsgPrisoner> { prisoner };
+			// Two of the rival's heroes in the prison.
+			Func<string, MsgPrisoner> prisoner = id => new MsgPrisoner
+			{
+				Hero = new MsgHero { Id = id, Card_id = rivalHero.Card_id, Name = rivalHero.Name, Level = 1, Grade = "NORMAL" },
+				Need_gold = 1000,
+				Need_time = 600,
+				Escapes_in = 86400,
+			};
+			state["Prisoners"] = new List<MsgPrisoner> { prisoner("hero-prisoner-1"), prisoner("hero-prisoner-2") };
+			// The intelligence a persuasion needs, by the prisoner's grade; a hero's intelligence over the factor is its bonus to one.
+			setting.Task_bonus.Persuade_factor = 10;
+			setting.Persuade_need_intel = new List<MsgPair> { new MsgPair { Key = "NORMAL", Value = "10" } };
 			state["Prisoner_max"] = 3;
 
 			changes["prison/persuade"] = (q, r) => Persuade((MsgPrisonPersuadeRequest)q, (MsgPrisonPersuadeResponse)r);
@@ -148,7 +150,7 @@ namespace GameServer
 			return tower;
 		}
 
-		List<MsgPrisoner> Prisoners { get { return (List<MsgPrisoner>)state["Prisoners"]; } }
+		public List<MsgPrisoner> Prisoners { get { return (List<MsgPrisoner>)state["Prisoners"]; } }
 
 		MsgPrisoner Prisoner(string id)
 		{

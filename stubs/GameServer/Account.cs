@@ -160,8 +160,8 @@ namespace GameServer
 			Legions();
 			SocialState();
 			QuestState();
-			PvpState();
 			CityState();
+			PvpState();
 			AttendanceState();
 			DenState();
 			VisitorState();
