@@ -184,32 +184,41 @@ public class PvpTests
     }
 
     [Fact]
-    public void AVfcOpponentIsAttackedAndTheWinShowsInTheRanking()
+    public void AVfcOpponentIsChosenAndAttackedFromTheColosseumScene()
     {
-        MsgVfcIndexResponse index = null;
-        Net.Instance.GetVFCIndex(res => index = res, Fail);
-        Wait(() => index != null);
-        MsgVfcOppInfo opponent = index.Easy_opp_infos[0];
-        Assert.NotEmpty(opponent.Defence_info.Heroes);
-        var req = new MsgVfcBattleRequest();
-        req.Opp_lord_id = opponent.Lord_simple.Id;
-        req.Hero_ids = new List<string> { Net.Instance.GetLord().Head_hero_id };
-        req.Slot_ids = new List<int> { 0 };
-        MsgVfcBattleResponse battle = null;
-        Net.Instance.AttackVFC(req, res => battle = res, Fail);
-        Wait(() => battle != null);
-        Assert.True(battle.Report.AmIWinner());
-        Assert.Equal(index.Remain_attack_count - 1, battle.Remain_attack_count);
+        AtRest(server.Account.Colosseum);
+        Host.ToCity(standIn);
+        // The host's part: the scene's buttons; its silhouettes play no clip.
+        using (new SceneContent("colosseum", () => {
+            ColosseumScene scene = Host.Find<ColosseumScene>();
+            foreach (string button in new[] { "pvp_btn", "pvp_rank_btn", "stop_auto_btn" }) {
+                new GameObject(button, typeof(UIButton)).transform.SetParent(scene.buttonHandler.transform, false);
+            }
+            scene.buttonHandler.InitButtons();
+            scene.sillhoutteAnims = new Animation[0];
+        })) {
+            Host.Tap(CityTests.City().buttonHandler, CityId.colosseum.ToString());
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
+            Host.Tap(Host.Find<ColosseumScene>().buttonHandler, "pvp_btn");
+            VFCPopup vfc = Host.Shown<VFCPopup>();
+            // The easy opponents, from the difficulty's list.
+            Host.Tap(vfc.difficulty.button);
+            Assert.True(Host.Wait(() => vfc.difficulty.grid.components.Length == 3));
+            Host.Tap(vfc.difficulty.grid.components[0].GetComponent<DropDownCell>().button);
+            Assert.True(Host.Wait(() => vfc.opponents.components.Length == 1));
+            VFCOpponentCell rival = vfc.opponents.components[0].GetComponent<VFCOpponentCell>();
+            Assert.Equal("Rival", rival.name.text);
 
-        index = null;
-        Net.Instance.GetVFCIndex(res => index = res, Fail);
-        Wait(() => index != null);
-        Assert.True(index.Easy_opp_infos[0].Is_win);
-        MsgVfcRankingResponse ranking = null;
-        Net.Instance.GetVFCLordRank(1, 1, 10, res => ranking = res, Fail);
-        Wait(() => ranking != null);
-        Assert.Equal(Net.Instance.GetLord().Id, ranking.Members[0].Id);
-        Assert.Equal(1, ranking.Members[0].Win_count);
+            Host.Tap(rival.button);
+            Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject("ok_button"));
+            AttackPopup attack = Host.Shown<AttackPopup>();
+            Assert.True(Host.Wait(() => attack.offenseView.IsLoaded() && attack.defenseView.IsLoaded()));
+            int left = server.Account.Vfc.Remain_attack_count;
+            Host.Tap(attack.GetButtonObject(AttackPopup.ATTACK_BUTTON));
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "battle"));
+            Assert.Equal(left - 1, server.Account.Vfc.Remain_attack_count);
+            Assert.True(server.Account.Vfc.Easy_opp_infos[0].Is_win);
+        }
     }
 
     [Fact]

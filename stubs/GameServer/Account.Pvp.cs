@@ -18,6 +18,7 @@ namespace GameServer
 		MsgColosseumRanker colosseumRival;
 		// The VFC index as the client reads it; vfc/index answers a copy of its fields.
 		readonly MsgVfcIndexResponse vfc = new MsgVfcIndexResponse();
+		public MsgVfcIndexResponse Vfc { get { return vfc; } }
 
 		void PvpState()
 		{
@@ -89,15 +90,21 @@ namespace GameServer
 			vfcRival.Defence_info = new MsgVfcDefenceInfo();
 			vfcRival.Defence_info.Heroes = new List<MsgHero> { rivalHero };
 			vfcRival.Defence_info.Slot_ids = new List<int> { 0 };
+			vfcRival.Defence_info.Extra_heroes = new List<MsgHero>();
 			vfcRival.Ranking_info = new MsgVfcRankingInfo();
 			vfcRival.Ranking_info.League = "1";
 			vfc.Easy_opp_infos = new List<MsgVfcOppInfo> { vfcRival };
 			vfc.Normal_opp_infos = new List<MsgVfcOppInfo>();
 			vfc.Hard_opp_infos = new List<MsgVfcOppInfo>();
 			vfc.Defence_info = new MsgVfcDefenceInfo();
+			vfc.Defence_info.Heroes = new List<MsgHero>();
+			vfc.Defence_info.Extra_heroes = new List<MsgHero>();
+			vfc.Defence_info.Defence_spells = new List<MsgVfcSpellInfo>();
 			vfc.Ranking_info = new MsgVfcRankingInfo();
 			vfc.Ranking_info.League = "1";
 			vfc.Remain_attack_count = vfc.Max_attack_count = 5;
+			// The colosseum scene's VFC button unlocked.
+			Lord.Unlocked_buttons.Add("vfc");
 			vfc.Remain_refresh_count = vfc.Max_refresh_count = 3;
 
 			// Two of the rival's heroes in the prison.
