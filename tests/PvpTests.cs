@@ -1,54 +1,23 @@
-using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
-using com.evlalix.network;
 using TTypes;
 using UnityEngine;
 using Xunit;
 
-// PvP modes against the server stand-in. The arena runs as a job: from the city's arena quest (its
-// guide button) to ArenaBattlePopup, whose attack button opens the deck and attacks the rival. The
-// colosseum, tower, VFC and prison still go through the network layer LzServer's calls that their
-// scenes and popups make (issue 19: each to become a job from its handler).
+// PvP modes as jobs from their handlers. The arena from the city's arena quest (its guide button) to
+// ArenaBattlePopup, whose attack button opens the deck and attacks the rival. The dimension tower
+// (CityScene.OnDimensionTower), the colosseum (CityScene.OnColosseum: enter, option, fight, and its
+// ranking), the VFC from the colosseum scene (opponents and rank) and the prison from the city's
+// prison; a fight that loads the battle scene is followed up to the load and the fight's answer.
 [Collection("UnityEngine")]
 public class PvpTests
 {
     readonly GameServer.Server server;
     readonly StandIn standIn;
-    string failed;
 
     public PvpTests(StandIn standIn)
     {
         this.standIn = standIn;
-        EngineLoop.Reset();
-        Net.Instance = null;
         server = standIn.Server;
-        Resources.Load<QUARIZA.Setting>(QUARIZA.Setting.AssetName).Host = server.Address;
-        Cdn.SetCdnServer(standIn.Url);
-        EngineLoop.CreatePlaceholder("TrackEventSender", typeof(TrackEventSender));
-        EngineLoop.CreatePlaceholder("LzServer", typeof(LzServer));
-        Net.Instance.SetAddress(server.Address);
-        bool loggedIn = false;
-        Net.Instance.GetPlanetList(planets =>
-            Net.Instance.SignUp(planets.Planet_list[0].Id, signup =>
-                Net.Instance.LogIn(32400, res => loggedIn = true, Fail), Fail), Fail);
-        Wait(() => loggedIn);
-    }
-
-    void Fail(int code, string message, string msgCode)
-    {
-        failed = code + " " + msgCode + " " + message;
-    }
-
-    void Wait(Func<bool> done)
-    {
-        for (int i = 0; i < 1000 && !done() && failed == null; i++) {
-            Thread.Sleep(10);
-            EngineLoop.Frame();
-        }
-        Assert.Null(failed);
-        Assert.True(done());
     }
 
     [Fact]
@@ -77,6 +46,19 @@ public class PvpTests
         Assert.Equal(gold + server.Account.Arena.Opponent.Gold, server.Account.Lord.Gold);
     }
 
+    /// <summary>The host's part in the colosseum scene: its buttons (the ones its Init reads among them); its silhouettes play no clip.</summary>
+    static SceneContent ColosseumContent(params string[] buttons)
+    {
+        return new SceneContent("colosseum", () => {
+            ColosseumScene scene = Host.Find<ColosseumScene>();
+            foreach (string button in buttons.Concat(new[] { "pvp_rank_btn", "stop_auto_btn" }).Distinct()) {
+                new GameObject(button, typeof(UIButton)).transform.SetParent(scene.buttonHandler.transform, false);
+            }
+            scene.buttonHandler.InitButtons();
+            scene.sillhoutteAnims = new Animation[0];
+        });
+    }
+
     /// <summary>The colosseum out of a run, its battle (an earlier test's) left behind.</summary>
     static void AtRest(MsgColosseum colosseum)
     {
@@ -90,15 +72,7 @@ public class PvpTests
         AtRest(server.Account.Colosseum);
         Host.ToCity(standIn);
         CityScene city = CityTests.City();
-        // The host's part: the scene's buttons; its silhouettes play no clip.
-        using (new SceneContent("colosseum", () => {
-            ColosseumScene scene = Host.Find<ColosseumScene>();
-            foreach (string button in new[] { "enter_btn", "rank_btn", "city_btn", "info_btn", "vfc_info_btn", "pvp_rank_btn", "pvp_btn", "stop_auto_btn" }) {
-                new GameObject(button, typeof(UIButton)).transform.SetParent(scene.buttonHandler.transform, false);
-            }
-            scene.buttonHandler.InitButtons();
-            scene.sillhoutteAnims = new Animation[0];
-        })) {
+        using (ColosseumContent("enter_btn", "rank_btn", "city_btn", "info_btn", "vfc_info_btn", "pvp_rank_btn", "pvp_btn", "stop_auto_btn")) {
             Host.Tap(city.buttonHandler, CityId.colosseum.ToString());
             Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
             ColosseumScene scene = Host.Find<ColosseumScene>();
@@ -125,15 +99,7 @@ public class PvpTests
     {
         AtRest(server.Account.Colosseum);
         Host.ToCity(standIn);
-        // The host's part: the scene's buttons; its silhouettes play no clip.
-        using (new SceneContent("colosseum", () => {
-            ColosseumScene scene = Host.Find<ColosseumScene>();
-            foreach (string button in new[] { "rank_btn", "pvp_rank_btn", "stop_auto_btn" }) {
-                new GameObject(button, typeof(UIButton)).transform.SetParent(scene.buttonHandler.transform, false);
-            }
-            scene.buttonHandler.InitButtons();
-            scene.sillhoutteAnims = new Animation[0];
-        })) {
+        using (ColosseumContent("rank_btn", "pvp_rank_btn", "stop_auto_btn")) {
             Host.Tap(CityTests.City().buttonHandler, CityId.colosseum.ToString());
             Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
             Host.Tap(Host.Find<ColosseumScene>().buttonHandler, "rank_btn");
@@ -188,15 +154,7 @@ public class PvpTests
     {
         AtRest(server.Account.Colosseum);
         Host.ToCity(standIn);
-        // The host's part: the scene's buttons; its silhouettes play no clip.
-        using (new SceneContent("colosseum", () => {
-            ColosseumScene scene = Host.Find<ColosseumScene>();
-            foreach (string button in new[] { "pvp_btn", "pvp_rank_btn", "stop_auto_btn" }) {
-                new GameObject(button, typeof(UIButton)).transform.SetParent(scene.buttonHandler.transform, false);
-            }
-            scene.buttonHandler.InitButtons();
-            scene.sillhoutteAnims = new Animation[0];
-        })) {
+        using (ColosseumContent("pvp_btn", "pvp_rank_btn", "stop_auto_btn")) {
             Host.Tap(CityTests.City().buttonHandler, CityId.colosseum.ToString());
             Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
             Host.Tap(Host.Find<ColosseumScene>().buttonHandler, "pvp_btn");
@@ -218,6 +176,24 @@ public class PvpTests
             Assert.True(Host.Wait(() => Application.loadedLevelName == "battle"));
             Assert.Equal(left - 1, server.Account.Vfc.Remain_attack_count);
             Assert.True(server.Account.Vfc.Easy_opp_infos[0].Is_win);
+        }
+    }
+
+    [Fact]
+    public void TheVfcRankingIsShownFromTheVfcPopupsRankButton()
+    {
+        AtRest(server.Account.Colosseum);
+        Host.ToCity(standIn);
+        using (ColosseumContent("pvp_btn")) {
+            Host.Tap(CityTests.City().buttonHandler, CityId.colosseum.ToString());
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
+            Host.Tap(Host.Find<ColosseumScene>().buttonHandler, "pvp_btn");
+            Host.Tap(Host.Shown<VFCPopup>().GetButtonObject(VFCPopup.RANK_BTN));
+            VFCLordRankView lords = Host.Shown<VFCRankPopup>().lord_view;
+            Assert.True(Host.Wait(() => lords.lord_grid.components.Length == 2));
+            var ranked = lords.lord_grid.components.Select(c => c.GetComponent<ArenaPersonalRankCell>().GetCellData<ArenaPersonalRankCellData>().member).ToList();
+            Assert.Equal(new[] { 1, 2 }, ranked.Select(m => m.Rank));
+            Assert.Equal(server.Account.Vfc.Ranking_info.Win_count, ranked.Single(m => m.Id == server.Account.Lord.Id).Win_count);
         }
     }
 

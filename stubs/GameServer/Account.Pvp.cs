@@ -340,6 +340,8 @@ namespace GameServer
 				response.Members[i].Rank = i + 1;
 			}
 			vfc.Ranking_info.Rank = me.Rank;
+			// The members are sent whole (a head hero, as the ranking's cells read it).
+			Fill(response, 0, new HashSet<Type> { response.GetType() });
 		}
 
 		/// <summary>The colosseum's ranking: the lord at its best run and the rival, the one with more wins first.</summary>
