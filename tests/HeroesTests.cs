@@ -11,7 +11,10 @@ using Xunit;
 // (HeroSelectPopup) shows the lord's heroes and the first one's details, whose upgrade button
 // promotes it (VillainUpgradePopup, hero/villainpromote, BossLevelUpPopup), against the server
 // stand-in; and a hero is trained on another through TrainSelectPopup's own buttons (hero/traininfo,
-// hero/train, task/train, GrowPopup). LogIn and Wait serve the tests that don't start from the city yet.
+// hero/train, task/train, GrowPopup); the shown hero's unit tab raises the level of the unit it leads
+// (HeroPromotionConfirmPopup, hero/unitupgrade, UpgradePopup); on its rate tab a comment is posted
+// (hero/wikisingle, hero/comment) and liked (hero/likecomment); on its skill tab a trait point raises
+// the chosen trait (hero/traitpoint, CompletePopup). LogIn and Wait serve the tests that don't start from the city yet.
 [Collection("UnityEngine")]
 public class HeroesTests
 {
@@ -109,5 +112,72 @@ public class HeroesTests
         Assert.Equal(level + 1, target.Level);
         Assert.DoesNotContain(server.Account.Heroes, h => h.Id == victimId);
         Assert.DoesNotContain(server.Account.Tasks, t => t.Type_task == "TRAIN");
+    }
+
+    [Fact]
+    public void TheShownHerosUnitGoesUpALevel()
+    {
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.HERO.ToString());
+        HeroSelectPopup list = Host.Shown<HeroSelectPopup>();
+        Assert.True(Host.Wait(() => list.detailView.GetHero() != null));
+        MsgUnit unit = server.Account.HeroUnit(server.Account.Heroes.Single(h => h.Id == list.detailView.GetHero().Id));
+        int level = unit.Level, gold = server.Account.Lord.Gold;
+        Host.Tap(list.detailView.tabUnit);
+        HeroUnitLevelUpView view = list.detailView.unitView.levelUpView;
+        Assert.True(Host.Wait(() => view.unitAtk.text != ""));
+        Assert.True(view.btnUpgrade.isEnabled);
+
+        Host.Tap(view.btnUpgrade);
+        HeroPromotionConfirmPopup confirm = Host.Shown<HeroPromotionConfirmPopup>();
+        Host.Tap(confirm.GetButtonObject(HeroPromotionConfirmPopup.CONTINUE_BUTTON));
+        Host.Shown<UpgradePopup>();
+        Assert.Equal(level + 1, unit.Level);
+        Assert.Equal(gold - unit.Level_info[level].Need_gold, server.Account.Lord.Gold);
+    }
+
+    [Fact]
+    public void ACommentIsPostedOnTheShownHeroAndLiked()
+    {
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.HERO.ToString());
+        HeroSelectPopup list = Host.Shown<HeroSelectPopup>();
+        Assert.True(Host.Wait(() => list.detailView.GetHero() != null));
+        List<MsgHeroComment> kept = server.Account.Comments(list.detailView.GetHero().Card_id);
+        int count = kept.Count;
+        Host.Tap(list.detailView.tabRate);
+        HeroRateView rate = list.detailView.rateView;
+        Assert.True(Host.Wait(() => rate.ratingGrid.GetModel() != null && rate.btnSend.isEnabled));
+
+        rate.ratingInput.value = "Strong";
+        Host.Tap(rate.btnSend);
+        HeroCommentCell cell = null;
+        Assert.True(Host.Wait(() => (cell = rate.ratingGrid.GetCellComponent<HeroCommentCell>(0, 0)) != null && cell.data.Comment == "Strong"));
+        Assert.Equal(count + 1, kept.Count);
+        Assert.Equal("Strong", kept[0].Comment);
+        Assert.Equal("", rate.ratingInput.value);
+
+        Host.Tap(cell.likeBtn);
+        Assert.True(Host.Wait(() => kept[0].Like_count == 1));
+        Assert.True(Host.Wait(() => cell.data.Like_count == 1));
+    }
+
+    [Fact]
+    public void ATraitPointRaisesTheShownHerosTrait()
+    {
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.HERO.ToString());
+        HeroSelectPopup list = Host.Shown<HeroSelectPopup>();
+        Assert.True(Host.Wait(() => list.detailView.GetHero() != null));
+        MsgHero held = server.Account.Heroes.Single(h => h.Id == list.detailView.GetHero().Id);
+        Host.Tap(list.detailView.tabSkill);
+        HeroSkillView skills = list.detailView.skillView;
+        HeroSkillCell cell = null;
+        Assert.True(Host.Wait(() => (cell = skills.skill_grid.GetCellComponent<HeroSkillCell>(0, 0)) != null && skills.btnUpgrade.isEnabled));
+        MsgTrait trait = held.Traits.Single(t => t.Slot_id == cell.GetSkill().Slot_id);
+        int level = trait.Level, points = held.Levelup_event_count, gold = server.Account.Lord.Gold;
+
+        Host.Tap(skills.btnUpgrade);
+        Host.Shown<CompletePopup>();
+        Assert.Equal(level + 1, trait.Level);
+        Assert.Equal(points - 1, held.Levelup_event_count);
+        Assert.True(gold > server.Account.Lord.Gold);
     }
 }

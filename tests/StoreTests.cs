@@ -7,7 +7,9 @@ using Xunit;
 // the shop; its item tab lists the rune-priced goods, a cell's buy button opens the quantity list and
 // a row buys that many (item/buy); a row that costs more runes than the lord has sends nothing and
 // opens the guide to the runes. Cash: the top menu's rune button opens the rune tab, whose cell buys
-// through the platform's market, which answers unpaid: no delivery, the runes stay.
+// through the platform's market, which answers unpaid: no delivery, the runes stay. The top menu's
+// buy-AP button buys AP for runes at the VIP's price; the item tab sells a package of items for runes;
+// the shop's VIP bar opens the VIP levels and their perks.
 [Collection("UnityEngine")]
 public class StoreTests
 {
@@ -73,5 +75,67 @@ public class StoreTests
         Assert.EndsWith(")", message.message.text);
         Assert.Equal(runes, server.Account.Lord.Rune);
         Assert.Equal(runes, Net.Instance.GetLord().Rune);
+    }
+
+    [Fact]
+    public void ALordBuysActionPointsWithRunesAtTheVipPrice()
+    {
+        Host.Tap(Host.Find<TopMenu>().buttons, "buy_ap_btn");
+        BuyResourcePopup popup = Host.Shown<BuyResourcePopup>();
+        MsgVipPurchaseInfo price = server.Account.Lord.Vip_prices.Ap;
+        int runes = server.Account.Lord.Rune, ap = server.Account.Lord.Action_point, chances = price.Remain_chance;
+        Assert.EndsWith(chances + "[-]", popup.runeRemainCount.text);
+
+        Host.Tap(popup.GetButton("rune_btn"));
+        ConfirmPopup confirm = Host.Shown<ConfirmPopup>();
+        Host.Tap(confirm.GetButtonObject(ConfirmPopup.OK));
+        Host.Shown<TitleMessagePopup>();
+        Assert.Equal(runes - price.Price, server.Account.Lord.Rune);
+        Assert.Equal(ap + price.Effect, server.Account.Lord.Action_point);
+        Assert.Equal(ap + price.Effect, Net.Instance.GetLord().Action_point);
+        Assert.EndsWith(chances - 1 + "[-]", popup.runeRemainCount.text);
+    }
+
+    [Fact]
+    public void ALordBuysAPackageOfItemsWithRunes()
+    {
+        Host.Tap(Host.Find<TopMenu>().buttons, "shop_btn");
+        ShopPopup shop = Host.Shown<ShopPopup>();
+        var tab = shop.tabs.GetTab<StoreConsumeTab>();
+        Host.Tap(tab.tabButton);
+        Assert.True(Host.Wait(() => tab.packGrid.GetContentsRowCount() > 0));
+        StorePackCell cell = tab.packGrid.GetCellComponent<StorePackCell>(0, 0);
+        MsgPackItem pack = server.Account.ShopPackages.Single(p => p.Name == cell.title.text);
+        int runes = server.Account.Lord.Rune, bought = pack.Buy_count;
+        MsgReward reward = pack.Items[0];
+        int had = server.Account.Items.Where(i => i.Type == reward.Type_reward).Sum(i => i.Count);
+
+        Host.Tap(cell.button);
+        ConfirmPopup confirm = Host.Shown<ConfirmPopup>();
+        Host.Tap(confirm.GetButtonObject(ConfirmPopup.OK));
+        Host.Shown<NoticePopup>();
+        Assert.Equal(runes - pack.Price, server.Account.Lord.Rune);
+        Assert.Equal(bought + 1, pack.Buy_count);
+        Assert.Equal(had + reward.Value, server.Account.Items.Single(i => i.Type == reward.Type_reward).Count);
+        Assert.Equal(runes - pack.Price, Net.Instance.GetLord().Rune);
+    }
+
+    [Fact]
+    public void TheVipBarShowsTheLordsLevelAndTheNextLevelsPerks()
+    {
+        Host.Tap(Host.Find<TopMenu>().buttons, "shop_btn");
+        ShopPopup shop = Host.Shown<ShopPopup>();
+        Host.Tap(shop.vip_bar.vipBtn);
+        VipInfoPopup vip = Host.Shown<VipInfoPopup>();
+        Assert.EndsWith(" " + server.Account.Lord.Vip_id, vip.labelTitle.text);
+        Assert.StartsWith("0 ", vip.myVipName.text);
+        int perks = vip.grid.GetContentsRowCount();
+        Assert.False(vip.GetButton("left_btn").gameObject.activeSelf);
+
+        Host.Tap(vip.GetButton("right_btn"));
+        Assert.True(Host.Wait(() => vip.myVipName.text.StartsWith("1 ")));
+        Assert.True(vip.grid.GetContentsRowCount() > perks);
+        Assert.True(vip.GetButton("left_btn").gameObject.activeSelf);
+        Assert.False(vip.GetButton("right_btn").gameObject.activeSelf);
     }
 }

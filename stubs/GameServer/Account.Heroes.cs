@@ -1,9 +1,11 @@
 // Server stand-in: the heroes and items of the one account (a second hero, a usable item, two
-// equips, the villain grades and the units to start with) and the answers that change them: training a hero
-// on others, promoting one, arming and disarming an equip, selling heroes and equips. No game rules
-// beyond keeping the answers consistent.
+// spare equips, one at the top enchant level, refine stones, a weapon each hero holds, the villain
+// grades and the units to start with) and the answers that change them: training a hero on others,
+// promoting one, arming and disarming an equip, protecting, enchanting and refining one, selling
+// heroes and equips. No game rules beyond keeping the answers consistent.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using Thrift.Protocol;
 using TTypes;
 
@@ -13,6 +15,7 @@ namespace GameServer
 	{
 		const int VILLAIN_GRADE_MAX = 5;
 		public int TrainSeconds = 60;
+		int equipSeq, heroSeq;
 
 		public List<MsgEquip> Equips { get { return (List<MsgEquip>)state["Equips"]; } }
 
@@ -23,15 +26,7 @@ namespace GameServer
 				held.Equip_slots = Slots();
 				held.Unit = Unit(0);
 			}
-			var hero = new MsgHero();
-			hero.Id = "hero-2";
-			hero.Card_id = hero.Name = Heroes[0].Card_id;
-			hero.Nick = "";
-			hero.Level = 1;
-			hero.Level_max = 30;
-			hero.Hp = hero.Hp_max = 100;
-			hero.Status_hero = "USUAL";
-			hero.Equip_slots = Slots();
+			MsgHero hero = NewHero(Heroes[0].Card_id);
 			hero.Unit = Unit(1);
 			Heroes.Add(hero);
 
@@ -43,17 +38,22 @@ namespace GameServer
 			Items.Add(item);
 
 			state["Equips"] = new List<MsgEquip>();
-			foreach (string type in new[] { "WEAPON", "ARMOR" })
-			{
-				var equip = new MsgEquip();
-				equip.Equip_id = "equip-" + (Equips.Count + 1);
-				equip.Type_equip = equip.Name = type + "_1";
-				equip.Type_equip_slot = type;
-				equip.Grade = "1";
-				equip.Hero_id = "";
-				equip.Sell_price = 100;
-				Equips.Add(equip);
-			}
+			NewEquip("WEAPON");
+			// A spare armour at the top enchant level, to be refined with the refine stones.
+			MsgEquip top = NewEquip("ARMOR");
+			top.Enchant_level = 5;
+			top.Refine_need_gold = 100;
+			top.Refine_need_stone = 1;
+			var stone = new MsgItem();
+			stone.Type = stone.Name = "REFINE_STONE";
+			stone.Count = 3;
+			Items.Add(stone);
+			var box = new MsgItem();
+			box.Type = box.Name = "HERO_BOX_SELECT_1";
+			box.Count = 1;
+			box.Is_useable = true;
+			Items.Add(box);
+			HoldWeapons();
 
 			// The villain grades that heroes are promoted through, which the client looks up in the setting.
 			var setting = (MsgSetting)state["Setting"];
@@ -98,8 +98,12 @@ namespace GameServer
 			changes.Add("hero/train", (q, r) => Train((MsgHeroTrainRequest)q, (MsgHeroTrainResponse)r));
 			changes.Add("task/train", (q, r) => Trained((MsgTaskTrainRequest)q, (MsgTaskTrainResponse)r));
 			changes.Add("hero/assignequip", (q, r) => Arm((MsgHeroAssignequipRequest)q, (MsgHeroAssignequipResponse)r));
-			changes.Add("hero/disarmequip2", (q, r) => ((MsgHeroDisarmequip2Response)r).Hero = Disarm(Equip(((MsgHeroDisarmequip2Request)q).Equip_id)));
+			changes.Add("hero/disarmequip2", (q, r) => ((MsgHeroDisarmequip2Response)r).Hero = Disarm((MsgHeroDisarmequip2Request)q));
 			changes.Add("hero/villainpromote", (q, r) => Promote(Hero(((MsgHeroVillainpromoteRequest)q).Hero_id)));
+			changes.Add("hero/enchantequip", (q, r) => Enchant((MsgHeroEnchantequipRequest)q, (MsgHeroEnchantequipResponse)r));
+			changes.Add("hero/refineequip", (q, r) => Refine(Equip(((MsgHeroRefineequipRequest)q).Equip_id), (MsgHeroRefineequipResponse)r));
+			changes.Add("hero/refineequipaccept", (q, r) => RefineAccept((MsgHeroRefineequipacceptRequest)q, (MsgHeroRefineequipacceptResponse)r));
+			changes.Add("hero/refineequipcancel", (q, r) => RefineResult(((MsgHeroRefineequipcancelRequest)q).Equip_id));
 			changes.Add("hero/sellequip", (q, r) => SellEquips(((MsgHeroSellequipRequest)q).Equip_ids));
 			changes.Add("hero/sellinfo", (q, r) => ((MsgHeroSellinfoResponse)r).Prices = Heroes.ConvertAll(h => Price(h.Id, h.Level * 100)));
 			changes.Add("hero/sell", (q, r) => SellHeroes(((MsgHeroSellRequest)q).Ingredients, (MsgHeroSellResponse)r));
@@ -112,6 +116,59 @@ namespace GameServer
 				throw new GameError("EC_VILLAIN_MAX", "The top grade already");
 			}
 			hero.Villain_grade++;
+		}
+
+		/// <summary>A gem slot's gem and an equip slot's equip, there only while the slot holds one.</summary>
+		static bool IsSlotted(PropertyInfo property)
+		{
+			return property.DeclaringType == typeof(MsgGemSlot) && property.Name == "Gem"
+				|| property.DeclaringType == typeof(MsgEquipSlot) && property.Name == "Equip";
+		}
+
+		/// <summary>Puts a new weapon with a gem slot in the first slot of each hero whose first slot is empty.</summary>
+		public void HoldWeapons()
+		{
+			foreach (MsgHero held in Heroes.FindAll(h => h.Equip_slots[0].Equip == null))
+			{
+				MsgEquip equip = NewEquip("WEAPON");
+				var slot = new MsgGemSlot();
+				slot.Slot_id = "1";
+				equip.Gem_slots = new List<MsgGemSlot> { slot };
+				equip.Hero_id = held.Id;
+				held.Equip_slots[0].Equip = equip;
+			}
+		}
+
+		MsgEquip NewEquip(string type)
+		{
+			var equip = new MsgEquip();
+			equip.Equip_id = "equip-" + (++equipSeq);
+			equip.Type_equip = equip.Name = type + "_1";
+			equip.Type_equip_slot = type;
+			equip.Grade = "1";
+			equip.Hero_id = "";
+			equip.Sell_price = 100;
+			equip.Enchant_gold = 100;
+			equip.Disarm_need_rune = 10;
+			Equips.Add(equip);
+			return equip;
+		}
+
+		/// <summary>A new hero of the card, with the next hero id.</summary>
+		MsgHero NewHero(string cardId)
+		{
+			var hero = new MsgHero();
+			hero.Id = "hero-" + (++heroSeq + 1);
+			hero.Card_id = hero.Name = cardId;
+			hero.Nick = "";
+			hero.Level = 1;
+			hero.Level_max = 30;
+			hero.Hp = hero.Hp_max = 100;
+			hero.Status_hero = "USUAL";
+			hero.Equip_slots = Slots();
+			hero.Unit = Unit(0);
+			GiveTraits(hero);
+			return hero;
 		}
 
 		static readonly string[] UNIT_TYPES = { "MELEE", "RANGE", "MAGE" };
@@ -214,14 +271,28 @@ namespace GameServer
 				throw new GameError("EC_SLOT", "No slot " + request.Slot_id);
 			}
 			Disarm(equip);
-			// An empty slot goes out (and is kept) as a blank equip.
-			if (slot.Equip != null && !string.IsNullOrEmpty(slot.Equip.Equip_id))
+			if (slot.Equip != null)
 			{
 				Disarm(Equip(slot.Equip.Equip_id));
 			}
 			slot.Equip = equip;
 			equip.Hero_id = hero.Id;
 			response.Hero = hero;
+		}
+
+		/// <summary>Takes the equip off its hero for its runes where the request says so.</summary>
+		MsgHero Disarm(MsgHeroDisarmequip2Request request)
+		{
+			MsgEquip equip = Equip(request.Equip_id);
+			if (request.Use_rune)
+			{
+				if (Lord.Rune < equip.Disarm_need_rune)
+				{
+					throw new GameError("EC_RUNE", "Not enough runes");
+				}
+				Lord.Rune -= equip.Disarm_need_rune;
+			}
+			return Disarm(equip);
 		}
 
 		/// <summary>Takes the equip off its hero; the hero it came off, or null.</summary>
@@ -234,6 +305,89 @@ namespace GameServer
 			}
 			equip.Hero_id = "";
 			return hero;
+		}
+
+		/// <summary>Raises the equip's enchant level for its gold, taking in the ingredient equips.</summary>
+		void Enchant(MsgHeroEnchantequipRequest request, MsgHeroEnchantequipResponse response)
+		{
+			MsgEquip equip = Equip(request.Equip_id);
+			List<MsgEquip> ingredients = request.Ingredient_equip_ids.ConvertAll(Equip);
+			if (ingredients.Count == 0 || ingredients.Contains(equip))
+			{
+				throw new GameError("EC_EQUIP", "Nothing to enchant with");
+			}
+			if (Lord.Gold < equip.Enchant_gold)
+			{
+				throw new GameError("EC_GOLD", "Not enough gold");
+			}
+			Lord.Gold -= equip.Enchant_gold;
+			ingredients.ForEach(e => Equips.Remove(e));
+			equip.Enchant_level++;
+			response.Is_succeed = true;
+			response.Target_equip = equip;
+			response.Hero = Heroes.Find(h => h.Id == equip.Hero_id);
+		}
+
+		// The two results of each equip's pending refine.
+		readonly Dictionary<string, List<MsgEquip>> refines = new Dictionary<string, List<MsgEquip>>();
+
+		/// <summary>Spends the stones and gold of a refine and keeps two results of new options to choose from.</summary>
+		void Refine(MsgEquip equip, MsgHeroRefineequipResponse response)
+		{
+			MsgItem stone = Items.Find(i => i.Type == "REFINE_STONE");
+			if (equip.Enchant_level < 5 || stone == null || stone.Count < equip.Refine_need_stone || Lord.Gold < equip.Refine_need_gold)
+			{
+				throw new GameError("EC_REFINE", "Not refinable now");
+			}
+			stone.Count -= equip.Refine_need_stone;
+			Lord.Gold -= equip.Refine_need_gold;
+			var results = new List<MsgEquip>();
+			for (int i = 1; i <= 2; i++)
+			{
+				MsgEquip result = Copy(equip);
+				result.Pow_bonus = equip.Pow_bonus + i;
+				result.Option_desces = new List<string> { "REFINED_" + i };
+				results.Add(result);
+			}
+			refines[equip.Equip_id] = results;
+			equip.Has_refine_result = true;
+			response.Refine_results = results;
+			response.Refine_stone = stone;
+		}
+
+		/// <summary>A copy of the record's fields (the lists and records in it shared).</summary>
+		static T Copy<T>(T message) where T : TBase, new()
+		{
+			var copy = new T();
+			foreach (PropertyInfo field in Fields(typeof(T)))
+			{
+				field.SetValue(copy, field.GetValue(message));
+			}
+			return copy;
+		}
+
+		/// <summary>The pending refine's results of the equip, taken off it (a cancel keeps the equip as it was).</summary>
+		List<MsgEquip> RefineResult(string equipId)
+		{
+			MsgEquip equip = Equip(equipId);
+			List<MsgEquip> results;
+			if (!refines.Remove(equipId, out results))
+			{
+				throw new GameError("EC_REFINE", "No refine of " + equipId);
+			}
+			equip.Has_refine_result = false;
+			return results;
+		}
+
+		/// <summary>The equip takes the options of the chosen result.</summary>
+		void RefineAccept(MsgHeroRefineequipacceptRequest request, MsgHeroRefineequipacceptResponse response)
+		{
+			MsgEquip equip = Equip(request.Equip_id);
+			MsgEquip result = RefineResult(equip.Equip_id)[request.Result_idx];
+			equip.Pow_bonus = result.Pow_bonus;
+			equip.Option_desces = result.Option_desces;
+			response.Target_equip = equip;
+			response.Hero = Heroes.Find(h => h.Id == equip.Hero_id);
 		}
 
 		void SellEquips(List<string> ids)

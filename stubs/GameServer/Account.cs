@@ -155,6 +155,11 @@ namespace GameServer
 			OpenStore();
 			HoldPushSettings();
 			HeroesAndItems();
+			GemState();
+			HireState(resFolder);
+			UnitState();
+			CommentState();
+			TraitState();
 			AddExplore(resFolder);
 			AddBattles();
 			Legions();
@@ -163,8 +168,10 @@ namespace GameServer
 			CityState();
 			PvpState();
 			AttendanceState();
+			MissionState();
 			DenState();
 			VisitorState();
+			WorldBossState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
@@ -342,7 +349,7 @@ namespace GameServer
 			{
 				Type type = property.PropertyType;
 				object value = property.GetValue(message);
-				if (value == null && !IsEvent(property))
+				if (value == null && !IsEvent(property) && !IsSlotted(property))
 				{
 					if (type == typeof(string))
 					{

@@ -1,0 +1,178 @@
+using System.Linq;
+using TTypes;
+using Xunit;
+
+// The equipment jobs: from the city the lord opens the hero list (the slide menu's hero button) and the
+// shown hero's equip tab, where the held equip is protected (hero/protectequip), taken off for runes
+// through the release popup (hero/disarmequip2) and
+// enchanted on a spare one through the manage popup's upgrade tab (hero/enchantequip, CompletePopup);
+// from the inventory's equip tab a spare equip of the top level is refined through the manage popup's
+// refine tab (hero/refineequip, hero/refineequipaccept); from the inventory's gem tab three gems
+// combine into one of the next grade (GemManagePopup, gem/combine); a gem goes into the held equip's
+// slot through the manage popup's gem tab (StuffPopup, gem/assign).
+[Collection("UnityEngine")]
+public class EquipTests
+{
+    readonly GameServer.Server server;
+
+    public EquipTests(StandIn standIn)
+    {
+        server = standIn.Server;
+        // The shown hero holds a weapon (an earlier test may have taken it off).
+        server.Account.HoldWeapons();
+        Host.ToCity(standIn);
+    }
+
+    /// <summary>The hero list's details on the equip tab, once the shown hero's equip is on it.</summary>
+    static HeroEquipView EquipTab()
+    {
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.HERO.ToString());
+        HeroSelectPopup list = Host.Shown<HeroSelectPopup>();
+        Assert.True(Host.Wait(() => list.detailView.GetHero() != null));
+        Host.Tap(list.detailView.tabEquip);
+        HeroEquipView view = list.detailView.equipView;
+        Assert.True(Host.Wait(() => view.equip_info.GetEquip() != null));
+        return view;
+    }
+
+    [Fact]
+    public void TheHeldEquipIsProtectedFromTheHerosEquipTab()
+    {
+        EquipDetailInfo info = EquipTab().equip_info;
+        MsgEquip held = server.Account.Equips.Single(e => e.Equip_id == info.GetEquip().Equip_id);
+        Assert.False(held.Is_protected);
+
+        Host.Tap(info.protectBtn);
+        Assert.True(Host.Wait(() => held.Is_protected));
+        Assert.True(Host.Wait(() => info.protect_switch.Is(true)));
+        Assert.True(info.GetEquip().Is_protected);
+    }
+
+    [Fact]
+    public void TheHeldEquipIsEnchantedOnASpareOne()
+    {
+        HeroEquipView view = EquipTab();
+        MsgEquip held = server.Account.Equips.Single(e => e.Equip_id == view.equip_info.GetEquip().Equip_id);
+        int gold = server.Account.Lord.Gold;
+        int count = server.Account.Equips.Count;
+
+        Host.Tap(view.upgradeBtn);
+        EquipManagePopup manage = Host.Shown<EquipManagePopup>();
+        var tab = manage.tabs.GetTab<PromoteManageTab>();
+        // The tab shows the material slots that the equip's level needs.
+        Assert.True(Host.Wait(() => tab.stuffGrid.GetCellComponent<EquipmentCell>(0, 0) != null));
+        var buttons = tab.GetComponent<ButtonHandler>();
+        Host.Tap(buttons, "btn_auto");
+        EquipmentCell stuff = null;
+        Assert.True(Host.Wait(() => (stuff = tab.stuffGrid.GetCellComponent<EquipmentCell>(0, 0)) != null && stuff.data.equip != null));
+        Assert.Empty(stuff.data.equip.Hero_id);
+        Host.Tap(buttons, "btn_upgrade");
+
+        Host.Shown<CompletePopup>();
+        Assert.Equal(1, held.Enchant_level);
+        Assert.Equal(gold - held.Enchant_gold, server.Account.Lord.Gold);
+        Assert.Equal(count - 1, server.Account.Equips.Count);
+    }
+
+    /// <summary>The inventory's tab of that class, tapped open.</summary>
+    static T InventoryTab<T>() where T : UITab
+    {
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.INVENTORY.ToString());
+        var tab = Host.Shown<InventoryPopup>().tabs.GetTab<T>();
+        Host.Tap(tab.tabButton);
+        return tab;
+    }
+
+    [Fact]
+    public void ASpareEquipIsRefinedFromTheInventory()
+    {
+        var equips = InventoryTab<ItemTab>();
+        MsgEquip top = server.Account.Equips.Single(e => e.Enchant_level == 5);
+        EquipCell cell = null;
+        Assert.True(Host.Wait(() => equips.grid.GetCellComponent<EquipCell>(0, 0) != null));
+        equips.grid.ForEach<EquipCell>(c => (cell = c).data.equip.Equip_id != top.Equip_id);
+        if (!cell.toggle.value) {
+            Host.Tap(cell);
+        }
+        Host.Tap(equips.GetComponent<ButtonHandler>(), "manage_btn");
+        EquipManagePopup manage = Host.Shown<EquipManagePopup>();
+        Assert.Equal(top.Equip_id, manage.selectedEquip.Equip_id);
+        var tab = manage.tabs.GetTab<RefinementManageTab>();
+        Host.Tap(tab.tabButton);
+        Assert.True(Host.Wait(() => tab.btnRefine.isEnabled));
+        int stones = server.Account.Items.Single(i => i.Type == "REFINE_STONE").Count;
+        Host.Tap(tab.btnRefine);
+        Assert.True(Host.Wait(() => tab.refineSelView.btnOk.gameObject.activeInHierarchy));
+        Assert.Equal(stones - top.Refine_need_stone, server.Account.Items.Single(i => i.Type == "REFINE_STONE").Count);
+        Assert.True(top.Has_refine_result);
+
+        Host.Tap(tab.refineSelView.boxSel2);
+        Host.Tap(tab.refineSelView.btnOk);
+        Host.Shown<CompletePopup>();
+        Assert.Equal(new[] { "REFINED_2" }, top.Option_desces);
+        Assert.False(top.Has_refine_result);
+        Assert.Equal(top.Option_desces, manage.selectedEquip.Option_desces);
+    }
+
+    [Fact]
+    public void TheHeldEquipIsTakenOffForRunes()
+    {
+        HeroEquipView view = EquipTab();
+        MsgEquip held = server.Account.Equips.Single(e => e.Equip_id == view.equip_info.GetEquip().Equip_id);
+        MsgHero hero = server.Account.Heroes.Single(h => h.Id == held.Hero_id);
+        int runes = server.Account.Lord.Rune;
+
+        Host.Tap(view.unEquipBtn);
+        EquipReleasePopup release = Host.Shown<EquipReleasePopup>();
+        Host.Tap(release.GetButtonObject(EquipReleasePopup.RELEASE_BUTTON_RUNE));
+        ConfirmPopup confirm = Host.Shown<ConfirmPopup>();
+        Host.Tap(confirm.GetButtonObject(ConfirmPopup.OK));
+        Assert.True(Host.Wait(() => release.IsUnEquip() && !release.IsVisible()));
+        Assert.Empty(held.Hero_id);
+        Assert.DoesNotContain(hero.Equip_slots, s => s.Equip == held);
+        Assert.Equal(runes - held.Disarm_need_rune, server.Account.Lord.Rune);
+        Assert.False(view.curImage.activeSelf);
+    }
+
+    [Fact]
+    public void GemsAreCombinedFromTheInventory()
+    {
+        var gems = InventoryTab<GemTab>();
+        GemCell cell = null;
+        Assert.True(Host.Wait(() => (cell = gems.grid.GetCellComponent<GemCell>(0, 0)) != null && gems.btnCombine.gameObject.activeSelf));
+        MsgGem held = server.Account.Gems.Single(g => g.Id == cell.data.Id);
+        int gold = server.Account.Lord.Gold;
+
+        Host.Tap(gems.btnCombine);
+        GemManagePopup combine = Host.Shown<GemManagePopup>();
+        Assert.True(Host.Wait(() => combine.GetButtonObject("btnCombine").GetComponent<UIButton>().isEnabled));
+        int count = held.Amount;
+        Host.Tap(combine.GetButtonObject("btnCombine"));
+        Assert.True(Host.Wait(() => combine.gems.Exists(g => g.Id == held.Combine_result.Id && g.Amount == 1)));
+        Assert.Equal(count - 3, held.Amount);
+        Assert.Equal(1, server.Account.Gems.Single(g => g.Id == held.Combine_result.Id).Amount);
+        Assert.Equal(gold - GameServer.Account.GemCombineGold, server.Account.Lord.Gold);
+    }
+
+    [Fact]
+    public void AGemGoesIntoTheHeldEquip()
+    {
+        HeroEquipView view = EquipTab();
+        MsgEquip held = server.Account.Equips.Single(e => e.Equip_id == view.equip_info.GetEquip().Equip_id);
+        Host.Tap(view.gemBtn);
+        var tab = Host.Shown<EquipManagePopup>().tabs.GetTab<GemManageTab>();
+        Assert.True(Host.Wait(() => tab.IsVisible() && tab.btnStuff[0].isEnabled));
+        Assert.True(tab.objPluss[0].activeSelf);
+
+        Host.Tap(tab.btnStuff[0]);
+        StuffPopup gems = Host.Shown<StuffPopup>();
+        StuffItemCell cell = null;
+        Assert.True(Host.Wait(() => (cell = gems.grid.GetCellComponent<StuffItemCell>(0, 0)) != null && cell.toggle.value));
+        MsgGem gem = server.Account.Gems.Single(g => g.Id == ((MsgGem)cell.cell_data.data).Id);
+        int count = gem.Amount;
+        Host.Tap(gems.GetButtonObject(StuffPopup.USE_BUTTON));
+        Assert.True(Host.Wait(() => !tab.objPluss[0].activeSelf));
+        Assert.Equal(gem.Id, held.Gem_slots[0].Gem.Id);
+        Assert.Equal(count - 1, server.Account.Gems.Where(g => g.Id == gem.Id).Sum(g => g.Amount));
+    }
+}
