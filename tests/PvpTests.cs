@@ -1,54 +1,23 @@
-using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
-using com.evlalix.network;
 using TTypes;
 using UnityEngine;
 using Xunit;
 
-// PvP modes against the server stand-in. The arena runs as a job: from the city's arena quest (its
-// guide button) to ArenaBattlePopup, whose attack button opens the deck and attacks the rival. The
-// colosseum, tower, VFC and prison still go through the network layer LzServer's calls that their
-// scenes and popups make (issue 19: each to become a job from its handler).
+// PvP modes as jobs from their handlers. The arena from the city's arena quest (its guide button) to
+// ArenaBattlePopup, whose attack button opens the deck and attacks the rival. The dimension tower
+// (CityScene.OnDimensionTower), the colosseum (CityScene.OnColosseum: enter, option, fight, and its
+// ranking), the VFC from the colosseum scene (opponents and rank) and the prison from the city's
+// prison; a fight that loads the battle scene is followed up to the load and the fight's answer.
 [Collection("UnityEngine")]
 public class PvpTests
 {
     readonly GameServer.Server server;
     readonly StandIn standIn;
-    string failed;
 
     public PvpTests(StandIn standIn)
     {
         this.standIn = standIn;
-        EngineLoop.Reset();
-        Net.Instance = null;
         server = standIn.Server;
-        Resources.Load<QUARIZA.Setting>(QUARIZA.Setting.AssetName).Host = server.Address;
-        Cdn.SetCdnServer(standIn.Url);
-        EngineLoop.CreatePlaceholder("TrackEventSender", typeof(TrackEventSender));
-        EngineLoop.CreatePlaceholder("LzServer", typeof(LzServer));
-        Net.Instance.SetAddress(server.Address);
-        bool loggedIn = false;
-        Net.Instance.GetPlanetList(planets =>
-            Net.Instance.SignUp(planets.Planet_list[0].Id, signup =>
-                Net.Instance.LogIn(32400, res => loggedIn = true, Fail), Fail), Fail);
-        Wait(() => loggedIn);
-    }
-
-    void Fail(int code, string message, string msgCode)
-    {
-        failed = code + " " + msgCode + " " + message;
-    }
-
-    void Wait(Func<bool> done)
-    {
-        for (int i = 0; i < 1000 && !done() && failed == null; i++) {
-            Thread.Sleep(10);
-            EngineLoop.Frame();
-        }
-        Assert.Null(failed);
-        Assert.True(done());
     }
 
     [Fact]
@@ -79,112 +48,191 @@ public class PvpTests
         Assert.Equal(gold + server.Account.Arena.Opponent.Gold, server.Account.Lord.Gold);
     }
 
-    [Fact]
-    public void AColosseumRunIsEnteredChosenFoughtAndRanked()
+    /// <summary>The host's part in the colosseum scene: its buttons (the ones its Init reads among them); its silhouettes play no clip.</summary>
+    static SceneContent ColosseumContent(params string[] buttons)
     {
-        MsgColosseumIndexResponse index = null;
-        Net.Instance.GetColosseumIndex(res => index = res, Fail);
-        Wait(() => index != null);
-        Assert.Equal("IDLE", index.Colosseum.Status);
-        var heroIds = new List<string> { Net.Instance.GetLord().Head_hero_id };
-        MsgColosseumEnterResponse entered = null;
-        Net.Instance.EnterColosseum(heroIds, res => entered = res, Fail);
-        Wait(() => entered != null);
-        Assert.Equal("CHOICE", entered.Colosseum.Status);
-        MsgColosseumChoiceResponse chosen = null;
-        Net.Instance.SelectColoOption(index.Colosseum.Options[0].Id, heroIds, res => chosen = res, Fail);
-        Wait(() => chosen != null);
-        Assert.Equal("FIGHT", chosen.Colosseum.Status);
+        return new SceneContent("colosseum", () => {
+            ColosseumScene scene = Host.Find<ColosseumScene>();
+            foreach (string button in buttons.Concat(new[] { "pvp_rank_btn", "stop_auto_btn" }).Distinct()) {
+                new GameObject(button, typeof(UIButton)).transform.SetParent(scene.buttonHandler.transform, false);
+            }
+            scene.buttonHandler.InitButtons();
+            scene.sillhoutteAnims = new Animation[0];
+        });
+    }
 
-        MsgColosseumBattleResponse battle = null;
-        Net.Instance.AttackColosseum(heroIds, new List<int> { 0 }, res => battle = res, Fail);
-        Wait(() => battle != null);
-        Assert.True(battle.Report.AmIWinner());
-        MsgColosseumBattledoneResponse done = null;
-        Net.Instance.AttackColosseumDone(res => done = res, Fail);
-        Wait(() => done != null);
-        Assert.Equal(1, done.Colosseum.Win_count);
-        Assert.Equal(heroIds, done.Fight_hero_ids);
-        MsgColosseumRankingResponse ranking = null;
-        Net.Instance.GetColoRanking(1, 10, res => ranking = res, Fail);
-        Wait(() => ranking != null);
-        MsgColosseumRanker me = Assert.Single(ranking.Rankers, r => r.Member.Id == Net.Instance.GetLord().Id);
-        Assert.Equal(1, me.Win_count);
-        Assert.Equal(ranking.Rankers.IndexOf(me) + 1, ranking.My_rank);
+    /// <summary>The colosseum out of a run, its battle (an earlier test's) left behind.</summary>
+    static void AtRest(MsgColosseum colosseum)
+    {
+        colosseum.Status = "IDLE";
+        colosseum.Battle_id = "";
     }
 
     [Fact]
-    public void ATowerFloorIsAttackedAndTheTowerClimbsAFloor()
+    public void AColosseumRunIsEnteredChosenAndFoughtFromTheColosseumScene()
     {
-        MsgTowerIndexResponse index = null;
-        Net.Instance.GetTowerInfo(res => index = res, Fail);
-        Wait(() => index != null);
-        MsgTower tower = index.Towers[0];
-        string floor = tower.Floor_now.Id;
-        var req = new MsgTowerBattleRequest();
-        req.Tower_id = tower.Id;
-        req.Hero_ids = new List<string> { Net.Instance.GetLord().Head_hero_id };
-        req.Slot_ids = new List<int> { 0 };
-        MsgTowerBattleResponse battle = null;
-        Net.Instance.AttackTower(req, res => battle = res, Fail);
-        Wait(() => battle != null);
-        Assert.True(battle.Report.AmIWinner());
-        MsgTowerBattledoneResponse done = null;
-        Net.Instance.AttackTowerDone(tower.Id, res => done = res, Fail);
-        Wait(() => done != null);
-        Assert.NotEqual(floor, done.Tower.Floor_now.Id);
-        Assert.Equal(tower.Tower_clear_count + 1, done.Tower.Tower_clear_count);
+        AtRest(server.Account.Colosseum);
+        Host.ToCity(standIn);
+        CityScene city = CityTests.City();
+        using (ColosseumContent("enter_btn", "rank_btn", "city_btn", "info_btn", "vfc_info_btn", "pvp_rank_btn", "pvp_btn", "stop_auto_btn")) {
+            Host.Tap(city.buttonHandler, CityId.colosseum.ToString());
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
+            ColosseumScene scene = Host.Find<ColosseumScene>();
+            Host.Tap(scene.buttonHandler, "enter_btn");
+            ColoSelectPopup select = Host.Shown<ColoSelectPopup>();
+            Assert.True(Host.Wait(() => select.selectView.GetSelectedHeroes().Count == server.Account.Heroes.Count));
+            var heroIds = select.selectView.GetSelectedMsgHeroes().Select(h => h.Id).ToList();
+            Host.Tap(select.GetButtonObject("select_btn"));
+            if (heroIds.Count < 7) Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject("ok_button"));
+            ColoOptionPopup option = Host.Shown<ColoOptionPopup>();
+            Assert.Equal(heroIds, server.Account.Fight_hero_ids);
+            Assert.True(Host.Wait(() => option.optionGrid.components.Length == 1));
+            Host.Tap(option.optionGrid.GetCellComponent<ColosseumOptionCell>(0, 0).button);
+            Host.Tap(option.GetButtonObject("start_btn"));
+            // The chosen door opens and the fight is asked for by itself; its won report loads the battle.
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "battle"));
+            Assert.True(BattleScene.data.coloRes.Report.AmIWinner());
+            Assert.Equal(heroIds, BattleScene.data.coloRes.Report.Battle_party_attack.Hero_infos.Select(h => h.Hero_before.Id).ToList());
+        }
     }
 
     [Fact]
-    public void AVfcOpponentIsAttackedAndTheWinShowsInTheRanking()
+    public void TheColosseumRankingIsShownFromTheColosseumScenesRankButton()
     {
-        MsgVfcIndexResponse index = null;
-        Net.Instance.GetVFCIndex(res => index = res, Fail);
-        Wait(() => index != null);
-        MsgVfcOppInfo opponent = index.Easy_opp_infos[0];
-        Assert.NotEmpty(opponent.Defence_info.Heroes);
-        var req = new MsgVfcBattleRequest();
-        req.Opp_lord_id = opponent.Lord_simple.Id;
-        req.Hero_ids = new List<string> { Net.Instance.GetLord().Head_hero_id };
-        req.Slot_ids = new List<int> { 0 };
-        MsgVfcBattleResponse battle = null;
-        Net.Instance.AttackVFC(req, res => battle = res, Fail);
-        Wait(() => battle != null);
-        Assert.True(battle.Report.AmIWinner());
-        Assert.Equal(index.Remain_attack_count - 1, battle.Remain_attack_count);
-
-        index = null;
-        Net.Instance.GetVFCIndex(res => index = res, Fail);
-        Wait(() => index != null);
-        Assert.True(index.Easy_opp_infos[0].Is_win);
-        MsgVfcRankingResponse ranking = null;
-        Net.Instance.GetVFCLordRank(1, 1, 10, res => ranking = res, Fail);
-        Wait(() => ranking != null);
-        Assert.Equal(Net.Instance.GetLord().Id, ranking.Members[0].Id);
-        Assert.Equal(1, ranking.Members[0].Win_count);
+        AtRest(server.Account.Colosseum);
+        Host.ToCity(standIn);
+        using (ColosseumContent("rank_btn", "pvp_rank_btn", "stop_auto_btn")) {
+            Host.Tap(CityTests.City().buttonHandler, CityId.colosseum.ToString());
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
+            Host.Tap(Host.Find<ColosseumScene>().buttonHandler, "rank_btn");
+            ColoRankingTab all = Host.Shown<ColoRankingPopup>().tabs.GetTab<ColoRankingTab>();
+            Assert.True(Host.Wait(() => all.rankingGrid.components.Length == 2));
+            ColoRankerCell first = all.rankingGrid.GetCellComponent<ColoRankerCell>(0, 0);
+            Assert.Equal("Lv.1 Rival", first.lordInfo.text);
+            Assert.Equal("2", first.winCnt.text);
+            // The lord's own row bears the arrow.
+            Assert.True(all.rankingGrid.GetCellComponent<ColoRankerCell>(1, 0).arrowObj.activeSelf);
+        }
     }
 
     [Fact]
-    public void APrisonerIsPersuadedWithGoldByAHeroThenDismissed()
+    public void ATowerFloorIsAttackedFromTheTowerScene()
     {
-        MsgPrisonListResponse prison = null;
-        Net.Instance.GetPrison(res => prison = res, Fail);
-        Wait(() => prison != null);
-        MsgPrisoner prisoner = prison.Prisoners[0];
-        int gold = Net.Instance.GetLord().Gold;
-        MsgHero hero = Net.Instance.GetHeroes().GetHeroes().First();
-        MsgPrisonPersuadeResponse persuaded = null;
-        Net.Instance.PersuadeByGold(prisoner.Hero, hero, res => persuaded = res, Fail);
-        Wait(() => persuaded != null);
-        Assert.Equal(gold - prisoner.Need_gold, Net.Instance.GetLord().Gold);
-        Assert.Equal(hero.Id, persuaded.Task.Hero_id);
-        Assert.Equal(hero.Id, persuaded.Prisoners[0].Persuading_hero_id);
+        Host.ToCity(standIn);
+        CityScene city = CityTests.City();
+        MsgTower tower = server.Account.Towers[0];
+        int tickets = tower.Ticket_remains;
+        // The host's part: the scene's buttons, its floor grid's cells and the cursor's texture.
+        using (new SceneContent("tower", () => {
+            TowerScene scene = Host.Find<TowerScene>();
+            foreach (string button in new[] { TowerScene.ENTER_TOWER, TowerScene.INFO_BTN, TowerScene.RESET_BTN, TowerScene.TICKET_BUY_BUTTON }) {
+                new GameObject(button, typeof(UIButton)).transform.SetParent(scene.buttonHandler.transform, false);
+            }
+            scene.buttonHandler.InitButtons();
+            scene.gridTower.cellPrefab = Resources.Load<GameObject>("TowerStageCell");
+            scene.curTrans.gameObject.AddComponent<UITexture>();
+        })) {
+            Host.Tap(city.buttonHandler, CityId.tower.ToString());
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "tower"));
+            TowerScene scene = Host.Find<TowerScene>();
+            Assert.True(Host.Wait(() => scene.dispview.activeSelf));
+            Assert.Equal(tower.Floor_now.Name, scene.labelTitle.text);
+            Assert.Equal(10, scene.gridTower.components.Length);
 
-        prison = null;
-        Net.Instance.KickOffPrisoner(prisoner.Hero.Id, res => prison = res, Fail);
-        Wait(() => prison != null);
-        Assert.Empty(prison.Prisoners);
-        Assert.DoesNotContain(server.Account.Tasks, t => t.Hero_id == hero.Id);
+            Host.Tap(scene.buttonHandler, TowerScene.ENTER_TOWER);
+            Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject("ok_button"));
+            AttackPopup attack = Host.Shown<AttackPopup>();
+            Assert.True(Host.Wait(() => attack.offenseView.IsLoaded() && attack.defenseView.IsLoaded()));
+            Host.Tap(attack.GetButtonObject(AttackPopup.ATTACK_BUTTON));
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "battle"));
+            Assert.True(BattleScene.data.battleTowerRes.Report.AmIWinner());
+            Assert.Equal(tower.Id, BattleScene.data.attack_tower.Id);
+            Assert.Equal(tickets - 1, tower.Ticket_remains);
+        }
+    }
+
+    [Fact]
+    public void AVfcOpponentIsChosenAndAttackedFromTheColosseumScene()
+    {
+        AtRest(server.Account.Colosseum);
+        Host.ToCity(standIn);
+        using (ColosseumContent("pvp_btn", "pvp_rank_btn", "stop_auto_btn")) {
+            Host.Tap(CityTests.City().buttonHandler, CityId.colosseum.ToString());
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
+            Host.Tap(Host.Find<ColosseumScene>().buttonHandler, "pvp_btn");
+            VFCPopup vfc = Host.Shown<VFCPopup>();
+            // The easy opponents, from the difficulty's list.
+            Host.Tap(vfc.difficulty.button);
+            Assert.True(Host.Wait(() => vfc.difficulty.grid.components.Length == 3));
+            Host.Tap(vfc.difficulty.grid.components[0].GetComponent<DropDownCell>().button);
+            Assert.True(Host.Wait(() => vfc.opponents.components.Length == 1));
+            VFCOpponentCell rival = vfc.opponents.components[0].GetComponent<VFCOpponentCell>();
+            Assert.Equal("Rival", rival.name.text);
+
+            Host.Tap(rival.button);
+            Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject("ok_button"));
+            AttackPopup attack = Host.Shown<AttackPopup>();
+            Assert.True(Host.Wait(() => attack.offenseView.IsLoaded() && attack.defenseView.IsLoaded()));
+            int left = server.Account.Vfc.Remain_attack_count;
+            Host.Tap(attack.GetButtonObject(AttackPopup.ATTACK_BUTTON));
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "battle"));
+            Assert.Equal(left - 1, server.Account.Vfc.Remain_attack_count);
+            Assert.True(server.Account.Vfc.Easy_opp_infos[0].Is_win);
+        }
+    }
+
+    [Fact]
+    public void TheVfcRankingIsShownFromTheVfcPopupsRankButton()
+    {
+        AtRest(server.Account.Colosseum);
+        Host.ToCity(standIn);
+        using (ColosseumContent("pvp_btn")) {
+            Host.Tap(CityTests.City().buttonHandler, CityId.colosseum.ToString());
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
+            Host.Tap(Host.Find<ColosseumScene>().buttonHandler, "pvp_btn");
+            Host.Tap(Host.Shown<VFCPopup>().GetButtonObject(VFCPopup.RANK_BTN));
+            VFCLordRankView lords = Host.Shown<VFCRankPopup>().lord_view;
+            Assert.True(Host.Wait(() => lords.lord_grid.components.Length == 2));
+            var ranked = lords.lord_grid.components.Select(c => c.GetComponent<ArenaPersonalRankCell>().GetCellData<ArenaPersonalRankCellData>().member).ToList();
+            Assert.Equal(new[] { 1, 2 }, ranked.Select(m => m.Rank));
+            Assert.Equal(server.Account.Vfc.Ranking_info.Win_count, ranked.Single(m => m.Id == server.Account.Lord.Id).Win_count);
+        }
+    }
+
+    [Fact]
+    public void APrisonerIsPersuadedWithGoldByAHeroThenDismissedFromThePrison()
+    {
+        Host.ToCity(standIn);
+        CityScene city = CityTests.City();
+        // The prison shows the first of its prisoners.
+        MsgPrisoner prisoner = server.Account.Prisoners[0], other = server.Account.Prisoners[1];
+        int gold = server.Account.Lord.Gold;
+        Host.Tap(city.buttonHandler, CityId.prison.ToString());
+        CityInfoPopup info = Host.Shown<CityInfoPopup>();
+        Assert.True(Host.Wait(() => info.grid.components.Length == 3));
+        Host.Tap(info.grid.GetCellComponent<CityPopupCell>(0, 0).btn);
+        PrisonTab prison = Host.Shown<PrisonPopup>().tabs.GetTab<PrisonTab>();
+        ButtonHandler buttons = prison.GetComponent<ButtonHandler>();
+        Assert.True(Host.Wait(() => prison.heroName.text.EndsWith(prisoner.Hero.Name) && prison.prisonGrid.components.Length == 3));
+
+        // Gold persuasion: the hero chosen works on the prisoner, who can't be dismissed meanwhile.
+        Host.Tap(buttons, "persuade_btn");
+        Host.Tap(Host.Shown<PrisonPersuadePopup>().GetButtonObject(PrisonPersuadePopup.GOLD_BUTTON));
+        HeroNewSelectPopup select = Host.Shown<HeroNewSelectPopup>();
+        MsgHero hero = null;
+        Assert.True(Host.Wait(() => (hero = select.selectView.GetSelectedHero(0)) != null));
+        Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
+        Assert.True(Host.Wait(() => prison.heroTask.GetTask() != null && !buttons.GetButton("kick_btn").isEnabled));
+        Assert.Equal(hero.Id, prisoner.Persuading_hero_id);
+        Assert.Equal(gold - prisoner.Need_gold, server.Account.Lord.Gold);
+        Assert.Contains(server.Account.Tasks, t => t.Hero_id == hero.Id && t.Type_task == "PERSUADE");
+
+        // The other prisoner, chosen from the grid, is dismissed.
+        Host.Tap(prison.prisonGrid.components[1].GetComponent<PrisonerCell>().button);
+        Assert.True(Host.Wait(() => buttons.GetButton("kick_btn").isEnabled));
+        Host.Tap(buttons, "kick_btn");
+        Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject("ok_button"));
+        Assert.True(Host.Wait(() => !server.Account.Prisoners.Contains(other)));
+        Assert.Equal(new[] { prisoner }, server.Account.Prisoners);
     }
 }

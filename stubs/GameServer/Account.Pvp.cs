@@ -18,6 +18,7 @@ namespace GameServer
 		MsgColosseumRanker colosseumRival;
 		// The VFC index as the client reads it; vfc/index answers a copy of its fields.
 		readonly MsgVfcIndexResponse vfc = new MsgVfcIndexResponse();
+		public MsgVfcIndexResponse Vfc { get { return vfc; } }
 
 		void PvpState()
 		{
@@ -70,8 +71,8 @@ namespace GameServer
 			colosseumRival = ranker;
 
 			var floor = new MsgTowerFloor();
-			floor.Id = "floor-1";
-			floor.Name = floor.Id;
+			floor.Id = "1";
+			floor.Name = "floor-" + floor.Id;
 			floor.Heroes = new List<MsgHero> { rivalHero };
 			var tower = new MsgTower();
 			tower.Id = "tower-1";
@@ -89,27 +90,35 @@ namespace GameServer
 			vfcRival.Defence_info = new MsgVfcDefenceInfo();
 			vfcRival.Defence_info.Heroes = new List<MsgHero> { rivalHero };
 			vfcRival.Defence_info.Slot_ids = new List<int> { 0 };
+			vfcRival.Defence_info.Extra_heroes = new List<MsgHero>();
 			vfcRival.Ranking_info = new MsgVfcRankingInfo();
 			vfcRival.Ranking_info.League = "1";
 			vfc.Easy_opp_infos = new List<MsgVfcOppInfo> { vfcRival };
 			vfc.Normal_opp_infos = new List<MsgVfcOppInfo>();
 			vfc.Hard_opp_infos = new List<MsgVfcOppInfo>();
 			vfc.Defence_info = new MsgVfcDefenceInfo();
+			vfc.Defence_info.Heroes = new List<MsgHero>();
+			vfc.Defence_info.Extra_heroes = new List<MsgHero>();
+			vfc.Defence_info.Defence_spells = new List<MsgVfcSpellInfo>();
 			vfc.Ranking_info = new MsgVfcRankingInfo();
 			vfc.Ranking_info.League = "1";
 			vfc.Remain_attack_count = vfc.Max_attack_count = 5;
+			// The colosseum scene's VFC button unlocked.
+			Lord.Unlocked_buttons.Add("vfc");
 			vfc.Remain_refresh_count = vfc.Max_refresh_count = 3;
 
-			var prisoner = new MsgPrisoner();
-			prisoner.Hero = new MsgHero();
-			prisoner.Hero.Id = "hero-prisoner-1";
-			prisoner.Hero.Card_id = rivalHero.Card_id;
-			prisoner.Hero.Name = rivalHero.Name;
-			prisoner.Hero.Level = 1;
-			prisoner.Need_gold = 1000;
-			prisoner.Need_time = 600;
-			prisoner.Escapes_in = 86400;
-			state["Prisoners"] = new List<MsgPrisoner> { prisoner };
+			// Two of the rival's heroes in the prison.
+			Func<string, MsgPrisoner> prisoner = id => new MsgPrisoner
+			{
+				Hero = new MsgHero { Id = id, Card_id = rivalHero.Card_id, Name = rivalHero.Name, Level = 1, Grade = "NORMAL" },
+				Need_gold = 1000,
+				Need_time = 600,
+				Escapes_in = 86400,
+			};
+			state["Prisoners"] = new List<MsgPrisoner> { prisoner("hero-prisoner-1"), prisoner("hero-prisoner-2") };
+			// The intelligence a persuasion needs, by the prisoner's grade; a hero's intelligence over the factor is its bonus to one.
+			setting.Task_bonus.Persuade_factor = 10;
+			setting.Persuade_need_intel = new List<MsgPair> { new MsgPair { Key = "NORMAL", Value = "10" } };
 			state["Prisoner_max"] = 3;
 
 			changes["prison/persuade"] = (q, r) => Persuade((MsgPrisonPersuadeRequest)q, (MsgPrisonPersuadeResponse)r);
@@ -119,7 +128,7 @@ namespace GameServer
 			changes["vfc/ranking"] = (q, r) => VfcRanking((MsgVfcRankingResponse)r);
 			changes["arena/battle"] = (q, r) => ArenaBattle((MsgArenaBattleRequest)q, (MsgArenaBattleResponse)r);
 			changes["colosseum/enter"] = (q, r) => ColosseumEnter((MsgColosseumEnterRequest)q);
-			changes["colosseum/choice"] = (q, r) => Colosseum.Status = Colosseum.Status == "CHOICE" ? "FIGHT" : throw new GameError("EC_COLOSSEUM", "Not choosing");
+			changes["colosseum/choice"] = (q, r) => ColosseumChoice();
 			changes["colosseum/battle"] = (q, r) => ColosseumBattle((MsgColosseumBattleRequest)q, (MsgColosseumBattleResponse)r);
 			changes["colosseum/battledone"] = (q, r) => ColosseumBattleDone((MsgColosseumBattledoneResponse)r);
 			changes["colosseum/retreat"] = (q, r) => Colosseum.Status = "IDLE";
@@ -133,11 +142,14 @@ namespace GameServer
 		}
 
 		public MsgArena Arena { get { return (MsgArena)state["Arena"]; } }
-		MsgColosseum Colosseum { get { return (MsgColosseum)state["Colosseum"]; } }
+		public MsgColosseum Colosseum { get { return (MsgColosseum)state["Colosseum"]; } }
+		public List<string> Fight_hero_ids { get { return (List<string>)state["Fight_hero_ids"]; } }
+
+		public List<MsgTower> Towers { get { return (List<MsgTower>)state["Towers"]; } }
 
 		MsgTower Tower(string id)
 		{
-			MsgTower tower = ((List<MsgTower>)state["Towers"]).Find(t => t.Id == id);
+			MsgTower tower = Towers.Find(t => t.Id == id);
 			if (tower == null)
 			{
 				throw new GameError("EC_TOWER", "No tower " + id);
@@ -145,7 +157,7 @@ namespace GameServer
 			return tower;
 		}
 
-		List<MsgPrisoner> Prisoners { get { return (List<MsgPrisoner>)state["Prisoners"]; } }
+		public List<MsgPrisoner> Prisoners { get { return (List<MsgPrisoner>)state["Prisoners"]; } }
 
 		MsgPrisoner Prisoner(string id)
 		{
@@ -218,6 +230,22 @@ namespace GameServer
 			Colosseum.Progress = 0;
 			Colosseum.Win_count = 0;
 			state["Fight_hero_ids"] = new List<string>(request.Hero_ids ?? new List<string>());
+			// The entered heroes fight the run at full health.
+			foreach (string id in Fight_hero_ids)
+			{
+				Hero(id).Colosseum_hp = Hero(id).Hp_max;
+			}
+		}
+
+		/// <summary>The option chosen: the run fights the option's count of the rival's heroes.</summary>
+		void ColosseumChoice()
+		{
+			if (Colosseum.Status != "CHOICE")
+			{
+				throw new GameError("EC_COLOSSEUM", "Not choosing");
+			}
+			Colosseum.Status = "FIGHT";
+			Colosseum.Opponents = Enumerable.Range(0, Colosseum.Options[0].Battle_count).Select(i => new MsgColosseumOpp { Card_id = Colosseum.Opp_heroes[0].Card_id, Level = 1, Name = Arena.Opponent.Opp_lord.Name }).ToList();
 		}
 
 		void ColosseumBattle(MsgColosseumBattleRequest request, MsgColosseumBattleResponse response)
@@ -262,8 +290,8 @@ namespace GameServer
 			MsgTower tower = Tower(request.Tower_id);
 			MsgBattleReport report = Won("TOWER", null, null, tower.Floor_now.Heroes);
 			var floor = new MsgTowerFloor();
-			floor.Id = "floor-" + (int.Parse(tower.Floor_now.Id.Substring(6)) + 1);
-			floor.Name = floor.Id;
+			floor.Id = (int.Parse(tower.Floor_now.Id) + 1).ToString();
+			floor.Name = "floor-" + floor.Id;
 			floor.Heroes = tower.Floor_now.Heroes;
 			tower.Floor_now = floor;
 			tower.Tower_clear_count++;
@@ -312,6 +340,8 @@ namespace GameServer
 				response.Members[i].Rank = i + 1;
 			}
 			vfc.Ranking_info.Rank = me.Rank;
+			// The members are sent whole (a head hero, as the ranking's cells read it).
+			Fill(response, 0, new HashSet<Type> { response.GetType() });
 		}
 
 		/// <summary>The colosseum's ranking: the lord at its best run and the rival, the one with more wins first.</summary>
@@ -329,6 +359,8 @@ namespace GameServer
 				response.Rankers[i].Member.Rank = i + 1;
 			}
 			response.My_rank = me.Member.Rank;
+			// The rankers are sent whole (a head hero, as the ranking's cells read it).
+			Fill(response, 0, new HashSet<Type> { response.GetType() });
 		}
 
 		/// <summary>The legions ranked by their medals.</summary>

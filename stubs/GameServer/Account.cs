@@ -165,8 +165,8 @@ namespace GameServer
 			Legions();
 			SocialState();
 			QuestState();
-			PvpState();
 			CityState();
+			PvpState();
 			AttendanceState();
 			MissionState();
 			DenState();
