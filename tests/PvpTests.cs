@@ -9,10 +9,16 @@ using Xunit;
 // ranking), the VFC from the colosseum scene (opponents and rank) and the prison from the city's
 // prison; a fight that loads the battle scene is followed up to the load and the fight's answer.
 [Collection("UnityEngine")]
-public class PvpTests
+public class PvpTests : System.IDisposable
 {
     readonly GameServer.Server server;
     readonly StandIn standIn;
+
+    /// <summary>A colosseum battle left running would take the next run of the program back into it.</summary>
+    public void Dispose()
+    {
+        AtRest(server.Account.Colosseum);
+    }
 
     public PvpTests(StandIn standIn)
     {

@@ -46,6 +46,7 @@ public class WorldBossTests
 		AttackPopup attack = Host.Shown<AttackPopup>();
 		Assert.True(Host.Wait(() => attack.offenseView.IsLoaded() && attack.defenseView.IsLoaded() && attack.offenseView.GetHeroes().Count > 0));
 		Assert.Equal(account.WorldBoss.Parts[1].Heroes[0].Id, attack.defenseView.GetHeroes().Single().Id);
+		var sent = attack.offenseView.GetHeroIds().ToList();
 		Host.Tap(attack.GetButtonObject(AttackPopup.ATTACK_BUTTON));
 		Assert.True(Host.Wait(() => account.WorldBossCount == 1));
 		MsgHero part = account.WorldBoss.Parts[1].Heroes[0];
@@ -54,7 +55,7 @@ public class WorldBossTests
 		Assert.Equal(part.Hp_max, account.WorldBoss.Parts[0].Heroes[0].Hp);
 		var report = account.Reports.Values.Last();
 		Assert.Equal("ATTACK", report.Type_party_winner);
-		Assert.Equal(attack.offenseView.GetHeroIds(), report.Battle_party_attack.Hero_ids);
+		Assert.Equal(sent, report.Battle_party_attack.Hero_ids);
 		Assert.True(Host.Wait(() => Application.loadedLevelName == "battle"));
 	}
 }
