@@ -198,14 +198,7 @@ namespace GameServer
 			{
 				throw new GameError("EC_TASK", "No finished task " + request.Task_id);
 			}
-			int rune = request.Is_quick ? SkipRune(task) : 0;
-			if (Lord.Rune < rune)
-			{
-				throw new GameError("EC_NOT_ENOUGH_RUNE", "Not enough rune");
-			}
-			Lord.Rune -= rune;
-			Tasks.Remove(task);
-			taskEnds.Remove(task.Id);
+			EndTask(task, request.Is_quick);
 			MsgResearch research = Researches.Find(x => x._id == task.Target_id);
 			response.Old_research = (MsgResearch)typeof(object).GetMethod("MemberwiseClone", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(research, null);
 			research.Level++;
@@ -319,6 +312,19 @@ namespace GameServer
 			ticket.Count--;
 			taskEnds[task.Id] = taskEnds[task.Id].AddSeconds(-TICKET_SECONDS);
 			task.Due_to = Math.Max(0, task.Due_to - TICKET_SECONDS);
+		}
+
+		/// <summary>Ends a task; a quick end charges the runes of its time left.</summary>
+		void EndTask(MsgTask task, bool quick)
+		{
+			int rune = quick ? SkipRune(task) : 0;
+			if (Lord.Rune < rune)
+			{
+				throw new GameError("EC_NOT_ENOUGH_RUNE", "Not enough rune");
+			}
+			Lord.Rune -= rune;
+			Tasks.Remove(task);
+			taskEnds.Remove(task.Id);
 		}
 	}
 }

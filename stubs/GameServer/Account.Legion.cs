@@ -679,19 +679,7 @@ namespace GameServer
 				throw new GameError("EC_0226", "Not in a legion");
 			}
 			MsgLegionSingle auto = legions.Values.First(l => l.Legion.Type_legion == "LEGION_AUTO");
-			NewLegion("Newcomers", "LEGION_NEWBIE", true);
 			Enter(auto, false);
-			var emblem = new MsgEmblem();
-			emblem.Emblem1_max = 5;
-			emblem.Emblem2_max = 1;
-			emblem.Emblem3_max = 5;
-			((MsgSetting)state["Setting"]).Legion_emblem = emblem;
-			state["Can_attend"] = true;
-			var setting = (MsgSetting)state["Setting"];
-			setting.Newbie_legion_limit_lv = 10;
-			setting.Newbie_legion_join_reward = new MsgReward();
-			setting.Newbie_legion_join_reward.Id = setting.Newbie_legion_join_reward.Type_reward = setting.Newbie_legion_join_reward.Name = "GOLD";
-			setting.Newbie_legion_join_reward.Value = 300;
 			response.Legion_single = auto;
 			response.Lord = Lord;
 		}

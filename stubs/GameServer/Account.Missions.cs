@@ -137,14 +137,7 @@ namespace GameServer
 			{
 				throw new GameError("EC_TASK_RUNNING", "The task is not over");
 			}
-			int rune = request.Is_quick ? SkipRune(task) : 0;
-			if (Lord.Rune < rune)
-			{
-				throw new GameError("EC_NOT_ENOUGH_RUNE", "Not enough rune");
-			}
-			Lord.Rune -= rune;
-			Tasks.Remove(task);
-			taskEnds.Remove(task.Id);
+			EndTask(task, request.Is_quick);
 			MsgSaloonMission mission = SaloonMissions.Single(m => m.Id == task.Target_id);
 			ClearSaloon(mission);
 			response.Hero = Hero(task.Hero_id);
