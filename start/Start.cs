@@ -36,7 +36,7 @@ namespace GameStart
 
 		/// <summary>The objects that live across scenes, made with the first scene under the kept root "singleton" that the code looks up.</summary>
 		public static readonly string[] CrossScene = {
-			"Initializer", "valvanor.threading.Threading", "input.ex.InputPoller", "com.evlalix.network.LzServer", "SceneLoader", "PopupManager", "SpinePool", "HeroSkelPool", "TrackEventSender", "Notice",
+			"Initializer", "valvanor.threading.Threading", "input.ex.InputPoller", "com.evlalix.network.LzServer", "SceneLoader", "PopupManager", "SpinePool", "HeroSkelPool", "TrackEventSender", "Notice", "DailyRewardChecker",
 		};
 
 		/// <summary>The objects of a scene, besides its root, that its code finds by type (made before the root).</summary>

@@ -55,6 +55,9 @@ namespace GameServer
 				TimeBoxes.Add(info);
 			}
 			state["Time_box_infos"] = TimeBoxes;
+			// The chat (and with it the box's time) is pulled every few seconds while the chat is open, else more seldom.
+			((MsgSetting)state["Setting"]).Chatting_update_cycle = 5;
+			((MsgSetting)state["Setting"]).Chatting_closed_update_cycle = 30;
 			((List<MsgVip>)state["Vips"])[0].Time_box_reward_grade = "A";
 			changes["auth/gettimebox"] = (q, r) => OpenTimeBox((MsgAuthGettimeboxResponse)r);
 			Action<TBase, TBase> recent;
