@@ -77,3 +77,46 @@ public class MainQuestTests
         }
     }
 }
+
+// The new lord's tutorial job: a lord not past the first tutorial (the server stand-in's lord is made so
+// for the test) enters the city with the main quest that the alert gives a new lord; the tutorial's
+// rows of that quest play: a talk that the lord taps through, a focus on the menu's quest button that
+// the lord taps (the quest popup opens), then the unlock that ends the initial tutorial, which the server
+// then holds.
+[Collection("UnityEngine")]
+public class NewLordTutorialTests
+{
+    readonly StandIn standIn;
+
+    public NewLordTutorialTests(StandIn standIn)
+    {
+        this.standIn = standIn;
+    }
+
+    [Fact]
+    public void ANewLordsTutorialPlaysItsFirstStepsAndEndsTheInitialTutorial()
+    {
+        GameServer.Account account = standIn.Server.Account;
+        MsgQuest quest = account.Quest("MAIN", "EXPLORE");
+        quest.Quest_id = "MAIN0";
+        account.MainQuest = quest;
+        account.Lord.Unlocked_buttons.Remove("initial_end");
+        try {
+            Host.ToCity(standIn);
+            Assert.True(TutorialManager.Instance.IsInitialTutorial());
+            TutorialDialog talk = Host.Shown<TutorialDialog>();
+            Host.Tap(talk.GetButtonObject("none_bg_block"));
+            Assert.True(Host.Wait(() => !talk.IsVisible()));
+            GameObject questButton = Host.Find<TopMenu>().transform.Find("slidePanel/quest").gameObject;
+            Assert.True(Host.Wait(() => questButton.GetComponent<TutorialTrigger>() != null && questButton.GetComponent<TutorialTrigger>().IsActive()));
+            Assert.DoesNotContain("initial_end", account.Lord.Unlocked_buttons);
+            Host.Tap(questButton);
+            Host.Shown<QuestPopup>();
+            Assert.True(Host.Wait(() => account.Lord.Unlocked_buttons.Contains("initial_end")));
+            Assert.True(Host.Wait(() => !TutorialManager.Instance.IsInitialTutorial()));
+        } finally {
+            account.MainQuest = null;
+            if (!account.Lord.Unlocked_buttons.Contains("initial_end")) account.Lord.Unlocked_buttons.Add("initial_end");
+        }
+    }
+}

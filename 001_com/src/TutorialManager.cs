@@ -670,6 +670,8 @@ public class TutorialManager : Singleton<TutorialManager> {
 		string[] ids = a.param.Split(new char[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries);
 		if (ids.IsNotEmpty()) {
 			unlocked.AddAll(ids);
+			// IsUnlocked reads the lord's unlocked buttons, which the server keeps.
+			Net.Instance.UnlockButton(ids, null, null);
 		}
 		if (sendEvent) {
 			EventComponent.SendEvent("unlock", null);

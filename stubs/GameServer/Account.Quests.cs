@@ -2,6 +2,7 @@
 // gold; quest/complete takes the quest, gives its reward and puts the next quest of its kind in its place.
 // The main quest that the login and the alert hand the tutorial: none to start (the lord is past the
 // first tutorial), a test may give one; they hand the mission quest at hand too (Account.Missions.cs).
+// The tutorial's unlocks (trigger/unlockbutton) join the lord's unlocked buttons.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -28,6 +29,7 @@ namespace GameServer
 				((MsgAuthAlertResponse)r).Main_quest = MainQuest;
 				((MsgAuthAlertResponse)r).Mission_quest_simple = MissionQuestSimple;
 			};
+			changes["trigger/unlockbutton"] = (q, r) => Lord.Unlocked_buttons.AddRange(((MsgTriggerUnlockbuttonRequest)q).Button_ids.Except(Lord.Unlocked_buttons).ToList());
 			changes["quest/complete"] = (q, r) => CompleteQuest(((MsgQuestCompleteRequest)q).Quest_id, (MsgQuestCompleteResponse)r);
 		}
 
