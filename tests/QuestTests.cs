@@ -120,3 +120,56 @@ public class NewLordTutorialTests
         }
     }
 }
+
+// The achievements job: the lord's bounty level has risen on the server (as the fame of fights raises it);
+// the next answer with the lord (a quest's reward taken) tells the client, which shows the record of the
+// level passed; its next button opens the achievements on the bounty level tab, which lists the rewards
+// of the next two levels.
+[Collection("UnityEngine")]
+public class AchievementTests
+{
+    readonly StandIn standIn;
+
+    public AchievementTests(StandIn standIn)
+    {
+        this.standIn = standIn;
+    }
+
+    [Fact]
+    public void ABountyLevelsRecordLeadsToTheLevelTabOfTheNextRewards()
+    {
+        GameServer.Account account = standIn.Server.Account;
+        int level = account.Lord.Villains_level;
+        Host.ToCity(standIn);
+        try {
+            account.Lord.Villains_level = level + 2;
+            Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.QUEST.ToString());
+            var tab = Host.Shown<QuestPopup>().tabs.GetTab<QuestTab>();
+            Host.Tap(tab.tabButton);
+            Assert.True(Host.Wait(() => tab.grid.GetCell(0, 0) != null));
+            Host.Tap(tab.grid.GetCell(0, 0).GetComponent<QuestCell>().rewardButton);
+            CompletePopup complete = Host.Shown<CompletePopup>();
+            Host.Tap(complete.GetButtonObject(PopupBase.BTN_CLOSE));
+            Assert.True(Host.Wait(() => !complete.IsVisible()));
+            // The quest popup closed with the back key (down in one frame, up in the next): the record shows.
+            Input.keysDown.Add(KeyCode.Escape);
+            EngineLoop.Frame();
+            Input.keysUp.Add(KeyCode.Escape);
+            BountyRecordPopup record = Host.Shown<BountyRecordPopup>();
+            Assert.Equal((level + 2).ToString(), record.labelLv.text);
+            Assert.True(Host.Wait(() => !record.Window.Status.IsOpening()));
+            Host.Tap(record.GetButtonObject("next_btn"));
+            AchieveRewardsPopup popup = Host.Shown<AchieveRewardsPopup>();
+            var levels = (AchieveLevelTab)popup.tabs.GetActiveTab();
+            Assert.Equal("level_tab", levels.name);
+            Assert.True(Host.Wait(() => levels.grid_next_rewards.GetCell(1, 0) != null));
+            for (int i = 0; i < 2; i++) {
+                MsgVillainsLevelReward next = com.evlalix.network.Net.Instance.GetSetting().Villains_level_reward.Find(r => r.Level == level + 3 + i);
+                var cell = levels.grid_next_rewards.GetCell(i, 0).GetComponent<AchieveRewardCell>();
+                Assert.Equal("x " + next.Rewards[0].Value, cell.rewardGrid.GetCellComponent<RewardCell>(0, 0).labeValue.text);
+            }
+        } finally {
+            account.Lord.Villains_level = level;
+        }
+    }
+}

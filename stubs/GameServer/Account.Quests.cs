@@ -2,7 +2,8 @@
 // gold; quest/complete takes the quest, gives its reward and puts the next quest of its kind in its place.
 // The main quest that the login and the alert hand the tutorial: none to start (the lord is past the
 // first tutorial), a test may give one; they hand the mission quest at hand too (Account.Missions.cs).
-// The tutorial's unlocks (trigger/unlockbutton) join the lord's unlocked buttons.
+// The tutorial's unlocks (trigger/unlockbutton) join the lord's unlocked buttons. The achievements: a gold
+// reward for each of the first bounty (villains) levels, which the setting lists.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -29,6 +30,9 @@ namespace GameServer
 				((MsgAuthAlertResponse)r).Main_quest = MainQuest;
 				((MsgAuthAlertResponse)r).Mission_quest_simple = MissionQuestSimple;
 			};
+			var setting = (MsgSetting)state["Setting"];
+			setting.Villains_level_max = 10;
+			setting.Villains_level_reward = Enumerable.Range(1, 5).Select(level => new MsgVillainsLevelReward { Level = level, Fame_max = 100 * level, Rewards = new List<MsgReward> { Gold(1000 * level) } }).ToList();
 			changes["trigger/unlockbutton"] = (q, r) => Lord.Unlocked_buttons.AddRange(((MsgTriggerUnlockbuttonRequest)q).Button_ids.Except(Lord.Unlocked_buttons).ToList());
 			changes["quest/complete"] = (q, r) => CompleteQuest(((MsgQuestCompleteRequest)q).Quest_id, (MsgQuestCompleteResponse)r);
 		}
