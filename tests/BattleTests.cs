@@ -49,7 +49,7 @@ public class BattleTests : IDisposable
 	/// six cards a side, each with its legacy Animation and a thumbnail icon that takes taps; the
 	/// scene's buttons; the auto button's toggle; the camera on its rig.
 	/// </summary>
-	void BuildBattle()
+	internal static void BuildBattle(GameStart.Start start)
 	{
 		start.BuildScene("battle", "BattleScene");
 		BattleObjManager cards = BattleObjManager.Inst;
@@ -118,7 +118,7 @@ public class BattleTests : IDisposable
 		start.targetScene = "city";
 		EngineLoop.pace = true;
 		Assert.True(start.Run(), string.Join(", ", start.missing));
-		EngineLoop.RegisterScene("battle", BuildBattle);
+		EngineLoop.RegisterScene("battle", () => BuildBattle(start));
 		EngineLoop.pace = false;
 		EventComponent.RegisterListener("scene_changing", ExploreTests.MakeScene);
 		try {

@@ -49,7 +49,8 @@ public class QuestTests
 
 // The main quest popups job: the lord logs in with a main quest at hand (the server stand-in is given
 // one); entering the city, the tutorial's row of that quest opens MainQuestStartPopup with it, which the
-// lord closes with its OK button.
+// lord closes with its OK button. A won explore boss fight (land/bossdone) clears it and hands the next
+// one, whose row, back on the explore map, opens MainQuestEndPopup with the quest cleared.
 [Collection("UnityEngine")]
 public class MainQuestTests
 {
@@ -74,6 +75,41 @@ public class MainQuestTests
             Assert.True(Host.Wait(() => !popup.IsVisible()));
         } finally {
             standIn.Server.Account.MainQuest = null;
+        }
+    }
+
+    [Fact]
+    public void TheMainQuestThatABossFightClearsIsShownBackOnTheMap()
+    {
+        GameServer.Account account = standIn.Server.Account;
+        MsgQuest quest = account.Quest("MAIN", "EXPLORE");
+        quest.Quest_id = "MAIN1";
+        account.MainQuest = quest;
+        // The start run here, as Host.ToCity runs it, so that the battle scene is built by the same start.
+        com.evlalix.network.Net.Instance = null;
+        Singleton<TutorialManager>.Instance.Dispose();
+        input.ex.InputListenerStack.Instance.Dispose();
+        config.ex.GamePrefs.SetBool(PrefId.INTRO, false);
+        var start = new GameStart.Start { server = standIn.Url, guest = true, targetScene = "city", seconds = 60 };
+        Assert.True(start.Run());
+        EngineLoop.RegisterScene("battle", () => BattleTests.BuildBattle(start));
+        EventComponent.RegisterListener("scene_changing", ExploreTests.MakeScene);
+        try {
+            Host.Tap(Host.Shown<MainQuestStartPopup>().GetButtonObject("ok_btn"));
+            AttackPopup attack = ExploreTests.ToTheBoss(standIn.Server);
+            int gold = account.Lord.Gold;
+            Host.Tap(attack.GetButton(AttackPopup.ATTACK_BUTTON));
+            BattleResultPopup result = null;
+            Assert.True(EngineLoop.RunFrames(6000, () => { System.Threading.Thread.Sleep(1); return (result = Object.FindObjectOfType<BattleResultPopup>()) != null && result.IsVisible(); }));
+            Assert.Equal("MAIN2", account.MainQuest.Quest_id);
+            Assert.Equal(gold + 100 + account.Field("1").Random_rewards[0].Value + quest.Reward.Value, account.Lord.Gold);
+            Host.Tap(result.GetButton(PopupBase.BTN_CLOSE));
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "explore_map"));
+            MainQuestEndPopup end = Host.Shown<MainQuestEndPopup>();
+            Assert.Equal(quest.Title, end.labelTitle.text);
+        } finally {
+            EventComponent.DeregisterListener("scene_changing", ExploreTests.MakeScene);
+            account.MainQuest = null;
         }
     }
 }
