@@ -1,0 +1,115 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The portal jobs: from the city the lord taps the portal (CityScene.OnPortal); the war map shows
+// the spots of portal/index. The lord taps a spot (its button, on the map the host makes) and
+// SpotInfoView's buttons: the info button scouts the rival's city (portal/scout); the retreat button
+// brings the heroes home from the lord's neutral spot (portal/retreat) and the attack button wins the
+// rival's city (portal/attack), whose won fight loads the battle scene; the trade button sends a
+// trade ship to an ally's city (portal/tradeinfo, portal/trade).
+[Collection("UnityEngine")]
+public class PortalTests : System.IDisposable
+{
+	readonly GameServer.Server server;
+	readonly SceneContent map;
+
+	public PortalTests(StandIn standIn)
+	{
+		server = standIn.Server;
+		// The war map is a user legion's: a lord of the automatic legion is kept in the city.
+		server.Account.LeadNewLegion("Portal");
+		Host.ToCity(standIn);
+		CityScene city = CityTests.City();
+		map = new SceneContent("portal", MakeMap);
+		Host.Tap(city.buttonHandler, CityId.portal.ToString());
+		Assert.True(Host.Wait(() => Application.loadedLevelName == "portal" && Spot("spot-city").data != null));
+	}
+
+	public void Dispose()
+	{
+		map.Dispose();
+		server.Account.EnterAutoLegion();
+	}
+
+	/// <summary>The host's part: the map's spots, named by the server's spot ids, each linked to the lord's city by an edge.</summary>
+	void MakeMap()
+	{
+		PortalScene scene = Host.Find<PortalScene>();
+		PortalSpot[] spots = server.Account.Spots.Select(s => {
+			var spot = (PortalSpot)EngineLoop.CreatePlaceholder(s.Id, typeof(PortalSpot), scene.transform);
+			spot.spotId = s.Id;
+			spot.sprite.gameObject.AddComponent<UIButton>();
+			return spot;
+		}).ToArray();
+		PortalSpot city = spots[0];
+		city.edges = spots.Skip(1).Select(other => {
+			var edge = (PortalEdge)EngineLoop.CreatePlaceholder(other.spotId + "-edge", typeof(PortalEdge), scene.transform);
+			edge.spots = new[] { city, other };
+			other.edges = new[] { edge };
+			return edge;
+		}).ToArray();
+		scene.castleList = spots.Where(s => server.Account.Spots.Find(d => d.Id == s.spotId).Type_spot == "CITY").ToArray();
+		scene.neutralList = spots.Except(scene.castleList).ToArray();
+		scene.arenaList = new PortalSpot[0];
+	}
+
+	static PortalSpot Spot(string id)
+	{
+		return Object.FindObjectsOfType<PortalSpot>().First(s => s.spotId == id);
+	}
+
+	[Fact]
+	public void TheRivalsCityIsScouted()
+	{
+		Host.Tap(Spot("spot-rival").button);
+		Host.Tap(Host.Find<SpotInfoView>().infoBtn);
+		DefenseInfoPopup info = Host.Shown<DefenseInfoPopup>();
+		Assert.Equal("Rival", info.labelTitle.text);
+		Assert.Equal(server.Account.SpotHeroes["spot-rival"].Select(h => h.Id), info.defenseView.GetHeroes().Select(h => h.Id));
+	}
+
+	[Fact]
+	public void TheLordRetreatsFromItsSpotAndWinsTheRivalsCity()
+	{
+		var neutral = server.Account.Spots.Find(s => s.Id == "spot-neutral");
+		SpotInfoView view = Host.Find<SpotInfoView>();
+		Host.Tap(Spot("spot-neutral").button);
+		Assert.True(view.retreatBtn.gameObject.activeSelf);
+		Host.Tap(view.retreatBtn);
+		ConfirmPopup confirm = Host.Shown<ConfirmPopup>();
+		Host.Tap(confirm.GetButtonObject(ConfirmPopup.OK));
+		Assert.True(Host.Wait(() => Spot("spot-neutral").data.Is_empty_neutral));
+		Assert.False(neutral.Is_deployed);
+		Assert.False(server.Account.SpotHeroes.ContainsKey(neutral.Id));
+
+		int morale = server.Account.Lord.Morale;
+		Host.Tap(Spot("spot-rival").button);
+		Host.Tap(view.attackBtn);
+		AttackPopup attack = Host.Shown<AttackPopup>();
+		Assert.True(Host.Wait(() => attack.offenseView.IsLoaded() && attack.defenseView.IsLoaded() && attack.offenseView.GetHeroes().Count > 0));
+		var sent = attack.offenseView.GetHeroes().Select(h => h.Id).ToList();
+		Host.Tap(attack.GetButtonObject(AttackPopup.ATTACK_BUTTON));
+		Assert.True(Host.Wait(() => Application.loadedLevelName == "battle"));
+		Assert.True(server.Account.Spots.Find(s => s.Id == "spot-rival").Is_defeated);
+		Assert.Equal(morale - 1, server.Account.Lord.Morale);
+		var report = server.Account.Reports.Values.Last();
+		Assert.Equal("ATTACK", report.Type_party_winner);
+		Assert.Equal(sent, report.Battle_party_attack.Hero_ids);
+	}
+
+	[Fact]
+	public void ATradeShipIsSentToAnAllysCity()
+	{
+		Host.Tap(Spot("spot-ally").button);
+		Host.Tap(Host.Find<SpotInfoView>().tradeBtn);
+		TradeShipPopup trade = Host.Shown<TradeShipPopup>();
+		Assert.Equal("Ally", trade.labelTarget.text);
+		Host.Tap(trade.okBtn);
+		Assert.True(Host.Wait(() => !trade.IsVisible()));
+		Host.Shown<TitleMessagePopup>();
+		Assert.True(server.Account.Spots.Find(s => s.Id == "spot-ally").Is_traded);
+		Assert.Equal(new[] { "spot-city", "spot-ally" }, server.Account.TradeShips.Single().Path);
+		Assert.True(Host.Find<PortalScene>().tradeBtnEffect.activeSelf);
+	}
+}
