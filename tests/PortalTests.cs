@@ -7,7 +7,8 @@ using Xunit;
 // SpotInfoView's buttons: the info button scouts the rival's city (portal/scout); the retreat button
 // brings the heroes home from the lord's neutral spot (portal/retreat) and the attack button wins the
 // rival's city (portal/attack), whose won fight loads the battle scene; the trade button sends a
-// trade ship to an ally's city (portal/tradeinfo, portal/trade).
+// trade ship to an ally's city (portal/tradeinfo, portal/trade); the defence button of the lord's city
+// opens the guardian popup, whose defense tab sets a defender (hero/defendinfo, hero/defend).
 [Collection("UnityEngine")]
 public class PortalTests : System.IDisposable
 {
@@ -111,5 +112,27 @@ public class PortalTests : System.IDisposable
 		Assert.True(server.Account.Spots.Find(s => s.Id == "spot-ally").Is_traded);
 		Assert.Equal(new[] { "spot-city", "spot-ally" }, server.Account.TradeShips.Single().Path);
 		Assert.True(Host.Find<PortalScene>().tradeBtnEffect.activeSelf);
+	}
+
+	[Fact]
+	public void TheLordsCitySetsADefender()
+	{
+		// No defender that an earlier run set.
+		server.Account.DefendHeroIds.Clear();
+		server.Account.DefendSlotIds.Clear();
+		Host.Tap(Spot("spot-city").button);
+		Host.Tap(Host.Find<SpotInfoView>().defBtn);
+		DefenseTab tab = Host.Shown<GuardianPopup>().tabs.GetTab<DefenseTab>();
+		HeroSelectCell cell = null;
+		Assert.True(Host.Wait(() => (cell = tab.selectView.grid.GetCellComponent<HeroSelectCell>(0, 0)) != null && cell.Hero != null));
+		string hero = cell.Hero.Id;
+		Host.Tap(cell.button);
+		Assert.Equal(new[] { hero }, tab.defenseView.GetHeroIds());
+		Host.Tap(tab.GetComponent<ButtonHandler>(), DefenseTab.OK_BUTTON);
+		Host.Shown<TitleMessagePopup>();
+		Assert.Equal(new[] { hero }, server.Account.DefendHeroIds);
+		Assert.Equal(new[] { 0 }, server.Account.DefendSlotIds);
+		// The tab is loaded again from the server and shows the defender in its slot.
+		Assert.True(Host.Wait(() => tab.defenseView.IsLoaded() && tab.defenseView.GetHeroIds().SequenceEqual(new[] { hero })));
 	}
 }
