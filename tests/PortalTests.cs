@@ -14,12 +14,14 @@ public class PortalTests : System.IDisposable
 {
 	readonly GameServer.Server server;
 	readonly SceneContent map;
+	readonly bool ledLegion;
 
 	public PortalTests(StandIn standIn)
 	{
 		server = standIn.Server;
 		// The war map is a user legion's: a lord of the automatic legion is kept in the city.
-		server.Account.LeadNewLegion("Portal");
+		ledLegion = server.Account.LordLegion.Legion.Type_legion == "LEGION_AUTO";
+		if (ledLegion) server.Account.LeadNewLegion("Portal");
 		Host.ToCity(standIn);
 		CityScene city = CityTests.City();
 		map = new SceneContent("portal", MakeMap);
@@ -30,7 +32,7 @@ public class PortalTests : System.IDisposable
 	public void Dispose()
 	{
 		map.Dispose();
-		server.Account.EnterAutoLegion();
+		if (ledLegion) server.Account.EnterAutoLegion();
 	}
 
 	/// <summary>The host's part: the map's spots, named by the server's spot ids, each linked to the lord's city by an edge.</summary>
