@@ -6,8 +6,10 @@ using Xunit;
 // PvP modes as jobs from their handlers. The arena from the city's arena quest (its guide button) to
 // ArenaBattlePopup, whose attack button opens the deck and attacks the rival. The dimension tower
 // (CityScene.OnDimensionTower), the colosseum (CityScene.OnColosseum: enter, option, fight, and its
-// ranking), the VFC from the colosseum scene (opponents and rank) and the prison from the city's
-// prison; a fight that loads the battle scene is followed up to the load and the fight's answer.
+// ranking), the VFC from the colosseum scene (opponents, rank, its defence's tactics and squad), the
+// prison from the city's prison, the arena's leagues and rewards from its info button, and the rescue of
+// the lord's captured hero from the explore banner; a fight that loads the battle scene is followed up
+// to the load and the fight's answer.
 [Collection("UnityEngine")]
 public class PvpTests : System.IDisposable
 {
@@ -26,8 +28,8 @@ public class PvpTests : System.IDisposable
         server = standIn.Server;
     }
 
-    [Fact]
-    public void TheArenaIsReachedFromTheArenaQuestAndTheRivalIsAttacked()
+    /// <summary>From the city to the arena, by the arena quest's guide button.</summary>
+    ArenaBattlePopup ToArena()
     {
         Host.ToCity(standIn);
         Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.QUEST.ToString());
@@ -39,7 +41,13 @@ public class PvpTests : System.IDisposable
         Assert.True(Host.Wait(() => (arenaQuest = Enumerable.Range(0, quests.grid.GetRowCount())
             .Select(r => quests.grid.GetCellComponent<QuestCell>(r, 0)).FirstOrDefault(c => c != null && c.naviBtn.gameObject.activeSelf)) != null));
         Host.Tap(arenaQuest.naviBtn);
-        ArenaBattlePopup arena = Host.Shown<ArenaBattlePopup>();
+        return Host.Shown<ArenaBattlePopup>();
+    }
+
+    [Fact]
+    public void TheArenaIsReachedFromTheArenaQuestAndTheRivalIsAttacked()
+    {
+        ArenaBattlePopup arena = ToArena();
         Assert.Contains("Rival", arena.lordInfo[1].name.text);
         Assert.Equal("5", arena.remainedMorale.text);
         int gold = server.Account.Lord.Gold;
@@ -52,6 +60,35 @@ public class PvpTests : System.IDisposable
         Assert.True(Host.Wait(() => !attack.IsVisible() && Application.loadedLevelName == "battle"));
         Assert.Equal(1, server.Account.Arena.Attack_count);
         Assert.Equal(gold + server.Account.Arena.Opponent.Gold, server.Account.Lord.Gold);
+    }
+
+    [Fact]
+    public void TheArenaShowsTheLeaguesAndItsInfoButtonTheRewardsByRankAndTheLeague()
+    {
+        ArenaBattlePopup arena = ToArena();
+        Assert.Equal("JOKER 1", arena.lordInfo[0].league.text);
+        Assert.Equal("JOKER 1", arena.lordInfo[1].league.text);
+
+        Host.Tap(arena.GetButtonObject("info_btn"));
+        ArenaInfoPopup info = Host.Shown<ArenaInfoPopup>();
+        ArenaRewardTab rewards = info.tabs.GetTab<ArenaRewardTab>();
+        Assert.True(Host.Wait(() => rewards.IsVisible() && rewards.grid.components.Length == 2));
+        ArenaRankCell first = rewards.grid.GetCellComponent<ArenaRankCell>(0, 0), rest = rewards.grid.GetCellComponent<ArenaRankCell>(1, 0);
+        Assert.Equal("1", first.rank_one.text);
+        Assert.Equal("2 ~ 10", rest.rank.text);
+        Assert.Equal("500", rest.grid.GetCellComponent<RankingRewardItemCell>(0, 0).reward.text);
+        Assert.EndsWith(": " + server.Account.Lord.Rank, rewards.labelMyRank.text);
+
+        // The league tab: the lord's league and what it gives; its button shows the leagues of its kind.
+        LeagueInfoTab league = info.tabs.GetTab<LeagueInfoTab>();
+        Host.Tap(league.tabButton);
+        Assert.True(Host.Wait(() => league.IsVisible() && league.myleague_name.text == "JOKER 1"));
+        Assert.Equal("10%", league.peace_value.text);
+        Assert.Equal("5%", league.bonus_value.text);
+        Host.Tap(league.leagueBtn[4]);
+        LeagueInfoPopup joker = Host.Shown<LeagueInfoPopup>();
+        Assert.True(Host.Wait(() => joker.grid.components.Length == 1));
+        Assert.Equal("JOKER 1", joker.grid.GetCellComponent<LeagueInfoCell>(0, 0).leagueName.text);
     }
 
     /// <summary>The host's part in the colosseum scene: its buttons (the ones its Init reads among them); its silhouettes play no clip.</summary>
@@ -188,6 +225,72 @@ public class PvpTests : System.IDisposable
     }
 
     [Fact]
+    public void ADefenceTacticIsSetFromTheVfcPopupsTacticButton()
+    {
+        AtRest(server.Account.Colosseum);
+        Host.ToCity(standIn);
+        using (ColosseumContent("pvp_btn")) {
+            Host.Tap(CityTests.City().buttonHandler, CityId.colosseum.ToString());
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
+            Host.Tap(Host.Find<ColosseumScene>().buttonHandler, "pvp_btn");
+            VFCPopup vfc = Host.Shown<VFCPopup>();
+            Host.Tap(vfc.GetButtonObject(VFCPopup.CHANGE_TACTIC_BTN));
+            VFCTacticPopup tactics = Host.Shown<VFCTacticPopup>();
+            // The mage class's learned spell, chosen from its cell, is set from the manage view.
+            VFCTacticCell learned = tactics.icons[0];
+            Assert.True(Host.Wait(() => learned.IsInit() && learned.GetID() == "MAGE_0"));
+            Host.Tap(learned.button);
+            Assert.True(tactics.manageView.set_btn.isEnabled);
+            Host.Tap(tactics.manageView.set_btn);
+            Assert.Equal("MAGE_0", tactics.selectedView[0].GetTacticInfo().Spell_id);
+            // The spells set go to the defence as the popup closes, and the VFC popup shows them.
+            Host.Tap(tactics.GetButtonObject(UIWindow.CLOSE));
+            Assert.True(Host.Wait(() => vfc.tacticInfo.GetTacticData().Count == 1));
+            Assert.Equal(new[] { "MAGE_0" }, server.Account.Vfc.Defence_info.Defence_spells.Select(p => p.Spell_id));
+        }
+    }
+
+    [Fact]
+    public void ADefenceSquadIsSetFromTheVfcPopupsSquadButton()
+    {
+        // A lord with the eight heroes that a full squad takes (the OK waits for eight).
+        var added = Enumerable.Range(server.Account.Heroes.Count, System.Math.Max(0, 8 - server.Account.Heroes.Count)).Select(i => {
+            var hero = (MsgHero)server.Account.Heroes[0].Clone();
+            hero.Id = "hero-squad-" + i;
+            return hero;
+        }).ToList();
+        server.Account.Heroes.AddRange(added);
+        AtRest(server.Account.Colosseum);
+        try {
+            Host.ToCity(standIn);
+            using (ColosseumContent("pvp_btn")) {
+                Host.Tap(CityTests.City().buttonHandler, CityId.colosseum.ToString());
+                Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
+                Host.Tap(Host.Find<ColosseumScene>().buttonHandler, "pvp_btn");
+                VFCPopup vfc = Host.Shown<VFCPopup>();
+                Host.Tap(vfc.GetButtonObject(VFCPopup.CHANGE_SQUAD_BTN));
+                VFCSquadPopup popup = Host.Shown<VFCSquadPopup>();
+                VFCSquadTab squad = popup.tabs.GetTab<VFCSquadTab>();
+                Assert.True(Host.Wait(() => squad.IsVisible() && squad.selectView.grid.components.Length == server.Account.Heroes.Count));
+                UIButton ok = squad.GetComponent<ButtonHandler>().GetButton(VFCSquadTab.OK_BUTTON);
+                Assert.False(ok.isEnabled);
+                Host.Tap(squad.selectView.autoButton);
+                Assert.True(Host.Wait(() => ok.isEnabled));
+                var heroIds = squad.defenseView.GetHeroIds();
+                Assert.Equal(8, heroIds.Count);
+                Host.Tap(ok);
+                Assert.True(Host.Wait(() => !popup.IsVisible()));
+                Assert.Equal(heroIds, server.Account.Vfc.Defence_info.Heroes.Select(h => h.Id));
+                Assert.True(Host.Wait(() => vfc.myMainSquad.components.Length == 8));
+            }
+        } finally {
+            server.Account.Heroes.RemoveAll(added.Contains);
+            server.Account.Vfc.Defence_info.Heroes.Clear();
+            server.Account.Vfc.Defence_info.Slot_ids.Clear();
+        }
+    }
+
+    [Fact]
     public void TheVfcRankingIsShownFromTheVfcPopupsRankButton()
     {
         AtRest(server.Account.Colosseum);
@@ -202,6 +305,32 @@ public class PvpTests : System.IDisposable
             var ranked = lords.lord_grid.components.Select(c => c.GetComponent<ArenaPersonalRankCell>().GetCellData<ArenaPersonalRankCellData>().member).ToList();
             Assert.Equal(new[] { 1, 2 }, ranked.Select(m => m.Rank));
             Assert.Equal(server.Account.Vfc.Ranking_info.Win_count, ranked.Single(m => m.Id == server.Account.Lord.Id).Win_count);
+        }
+    }
+
+    [Fact]
+    public void TheLordsHeroHeldByTheRivalIsRescuedFromTheExploreBanner()
+    {
+        Host.ToCity(standIn);
+        MsgHero captive = server.Account.Captive;
+        EventComponent.RegisterListener("scene_changing", ExploreTests.MakeScene);
+        try {
+            ExploreTests.ToTheField(server, server.Account.PutRescue);
+            // The banner shows the field's rescue and opens its popup.
+            ExploreBanner banner = Host.Find<ExploreScene>().spawnMgr.exploreBanner;
+            Assert.True(Host.Wait(() => banner.BannerState == SpawnBannerState.RESCUE));
+            RescuePopup rescue = Host.Shown<RescuePopup>();
+            Host.Tap(rescue.GetButtonObject("accept_btn"));
+            Assert.True(Host.Wait(() => !rescue.IsVisible()));
+            // The hero is the lord's again, the field's request is done and the banner goes back to the scout.
+            Assert.Equal(captive.Id, ExploreScene.rescueId);
+            Assert.Contains(captive, server.Account.Heroes);
+            Assert.NotNull(com.evlalix.network.Net.Instance.GetHeroes().GetMyHero(captive.Id));
+            Assert.Null(server.Account.Field("1").Rescue_request);
+            Assert.True(Host.Wait(() => banner.BannerState == SpawnBannerState.SCOUT));
+        } finally {
+            EventComponent.DeregisterListener("scene_changing", ExploreTests.MakeScene);
+            ExploreScene.rescueId = ExploreScene.rescueCardId = null;
         }
     }
 

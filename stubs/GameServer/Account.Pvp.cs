@@ -3,7 +3,9 @@
 // heroes sits in the prison; an attack is a won battle whose report is built from the two parties
 // (the lord's heroes named in the request, the rival's) and names the attacker the winner; the counts
 // it moves are the ones the client shows. The rankings: the colosseum's (the lord and the rival) and
-// the legions' (by medals); the arena quest leads from the city to the arena.
+// the legions' (by medals); the arena quest leads from the city to the arena. The arena's leagues and
+// reward plans by rank; the VFC's tactics (two spells a class) and defence squad, set as sent; one of the
+// lord's heroes held by the rival, freed by the rescue that PutRescue puts on an explore field.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,6 +21,7 @@ namespace GameServer
 		// The VFC index as the client reads it; vfc/index answers a copy of its fields.
 		readonly MsgVfcIndexResponse vfc = new MsgVfcIndexResponse();
 		public MsgVfcIndexResponse Vfc { get { return vfc; } }
+		readonly MsgVfcSpellinfoResponse vfcSpells = new MsgVfcSpellinfoResponse();
 
 		void PvpState()
 		{
@@ -34,11 +37,13 @@ namespace GameServer
 			rivalHero.Level = 1;
 			rivalHero.Hp = rivalHero.Hp_max = 100;
 
-			// One arena league and one VFC league ("1", the whole league) that the lords are in.
+			// Two arena leagues, the lords in the top one ("1", a JOKER league), and one VFC league
+			// ("1", the whole league); the arena's reward plans by rank.
 			var setting = (MsgSetting)state["Setting"];
-			setting.Leagues = new List<MsgLeague> { League("1") };
-			setting.Vfc_leagues = new List<MsgLeague> { League("1") };
+			setting.Leagues = new List<MsgLeague> { League("1", "JOKER"), League("2", "DIAMOND") };
+			setting.Vfc_leagues = new List<MsgLeague> { League("1", "1") };
 			Lord.League = rival.League = "1";
+			setting.Reward_plans = new List<MsgRewardPlan> { RewardPlan(1, 1, 1000), RewardPlan(2, 10, 500) };
 
 			var arena = new MsgArena();
 			arena.Attack_count_max = 5;
@@ -100,6 +105,13 @@ namespace GameServer
 			vfc.Defence_info.Heroes = new List<MsgHero>();
 			vfc.Defence_info.Extra_heroes = new List<MsgHero>();
 			vfc.Defence_info.Defence_spells = new List<MsgVfcSpellInfo>();
+			vfc.Defence_info.Slot_ids = new List<int>();
+			vfc.Defence_info.Extra_slot_ids = new List<int>();
+			// The tactics: two spells a class, the first learned (a point in it), the second locked.
+			vfcSpells.Remain_spell_point = 3;
+			vfcSpells.Mage_spell_infos = Spells("MAGE");
+			vfcSpells.Melee_spell_infos = Spells("MELEE");
+			vfcSpells.Range_spell_infos = Spells("RANGE");
 			vfc.Ranking_info = new MsgVfcRankingInfo();
 			vfc.Ranking_info.League = "1";
 			vfc.Remain_attack_count = vfc.Max_attack_count = 5;
@@ -121,9 +133,16 @@ namespace GameServer
 			setting.Persuade_need_intel = new List<MsgPair> { new MsgPair { Key = "NORMAL", Value = "10" } };
 			state["Prisoner_max"] = 3;
 
+			// One of the lord's heroes held by the rival, until a rescue on an explore field frees it.
+			captive = new MsgHero { Id = "hero-captive-1", Card_id = Heroes[0].Card_id, Name = Heroes[0].Card_id, Nick = "", Level = 1, Level_max = 30, Hp = 100, Hp_max = 100, Status_hero = "USUAL", Equip_slots = Slots(), Unit = Unit(0) };
+			changes["land/rescueaccept"] = (q, r) => RescueAccept((MsgLandRescueacceptRequest)q, (MsgLandRescueacceptResponse)r);
+			changes["land/rescueignore"] = (q, r) => Rescue(((MsgLandRescueignoreRequest)q).Field_id).Rescue_request = null;
 			changes["prison/persuade"] = (q, r) => Persuade((MsgPrisonPersuadeRequest)q, (MsgPrisonPersuadeResponse)r);
 			changes["prison/dismiss"] = (q, r) => Dismiss((MsgPrisonDismissRequest)q, (MsgPrisonDismissResponse)r);
 			changes["vfc/index"] = (q, r) => Copy(vfc, r);
+			changes["vfc/spellinfo"] = (q, r) => Copy(vfcSpells, r);
+			changes["vfc/setdefencespell"] = (q, r) => VfcDefenceSpells((MsgVfcSetdefencespellRequest)q, (MsgVfcSetdefencespellResponse)r);
+			changes["vfc/setdefence"] = (q, r) => VfcDefence((MsgVfcSetdefenceRequest)q, (MsgVfcSetdefenceResponse)r);
 			changes["vfc/battle"] = (q, r) => VfcBattle((MsgVfcBattleRequest)q, (MsgVfcBattleResponse)r);
 			changes["vfc/ranking"] = (q, r) => VfcRanking((MsgVfcRankingResponse)r);
 			changes["arena/battle"] = (q, r) => ArenaBattle((MsgArenaBattleRequest)q, (MsgArenaBattleResponse)r);
@@ -139,6 +158,35 @@ namespace GameServer
 			changes["ranking/legion"] = (q, r) => LegionRanking((MsgRankingLegionResponse)r);
 			changes["tower/battle"] = (q, r) => TowerBattle((MsgTowerBattleRequest)q, (MsgTowerBattleResponse)r);
 			changes["tower/battledone"] = (q, r) => TowerBattleDone((MsgTowerBattledoneRequest)q, (MsgTowerBattledoneResponse)r);
+		}
+
+		MsgHero captive;
+		/// <summary>The lord's hero that the rival holds; null once rescued.</summary>
+		public MsgHero Captive { get { return captive; } }
+
+		/// <summary>A request on the field to rescue the lord's hero that the rival holds, with its reward.</summary>
+		public void PutRescue(MsgField field)
+		{
+			field.Rescue_request = new MsgRescueInfo { Card_id = captive.Card_id, Quest_id = "", Clear_reward = new MsgReward { Id = "GOLD", Type_reward = "GOLD", Name = "GOLD", Value = 100 } };
+		}
+
+		MsgField Rescue(string fieldId)
+		{
+			MsgField field = Field(fieldId);
+			if (field.Rescue_request == null || captive == null)
+			{
+				throw new GameError("EC_RESCUE", "No rescue on field " + fieldId);
+			}
+			return field;
+		}
+
+		/// <summary>The rescue accepted: the captive is the lord's hero again, and the field's request is done.</summary>
+		void RescueAccept(MsgLandRescueacceptRequest request, MsgLandRescueacceptResponse response)
+		{
+			Rescue(request.Field_id).Rescue_request = null;
+			Heroes.Add(captive);
+			response.Rescue_hero = captive;
+			captive = null;
 		}
 
 		public MsgArena Arena { get { return (MsgArena)state["Arena"]; } }
@@ -169,13 +217,24 @@ namespace GameServer
 			return prisoner;
 		}
 
-		static MsgLeague League(string id)
+		static MsgLeague League(string id, string type)
 		{
 			var league = new MsgLeague();
 			league.Id = id;
-			league.Name = id;
-			league.Type_league = id;
+			league.Name = type + " " + id;
+			league.Type_league = type;
+			league.Peace_time = 10 * int.Parse(id);
+			league.Pillage_bonus_pct = 5 * int.Parse(id);
 			return league;
+		}
+
+		static MsgRewardPlan RewardPlan(int rankMin, int rankMax, int gold)
+		{
+			var plan = new MsgRewardPlan();
+			plan.Rank_min = rankMin;
+			plan.Rank_max = rankMax;
+			plan.Rewards = new List<MsgReward> { new MsgReward { Type_reward = "GOLD", Name = "GOLD", Value = gold } };
+			return plan;
 		}
 
 		static void Copy(TBase from, TBase to)
@@ -318,6 +377,44 @@ namespace GameServer
 			response.Battle_id = "battle-" + (++reportSeq);
 			response.Report = Won("VFC", request.Hero_ids, request.Slot_ids, opponent.Defence_info.Heroes);
 			response.Remain_attack_count = vfc.Remain_attack_count;
+		}
+
+		static List<MsgVfcSpellInfo> Spells(string type)
+		{
+			return Enumerable.Range(0, 2).Select(order => new MsgVfcSpellInfo
+			{
+				Spell_id = type + "_" + order,
+				Attribute_type = type,
+				Name = type + "_" + order,
+				Body = "",
+				Order = order,
+				Point = 1 - order,
+				Max_point = 5,
+				Is_locked = order > 0,
+			}).ToList();
+		}
+
+		/// <summary>The defence's tactics: the learned spells that the request names (its spell types carry the ids).</summary>
+		void VfcDefenceSpells(MsgVfcSetdefencespellRequest request, MsgVfcSetdefencespellResponse response)
+		{
+			var spells = vfcSpells.Mage_spell_infos.Concat(vfcSpells.Melee_spell_infos).Concat(vfcSpells.Range_spell_infos).ToList();
+			var chosen = (request.Spell_types ?? new List<string>()).Select(id => spells.Find(p => p.Spell_id == id)).ToList();
+			if (chosen.Any(p => p == null || p.Is_locked || p.Point == 0))
+			{
+				throw new GameError("EC_VFC_SPELL", "Not a learned spell");
+			}
+			vfc.Defence_info.Defence_spells = chosen;
+			response.Defence_spell_infos = chosen;
+		}
+
+		/// <summary>The defence squad: the lord's heroes that the request names, in their slots.</summary>
+		void VfcDefence(MsgVfcSetdefenceRequest request, MsgVfcSetdefenceResponse response)
+		{
+			vfc.Defence_info.Heroes = request.Hero_ids.Select(Hero).ToList();
+			vfc.Defence_info.Slot_ids = new List<int>(request.Slot_ids);
+			vfc.Defence_info.Extra_heroes = (request.Extra_hero_ids ?? new List<string>()).Select(Hero).ToList();
+			vfc.Defence_info.Extra_slot_ids = new List<int>(request.Extra_slot_ids ?? new List<int>());
+			response.Defence_info = vfc.Defence_info;
 		}
 
 		/// <summary>The lord and the rival, the one with more wins first.</summary>
