@@ -16,10 +16,14 @@ public class PvpTests : System.IDisposable
     readonly GameServer.Server server;
     readonly StandIn standIn;
 
-    /// <summary>A colosseum battle left running would take the next run of the program back into it.</summary>
+    /// <summary>A colosseum battle left running would take the next run of the program back into it; the VFC's defence goes back to none.</summary>
     public void Dispose()
     {
         AtRest(server.Account.Colosseum);
+        MsgVfcDefenceInfo defence = server.Account.Vfc.Defence_info;
+        defence.Heroes.Clear();
+        defence.Slot_ids.Clear();
+        defence.Defence_spells = new System.Collections.Generic.List<MsgVfcSpellInfo>();
     }
 
     public PvpTests(StandIn standIn)
@@ -285,8 +289,6 @@ public class PvpTests : System.IDisposable
             }
         } finally {
             server.Account.Heroes.RemoveAll(added.Contains);
-            server.Account.Vfc.Defence_info.Heroes.Clear();
-            server.Account.Vfc.Defence_info.Slot_ids.Clear();
         }
     }
 
@@ -331,6 +333,8 @@ public class PvpTests : System.IDisposable
         } finally {
             EventComponent.DeregisterListener("scene_changing", ExploreTests.MakeScene);
             ExploreScene.rescueId = ExploreScene.rescueCardId = null;
+            // The rival holds the hero again, for the next run.
+            server.Account.Heroes.Remove(captive);
         }
     }
 

@@ -161,7 +161,7 @@ namespace GameServer
 		}
 
 		MsgHero captive;
-		/// <summary>The lord's hero that the rival holds; null once rescued.</summary>
+		/// <summary>The lord's hero that the rival holds while it is not among the lord's heroes.</summary>
 		public MsgHero Captive { get { return captive; } }
 
 		/// <summary>A request on the field to rescue the lord's hero that the rival holds, with its reward.</summary>
@@ -173,7 +173,7 @@ namespace GameServer
 		MsgField Rescue(string fieldId)
 		{
 			MsgField field = Field(fieldId);
-			if (field.Rescue_request == null || captive == null)
+			if (field.Rescue_request == null || Heroes.Contains(captive))
 			{
 				throw new GameError("EC_RESCUE", "No rescue on field " + fieldId);
 			}
@@ -186,7 +186,6 @@ namespace GameServer
 			Rescue(request.Field_id).Rescue_request = null;
 			Heroes.Add(captive);
 			response.Rescue_hero = captive;
-			captive = null;
 		}
 
 		public MsgArena Arena { get { return (MsgArena)state["Arena"]; } }
