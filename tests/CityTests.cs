@@ -10,7 +10,7 @@ using Xunit;
 public class CityTests
 {
 	readonly GameServer.Server server;
-	readonly CityScene city;
+	CityScene city;
 
 	public CityTests(StandIn standIn)
 	{
@@ -78,7 +78,7 @@ public class CityTests
 		CityInfoPopup info = Tap(CityId.palace);
 		Assert.True(Host.Wait(() => Cells(info).Count == 3));
 		Assert.Equal(new[] { Message.Get("CITY_TAB_1"), Message.Get("DEVELOP"), Message.Get("CITY_TAB_18") }, Cells(info));
-		Assert.EndsWith("Lv.1", info.labelName.text);
+		Assert.EndsWith("Lv." + server.Account.Buildings.Single(b => b.Type_building == "PALACE").Level, info.labelName.text);
 	}
 
 	[Fact]
@@ -118,5 +118,76 @@ public class CityTests
 		Assert.Equal(runes - 1, server.Account.Lord.Rune);
 		Assert.DoesNotContain(task, server.Account.Tasks);
 		Assert.True(Host.Wait(() => com.evlalix.network.Net.Instance.GetLord().Rune == server.Account.Lord.Rune));
+	}
+
+	[Fact]
+	public void ThePalacesFinishedDevelopmentEndsWithATapAndRaisesTheLevelTheCitysBackgroundReads()
+	{
+		MsgBuilding palace = server.Account.Buildings.Single(b => b.Type_building == "PALACE");
+		int level = palace.Level, seconds = server.Account.DevelopSeconds;
+		server.Account.DevelopSeconds = 1;
+		try {
+			CityInfoPopup info = Tap(CityId.palace);
+			Assert.True(Host.Wait(() => Cells(info).Contains(Message.Get("DEVELOP"))));
+			Host.Tap(info.grid.GetComponentsInChildren<CityPopupCell>().Single(c => c.labelDesc.text == Message.Get("DEVELOP")).btn);
+			DevPopup dev = Host.Shown<DevPopup>();
+			var tab = (DevTab)dev.tabs.GetTab(0);
+			Host.Tap(tab.GetComponent<ButtonHandler>(), "dev_btn");
+			HeroNewSelectPopup select = Host.Shown<HeroNewSelectPopup>();
+			Assert.True(Host.Wait(() => select.selectView.GetSelectedHero(0) != null));
+			Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
+			Assert.True(Host.Wait(() => tab.heroTask.GetTask() != null));
+			MsgTask task = tab.heroTask.GetTask();
+			// The back key closes the popup; the lord waits out the development and comes back to the city.
+			Input.keysDown.Add(KeyCode.Escape);
+			EngineLoop.Frame();
+			Input.keysUp.Add(KeyCode.Escape);
+			Assert.True(Host.Wait(() => !dev.IsVisible() && task.IsDone()));
+			city = City();
+
+			// The palace bears the finished development, and tapping it ends it: the palace goes up a level.
+			Building building = city.GetComponentsInChildren<Building>().Single(b => b.GetBuildingId() == BuildingId.PALACE);
+			Assert.True(Host.Wait(building.HasCompletedTask));
+			Host.Tap(city.buttonHandler, CityId.palace.ToString());
+			Host.Shown<CompletePopup>();
+			Assert.Equal(level + 1, palace.Level);
+			Assert.DoesNotContain(server.Account.Tasks, t => t.Target_id == "PALACE");
+			Assert.Equal(level + 1, com.evlalix.network.Net.Instance.GetBuilding(BuildingId.PALACE).Level);
+		} finally {
+			server.Account.DevelopSeconds = seconds;
+		}
+	}
+
+	[Fact]
+	public void TheKnightHallTrainsAHeroOnAnotherForFood()
+	{
+		CityInfoPopup info = Tap(CityId.knight);
+		Assert.True(Host.Wait(() => Cells(info).Contains(Message.Get("CITY_TAB_4"))));
+		Host.Tap(info.grid.GetComponentsInChildren<CityPopupCell>().Single(c => c.labelDesc.text == Message.Get("CITY_TAB_4")).btn);
+		TrainSelectPopup train = Host.Shown<TrainSelectPopup>();
+		Host.Tap(train.GetButtonObject("text_btn"));
+		HeroNewSelectPopup select = Host.Shown<HeroNewSelectPopup>();
+		Assert.True(Host.Wait(() => select.selectView.GetSelectedHero(0) != null));
+		MsgHero target = server.Account.Heroes.Single(h => h.Id == select.selectView.GetSelectedHero(0).Id);
+		int level = target.Level, food = server.Account.Lord.Food;
+		Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
+		Assert.True(Host.Wait(() => train.GetButtonObject("confirm_btn").activeInHierarchy));
+
+		// The hero it takes in shows its food and experience (hero/traininfo).
+		Host.Tap(train.GetButtonObject("confirm_btn"));
+		HeroNewSelectCell victim = null;
+		Assert.True(Host.Wait(() => select.data.type == HERO_SELECT_VIEW_TYPE.TRAIN_CONSUME
+			&& (victim = select.selectView.heroGrid.GetCellComponent<HeroNewSelectCell>(0, 0)) != null && victim.Hero != null));
+		string victimId = victim.Hero.Id;
+		Host.Tap(victim.thumbnail);
+		Assert.Equal(GameServer.Account.TRAIN_FOOD.ToString(), select.labelFood.text);
+		Assert.Equal("+100", select.labelExp.text);
+		Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
+
+		Host.Shown<GrowPopup>();
+		Assert.Equal(level + 1, target.Level);
+		Assert.Equal(food - GameServer.Account.TRAIN_FOOD, server.Account.Lord.Food);
+		Assert.DoesNotContain(server.Account.Heroes, h => h.Id == victimId);
+		Assert.DoesNotContain(server.Account.Tasks, t => t.Type_task == "TRAIN");
 	}
 }

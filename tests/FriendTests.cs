@@ -5,7 +5,8 @@ using Xunit;
 // The friends job: from the city the lord taps the top menu's friend button; the friend popup opens on
 // its game friend tab (friend/followerlist), which counts the friends and lists the recommended lords;
 // the lord follows the first of them from its cell (friend/follow) and the tab counts one friend more,
-// against the server stand-in. The Facebook tab, with Facebook never signed in, offers its sign-in.
+// against the server stand-in; a friend's cell sends him a gift (friend/present), and shows the time until
+// the next one. The Facebook tab, with Facebook never signed in, offers its sign-in.
 [Collection("UnityEngine")]
 public class FriendTests
 {
@@ -33,7 +34,7 @@ public class FriendTests
         Host.Tap(cell.friendBtn);
         Assert.True(Host.Wait(() => server.Account.Friends.Any(f => f.Member.Name == name)));
         Assert.True(Host.Wait(() => tab.friendCnt.text == string.Format("({0} / {1})", server.Account.Friends.Count, max)));
-        Assert.Equal(name, tab.friendGrid.GetCellComponent<KakaoFriendCell>(0, 0).lordName.text);
+        Assert.Contains(tab.friendGrid.GetComponentsInChildren<KakaoFriendCell>(), c => c.lordName.text == name);
     }
 
     [Fact]
@@ -50,5 +51,25 @@ public class FriendTests
         Host.Tap(tab.btnFacebook);
         Assert.StartsWith(Message.Get("19"), Host.Shown<MessagePopup>().message.text);
         Assert.True(tab.switchFriendView.Is(false));
+    }
+
+    [Fact]
+    public void ALordSendsAFriendAGiftFromTheFriendPopup()
+    {
+        Host.Tap(Host.Find<TopMenu>().buttons, "friend_btn");
+        var tab = Host.Shown<KakaoFriendPopup>().tabs.GetTab<GameFriendTab>();
+        // A friend made from a recommended lord's cell, as the other test does, where there is none yet.
+        if (server.Account.Friends.Count == 0) {
+            Assert.True(Host.Wait(() => tab.recommendGrid.GetCellComponent<KakaoFriendCell>(0, 0) != null));
+            Host.Tap(tab.recommendGrid.GetCellComponent<KakaoFriendCell>(0, 0).friendBtn);
+        }
+        KakaoFriendCell cell = null;
+        Assert.True(Host.Wait(() => (cell = tab.friendGrid.GetCellComponent<KakaoFriendCell>(0, 0)) != null && cell.sendLPBtn.gameObject.activeSelf));
+        MsgFriend friend = server.Account.Friends.Single(f => f.Member.Name == cell.lordName.text);
+
+        Host.Tap(cell.sendLPBtn);
+        Assert.True(Host.Wait(() => friend.Exchange_expires_in > 0));
+        Assert.True(Host.Wait(() => (cell = tab.friendGrid.GetCellComponent<KakaoFriendCell>(0, 0)) != null
+            && cell.exchangeTimer.gameObject.activeSelf && !cell.sendLPBtn.gameObject.activeSelf));
     }
 }

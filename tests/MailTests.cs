@@ -5,7 +5,8 @@ using Xunit;
 // The mail job: from the city the lord taps the slide menu's mail button; the mail popup opens on its
 // gift tab, which lists the gift box (depobox/list); the lord takes the gift through its cell's receive
 // button and the notice's confirm (depobox/receive): the gift leaves the box and its gold goes to the
-// lord, against the server stand-in.
+// lord, against the server stand-in. On the exchange tab (friend/exchangelist) an envoy's cell takes in
+// the friend points another lord sent (friend/receive).
 [Collection("UnityEngine")]
 public class MailTests
 {
@@ -36,5 +37,28 @@ public class MailTests
         Assert.Empty(server.Account.Deposits);
         Assert.Equal(gold + gift.Reward.Value, server.Account.Lord.Gold);
         Assert.Equal(server.Account.Lord.Gold, Net.Instance.GetLord().Gold);
+    }
+
+    [Fact]
+    public void ALordTakesTheFriendPointsOfAnEnvoyFromTheMailsExchangeTab()
+    {
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.MAIL.ToString());
+        MailPopup popup = Host.Shown<MailPopup>();
+        // The popup goes to the gift tab once it has read the gift box.
+        Assert.True(Host.Wait(() => server.Account.Deposits.Count == 0 || popup.tabs.GetActiveTab() is MailGiftTab));
+        var tab = popup.tabs.GetTab<MailEnvoyTab>();
+        Host.Tap(tab.tabButton);
+        MailEnvoyCell cell = null;
+        Assert.True(Host.Wait(() => (cell = tab.grid.GetCellComponent<MailEnvoyCell>(0, 0)) != null));
+        MsgExchange envoy = server.Account.Exchanges[0];
+        Assert.Equal(envoy.Title, cell.title.text);
+        int points = server.Account.Lord.Legionz_point;
+
+        Host.Tap(cell.button);
+        Host.Shown<TitleMessagePopup>();
+        Assert.Equal(points + envoy.Lp_amount, server.Account.Lord.Legionz_point);
+        Assert.DoesNotContain(envoy, server.Account.Exchanges);
+        Assert.False(cell.button.isEnabled);
+        Assert.Equal(server.Account.Lord.Legionz_point, Net.Instance.GetLord().Legionz_point);
     }
 }

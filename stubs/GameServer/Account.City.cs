@@ -2,10 +2,12 @@
 // time) and charges, the VIP's developers, the runes that finish a task at once (the setting's
 // time-rune table, charged when a development is finished quick) and a ticket that cuts a task's
 // time; the productions of the farm, fishing, ranch, market and gold mine that a harvest takes
-// in; the wall, worn down, that a repair for gold mends; the barrack's medicine that heals a hurt hero, or runes; the lab's researches, which a hero works on as a RESEARCH task; the expansions of the hero, prison and bag slots, a level a time for runes. No game rules
+// in; the wall, worn down, that a repair for gold mends; the barrack's medicine that heals a hurt hero, or runes; the lab's researches, which a hero works on as a RESEARCH task; the expansions of the hero, prison and bag slots, a level a time for runes; the knight hall's training,
+// whose heroes taken in cost food. No game rules
 // beyond keeping the answers consistent.
 using System;
 using System.Collections.Generic;
+using Thrift.Protocol;
 using TTypes;
 
 namespace GameServer
@@ -22,6 +24,8 @@ namespace GameServer
 		const int RECOVER_RUNE = 10;
 		const int REPAIR_GOLD = 50;
 		const int PRODUCT_MAX = 1000;
+		public const int TRAIN_FOOD = 50;
+		const int TRAIN_EXP = 100;
 		const int PRODUCT_PER_HOUR = 36;
 		// When each production's Product was counted; it grows by Product_per_turn an hour from there.
 		readonly Dictionary<string, DateTime> productSince = new Dictionary<string, DateTime>();
@@ -137,6 +141,31 @@ namespace GameServer
 				Lord.Rune -= rune;
 			};
 			changes["item/usetimereduceticket"] = (q, r) => Shorten((MsgItemUsetimereduceticketRequest)q);
+
+			// The knight hall's training: each hero it takes in costs food and brings a level's experience.
+			changes["hero/traininfo"] = (q, r) => TrainInfo(Hero(((MsgHeroTraininfoRequest)q).Hero_id), (MsgHeroTraininfoResponse)r);
+			Action<TBase, TBase> train = changes["hero/train"];
+			changes["hero/train"] = (q, r) =>
+			{
+				int food = TRAIN_FOOD * ((MsgHeroTrainRequest)q).Ingredients.Count;
+				if (Lord.Food < food)
+				{
+					throw new GameError("EC_NOT_ENOUGH_FOOD", "Not enough food");
+				}
+				train(q, r);
+				Lord.Food -= food;
+			};
+		}
+
+		/// <summary>What training the hero on each other hero gives and costs, and the experience each of its next levels needs.</summary>
+		void TrainInfo(MsgHero hero, MsgHeroTraininfoResponse response)
+		{
+			response.Victims = Heroes.FindAll(h => h != hero).ConvertAll(h => new MsgVictim { Id = h.Id, Need_food = TRAIN_FOOD, Add_exp = TRAIN_EXP });
+			response.Exp_table = new List<MsgExpTable>();
+			for (int level = hero.Level + 1; level <= hero.Level_max; level++)
+			{
+				response.Exp_table.Add(new MsgExpTable { Level = level, Need_exp = TRAIN_EXP });
+			}
 		}
 
 		/// <summary>Heals a hurt hero for runes or for the medicine its hurt needs.</summary>

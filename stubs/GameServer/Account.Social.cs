@@ -1,5 +1,6 @@
 // Server stand-in: the social answers of the one account (friends: the list, applying, accepting,
-// rejecting and breaking, sending envoys; recommending and searching lords; chat in channels and in
+// rejecting and breaking, sending envoys, also as gifts from the friend popup, and
+// taking in the envoys other lords sent, for friend points; recommending and searching lords; chat in channels and in
 // the legion's timeline; the mail's gift box, whose gifts of gold or food go to the lord; the lords'
 // ranking by level). The other lords are a few fixed records kept in memory; one of them has
 // applied to this lord from the start.
@@ -31,6 +32,8 @@ namespace GameServer
 		public List<MsgLegionMember> Applicants { get { return (List<MsgLegionMember>)state["Applicants"]; } }
 
 		public List<MsgDeposit> Deposits { get { return (List<MsgDeposit>)state["Depos"]; } }
+		/// <summary>The envoys other lords sent, waiting in the mail for their friend points to be taken.</summary>
+		public List<MsgExchange> Exchanges { get { return (List<MsgExchange>)state["Exchanges"]; } }
 
 		void SocialState()
 		{
@@ -62,11 +65,31 @@ namespace GameServer
 			gift.Reward.Value = 1000;
 			state["Depos"] = new List<MsgDeposit> { gift };
 
+			var envoy = new MsgExchange();
+			envoy.Id = "envoy-1";
+			envoy.Title = lords[1].Name;
+			envoy.Lp_amount = 10;
+			envoy.Expires_in = 3 * 24 * 3600;
+			envoy.Reward = new MsgReward();
+			envoy.Reward.Id = envoy.Reward.Type_reward = envoy.Reward.Name = "LP";
+			envoy.Reward.Value = envoy.Lp_amount;
+			state["Exchanges"] = new List<MsgExchange> { envoy };
+			changes["friend/receive"] = (q, r) => ((MsgFriendReceiveResponse)r).Lp_gain = ReceiveEnvoys(Exchanges.FindAll(e => e.Id == ((MsgFriendReceiveRequest)q).Exchange_id));
+			changes["friend/receiveall"] = (q, r) => ((MsgFriendReceiveallResponse)r).Lp_gain = ReceiveEnvoys(Exchanges.ToList());
+
 			changes["depobox/receive"] = (q, r) => ((MsgDepoboxReceiveResponse)r).Received_reward = Receive(Deposit(((MsgDepoboxReceiveRequest)q).Depo_id));
 			changes["depobox/receiveall"] = (q, r) => ((MsgDepoboxReceiveallResponse)r).Received_rewards = Deposits.ToArray().Select(Receive).ToList();
 			changes["ranking/lord"] = (q, r) => ((MsgRankingLordResponse)r).Members = LordRanking((MsgRankingLordRequest)q);
 			changes["friend/list2"] = (q, r) => FriendList((MsgFriendList2Response)r);
 			changes["friend/exchange"] = (q, r) => Exchange(Friend(((MsgFriendExchangeRequest)q).Friend_id), (MsgFriendExchangeResponse)r);
+			// A gift from the friend popup: an envoy to the friend, as friend/exchange sends.
+			changes["friend/present"] = (q, r) =>
+			{
+				var exchanged = new MsgFriendExchangeResponse();
+				Exchange(Friend(((MsgFriendPresentRequest)q).Target_id), exchanged);
+				((MsgFriendPresentResponse)r).Exchanged_friend = exchanged.Exchanged_friend;
+				((MsgFriendPresentResponse)r).Exchange_count = exchanged.Exchange_count;
+			};
 			changes["friend/recommend"] = (q, r) => ((MsgFriendRecommendResponse)r).Members = Recommended();
 			changes["friend/search"] = (q, r) => ((MsgFriendSearchResponse)r).Members = lords.FindAll(l => l.Id == ((MsgFriendSearchRequest)q).User_id || l.Name == ((MsgFriendSearchRequest)q).User_id);
 			changes["friend/apply"] = (q, r) => Apply(((MsgFriendApplyRequest)q).Target_lord_id);
@@ -77,7 +100,11 @@ namespace GameServer
 			changes["chat/tlpost"] = (q, r) => TimelinePost((MsgChatTlpostRequest)q, (MsgChatTlpostResponse)r);
 			changes["chat/tlhistory"] = (q, r) => TimelineHistory((MsgChatTlhistoryRequest)q, (MsgChatTlhistoryResponse)r);
 			changes["friend/break"] = (q, r) => Friends.Remove(Friend(((MsgFriendBreakRequest)q).Friend_id));
-			changes["friend/followerlist"] = (q, r) => ((MsgFriendFollowerlistResponse)r).Recommend_friends = Recommended();
+			changes["friend/followerlist"] = (q, r) =>
+			{
+				ExchangeTimes();
+				((MsgFriendFollowerlistResponse)r).Recommend_friends = Recommended();
+			};
 			changes["friend/follow"] = (q, r) => ((MsgFriendFollowResponse)r).Added_friend = Follow(((MsgFriendFollowRequest)q).Target_lord_id);
 		}
 
@@ -85,6 +112,12 @@ namespace GameServer
 		{
 			response.Recommend_friends = Recommended();
 			response.Exchange_count = exchangeCount;
+			ExchangeTimes();
+		}
+
+		/// <summary>Each friend's time until the next envoy to him, or -1 when one may go now.</summary>
+		void ExchangeTimes()
+		{
 			foreach (MsgFriend friend in Friends)
 			{
 				DateTime end;
@@ -280,6 +313,19 @@ namespace GameServer
 			response.Payloads = timeline.GetRange(from, to - from);
 			response.Head = to > from ? from.ToString() : request.Head ?? "";
 			response.Tail = to > from ? (to - 1).ToString() : "";
+		}
+
+		/// <summary>Takes the envoys out of the mail: their friend points go to the lord.</summary>
+		int ReceiveEnvoys(List<MsgExchange> envoys)
+		{
+			if (envoys.Count == 0)
+			{
+				throw new GameError("EC_EXCHANGE", "No envoy to receive");
+			}
+			int points = envoys.Sum(e => e.Lp_amount);
+			Lord.Legionz_point += points;
+			Exchanges.RemoveAll(envoys.Contains);
+			return points;
 		}
 
 		MsgDeposit Deposit(string id)

@@ -458,7 +458,8 @@ namespace GameServer
 			{
 				throw new GameError("EC_TASK", "No task " + request.Task_id);
 			}
-			if (!request.Is_quick && taskEnds[task.Id] > DateTime.UtcNow)
+			// The client counts a task's end in whole seconds, so it may call a task over up to a second early.
+			if (!request.Is_quick && taskEnds[task.Id] > DateTime.UtcNow.AddSeconds(1))
 			{
 				throw new GameError("EC_TASK_RUNNING", "The task is not over");
 			}
