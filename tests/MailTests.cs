@@ -1,3 +1,4 @@
+using System.Linq;
 using com.evlalix.network;
 using TTypes;
 using Xunit;
@@ -6,7 +7,8 @@ using Xunit;
 // gift tab, which lists the gift box (depobox/list); the lord takes the gift through its cell's receive
 // button and the notice's confirm (depobox/receive): the gift leaves the box and its gold goes to the
 // lord, against the server stand-in. On the exchange tab (friend/exchangelist) an envoy's cell takes in
-// the friend points another lord sent (friend/receive).
+// the friend points another lord sent (friend/receive), and its receive-all button takes in every envoy
+// (friend/receiveall).
 [Collection("UnityEngine")]
 public class MailTests
 {
@@ -15,6 +17,8 @@ public class MailTests
     public MailTests(StandIn standIn)
     {
         server = standIn.Server;
+        // A lord of the planet has sent the lord an envoy.
+        server.Account.SendEnvoy("lord-3");
         Host.ToCity(standIn);
     }
 
@@ -60,5 +64,25 @@ public class MailTests
         Assert.DoesNotContain(envoy, server.Account.Exchanges);
         Assert.False(cell.button.isEnabled);
         Assert.Equal(server.Account.Lord.Legionz_point, Net.Instance.GetLord().Legionz_point);
+    }
+
+    [Fact]
+    public void TheExchangeTabTakesInEveryEnvoyAtOnce()
+    {
+        // Another lord's envoy comes in besides.
+        server.Account.SendEnvoy("lord-4");
+        int points = server.Account.Lord.Legionz_point, sent = server.Account.Exchanges.Sum(e => e.Lp_amount);
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.MAIL.ToString());
+        MailPopup popup = Host.Shown<MailPopup>();
+        Assert.True(Host.Wait(() => server.Account.Deposits.Count == 0 || popup.tabs.GetActiveTab() is MailGiftTab));
+        var tab = popup.tabs.GetTab<MailEnvoyTab>();
+        Host.Tap(tab.tabButton);
+        Assert.True(Host.Wait(() => tab.grid.GetContentsRowCount() == server.Account.Exchanges.Count));
+
+        Host.Tap(tab.receiveAllButton);
+        Host.Shown<TitleMessagePopup>();
+        Assert.Empty(server.Account.Exchanges);
+        Assert.Equal(points + sent, server.Account.Lord.Legionz_point);
+        Assert.Equal(0, tab.grid.GetContentsRowCount());
     }
 }

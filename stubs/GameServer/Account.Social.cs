@@ -21,6 +21,7 @@ namespace GameServer
 		/// <summary>When the envoy exchange with each friend may be made again, and how many were made.</summary>
 		readonly Dictionary<string, DateTime> exchangeEnds = new Dictionary<string, DateTime>();
 		int exchangeCount;
+		int envoySeq;
 		public int ExchangeSeconds = 24 * 3600;
 		/// <summary>The messages of each channel, and how many of them the client has been sent.</summary>
 		readonly Dictionary<int, List<MsgChat>> channels = new Dictionary<int, List<MsgChat>>();
@@ -65,15 +66,8 @@ namespace GameServer
 			gift.Reward.Value = 1000;
 			state["Depos"] = new List<MsgDeposit> { gift };
 
-			var envoy = new MsgExchange();
-			envoy.Id = "envoy-1";
-			envoy.Title = lords[1].Name;
-			envoy.Lp_amount = 10;
-			envoy.Expires_in = 3 * 24 * 3600;
-			envoy.Reward = new MsgReward();
-			envoy.Reward.Id = envoy.Reward.Type_reward = envoy.Reward.Name = "LP";
-			envoy.Reward.Value = envoy.Lp_amount;
-			state["Exchanges"] = new List<MsgExchange> { envoy };
+			state["Exchanges"] = new List<MsgExchange>();
+			SendEnvoy(lords[1].Id);
 			changes["friend/receive"] = (q, r) => ((MsgFriendReceiveResponse)r).Lp_gain = ReceiveEnvoys(Exchanges.FindAll(e => e.Id == ((MsgFriendReceiveRequest)q).Exchange_id));
 			changes["friend/receiveall"] = (q, r) => ((MsgFriendReceiveallResponse)r).Lp_gain = ReceiveEnvoys(Exchanges.ToList());
 
@@ -313,6 +307,21 @@ namespace GameServer
 			response.Payloads = timeline.GetRange(from, to - from);
 			response.Head = to > from ? from.ToString() : request.Head ?? "";
 			response.Tail = to > from ? (to - 1).ToString() : "";
+		}
+
+		/// <summary>Another lord of the planet sends this lord an envoy, with friend points, to the mail.</summary>
+		public MsgExchange SendEnvoy(string lordId)
+		{
+			var envoy = new MsgExchange();
+			envoy.Id = "envoy-" + (++envoySeq);
+			envoy.Title = OtherLord(lordId).Name;
+			envoy.Lp_amount = 10;
+			envoy.Expires_in = 3 * 24 * 3600;
+			envoy.Reward = new MsgReward();
+			envoy.Reward.Id = envoy.Reward.Type_reward = envoy.Reward.Name = "LP";
+			envoy.Reward.Value = envoy.Lp_amount;
+			Exchanges.Add(envoy);
+			return envoy;
 		}
 
 		/// <summary>Takes the envoys out of the mail: their friend points go to the lord.</summary>
