@@ -6,14 +6,17 @@ using Xunit;
 // The chat job: from the city the lord taps the top menu's chat line; the chat popup opens on its
 // channel tab, whose send button posts the typed text (chat/chpost) and whose list then shows it
 // under the lord's name; an empty text sends nothing, against the server stand-in. The tab's channel
-// list changes the channel that the lord's posts go to.
+// list changes the channel that the lord's posts go to. A lord in a legion posts in the legion tab
+// (chat/tlpost), which shows the post; the legion's timeline holds it.
 [Collection("UnityEngine")]
 public class ChatTests
 {
+    readonly StandIn standIn;
     readonly GameServer.Server server;
 
     public ChatTests(StandIn standIn)
     {
+        this.standIn = standIn;
         server = standIn.Server;
         Host.ToCity(standIn);
     }
@@ -62,5 +65,29 @@ public class ChatTests
         Host.Tap(tab.submitButton);
         Assert.True(Host.Wait(() => server.Account.Channel(to).Any(c => c.Message == "Hi there")));
         Assert.DoesNotContain(server.Account.Channel(from), c => c.Message == "Hi there");
+    }
+
+    [Fact]
+    public void ALordInALegionPostsInTheLegionTab()
+    {
+        MsgLegionSingle legion = server.Account.LeadNewLegion("Scribes");
+        try {
+            Host.ToCity(standIn);
+            Host.Tap(Host.Find<TopMenu>().GetComponentInChildren<ChatLineView>().openButton);
+            ChatPopup popup = Host.Shown<ChatPopup>();
+            var tab = popup.tabs.GetTab<LegionChatTab>();
+            Host.Tap(tab.tabButton);
+            Assert.True(Host.Wait(tab.IsVisible));
+
+            tab.input.value = "To arms";
+            Host.Tap(tab.submitButton);
+            Assert.True(Host.Wait(() => tab.textGrid.GetContentsRowCount() > 0 && tab.textGrid.GetCellComponent<ChatCell>(0, 0).text.text.Contains("To arms")));
+            var held = (MsgChatTlhistoryResponse)server.Account.Answer("chat", "tlhistory", new MsgChatTlhistoryRequest { Legion_id = legion.Legion.Id, Size = 20 });
+            Assert.Equal("To arms", held.Payloads.Last().Message);
+        } finally {
+            // The popup opens next on the tab seen last: the channel tab, in the automatic legion.
+            ChatTab.lastviewtab = 0;
+            server.Account.EnterAutoLegion();
+        }
     }
 }
