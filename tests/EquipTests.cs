@@ -7,16 +7,20 @@ using Xunit;
 // through the release popup (hero/disarmequip2) and
 // enchanted on a spare one through the manage popup's upgrade tab (hero/enchantequip, CompletePopup);
 // from the inventory's equip tab a spare equip of the top level is refined through the manage popup's
-// refine tab (hero/refineequip, hero/refineequipaccept); from the inventory's gem tab three gems
-// combine into one of the next grade (GemManagePopup, gem/combine); a gem goes into the held equip's
-// slot through the manage popup's gem tab (StuffPopup, gem/assign).
+// refine tab (hero/refineequip, hero/refineequipaccept) and another evolved with an evolution stone on
+// its evolve tab (StuffPopup, hero/evoluteequip); from the inventory's gem tab three gems combine into
+// one of the next grade (GemManagePopup, gem/combine) and one divides into two of the grade below
+// (gem/divide); a gem goes into the held equip's slot through the manage popup's gem tab (StuffPopup,
+// gem/assign) and comes out of it again (gem/disarm).
 [Collection("UnityEngine")]
 public class EquipTests
 {
     readonly GameServer.Server server;
+    readonly StandIn standIn;
 
     public EquipTests(StandIn standIn)
     {
+        this.standIn = standIn;
         server = standIn.Server;
         // The shown hero holds a weapon (an earlier test may have taken it off).
         server.Account.HoldWeapons();
@@ -83,11 +87,10 @@ public class EquipTests
         return tab;
     }
 
-    [Fact]
-    public void ASpareEquipIsRefinedFromTheInventory()
+    /// <summary>The equip manage popup of that spare equip, from the inventory's equip tab.</summary>
+    static EquipManagePopup Manage(MsgEquip top)
     {
         var equips = InventoryTab<ItemTab>();
-        MsgEquip top = server.Account.Equips.Single(e => e.Enchant_level == 5);
         EquipCell cell = null;
         Assert.True(Host.Wait(() => equips.grid.GetCellComponent<EquipCell>(0, 0) != null));
         equips.grid.ForEach<EquipCell>(c => (cell = c).data.equip.Equip_id != top.Equip_id);
@@ -97,6 +100,14 @@ public class EquipTests
         Host.Tap(equips.GetComponent<ButtonHandler>(), "manage_btn");
         EquipManagePopup manage = Host.Shown<EquipManagePopup>();
         Assert.Equal(top.Equip_id, manage.selectedEquip.Equip_id);
+        return manage;
+    }
+
+    [Fact]
+    public void ASpareEquipIsRefinedFromTheInventory()
+    {
+        MsgEquip top = server.Account.Equips.Single(e => e.Refine_need_stone > 0);
+        EquipManagePopup manage = Manage(top);
         var tab = manage.tabs.GetTab<RefinementManageTab>();
         Host.Tap(tab.tabButton);
         Assert.True(Host.Wait(() => tab.btnRefine.isEnabled));
@@ -146,11 +157,11 @@ public class EquipTests
         Host.Tap(gems.btnCombine);
         GemManagePopup combine = Host.Shown<GemManagePopup>();
         Assert.True(Host.Wait(() => combine.GetButtonObject("btnCombine").GetComponent<UIButton>().isEnabled));
-        int count = held.Amount;
+        int count = held.Amount, combined = server.Account.Gems.Where(g => g.Id == held.Combine_result.Id).Sum(g => g.Amount);
         Host.Tap(combine.GetButtonObject("btnCombine"));
-        Assert.True(Host.Wait(() => combine.gems.Exists(g => g.Id == held.Combine_result.Id && g.Amount == 1)));
+        Assert.True(Host.Wait(() => combine.gems.Exists(g => g.Id == held.Combine_result.Id && g.Amount == combined + 1)));
         Assert.Equal(count - 3, held.Amount);
-        Assert.Equal(1, server.Account.Gems.Single(g => g.Id == held.Combine_result.Id).Amount);
+        Assert.Equal(combined + 1, server.Account.Gems.Single(g => g.Id == held.Combine_result.Id).Amount);
         Assert.Equal(gold - GameServer.Account.GemCombineGold, server.Account.Lord.Gold);
     }
 
@@ -174,5 +185,74 @@ public class EquipTests
         Assert.True(Host.Wait(() => !tab.objPluss[0].activeSelf));
         Assert.Equal(gem.Id, held.Gem_slots[0].Gem.Id);
         Assert.Equal(count - 1, server.Account.Gems.Where(g => g.Id == gem.Id).Sum(g => g.Amount));
+    }
+
+    [Fact]
+    public void ASpareEquipIsEvolvedWithAStone()
+    {
+        MsgEquip top = server.Account.Equips.Single(e => e.Evolution_stone_gold > 0);
+        MsgItem stone = server.Account.Items.Single(i => i.Type == "EVOLUTE_" + top.Grade);
+        int stones = stone.Count, gold = server.Account.Lord.Gold, grade = int.Parse(top.Grade);
+        var tab = Manage(top).tabs.GetTab<EvolveManageTab>();
+        Host.Tap(tab.tabButton);
+        Assert.True(Host.Wait(() => tab.IsVisible() && tab.btnMaterial2.isEnabled));
+        Assert.False(tab.btn_evolve.isEnabled);
+
+        Host.Tap(tab.btnMaterial2);
+        StuffPopup stuff = Host.Shown<StuffPopup>();
+        Assert.True(Host.Wait(() => stuff.grid.GetCellComponent<StuffItemCell>(0, 0) != null));
+        Host.Tap(stuff.GetButtonObject(StuffPopup.USE_BUTTON));
+        Assert.True(Host.Wait(() => tab.btn_evolve.isEnabled));
+        Host.Tap(tab.GetComponent<ButtonHandler>(), "btn_evolve");
+        Host.Shown<CompletePopup>();
+        Assert.Equal((grade + 1).ToString(), top.Grade);
+        Assert.Equal(0, top.Enchant_level);
+        Assert.Equal(stones - 1, stone.Count);
+        Assert.Equal(gold - top.Evolution_stone_gold, server.Account.Lord.Gold);
+    }
+
+    [Fact]
+    public void AGemIsDividedFromTheInventory()
+    {
+        var gems = InventoryTab<GemTab>();
+        GemCell cell = null;
+        Assert.True(Host.Wait(() => gems.grid.GetCellComponent<GemCell>(0, 0) != null));
+        gems.grid.ForEach<GemCell>(c => (cell = c).data.Divide_result == null);
+        MsgGem held = server.Account.Gems.Single(g => g.Id == cell.data.Id);
+        int count = held.Amount, divided = server.Account.Gems.Where(g => g.Id == held.Divide_result.Id).Sum(g => g.Amount);
+        Host.Tap(cell);
+        Assert.True(Host.Wait(() => gems.btnDisassemble.gameObject.activeSelf));
+
+        Host.Tap(gems.btnDisassemble);
+        GemManagePopup divide = Host.Shown<GemManagePopup>();
+        Host.Tap(divide.GetButtonObject("btnDisassemble"));
+        Host.Shown<TitleMessagePopup>();
+        Assert.Equal(count - 1, server.Account.Gems.Where(g => g.Id == held.Id).Sum(g => g.Amount));
+        Assert.Equal(divided + held.Divide_result.Value, server.Account.Gems.Single(g => g.Id == held.Divide_result.Id).Amount);
+        Assert.True(Host.Wait(() => divide.gems.Exists(g => g.Id == held.Divide_result.Id && g.Amount == divided + held.Divide_result.Value)));
+    }
+
+    [Fact]
+    public void AGemComesOutOfTheHeldEquip()
+    {
+        // The held weapons' gem slots hold a gem as the lord signs in.
+        foreach (MsgGemSlot slot in server.Account.Equips.Where(e => e.Hero_id != "" && e.Gem_slots != null).SelectMany(e => e.Gem_slots).Where(s => s.Gem == null)) {
+            slot.Gem = new MsgGem { Id = "GEM_RUBY_1", Name = "RUBY 1", Grade = 1, Level = 1, Option_desces = new System.Collections.Generic.List<string>() };
+        }
+        Host.ToCity(standIn);
+        HeroEquipView view = EquipTab();
+        MsgEquip held = server.Account.Equips.Single(e => e.Equip_id == view.equip_info.GetEquip().Equip_id);
+        string id = held.Gem_slots[0].Gem.Id;
+        int count = server.Account.Gems.Where(g => g.Id == id).Sum(g => g.Amount);
+        Host.Tap(view.gemBtn);
+        var tab = Host.Shown<EquipManagePopup>().tabs.GetTab<GemManageTab>();
+        Assert.True(Host.Wait(() => tab.IsVisible() && tab.btnStuff[0].isEnabled));
+        Assert.False(tab.objPluss[0].activeSelf);
+
+        Host.Tap(tab.btnStuff[0]);
+        Host.Tap(Host.Shown<TitleMessagePopup>().GetButtonObject(PopupBase.BTN_CLOSE));
+        Assert.Null(held.Gem_slots[0].Gem);
+        Assert.Equal(count + 1, server.Account.Gems.Single(g => g.Id == id).Amount);
+        Assert.True(Host.Wait(() => tab.objPluss[0].activeSelf));
     }
 }

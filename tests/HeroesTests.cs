@@ -14,14 +14,19 @@ using Xunit;
 // hero/train, task/train, GrowPopup); the shown hero's unit tab raises the level of the unit it leads
 // (HeroPromotionConfirmPopup, hero/unitupgrade, UpgradePopup); on its rate tab a comment is posted
 // (hero/wikisingle, hero/comment) and liked (hero/likecomment); on its skill tab a trait point raises
-// the chosen trait (hero/traitpoint, CompletePopup). LogIn and Wait serve the tests that don't start from the city yet.
+// the chosen trait (hero/traitpoint, CompletePopup) and the raised traits are reset for runes
+// (SkillResetPopup, hero/resettraitinfo, hero/resettraitpoint). From the train popup's details the hero's
+// unit advances to the next tier (HeroUnitPopup, hero/unitupgrade), and a hero of the select list opens
+// its detail popup (HeroDetailPopup). LogIn and Wait serve the tests that don't start from the city yet.
 [Collection("UnityEngine")]
 public class HeroesTests
 {
     readonly GameServer.Server server;
+    readonly StandIn standIn;
 
     public HeroesTests(StandIn standIn)
     {
+        this.standIn = standIn;
         server = standIn.Server;
         // A lord whose hero promotion is unlocked.
         if (!server.Account.Lord.Unlocked_buttons.Contains("hero_promote_btn")) {
@@ -179,5 +184,90 @@ public class HeroesTests
         Assert.Equal(level + 1, trait.Level);
         Assert.Equal(points - 1, held.Levelup_event_count);
         Assert.True(gold > server.Account.Lord.Gold);
+    }
+
+    [Fact]
+    public void TheShownHerosTraitsAreResetForRunes()
+    {
+        // The heroes' first traits raised a level before the lord signs in.
+        foreach (MsgHero hero in server.Account.Heroes.Where(h => h.Traits[0].Level == 1)) {
+            hero.Traits[0].Level = 2;
+            hero.Levelup_event_count--;
+        }
+        Host.ToCity(standIn);
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.HERO.ToString());
+        HeroSelectPopup list = Host.Shown<HeroSelectPopup>();
+        Assert.True(Host.Wait(() => list.detailView.GetHero() != null));
+        MsgHero held = server.Account.Heroes.Single(h => h.Id == list.detailView.GetHero().Id);
+        int points = held.Levelup_event_count + held.Traits.Sum(t => t.Level - 1), runes = server.Account.Lord.Rune;
+        Host.Tap(list.detailView.tabSkill);
+        HeroSkillView skills = list.detailView.skillView;
+        Assert.True(Host.Wait(() => skills.btnInit.isEnabled));
+
+        Host.Tap(skills.btnInit);
+        SkillResetPopup reset = Host.Shown<SkillResetPopup>();
+        Host.Tap(reset.GetButtonObject(SkillResetPopup.RESET_BUTTON));
+        Host.Shown<TitleMessagePopup>();
+        Assert.All(held.Traits, t => Assert.Equal(1, t.Level));
+        Assert.Equal(points, held.Levelup_event_count);
+        Assert.Equal(runes - GameServer.Account.TraitResetRune, server.Account.Lord.Rune);
+        Assert.False(reset.IsVisible());
+    }
+
+    /// <summary>The train popup with a hero chosen on its select popup, shown in its details.</summary>
+    static TrainSelectPopup TrainChosen(out HeroNewSelectPopup select)
+    {
+        // As the knight hall's train button (BuildingPopup, E_TRAIN) opens it.
+        TrainSelectPopup.Open();
+        TrainSelectPopup train = Host.Shown<TrainSelectPopup>();
+        Host.Tap(train.GetButtonObject("text_btn"));
+        select = Host.Shown<HeroNewSelectPopup>();
+        HeroNewSelectPopup shown = select;
+        Assert.True(Host.Wait(() => shown.selectView.GetSelectedHero(0) != null));
+        return train;
+    }
+
+    [Fact]
+    public void TheChosenHerosUnitAdvancesATierFromItsDetails()
+    {
+        HeroNewSelectPopup select;
+        TrainSelectPopup train = TrainChosen(out select);
+        MsgHero held = server.Account.Heroes.Single(h => h.Id == select.selectView.GetSelectedHero(0).Id);
+        Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
+        Assert.True(Host.Wait(() => train.detailView.unitBtn.isEnabled && train.detailView.gameObject.activeInHierarchy));
+        // The hero's unit at the top level of its tier.
+        MsgUnit unit = server.Account.HeroUnit(held);
+        unit.Level = 3;
+        string next = unit.Next_unit_ids[0];
+        int gold = server.Account.Lord.Gold;
+
+        Host.Tap(train.detailView.unitBtn);
+        HeroUnitPopup units = Host.Shown<HeroUnitPopup>();
+        HeroUnitCell cell = units.icons.Single(c => c.GetUnit() != null && c.GetUnit().Unit_id == next);
+        Host.Tap(cell.button);
+        Assert.True(Host.Wait(() => units.GetButton(HeroUnitPopup.ADVANCE_BUTTON).isEnabled));
+        Host.Tap(units.GetButtonObject(HeroUnitPopup.ADVANCE_BUTTON));
+        HeroPromotionConfirmPopup confirm = Host.Shown<HeroPromotionConfirmPopup>();
+        Host.Tap(confirm.GetButtonObject(HeroPromotionConfirmPopup.CONTINUE_BUTTON));
+        Host.Shown<UpgradePopup>();
+        Assert.Equal(next, held.Unit.Unit_id);
+        Assert.Equal(1, server.Account.HeroUnit(held).Level);
+        Assert.True(gold > server.Account.Lord.Gold);
+    }
+
+    [Fact]
+    public void AHeroOfTheSelectListOpensItsDetails()
+    {
+        HeroNewSelectPopup select;
+        TrainChosen(out select);
+        HeroNewSelectCell cell = select.selectView.heroGrid.GetCellComponent<HeroNewSelectCell>(0, 0);
+        Host.Tap(cell.thumbButton);
+        HeroDetailPopup detail = Host.Shown<HeroDetailPopup>();
+        Assert.True(Host.Wait(() => detail.view.GetHero() != null));
+        Assert.Equal(cell.Hero.Id, detail.view.GetHero().Id);
+        Host.Tap(detail.view.tabUnit);
+        Assert.True(Host.Wait(() => detail.view.unitView.levelUpView.unitAtk.text != ""));
+        Host.Tap(detail.view.tabRate);
+        Assert.True(Host.Wait(() => detail.view.rateView.ratingGrid.GetModel() != null && detail.view.rateView.btnSend.isEnabled));
     }
 }

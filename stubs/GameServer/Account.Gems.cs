@@ -1,5 +1,5 @@
-// Server stand-in: the gems of the one account (four rubies of the first grade in the inventory, a
-// gem slot on each held weapon) and the answers that change them: three gems of a grade and gold
+// Server stand-in: the gems of the one account (four rubies of the first grade and one of the second
+// in the inventory, the lower grades listed first; a gem slot on each held weapon) and the answers that change them: three gems of a grade and gold
 // combine into one of the next, one divides into two of the grade below, a gem goes into an equip's
 // empty slot and comes out of it again. No game rules beyond keeping the answers consistent.
 using System.Collections.Generic;
@@ -19,6 +19,7 @@ namespace GameServer
 		{
 			state["Gems"] = new List<MsgGem>();
 			AddGems("RUBY", 1, GEM_COMBINE_COUNT + 1);
+			AddGems("RUBY", 2, 1);
 			changes.Add("gem/combine", (q, r) => CombineGem(Gem(((MsgGemCombineRequest)q).Gem_id), (MsgGemCombineResponse)r));
 			changes.Add("gem/divide", (q, r) => DivideGem(Gem(((MsgGemDivideRequest)q).Gem_id)));
 			changes.Add("gem/assign", (q, r) => AssignGem((MsgGemAssignRequest)q, (MsgGemAssignResponse)r));
@@ -32,6 +33,7 @@ namespace GameServer
 			gem.Id = "GEM_" + kind + "_" + grade;
 			gem.Name = kind + " " + grade;
 			gem.Grade = gem.Level = grade;
+			gem.Showing_order = -grade;
 			gem.Option_desces = new List<string> { "POW+" + grade };
 			if (listed)
 			{

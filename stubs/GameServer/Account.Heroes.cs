@@ -1,8 +1,8 @@
 // Server stand-in: the heroes and items of the one account (a second hero, a usable item, two
-// spare equips, one at the top enchant level, refine stones, a weapon each hero holds, the villain
-// grades and the units to start with) and the answers that change them: training a hero on others,
-// promoting one, arming and disarming an equip, protecting, enchanting and refining one, selling
-// heroes and equips. No game rules beyond keeping the answers consistent.
+// spare equips, one at the top enchant level, refine stones, a spare top-level equip to evolve with
+// its evolution stones, a weapon each hero holds, the villain grades and the units to start with) and
+// the answers that change them: training a hero on others, promoting one, arming and disarming an
+// equip, protecting, enchanting, refining and evolving one, selling heroes and equips. No game rules beyond keeping the answers consistent.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -48,6 +48,14 @@ namespace GameServer
 			stone.Type = stone.Name = "REFINE_STONE";
 			stone.Count = 3;
 			Items.Add(stone);
+			// A spare accessory at the top enchant level, to evolve with the evolution stones of its grade.
+			MsgEquip evolvable = NewEquip("ACCESSORY");
+			evolvable.Enchant_level = 5;
+			evolvable.Evolution_gold = evolvable.Evolution_stone_gold = 100;
+			var evolute = new MsgItem();
+			evolute.Type = evolute.Name = "EVOLUTE_" + evolvable.Grade;
+			evolute.Count = 2;
+			Items.Add(evolute);
 			var box = new MsgItem();
 			box.Type = box.Name = "HERO_BOX_SELECT_1";
 			box.Count = 1;
@@ -101,6 +109,7 @@ namespace GameServer
 			changes.Add("hero/disarmequip2", (q, r) => ((MsgHeroDisarmequip2Response)r).Hero = Disarm((MsgHeroDisarmequip2Request)q));
 			changes.Add("hero/villainpromote", (q, r) => Promote(Hero(((MsgHeroVillainpromoteRequest)q).Hero_id)));
 			changes.Add("hero/enchantequip", (q, r) => Enchant((MsgHeroEnchantequipRequest)q, (MsgHeroEnchantequipResponse)r));
+			changes.Add("hero/evoluteequip", (q, r) => Evolve((MsgHeroEvoluteequipRequest)q, (MsgHeroEvoluteequipResponse)r));
 			changes.Add("hero/refineequip", (q, r) => Refine(Equip(((MsgHeroRefineequipRequest)q).Equip_id), (MsgHeroRefineequipResponse)r));
 			changes.Add("hero/refineequipaccept", (q, r) => RefineAccept((MsgHeroRefineequipacceptRequest)q, (MsgHeroRefineequipacceptResponse)r));
 			changes.Add("hero/refineequipcancel", (q, r) => RefineResult(((MsgHeroRefineequipcancelRequest)q).Equip_id));
@@ -324,6 +333,34 @@ namespace GameServer
 			ingredients.ForEach(e => Equips.Remove(e));
 			equip.Enchant_level++;
 			response.Is_succeed = true;
+			response.Target_equip = equip;
+			response.Hero = Heroes.Find(h => h.Id == equip.Hero_id);
+		}
+
+		/// <summary>Takes a top-level equip to the next grade (its enchant back to 0), for its gold and one top-level
+		/// equip or one evolution stone of its grade.</summary>
+		void Evolve(MsgHeroEvoluteequipRequest request, MsgHeroEvoluteequipResponse response)
+		{
+			MsgEquip equip = Equip(request.Equip_id);
+			List<MsgEquip> ingredients = request.Ingredient_equip_ids.ConvertAll(Equip);
+			MsgItem stone = Items.Find(i => i.Type == "EVOLUTE_" + equip.Grade && i.Count > 0 && request.Ingredient_item_ids.Contains(i.Type));
+			int gold = stone != null ? equip.Evolution_stone_gold : equip.Evolution_gold;
+			if (equip.Enchant_level < 5 || ingredients.Count + (stone != null ? 1 : 0) != 1 || ingredients.Exists(e => e == equip || e.Enchant_level < 5) || Lord.Gold < gold)
+			{
+				throw new GameError("EC_EVOLVE", "Not evolvable now");
+			}
+			Lord.Gold -= gold;
+			if (stone != null)
+			{
+				stone.Count--;
+			}
+			foreach (MsgEquip ingredient in ingredients)
+			{
+				Disarm(ingredient);
+				Equips.Remove(ingredient);
+			}
+			equip.Grade = (int.Parse(equip.Grade) + 1).ToString();
+			equip.Enchant_level = 0;
 			response.Target_equip = equip;
 			response.Hero = Heroes.Find(h => h.Id == equip.Hero_id);
 		}

@@ -1,6 +1,7 @@
 // Server stand-in: the traits (skills) of heroes: three unlocked slots at level 1 and three trait
 // points a hero; a point and the gold of the slot's level (the setting's Hero_trait_cost) raise a
-// slot a level, up to TRAIT_LEVEL_MAX.
+// slot a level, up to TRAIT_LEVEL_MAX; a reset, for TRAIT_RESET_RUNE runes, takes the slots back to
+// level 1 and gives back the points spent on them.
 using System.Collections.Generic;
 using TTypes;
 
@@ -10,6 +11,7 @@ namespace GameServer
 	{
 		const int TRAIT_SLOTS = 3;
 		const int TRAIT_LEVEL_MAX = 5;
+		public const int TraitResetRune = 20;
 
 		void TraitState()
 		{
@@ -27,6 +29,8 @@ namespace GameServer
 			}
 			Heroes.FindAll(h => h.Traits == null).ForEach(GiveTraits);
 			changes.Add("hero/traitpoint", (q, r) => RaiseTrait((MsgHeroTraitpointRequest)q, (MsgHeroTraitpointResponse)r));
+			changes.Add("hero/resettraitinfo", (q, r) => ((MsgHeroResettraitinfoResponse)r).Need_rune = TraitResetRune);
+			changes.Add("hero/resettraitpoint", (q, r) => ((MsgHeroResettraitpointResponse)r).Hero = ResetTraits(Hero(((MsgHeroResettraitpointRequest)q).Hero_id)));
 		}
 
 		static void GiveTraits(MsgHero hero)
@@ -63,6 +67,22 @@ namespace GameServer
 			trait.Is_max_level = trait.Level >= TRAIT_LEVEL_MAX;
 			response.Hero = hero;
 			response.Level_up_trait = trait;
+		}
+
+		MsgHero ResetTraits(MsgHero hero)
+		{
+			if (Lord.Rune < TraitResetRune)
+			{
+				throw new GameError("EC_RUNE", "Not enough runes");
+			}
+			Lord.Rune -= TraitResetRune;
+			foreach (MsgTrait trait in hero.Traits)
+			{
+				hero.Levelup_event_count += trait.Level - 1;
+				trait.Level = 1;
+				trait.Is_max_level = false;
+			}
+			return hero;
 		}
 	}
 }
