@@ -128,12 +128,12 @@ public class StoreTests
         Host.Tap(shop.vip_bar.vipBtn);
         VipInfoPopup vip = Host.Shown<VipInfoPopup>();
         Assert.EndsWith(" " + server.Account.Lord.Vip_id, vip.labelTitle.text);
-        Assert.StartsWith("0 ", vip.myVipName.text);
+        Assert.StartsWith("VIP0 ", vip.myVipName.text);
         int perks = vip.grid.GetContentsRowCount();
         Assert.False(vip.GetButton("left_btn").gameObject.activeSelf);
 
         Host.Tap(vip.GetButton("right_btn"));
-        Assert.True(Host.Wait(() => vip.myVipName.text.StartsWith("1 ")));
+        Assert.True(Host.Wait(() => vip.myVipName.text.StartsWith("VIP1 ")));
         Assert.True(vip.grid.GetContentsRowCount() > perks);
         Assert.True(vip.GetButton("left_btn").gameObject.activeSelf);
         Assert.False(vip.GetButton("right_btn").gameObject.activeSelf);

@@ -45,7 +45,7 @@ namespace GameServer
 			vips[0].Need_point = 100;
 			vips[0].Buy_ap_chance = 3;
 			vips[0].Buy_ap_effect = 10;
-			vips.Add(new MsgVip { Id = "1", Name = "1", Need_point = 500, Buy_ap_chance = 5, Buy_ap_effect = 10, Can_battle_skip = true, Daily_reward_gold = 1000 });
+			vips.Add(new MsgVip { Id = "1", Name = "VIP1", Need_point = 500, Buy_ap_chance = 5, Buy_ap_effect = 10, Can_battle_skip = true, Daily_reward_gold = 1000 });
 			Lord.Vip_prices = new MsgVipPrices();
 			Lord.Vip_prices.Ap = new MsgVipPurchaseInfo { Effect = 10, Price = 2, Remain_chance = 3 };
 			Lord.Vip_prices.Morale = new MsgVipPurchaseInfo { Effect = 50, Price = 2, Remain_chance = 3 };

@@ -109,7 +109,8 @@ namespace GameServer
 
 			var vip = new MsgVip();
 			vip.Id = lord.Vip_id;
-			vip.Name = lord.Vip_id;
+			// A VIP name is "VIP" and its level, as the menu popup shows what follows its first three letters.
+			vip.Name = "VIP" + lord.Vip_id;
 
 			var setting = new MsgSetting();
 			setting.Mode_list = new List<string> { "NORMAL" };
@@ -160,6 +161,7 @@ namespace GameServer
 			UnitState();
 			CommentState();
 			TraitState();
+			ChaosCubeState();
 			AddExplore(resFolder);
 			AddBattles();
 			Legions();

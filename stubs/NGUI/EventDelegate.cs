@@ -1,14 +1,17 @@
 // Stand-in for NGUI's EventDelegate: a callback kept in the lists that widgets fire (onClick, onChange,
-// onFinished...). Execute calls the targets; one-shot entries are dropped after their call.
+// onFinished...). Execute calls the targets; one-shot entries are dropped after their call. A prefab's entry (a
+// target and a method name) is serialized, so it comes with an instantiated copy, bound to the copy's target.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
+[Serializable]
 public class EventDelegate
 {
 	public delegate void Callback();
 
+	[Serializable]
 	public class Parameter
 	{
 		public UnityEngine.Object obj;
@@ -19,9 +22,9 @@ public class EventDelegate
 		public Parameter(object value) { this.value = value; }
 	}
 
-	Callback mCallback;
-	MonoBehaviour mTarget;
-	string mMethodName;
+	[NonSerialized] Callback mCallback;
+	[SerializeField] MonoBehaviour mTarget;
+	[SerializeField] string mMethodName;
 	public bool oneShot;
 	public Parameter[] parameters = new Parameter[0];
 

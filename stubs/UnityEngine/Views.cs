@@ -5,7 +5,8 @@
 // array or list in order; an entry of a [Serializable] class binds its fields to its own children), else a field of a component type that the object carries is bound to it.
 // "field=value" sets a field of the line's components: an object of the same view, or another view (or a
 // class's blank prefab) by name, for an object field; a blank asset of that name for an art field (a clip);
-// else a number, flag, enum value or text; "field=none" leaves a field that the prefab doesn't set empty. What a
+// else a number, flag, enum value or text; for a list of handlers (a button's onClick) "Class.Method", the
+// method of the nearest Class at or above the line; "field=none" leaves a field that the prefab doesn't set empty. What a
 // view leaves out is filled blank, as for any placeholder.
 using System;
 using System.Collections;
@@ -89,7 +90,7 @@ namespace UnityEngine
 					var targets = line.go.components.Where(c => !(c is Transform))
 						.Select(c => new { c, f = EngineLoop.SerializedFields(c.GetType()).FirstOrDefault(f => f.Name == value.Key) }).Where(t => t.f != null);
 					var target = targets.FirstOrDefault() ?? throw new FormatException(file + ": no field " + value.Key + " on " + line.go.name);
-					target.f.SetValue(target.c, Parse(target.f.FieldType, value.Value, lines, file));
+					target.f.SetValue(target.c, Parse(target.f.FieldType, value.Value, lines, file, line.go));
 				}
 			foreach (Line line in lines)
 				foreach (Component c in line.go.components.Where(c => !(c is Transform)).ToList())
@@ -131,8 +132,17 @@ namespace UnityEngine
 			return type.IsClass && !typeof(Object).IsAssignableFrom(type) && type.IsDefined(typeof(SerializableAttribute), false) && type.GetConstructor(Type.EmptyTypes) != null;
 		}
 
-		static object Parse(Type type, string text, List<Line> lines, string file)
+		static object Parse(Type type, string text, List<Line> lines, string file, GameObject at)
 		{
+			Type handler = type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>) ? type.GetGenericArguments()[0] : null;
+			if (handler != null && handler.GetConstructor(new[] { typeof(MonoBehaviour), typeof(string) }) != null) {
+				// A handler that the prefab binds (NGUI's EventDelegate): the method of the nearest component of its class.
+				int dot = text.LastIndexOf('.');
+				Component owner = at.GetComponentInParent(EngineLoop.FindType(text.Substring(0, dot), typeof(MonoBehaviour)) ?? throw new FormatException(file + ": no class " + text));
+				IList list = (IList)Activator.CreateInstance(type);
+				list.Add(Activator.CreateInstance(handler, owner, text.Substring(dot + 1)));
+				return list;
+			}
 			if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type)) {
 				GameObject go = lines.Select(l => l.go).FirstOrDefault(g => g.name == text)
 					?? (Find(text) != null || EngineLoop.FindType(text, typeof(MonoBehaviour)) != null ? EngineLoop.Prefab(text, typeof(GameObject))

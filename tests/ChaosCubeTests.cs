@@ -1,0 +1,38 @@
+using System.Linq;
+using TTypes;
+using Xunit;
+
+// The chaos cube job: from the city the top menu's account button opens the menu popup, whose chaos
+// cube button opens the cubes (item/chaoscubeinfo); a cube's pick button picks it for its runes
+// (item/chaoscube), which gives its reward and takes one of its remains, and the popup shows the rest.
+[Collection("UnityEngine")]
+public class ChaosCubeTests
+{
+    readonly GameServer.Server server;
+
+    public ChaosCubeTests(StandIn standIn)
+    {
+        server = standIn.Server;
+        Host.ToCity(standIn);
+    }
+
+    [Fact]
+    public void AChaosCubeIsPickedFromTheMenu()
+    {
+        Host.Tap(Host.Find<TopMenu>().buttons, "account");
+        MenuPopup menu = Host.Shown<MenuPopup>();
+        Host.Tap(menu.transform.Find("chaoscube_btn"));
+        ChaosCubePopup cubes = Host.Shown<ChaosCubePopup>();
+        ChaosCubeCell cell = null;
+        Assert.True(Host.Wait(() => (cell = cubes.grid.GetCellComponent<ChaosCubeCell>(0, 0)) != null));
+        MsgChaosCube cube = server.Account.ChaosCubes.Single(c => c.Id == cell.cube.Id);
+        int remains = cube.Cube_remains, runes = server.Account.Lord.Rune, gold = server.Account.Lord.Gold;
+        Assert.Equal(remains.ToString(), cell.remain.text);
+
+        Host.Tap(cell.pickButton);
+        Assert.True(Host.Wait(() => (cell = cubes.grid.GetCellComponent<ChaosCubeCell>(0, 0)) != null && cell.remain.text == (remains - 1).ToString()));
+        Assert.Equal(remains - 1, cube.Cube_remains);
+        Assert.Equal(runes - cube.Usual_cost, server.Account.Lord.Rune);
+        Assert.Equal(gold + GameServer.Account.ChaosCubeGold, server.Account.Lord.Gold);
+    }
+}
