@@ -13,6 +13,8 @@ public class ChaosCubeTests
     public ChaosCubeTests(StandIn standIn)
     {
         server = standIn.Server;
+        // A lord with the runes of a pick, whatever the other tests spent.
+        server.Account.Lord.Rune += GameServer.Account.ChaosCubeCost;
         Host.ToCity(standIn);
     }
 

@@ -189,7 +189,8 @@ public class HeroesTests
     [Fact]
     public void TheShownHerosTraitsAreResetForRunes()
     {
-        // The heroes' first traits raised a level before the lord signs in.
+        // The heroes' first traits raised a level, and the runes of the reset, before the lord signs in.
+        server.Account.Lord.Rune += GameServer.Account.TraitResetRune;
         foreach (MsgHero hero in server.Account.Heroes.Where(h => h.Traits[0].Level == 1)) {
             hero.Traits[0].Level = 2;
             hero.Levelup_event_count--;
