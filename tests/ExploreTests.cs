@@ -38,7 +38,7 @@ public class ExploreTests
 		if ((string)name == "explore") {
 			var scene = Host.Find<ExploreScene>();
 			Fill(scene, 3, new Dictionary<Type, Component> {
-				{ typeof(SpawnManager), scene.spawnMgr }, { typeof(Spotlight), scene.spawnMgr.spotlight }, { typeof(BlackHoleManager), scene.blackholeMgr },
+				{ typeof(SpawnManager), scene.spawnMgr }, { typeof(Spotlight), scene.spawnMgr.spotlight }, { typeof(BlackHoleManager), scene.blackholeMgr }, { typeof(ExploreBanner), scene.spawnMgr.exploreBanner },
 			});
 			scene.spawnMgr.spotlight.radarAnim.gameObject.AddComponent<UIWidget>();
 			new GameObject("back_camera", typeof(Camera)) { layer = RenderLayerMethod.GetLayerNo(RenderLayer.EXPLORE_BACK1) }.transform.SetParent(scene.transform, false);
@@ -54,7 +54,7 @@ public class ExploreTests
 			// The banner's states, each with its button; the spawn cell; the boss spawn's icon.
 			ExploreBanner banner = scene.spawnMgr.exploreBanner;
 			banner.bannerSwitch.transform.SetParent(banner.buttonHandler.transform, false);
-			foreach (var state in new[] { "SCOUT/scout_banner", "BOSS/battle_banner", "SHIP/ship_banner" }) {
+			foreach (var state in new[] { "SCOUT/scout_banner", "BOSS/battle_banner", "SHIP/ship_banner", "WORM_HOLE/worm_hole_banner", "BLACK_HOLE/black_hole_banner" }) {
 				var shown = new GameObject(state.Split('/')[0]);
 				shown.transform.SetParent(banner.bannerSwitch.transform, false);
 				new GameObject(state.Split('/')[1], typeof(UIButton)).transform.SetParent(shown.transform, false);
@@ -114,12 +114,129 @@ public class ExploreTests
 			Assert.True(Host.Wait(() => banner.BannerState == SpawnBannerState.SHIP));
 			Host.Tap(banner.buttonHandler, "ship_banner");
 			var ship = Host.Shown<RandomShipPopup>();
-			Assert.Equal("Wanderer", ship.lordName.text);
+			Assert.Equal(server.Account.Field("1").Random_ship.Name, ship.lordName.text);
 			Host.Tap(ship.GetButton(RandomShipPopup.AWAY_BUTTON));
 			Assert.True(Host.Wait(() => !ship.IsVisible()));
 			Assert.Null(server.Account.Field("1").Random_ship);
 			// The banner goes back to the field's scout.
 			Assert.True(Host.Wait(() => banner.BannerState == SpawnBannerState.SCOUT));
+		} finally {
+			EventComponent.DeregisterListener("scene_changing", MakeScene);
+		}
+	}
+
+	[Fact]
+	public void AStrangersShipIsFollowedFromTheBannerAndItsLordIsAFriend()
+	{
+		EventComponent.RegisterListener("scene_changing", MakeScene);
+		try {
+			string lord = null;
+			ToTheField(server, field => {
+				server.Account.PutShip(field);
+				lord = field.Random_ship.Name;
+				server.Account.Friends.RemoveAll(f => f.Member.Name == lord);
+				field.Random_ship.Is_friend = false;
+			});
+			ExploreBanner banner = Host.Find<ExploreScene>().spawnMgr.exploreBanner;
+			Assert.True(Host.Wait(() => banner.BannerState == SpawnBannerState.SHIP));
+			Host.Tap(banner.buttonHandler, "ship_banner");
+			var ship = Host.Shown<RandomShipPopup>();
+			// A stranger's ship shows what a fight would win.
+			Assert.Equal("50", ship.rewardValue.text);
+			Host.Tap(ship.GetButton(RandomShipPopup.APPLY_BUTTON));
+			Assert.True(Host.Wait(() => !ship.IsVisible()));
+			Assert.Null(server.Account.Field("1").Random_ship);
+			Assert.Contains(server.Account.Friends, f => f.Member.Name == lord);
+			Assert.True(Host.Wait(() => banner.BannerState == SpawnBannerState.SCOUT));
+		} finally {
+			EventComponent.DeregisterListener("scene_changing", MakeScene);
+		}
+	}
+
+	[Fact]
+	public void AFriendsShipExchangesEnvoysFromTheBanner()
+	{
+		EventComponent.RegisterListener("scene_changing", MakeScene);
+		try {
+			MsgFriend friend = null;
+			ToTheField(server, field => {
+				// The ship's lord was followed before: his next ship is a friend's.
+				server.Account.PutShip(field);
+				if (!field.Random_ship.Is_friend) server.Account.Answer("land", "shipfollow", new MsgLandShipfollowRequest { Field_id = field.Field_id });
+				server.Account.PutShip(field);
+				friend = server.Account.Friends.Find(f => f.Member.Name == field.Random_ship.Name);
+				friend.Exchange_expires_in = -1;
+			});
+			ExploreBanner banner = Host.Find<ExploreScene>().spawnMgr.exploreBanner;
+			Assert.True(Host.Wait(() => banner.BannerState == SpawnBannerState.SHIP));
+			Host.Tap(banner.buttonHandler, "ship_banner");
+			var ship = Host.Shown<RandomShipPopup>();
+			Assert.Equal("x 1", ship.lpValue.text);
+			Host.Tap(ship.GetButton(RandomShipPopup.ENVOY_BUTTON));
+			Assert.True(Host.Wait(() => !ship.IsVisible()));
+			Assert.Null(server.Account.Field("1").Random_ship);
+			Assert.True(friend.Exchange_expires_in > 0);
+			Assert.True(Host.Wait(() => banner.BannerState == SpawnBannerState.SCOUT));
+		} finally {
+			EventComponent.DeregisterListener("scene_changing", MakeScene);
+		}
+	}
+
+	[Fact]
+	public void TheWormHoleFromTheBannerTakesThePartyHomeToTheCity()
+	{
+		EventComponent.RegisterListener("scene_changing", MakeScene);
+		try {
+			List<string> heroIds = ToTheField(server, server.Account.PutWormhole);
+			ExploreBanner banner = Host.Find<ExploreScene>().spawnMgr.exploreBanner;
+			Assert.True(Host.Wait(() => banner.BannerState == SpawnBannerState.WORM_HOLE));
+			Host.Tap(banner.buttonHandler, "worm_hole_banner");
+			var hole = Host.Shown<WormholePopup>();
+			Host.Tap(hole.GetButton(WormholePopup.RETURN_BUTTON));
+			// The notice of the way home, then the city.
+			Assert.True(Host.Wait(() => Application.loadedLevelName == "city"));
+			Assert.Null(server.Account.Field("1").Worm_hole);
+			Assert.Empty(server.Account.Parties);
+			Assert.Empty(com.evlalix.network.Net.Instance.GetParties());
+		} finally {
+			EventComponent.DeregisterListener("scene_changing", MakeScene);
+		}
+	}
+
+	[Fact]
+	public void TheBlackHoleIsEnteredFromTheBannerForItsCostAndItsFeverEndsIt()
+	{
+		EventComponent.RegisterListener("scene_changing", MakeScene);
+		try {
+			ToTheField(server, server.Account.PutBlackHole);
+			var scene = Host.Find<ExploreScene>();
+			SpawnManager spawns = scene.spawnMgr;
+			Assert.True(Host.Wait(() => spawns.exploreBanner.BannerState == SpawnBannerState.BLACK_HOLE));
+			int gold = server.Account.Lord.Gold;
+			Host.Tap(spawns.exploreBanner.buttonHandler, "black_hole_banner");
+			var hole = Host.Shown<BlackHolePopup>();
+			Assert.Equal("-100", hole.costValue.text);
+			Host.Tap(hole.GetButton(BlackHolePopup.ENTER_BUTTON));
+			// In the hole: its cost charged, its spawns shown.
+			Assert.True(Host.Wait(() => scene.blackholeMgr.IsInit()));
+			MsgField field = server.Account.Field("1");
+			Assert.Equal("BLACK_HOLE", field.Field_mode);
+			Assert.Equal(gold - 100, server.Account.Lord.Gold);
+			// Its spawns are cleared until it is fully explored; the next tap is its fever, which ends it.
+			int left = GameServer.Account.SPAWNS_A_FIELD;
+			Func<bool> ready = () => spawns.SpawnList?.Count == left && spawns.SpawnList[0].trigger.onClick.Count > 0 && ExploreSpawn.removedCell == null;
+			for (; !com.evlalix.network.Net.Instance.GetField("1").Field.IsFullyExplored(); left--) {
+				Assert.True(Host.Wait(ready), left + " left");
+				Host.Tap(spawns.SpawnList[0].trigger);
+			}
+			// The clears go to the server as the hole's bar fills (the client's field comes anew); then the fever.
+			MsgField counted = com.evlalix.network.Net.Instance.GetField("1").Field;
+			Assert.True(Host.Wait(() => com.evlalix.network.Net.Instance.GetField("1").Field != counted && ready()));
+			Assert.Equal(field.Pioneer_point_max, field.Pioneer_point);
+			Host.Tap(spawns.SpawnList[0].trigger);
+			Assert.True(Host.Wait(() => field.Black_hole == null));
+			Assert.Equal("NORMAL", field.Field_mode);
+			Assert.True(Host.Wait(() => !scene.blackholeMgr.IsInit() && spawns.exploreBanner.BannerState == SpawnBannerState.IDLE));
 		} finally {
 			EventComponent.DeregisterListener("scene_changing", MakeScene);
 		}
@@ -189,8 +306,13 @@ public class ExploreTests
 	static List<string> ToTheField(GameServer.Server server, Action<MsgField> events)
 	{
 		server.Account.Parties.Clear();
-		server.Account.NewRound(server.Account.Field("1"));
-		events(server.Account.Field("1"));
+		MsgField field = server.Account.Field("1");
+		// No event that an earlier run left there.
+		field.Random_ship = null; field.Worm_hole = null; field.Black_hole = null;
+		field.Field_mode = "NORMAL";
+		field.Pioneer_point_max = GameServer.Account.SPAWNS_A_FIELD;
+		server.Account.NewRound(field);
+		events(field);
 		SlideMenu.GoToStation();
 		Assert.True(Host.Wait(() => Application.loadedLevelName == "explore_map"));
 		var map = Host.Find<ExploreMapScene>();

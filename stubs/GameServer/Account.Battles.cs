@@ -1,8 +1,9 @@
 // Server stand-in: the battles of the one account. A boss fight on an explore field answers with a
-// battle report of the lord's party (attack) against the field's boss (defense), which the attack
-// wins in rounds of plain attacks (no battle rules here) and which rewards gold and food; "done"
-// hands the same report back under a report id and gives the lord its rewards, the report list
-// names each kept report, and report/replaybattle hands a kept report back by that id.
+// battle report of the lord's party (attack) against the field's boss (defense), or against a random
+// ship's hero, which the attack wins in rounds of plain attacks (no battle rules here) and which
+// rewards gold and food (the ship's fight reward); "done" hands the same report back under a report
+// id and gives the lord its rewards, the report list names each kept report, and
+// report/replaybattle hands a kept report back by that id.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -39,21 +40,27 @@ namespace GameServer
 		{
 			MsgField field = Field(request.Field_id);
 			List<string> heroIds = request.Hero_ids != null && request.Hero_ids.Count > 0 ? request.Hero_ids : Party(field.Field_id).Hero_ids;
+			response.Report = WonFight(field.Field_id, heroIds, request.Slot_ids, "", field.Boss_hero.Card_id, field.Boss_hero, "NORMAL_BOSS", new List<MsgReward> { Reward("GOLD", 100), Reward("FOOD", 50) });
+			response.Battle_id = "battle-" + (++battleSeq);
+			response.Field = field;
+		}
+
+		/// <summary>Begins a fight on a field that the lord's heroes win against one defender, kept until its "done".</summary>
+		MsgBattleReport WonFight(string fieldId, List<string> heroIds, List<int> slotIds, string lordId, string lordName, MsgHero defender, string typeHero, List<MsgReward> rewards)
+		{
 			MsgBattleReport report = new MsgBattleReport();
 			report.Type_battle = "PVE";
 			report.Type_battle_result = "TURN_OVER";
 			report.Type_party_winner = "ATTACK";
 			report.Is_finished = true;
-			report.Battle_party_attack = BattleParty(Lord.Id, Lord.Name, heroIds.Select(Hero).ToList(), request.Slot_ids, "NORMAL");
-			report.Battle_party_defense = BattleParty("", field.Boss_hero.Card_id, new List<MsgHero> { field.Boss_hero }, null, "NORMAL_BOSS");
+			report.Battle_party_attack = BattleParty(Lord.Id, Lord.Name, heroIds.Select(Hero).ToList(), slotIds, "NORMAL");
+			report.Battle_party_defense = BattleParty(lordId, lordName, new List<MsgHero> { defender }, null, typeHero);
 			report.Battle_turn_infos = Turns(report.Battle_party_attack, report.Battle_party_defense.Hero_infos[0]);
 			report.Turn_max = report.Battle_turn_infos.Count;
-			report.Rewards = new List<MsgReward> { Reward("GOLD", 100), Reward("FOOD", 50) };
+			report.Rewards = rewards;
 			Fill(report, 0, new HashSet<Type> { typeof(MsgBattleReport) });
-			fights[field.Field_id] = report;
-			response.Battle_id = "battle-" + (++battleSeq);
-			response.Field = field;
-			response.Report = report;
+			fights[fieldId] = report;
+			return report;
 		}
 
 		static MsgBattlePartyInfo BattleParty(string lordId, string lordName, List<MsgHero> heroes, List<int> slots, string typeHero)
@@ -130,8 +137,8 @@ namespace GameServer
 			return new MsgReport { Id = id, Link_id = id, Type_report = "BATTLE", Type_party = "ATTACK", Type_sentiment = "GOOD", Title = report.Battle_party_defense.Lord_name, Desc = "", Created_at = report.Created_at };
 		}
 
-		/// <summary>Ends the boss fight begun on the field: its report is kept under a new report id and its rewards (and the field's random pick) go to the lord.</summary>
-		void BossDone(string fieldId, MsgLandBossdoneResponse response)
+		/// <summary>Ends the fight begun on the field: its report is kept under a new report id and its rewards go to the lord.</summary>
+		string FightDone(string fieldId)
 		{
 			MsgBattleReport report;
 			if (!fights.TryGetValue(fieldId, out report))
@@ -139,11 +146,18 @@ namespace GameServer
 				throw new GameError("EC_BATTLE", "No fight on field " + fieldId);
 			}
 			fights.Remove(fieldId);
-			response.Report_id = "report-" + (Reports.Count + 1);
-			Reports[response.Report_id] = report;
-			response.Report = report;
+			string id = "report-" + (Reports.Count + 1);
+			Reports[id] = report;
 			Lord.Gold += report.Rewards.Where(w => w.Type_reward == "GOLD").Sum(w => w.Value);
 			Lord.Food += report.Rewards.Where(w => w.Type_reward == "FOOD").Sum(w => w.Value);
+			return id;
+		}
+
+		/// <summary>Ends the boss fight begun on the field (FightDone), and the field's random pick gives its first reward.</summary>
+		void BossDone(string fieldId, MsgLandBossdoneResponse response)
+		{
+			response.Report_id = FightDone(fieldId);
+			MsgBattleReport report = response.Report = Reports[response.Report_id];
 			response.Lord_simple = Lord;
 			response.Parties = Parties;
 			response.Party_heroes = report.Battle_party_attack.Hero_infos.Select(h => h.Hero_after).ToList();

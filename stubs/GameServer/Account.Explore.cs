@@ -1,6 +1,7 @@
 // Server stand-in: the explore map of the one account. Six areas of the NORMAL mode (the first
 // open), three fields an area (field ids 1-3, 11-13..., as the client's ExploreAreaId numbers them,
-// the first open), a few spawns a field and a boss; a party is set out on a field and recalled.
+// the first open), a few spawns a field and a boss; a party is set out on a field and recalled. A
+// random ship, a worm hole or a black hole is on a field only where a caller puts one (PutShip...).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,6 +18,8 @@ namespace GameServer
 		public List<MsgParty> Parties { get { return (List<MsgParty>)state["Parties"]; } }
 		public List<MsgField> ExploreFields { get { return (List<MsgField>)state["Fields"]; } }
 		readonly Dictionary<string, List<MsgSpawn>> spawns = new Dictionary<string, List<MsgSpawn>>();
+		// The other lord whose random ship is on each field.
+		readonly Dictionary<string, string> shipLords = new Dictionary<string, string>();
 
 		void AddExplore(string resFolder)
 		{
@@ -63,29 +66,148 @@ namespace GameServer
 			changes["land/pioneer"] = (q, r) => Pioneer((MsgLandPioneerRequest)q, (MsgLandPioneerResponse)r);
 			changes["land/fieldproceed"] = (q, r) => Proceed(((MsgLandFieldproceedRequest)q).Field_id, (MsgLandFieldproceedResponse)r);
 			changes["land/recall"] = (q, r) => Recall(((MsgLandRecallRequest)q).Field_id, (MsgLandRecallResponse)r);
-			// The ship is followed, sent away or traded with: it leaves the field.
-			changes["land/shipfollow"] = (q, r) => ((MsgLandShipfollowResponse)r).Field = ShipGone(((MsgLandShipfollowRequest)q).Field_id);
-			changes["land/shipleave"] = (q, r) => ((MsgLandShipleaveResponse)r).Field = ShipGone(((MsgLandShipleaveRequest)q).Field_id);
-			changes["land/shipexchange"] = (q, r) => ((MsgLandShipexchangeResponse)r).Field = ShipGone(((MsgLandShipexchangeRequest)q).Field_id);
+			// The ship's lord is followed (a friend at once), sent away, or, a friend, exchanges envoys; each sends the ship off.
+			changes["land/shipfollow"] = (q, r) => ((MsgLandShipfollowResponse)r).Field = ShipGone(((MsgLandShipfollowRequest)q).Field_id, id => Follow(id));
+			changes["land/shipleave"] = (q, r) => ((MsgLandShipleaveResponse)r).Field = ShipGone(((MsgLandShipleaveRequest)q).Field_id, null);
+			changes["land/shipexchange"] = (q, r) => ((MsgLandShipexchangeResponse)r).Field = ShipGone(((MsgLandShipexchangeRequest)q).Field_id, id => Exchange(Friend(id), new MsgFriendExchangeResponse()));
+			changes["land/shipfight"] = (q, r) => ShipFight((MsgLandShipfightRequest)q, (MsgLandShipfightResponse)r);
+			changes["land/shipfightdone"] = (q, r) => ShipFightDone(((MsgLandShipfightdoneRequest)q).Field_id, (MsgLandShipfightdoneResponse)r);
+			changes["land/wormhole"] = (q, r) => Wormhole((MsgLandWormholeRequest)q, (MsgLandWormholeResponse)r);
+			changes["land/blackhole"] = (q, r) => Blackhole((MsgLandBlackholeRequest)q, (MsgLandBlackholeResponse)r);
 		}
 
-		/// <summary>A random ship of a lord who is not a friend puts in at the field, for an hour.</summary>
+		/// <summary>A random ship of another lord of the planet (the last) puts in at the field, for an hour, with his head hero aboard.</summary>
 		public void PutShip(MsgField field)
 		{
-			var ship = new MsgRandomShip { Name = "Wanderer", Level = 5, Card_id = Heroes[0].Card_id, Lord_desc = "Ahoy", Legion_id = "none", Time_limit = 3600, Expires_in = 3600 };
+			MsgLegionMember lord = lords[lords.Count - 1];
+			var ship = new MsgRandomShip { Name = lord.Name, Level = lord.Level, Card_id = lord.Head_hero.Card_id, Lord_desc = "Ahoy", Legion_id = "none", Time_limit = 3600, Expires_in = 3600 };
+			ship.Is_friend = Friends.Exists(f => f.Member.Id == lord.Id);
+			ship.Send_lp = 1;
 			ship.Fight_reward = new MsgReward { Id = "GOLD", Type_reward = "GOLD", Name = "GOLD", Value = 50 };
+			var hero = new MsgHero { Id = "ship-" + field.Field_id, Card_id = lord.Head_hero.Card_id, Level = 5, Hp = 100, Hp_max = 100 };
+			ship.Heroes = new List<MsgHero> { hero };
 			field.Random_ship = ship;
+			shipLords[field.Field_id] = lord.Id;
 		}
 
-		MsgField ShipGone(string fieldId)
+		/// <summary>The ship leaves the field, after what its lord is done with (his id).</summary>
+		MsgField ShipGone(string fieldId, Action<string> withLord)
 		{
 			MsgField field = Field(fieldId);
 			if (field.Random_ship == null)
 			{
 				throw new GameError("EC_SHIP", "No ship on field " + fieldId);
 			}
+			if (withLord != null)
+			{
+				withLord(shipLords[fieldId]);
+			}
 			field.Random_ship = null;
 			return field;
+		}
+
+		/// <summary>The field's party fights the ship's hero and wins; the ship waits with the battle's id until its "done".</summary>
+		void ShipFight(MsgLandShipfightRequest request, MsgLandShipfightResponse response)
+		{
+			MsgField field = Field(request.Field_id);
+			MsgRandomShip ship = field.Random_ship;
+			if (ship == null || ship.Battle_id != null)
+			{
+				throw new GameError("EC_SHIP", "No ship to fight on field " + field.Field_id);
+			}
+			List<string> heroIds = request.Hero_ids != null && request.Hero_ids.Count > 0 ? request.Hero_ids : Party(field.Field_id).Hero_ids;
+			response.Report = WonFight(field.Field_id, heroIds, request.Slot_ids, shipLords[field.Field_id], ship.Name, ship.Heroes[0], "NORMAL", new List<MsgReward> { ship.Fight_reward });
+			response.Battle_id = ship.Battle_id = "battle-" + (++battleSeq);
+			response.Field = field;
+		}
+
+		/// <summary>Ends the ship's fight (its report kept, its reward to the lord); the beaten ship leaves.</summary>
+		void ShipFightDone(string fieldId, MsgLandShipfightdoneResponse response)
+		{
+			response.Report_id = FightDone(fieldId);
+			response.Report = Reports[response.Report_id];
+			response.Field = ShipGone(fieldId, null);
+			response.Lord = Lord;
+			response.Parties = Parties;
+			response.Party_heroes = response.Report.Battle_party_attack.Hero_infos.Select(h => h.Hero_after).ToList();
+		}
+
+		/// <summary>A worm hole opens on the field, for an hour.</summary>
+		public void PutWormhole(MsgField field)
+		{
+			field.Worm_hole = new MsgWormHole { Reduce_time = 600, Time_limit = 3600, Expires_in = 3600 };
+		}
+
+		/// <summary>The worm hole closes: with a recall the field's party goes through it and is home at once.</summary>
+		void Wormhole(MsgLandWormholeRequest request, MsgLandWormholeResponse response)
+		{
+			MsgField field = Field(request.Field_id);
+			if (field.Worm_hole == null)
+			{
+				throw new GameError("EC_WORMHOLE", "No worm hole on field " + field.Field_id);
+			}
+			field.Worm_hole = null;
+			if (request.Recall)
+			{
+				MsgParty party = Party(field.Field_id);
+				Parties.Remove(party);
+				response.Recalled_heroes = party.Hero_ids.Select(Hero).ToList();
+				response.Parties = Parties;
+				response.Tasks = Tasks;
+			}
+			response.Field = field;
+			response.Lord = Lord;
+		}
+
+		/// <summary>A black hole of one round opens on the field, for an hour; it takes gold to enter.</summary>
+		public void PutBlackHole(MsgField field)
+		{
+			field.Black_hole = new MsgBlackHole { Name = "Black hole", Round_remains = 1, Time_limit = 3600, Expires_in = 3600 };
+			field.Black_hole.Cost = new MsgCost { Type_cost = "GOLD", Cost_id = "GOLD", Cost_name = "GOLD", Need_count = 100 };
+		}
+
+		/// <summary>
+		/// Entering the black hole charges its cost and turns the field to its black hole spawns, each
+		/// worth one point (its combo count less one, as the client counts them there); staying out
+		/// closes the hole.
+		/// </summary>
+		void Blackhole(MsgLandBlackholeRequest request, MsgLandBlackholeResponse response)
+		{
+			MsgField field = Field(request.Field_id);
+			MsgBlackHole hole = field.Black_hole;
+			if (hole == null || field.Field_mode != "NORMAL" || request.Enter && Lord.Gold < hole.Cost.Need_count)
+			{
+				throw new GameError("EC_BLACKHOLE", "The black hole of field " + field.Field_id + " can't be entered");
+			}
+			if (request.Enter)
+			{
+				Lord.Gold -= hole.Cost.Need_count;
+				field.Field_mode = "BLACK_HOLE";
+				NewRound(field);
+				field.Pioneer_point_max = SPAWNS_A_FIELD - 1;
+				spawns[field.Field_id].ForEach(s => s.Rewards[0].Combo_count = 2);
+			}
+			else
+			{
+				field.Black_hole = null;
+			}
+			response.Field = field;
+			response.Spawns = spawns[field.Field_id];
+			response.Lord = Lord;
+		}
+
+		/// <summary>The black hole's round is over (its fever): at the last the field is back to its plain exploring.</summary>
+		void BlackHoleRoundOver(MsgField field)
+		{
+			if (--field.Black_hole.Round_remains > 0)
+			{
+				NewRound(field);
+				return;
+			}
+			field.Black_hole = null;
+			field.Field_mode = "NORMAL";
+			field.Pioneer_point_max = SPAWNS_A_FIELD;
+			NewRound(field);
 		}
 
 		/// <summary>An event on a field or an area (a boss, a super boss, a ship, a worm hole...), there only when this file puts one there.</summary>
@@ -150,14 +272,16 @@ namespace GameServer
 		/// <summary>
 		/// Clears the spawns at the request's positions by the field's party, as the client has
 		/// already counted them: each spawn's gold or food goes to the lord, its develop points to the
-		/// field, its action points are spent, and the answer names what each gave. A position holding
-		/// no spawn is passed over.
+		/// field (in a black hole its combo count less one), its action points are spent, and the
+		/// answer names what each gave. A position holding no spawn is passed over. Clears in a fully
+		/// explored black hole are its fever, which ends its round.
 		/// </summary>
 		void Pioneer(MsgLandPioneerRequest request, MsgLandPioneerResponse response)
 		{
 			MsgField field = Field(request.Field_id);
 			Party(field.Field_id);
 			List<MsgSpawn> list = spawns[field.Field_id];
+			bool blackHole = field.Field_mode == "BLACK_HOLE", fever = blackHole && field.Pioneer_point >= field.Pioneer_point_max;
 			foreach (int position in request.Positions ?? new List<int>())
 			{
 				MsgSpawn spawn = list.Find(s => s.Position == position);
@@ -170,7 +294,7 @@ namespace GameServer
 				Lord.Gold += reward.Type_reward == "GOLD" ? reward.Reward_value : 0;
 				Lord.Food += reward.Type_reward == "FOOD" ? reward.Reward_value : 0;
 				Lord.Action_point -= spawn.Need_action_point;
-				field.Pioneer_point += reward.Develop;
+				field.Pioneer_point += blackHole ? reward.Combo_count - 1 : reward.Develop;
 				var gain = new MsgPioneerGain();
 				gain.Type_spawn_gain = reward.Type_reward;
 				gain.Gain_amount = reward.Reward_value;
@@ -178,9 +302,13 @@ namespace GameServer
 				gain.Message = reward.Message;
 				response.Gains.Add(gain);
 			}
-			field.Spawn_count = list.Count;
+			if (fever)
+			{
+				BlackHoleRoundOver(field);
+			}
+			field.Spawn_count = spawns[field.Field_id].Count;
 			response.Field = field;
-			response.Spawns = list;
+			response.Spawns = spawns[field.Field_id];
 			response.Lord = Lord;
 		}
 
