@@ -12,6 +12,7 @@ using Xunit;
 // plays the server stand-in's report to BattleResultPopup, which shows the rewards, and goes back
 // to the scene it came from, the explore map, where the won stage's clear picks a random reward;
 // the mail's report list opens the fight's report, whose replay plays the same turns to the result.
+// A random ship on the field is fought the same way from its popup, back to the explore scene.
 [Collection("UnityEngine")]
 public class BattleTests : IDisposable
 {
@@ -108,8 +109,8 @@ public class BattleTests : IDisposable
 		return EngineLoop.RunFrames(frames, () => { Thread.Sleep(1); return done(); });
 	}
 
-	[Fact]
-	public void AnExploreBossFightFromTheBannerPlaysToItsResultBackToTheMapsStageClearAndItsReplayFromTheMailPlaysTheSame()
+	/// <summary>The start to the city, with the battle scene's content the host makes.</summary>
+	void ToCity()
 	{
 		// A device of its own, so that the download step fetches today's tables.
 		Application.persistentDataPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "battle-" + Guid.NewGuid().ToString("N"));
@@ -120,6 +121,12 @@ public class BattleTests : IDisposable
 		Assert.True(start.Run(), string.Join(", ", start.missing));
 		EngineLoop.RegisterScene("battle", BuildBattle);
 		EngineLoop.pace = false;
+	}
+
+	[Fact]
+	public void AnExploreBossFightFromTheBannerPlaysToItsResultBackToTheMapsStageClearAndItsReplayFromTheMailPlaysTheSame()
+	{
+		ToCity();
 		EventComponent.RegisterListener("scene_changing", ExploreTests.MakeScene);
 		try {
 			AttackPopup attack = ExploreTests.ToTheBoss(server);
@@ -153,11 +160,37 @@ public class BattleTests : IDisposable
 		}
 	}
 
+	[Fact]
+	public void ARandomShipFoughtFromTheBannerPlaysToItsResultBackToTheFieldAndTheShipIsGone()
+	{
+		ToCity();
+		EventComponent.RegisterListener("scene_changing", ExploreTests.MakeScene);
+		try {
+			List<string> heroIds = ExploreTests.ToTheField(server, server.Account.PutShip);
+			ExploreBanner banner = Host.Find<ExploreScene>().spawnMgr.exploreBanner;
+			Assert.True(Host.Wait(() => banner.BannerState == SpawnBannerState.SHIP));
+			Host.Tap(banner.buttonHandler, "ship_banner");
+			Host.Tap(Shown<RandomShipPopup>().GetButton(RandomShipPopup.ATTACK_BUTTON));
+			AttackPopup attack = Shown<AttackPopup>();
+			Assert.True(Until(() => attack.GetHeroIds().Count == heroIds.Count));
+			int gold = server.Account.Lord.Gold;
+			FightToItsResult(() => Host.Tap(attack.GetButton(AttackPopup.ATTACK_BUTTON)), () => server.Account.Reports.Values.Last(), "explore");
+			// The won fight's reward is the lord's, and the beaten ship has left the field.
+			Assert.Equal(heroIds, server.Account.Reports.Values.Last().Battle_party_attack.Hero_ids);
+			Assert.Equal(gold + 50, server.Account.Lord.Gold);
+			Assert.Null(server.Account.Field("1").Random_ship);
+			banner = Host.Find<ExploreScene>().spawnMgr.exploreBanner;
+			Assert.True(Until(() => banner.BannerState == SpawnBannerState.SCOUT), banner.BannerState + string.Join("\n", errors));
+		} finally {
+			EventComponent.DeregisterListener("scene_changing", ExploreTests.MakeScene);
+		}
+	}
+
 	/// <summary>
 	/// Starts a fight and plays it: every turn of the report, then BattleResultPopup with the
-	/// report's gold and food; its close goes back to the explore map.
+	/// report's rewards; its close goes back to the scene the fight came from (the explore map).
 	/// </summary>
-	void FightToItsResult(Action fight, Func<MsgBattleReport> played)
+	void FightToItsResult(Action fight, Func<MsgBattleReport> played, string back = "explore_map")
 	{
 		int turns = 0;
 		Action<object> counted = turn => turns++;
@@ -170,9 +203,9 @@ public class BattleTests : IDisposable
 		MsgBattleReport report = played();
 		Assert.NotEmpty(report.Battle_turn_infos);
 		Assert.Equal(report.Battle_turn_infos.Count, turns);
-		Assert.Equal(new[] { "GOLD 100", "FOOD 50" }, result.grid_reward.GetModel().GetItems().Cast<MsgReward>().Select(r => r.Type_reward + " " + r.Value));
+		Assert.Equal(report.Rewards.Select(r => r.Type_reward + " " + r.Value), result.grid_reward.GetModel().GetItems().Cast<MsgReward>().Select(r => r.Type_reward + " " + r.Value));
 		errors.Clear();
 		Host.Tap(result.GetButton(PopupBase.BTN_CLOSE));
-		Assert.True(Until(() => Application.loadedLevelName == "explore_map"), Application.loadedLevelName + string.Join("\n", errors));
+		Assert.True(Until(() => Application.loadedLevelName == back), Application.loadedLevelName + string.Join("\n", errors));
 	}
 }

@@ -303,7 +303,7 @@ public class ExploreTests
 	}
 
 	/// <summary>From the city to the first field's explore scene, as a new round whose field has what the server puts on it.</summary>
-	static List<string> ToTheField(GameServer.Server server, Action<MsgField> events)
+	internal static List<string> ToTheField(GameServer.Server server, Action<MsgField> events)
 	{
 		server.Account.Parties.Clear();
 		MsgField field = server.Account.Field("1");

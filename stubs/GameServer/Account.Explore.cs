@@ -111,7 +111,7 @@ namespace GameServer
 		{
 			MsgField field = Field(request.Field_id);
 			MsgRandomShip ship = field.Random_ship;
-			if (ship == null || ship.Battle_id != null)
+			if (ship == null || !string.IsNullOrEmpty(ship.Battle_id))
 			{
 				throw new GameError("EC_SHIP", "No ship to fight on field " + field.Field_id);
 			}
