@@ -110,6 +110,8 @@ public class MainQuestTests
         } finally {
             EventComponent.DeregisterListener("scene_changing", ExploreTests.MakeScene);
             account.MainQuest = null;
+            // The fought field stays in the explore scene's static for the next run, which would take it as just fought.
+            ExploreScene.preField = null;
         }
     }
 }
