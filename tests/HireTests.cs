@@ -18,21 +18,29 @@ public class HireTests
         Host.ToCity(standIn);
     }
 
-    [Fact]
-    public void ADrawOfAHeldCardBreaksItsLimit()
+    /// <summary>Opens the shop's lottery tab and buys the draw of that type, confirmed.</summary>
+    static void Buy(string type)
     {
         Host.Tap(Host.Find<TopMenu>().buttons, "shop_btn");
         var tab = Host.Shown<ShopPopup>().tabs.GetTab<StoreLotteryTab>();
         Host.Tap(tab.tabButton);
         StoreLotteryCell cell = null;
-        Assert.True(Host.Wait(() => (cell = tab.lotteryGrid.GetCellComponent<StoreLotteryCell>(0, 0)) != null));
+        Assert.True(Host.Wait(() => {
+            tab.lotteryGrid.ForEach<StoreLotteryCell>(c => (cell = c).labelTitle.text != type);
+            return cell != null && cell.labelTitle.text == type;
+        }));
+        Host.Tap(cell.button);
+        Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
+    }
+
+    [Fact]
+    public void ADrawOfAHeldCardBreaksItsLimit()
+    {
         int gold = server.Account.Lord.Gold, count = server.Account.Heroes.Count;
         MsgHero held = server.Account.Heroes.First();
         int levelMax = held.Level_max;
 
-        Host.Tap(cell.button);
-        ConfirmPopup confirm = Host.Shown<ConfirmPopup>();
-        Host.Tap(confirm.GetButtonObject(ConfirmPopup.OK));
+        Buy("NORMAL");
         HirePopup hire = Host.Shown<HirePopup>();
         Assert.Equal(gold - server.Account.Picks[0].Need_cost, server.Account.Lord.Gold);
         Assert.Equal(count, server.Account.Heroes.Count);
@@ -41,6 +49,20 @@ public class HireTests
         LimitBreakPopup limit = Host.Shown<LimitBreakPopup>();
         Assert.True(Host.Wait(() => limit.levelTo.text != ""));
         Assert.Equal("[b]MAX [65FF02]Lv." + held.Level_max + "[-][/b]", limit.levelTo.text);
+    }
+
+    [Fact]
+    public void ADrawOfANewCardGivesItsHero()
+    {
+        int count = server.Account.Heroes.Count;
+        Buy("PREMIUM");
+        HirePopup hire = Host.Shown<HirePopup>();
+        Assert.Equal(count + 1, server.Account.Heroes.Count);
+        MsgHero drawn = server.Account.Heroes.Last();
+        Assert.NotEqual("SPECIAL", drawn.Grade);
+        Assert.True(Host.Wait(() => hire.heroName.text == drawn.Name && hire.detailView.gameObject.activeSelf));
+        Assert.True(hire.switch_new.Is(true));
+        Assert.Contains(com.evlalix.network.Net.Instance.GetHeroes().GetHeroes(), h => h.Id == drawn.Id);
     }
 
     [Fact]
