@@ -66,6 +66,31 @@ public class HireTests
     }
 
     [Fact]
+    public void APlatinumDrawGivesTheChosenOfThree()
+    {
+        int count = server.Account.Heroes.Count;
+        Buy("PREMIUM_PLATINUM");
+        // The three offered are shown first, each closed in turn.
+        HirePopup offered = Host.Shown<HirePopup>();
+        Assert.True(Host.Wait(() => {
+            Host.Tap(offered.GetButtonObject(PopupBase.BTN_CLOSE));
+            return !offered.IsVisible();
+        }));
+        HireSelectPopup select = Host.Shown<HireSelectPopup>();
+        Assert.Equal(count, server.Account.Heroes.Count);
+        // The cells take their heroes after the popup shows.
+        Assert.True(Host.Wait(() => {
+            Host.Tap(select.cells[0].button);
+            return select.cells[0].toggle.value;
+        }));
+        Host.Tap(select.GetButtonObject("ok_btn"));
+        Assert.True(Host.Wait(() => !select.IsVisible()));
+        Assert.Equal(count + 1, server.Account.Heroes.Count);
+        string chosen = server.Account.Heroes.Last().Id;
+        Assert.Contains(com.evlalix.network.Net.Instance.GetHeroes().GetHeroes(), h => h.Id == chosen);
+    }
+
+    [Fact]
     public void AHeroComesOutOfAHeroBox()
     {
         Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.INVENTORY.ToString());
