@@ -91,6 +91,18 @@ public class HireTests
     }
 
     [Fact]
+    public void ADenmaDrawIsRevealedBeforeItsHero()
+    {
+        int gold = server.Account.Lord.Gold;
+        Buy("DENMA");
+        DenmaPickPopup denma = Host.Shown<DenmaPickPopup>();
+        Assert.Equal(gold - server.Account.Picks.Single(p => p.Type_pick == "DENMA").Need_cost, server.Account.Lord.Gold);
+        HirePopup hire = Host.Shown<HirePopup>();
+        Assert.True(Host.Wait(() => !denma.IsVisible()));
+        Assert.True(hire.switch_premium.Is("premium"));
+    }
+
+    [Fact]
     public void AHeroComesOutOfAHeroBox()
     {
         Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.INVENTORY.ToString());

@@ -65,9 +65,21 @@ namespace UnityEngine
 	/// <summary>Holds the clips and which one plays; a clip plays for its length in game time.</summary>
 	public class Animation : Behaviour, IEnumerable
 	{
-		readonly List<AnimationState> states = new List<AnimationState>();
+		readonly List<AnimationState> held = new List<AnimationState>();
 		AnimationClip defaultClip;
 		float startedAt;
+		/// <summary>The clips that the prefab holds (a view's "animations=a,b"), taken in as states when first asked for.</summary>
+		[SerializeField] AnimationClip[] animations;
+
+		List<AnimationState> states
+		{
+			get {
+				AnimationClip[] taken = animations;
+				animations = null;
+				if (taken != null) foreach (AnimationClip c in taken) AddClip(c, c.name);
+				return held;
+			}
+		}
 
 		public AnimationClip clip { get { return defaultClip; } set { defaultClip = value; if (value != null && this[value.name] == null) AddClip(value, value.name); } }
 		public AnimationState this[string name] { get { return states.FirstOrDefault(s => s.name == name); } }
