@@ -6,7 +6,8 @@ using Xunit;
 // draws (item/shop); a draw's buy button, after its confirmation, draws a hero for its gold (hero/pick).
 // A card the lord holds already merges into the held hero, which the hire popup shows and the limit
 // break popup raises. A hero box from the inventory's item tab offers the cards (item/heroboxinfo);
-// the chosen one's hero comes out of it (item/heroboxselect).
+// the chosen one's hero comes out of it (item/heroboxselect). The slide menu's collection button shows the
+// wiki's cards by grade, the held ones collected (hero/wikilist2), and pays a full set (hero/wikicollectionreward).
 [Collection("UnityEngine")]
 public class HireTests
 {
@@ -100,6 +101,32 @@ public class HireTests
         HirePopup hire = Host.Shown<HirePopup>();
         Assert.True(Host.Wait(() => !denma.IsVisible()));
         Assert.True(hire.switch_premium.Is("premium"));
+    }
+
+    [Fact]
+    public void TheCollectionShowsTheHeldCardsAndPaysAFullSet()
+    {
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), "collection");
+        HeroCollectionPopup popup = Host.Shown<HeroCollectionPopup>();
+        var cells = new System.Collections.Generic.List<CollectionCell>();
+        Assert.True(Host.Wait(() => {
+            cells.Clear();
+            popup.heroGrid.ForEach<CollectionCell>(c => cells.Add(c));
+            return cells.Count > 0 && cells.All(c => c.button.onClick.Count > 0);
+        }));
+        string[] cards = System.IO.File.ReadAllLines(System.IO.Path.Combine(GameServer.Program.FindRes(), "table", "hero_wiki.csv")).Skip(1).Select(l => l.Split(',')[0]).ToArray();
+        Assert.Equal(cards.Length, cells.Count);
+        Assert.Equal(cards.Count(c => server.Account.Heroes.Exists(h => h.Card_id == c)), cells.Count(c => !c.grayObj.activeSelf));
+
+        int gold = server.Account.Lord.Gold;
+        CollectionListCell set = null;
+        Assert.True(Host.Wait(() => (set = popup.collectionGrid.GetCellComponent<CollectionListCell>(0, 0)) != null && set.data != null));
+        Host.Tap(set.button);
+        Assert.True(Host.Wait(() => popup.collectionView.getBtn.isEnabled));
+        Host.Tap(popup.collectionView.getBtn);
+        Assert.True(Host.Wait(() => popup.collectionView.getStamp.activeSelf));
+        Assert.True(server.Account.Collection.Is_rewarded);
+        Assert.Equal(gold + GameServer.Account.CollectionGold, server.Account.Lord.Gold);
     }
 
     [Fact]

@@ -157,6 +157,7 @@ namespace GameServer
 			HeroesAndItems();
 			GemState();
 			HireState(resFolder);
+			CollectionState();
 			UnitState();
 			CommentState();
 			TraitState();
