@@ -8,6 +8,7 @@ using Xunit;
 // break popup raises. A hero box from the inventory's item tab offers the cards (item/heroboxinfo);
 // the chosen one's hero comes out of it (item/heroboxselect). The slide menu's collection button shows the
 // wiki's cards by grade, the held ones collected (hero/wikilist2), and pays a full set (hero/wikicollectionreward).
+// The top menu's mastery icon shows the beads (hero/masterlist); one at its level pays its reward (hero/masterreward).
 [Collection("UnityEngine")]
 public class HireTests
 {
@@ -127,6 +128,26 @@ public class HireTests
         Assert.True(Host.Wait(() => popup.collectionView.getStamp.activeSelf));
         Assert.True(server.Account.Collection.Is_rewarded);
         Assert.Equal(gold + GameServer.Account.CollectionGold, server.Account.Lord.Gold);
+    }
+
+    [Fact]
+    public void AMasteryBeadAtItsLevelPaysItsReward()
+    {
+        LeftIconGridCell icon = null;
+        Assert.True(Host.Wait(() => {
+            Host.Find<TopMenu>().left_grid.ForEach<LeftIconGridCell>(c => !(icon = c).mastery_btn.gameObject.activeSelf);
+            return icon != null && icon.mastery_btn.gameObject.activeSelf;
+        }));
+        Host.Tap(icon.mastery_btn);
+        MasteryPopup popup = Host.Shown<MasteryPopup>();
+        MsgHeroBead bead = server.Account.Mastery.Beads[0];
+        MsgItem item = server.Account.Items.Single(i => i.Type == bead.Rewards[0].Id);
+        int count = item.Count;
+        Assert.True(Host.Wait(() => popup.GetButton("recieve_btn").isEnabled));
+        Host.Tap(popup.GetButton("recieve_btn"));
+        Host.Shown<TitleMessagePopup>();
+        Assert.Contains(bead.Master_id, server.Account.Mastery.Rewarded_master_ids);
+        Assert.Equal(count + bead.Rewards[0].Value, item.Count);
     }
 
     [Fact]

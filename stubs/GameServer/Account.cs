@@ -158,6 +158,7 @@ namespace GameServer
 			GemState();
 			HireState(resFolder);
 			CollectionState();
+			MasteryState();
 			UnitState();
 			CommentState();
 			TraitState();

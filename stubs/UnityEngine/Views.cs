@@ -5,7 +5,7 @@
 // array or list in order; an entry of a [Serializable] class binds its fields to its own children), else a field of a component type that the object carries is bound to it.
 // "field=value" sets a field of the line's components: an object of the same view, or another view (or a
 // class's blank prefab) by name, for an object field; a blank asset of that name for an art field (a clip),
-// blank assets of the names by commas for a list of art (an Animation's animations=a,b);
+// the same for each name by commas for a list field (an Animation's animations=a,b, objects of the view);
 // else a number, flag, enum value or text; "field=none" leaves a field that the prefab doesn't set empty. What a
 // view leaves out is filled blank, as for any placeholder.
 using System;
@@ -141,7 +141,7 @@ namespace UnityEngine
 				return Bind(type, go);
 			}
 			if (type.IsArray && typeof(Object).IsAssignableFrom(type.GetElementType())) {
-				// A list of art (an Animation's clips): the names by commas.
+				// A list of art or of the view's objects (an Animation's clips): the names by commas.
 				string[] names = text.Split(',');
 				Array items = Array.CreateInstance(type.GetElementType(), names.Length);
 				for (int i = 0; i < names.Length; i++) items.SetValue(Parse(type.GetElementType(), names[i], lines, file), i);
