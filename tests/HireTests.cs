@@ -8,14 +8,18 @@ using Xunit;
 // break popup raises. A hero box from the inventory's item tab offers the cards (item/heroboxinfo);
 // the chosen one's hero comes out of it (item/heroboxselect). The slide menu's collection button shows the
 // wiki's cards by grade, the held ones collected (hero/wikilist2), and pays a full set (hero/wikicollectionreward).
+// A hero search quest's guide opens the tavern's search tab (building/tavern); a search sends a hero out
+// for gold (hero/search, a SEARCH task) and its end brings back a hero (task/search).
 // The top menu's mastery icon shows the beads (hero/masterlist); one at its level pays its reward (hero/masterreward).
 [Collection("UnityEngine")]
 public class HireTests
 {
     readonly GameServer.Server server;
+    readonly StandIn standIn;
 
     public HireTests(StandIn standIn)
     {
+        this.standIn = standIn;
         server = standIn.Server;
         Host.ToCity(standIn);
     }
@@ -148,6 +152,43 @@ public class HireTests
         Host.Shown<TitleMessagePopup>();
         Assert.Contains(bead.Master_id, server.Account.Mastery.Rewarded_master_ids);
         Assert.Equal(count + bead.Rewards[0].Value, item.Count);
+    }
+
+    [Fact]
+    public void ATavernSearchBringsBackAHero()
+    {
+        MsgQuest quest = server.Account.Quest("Q", "HERO_SEARCH");
+        quest.Is_completed = false;
+        server.Account.Quests.Add(quest);
+        try {
+            Host.ToCity(standIn);
+            Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.QUEST.ToString());
+            QuestTab quests = Host.Shown<QuestPopup>().tabs.tabs.Cast<QuestTab>().First(t => t.tabType == QuestType.General);
+            Host.Tap(quests.tabButton);
+            QuestCell cell = null;
+            Assert.True(Host.Wait(() => (cell = Enumerable.Range(0, quests.grid.GetRowCount())
+                .Select(r => quests.grid.GetCellComponent<QuestCell>(r, 0)).FirstOrDefault(c => c != null && c.title.text == quest.Title)) != null));
+            Host.Tap(cell.naviBtn);
+        } finally {
+            server.Account.Quests.Remove(quest);
+        }
+        var tab = Host.Shown<HeroSearchPopup>().tabs.GetTab<HeroSearchTab>();
+        Assert.True(Host.Wait(() => tab.IsVisible() && tab.goldReq.text != ""));
+        int gold = server.Account.Lord.Gold, picked = server.Account.Heroes.Sum(h => h.Level_max);
+
+        Host.Tap(tab.GetComponent<ButtonHandler>(), HeroSearchTab.PICK_1_BUTTON);
+        HeroNewSelectPopup select = Host.Shown<HeroNewSelectPopup>();
+        Assert.True(Host.Wait(() => select.selectView.GetSelectedHero(0) != null));
+        Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
+        Assert.True(Host.Wait(() => tab.heroTask.GetTask() != null));
+        MsgTask task = server.Account.Tasks.Single(t => t.Type_task == "SEARCH");
+        Assert.Equal(gold - server.Account.Search.Search_options[0].Need_gold, server.Account.Lord.Gold);
+
+        Assert.True(Host.Wait(() => tab.heroTask.progress.GetData().IsOver()));
+        Host.Tap(tab.heroTask.button);
+        Host.Shown<HirePopup>();
+        Assert.DoesNotContain(task, server.Account.Tasks);
+        Assert.True(picked < server.Account.Heroes.Sum(h => h.Level_max));
     }
 
     [Fact]

@@ -167,7 +167,7 @@ public class Navigator : Singleton<Navigator>
 					Notice.ShowRawText(Message.Get("5336"));
 				}
 				else if (action.option != null && action.option.Contains("_tab")) {
-					PopupManager.OpenNamed<PopupBase>(action.target, null, delegate(PopupBase p) {
+					PopupManager.OpenNamed<PopupBase>(action.target, null, null, delegate(PopupBase p) {
 						if (p.tabs != null) {
 							p.tabs.SetActiveTab(action.option);
 						}

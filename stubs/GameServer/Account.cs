@@ -174,6 +174,7 @@ namespace GameServer
 			DenState();
 			VisitorState();
 			WorldBossState();
+			SearchState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
