@@ -5,7 +5,8 @@ using Xunit;
 // The hire jobs: from the city the top menu's shop button opens the shop, whose lottery tab lists the
 // draws (item/shop); a draw's buy button, after its confirmation, draws a hero for its gold (hero/pick).
 // A card the lord holds already merges into the held hero, which the hire popup shows and the limit
-// break popup raises. A hero box from the inventory's item tab offers the cards (item/heroboxinfo);
+// break popup raises; a premium draw gives a card not held yet, a platinum draw offers three of which
+// the select popup keeps one (hero/select), a denma draw is revealed before the hire popup. A hero box from the inventory's item tab offers the cards (item/heroboxinfo);
 // the chosen one's hero comes out of it (item/heroboxselect). The slide menu's collection button shows the
 // wiki's cards by grade, the held ones collected (hero/wikilist2), and pays a full set (hero/wikicollectionreward).
 // A hero search quest's guide opens the tavern's search tab (building/tavern); a search sends a hero out
