@@ -158,6 +158,8 @@ namespace GameServer
 			HeroesAndItems();
 			GemState();
 			HireState(resFolder);
+			CollectionState();
+			MasteryState();
 			UnitState();
 			CommentState();
 			TraitState();
@@ -176,6 +178,7 @@ namespace GameServer
 			WorldBossState();
 			PortalState();
 			GoodsState();
+			SearchState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
