@@ -60,7 +60,6 @@ namespace GameStart
 
 		/// <summary>The classes not in the build yet that the run needed, by name; the run stops at the first.</summary>
 		public readonly List<string> missing = new List<string>();
-		bool crossSceneMade;
 		Func<bool> timeUp;
 
 		public static int Main(string[] args)
@@ -131,10 +130,11 @@ namespace GameStart
 				return;
 			}
 			Type type = Find(className);
-			Type[] crossTypes = crossSceneMade ? new Type[0] : CrossScene.Select(Find).ToArray();
+			// A restart (Initializer.Dispose) drops the Initializer and the network layer and loads "download": those are made again.
+			Type[] crossTypes = CrossScene.Select(Find).Where(t => t == null || UnityEngine.Object.FindObjectOfType(t) == null
+				|| t == typeof(com.evlalix.network.LzServer) && com.evlalix.network.Net.Instance == null).ToArray();
 			if (missing.Count > 0) return;
-			crossSceneMade = true;
-			var root = new GameObject("singleton");
+			var root = GameObject.Find("singleton") ?? new GameObject("singleton");
 			UnityEngine.Object.DontDestroyOnLoad(root);
 			foreach (Type crossType in crossTypes) {
 				Component made = EngineLoop.CreatePlaceholder(crossType.Name, crossType, root.transform);

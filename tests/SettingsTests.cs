@@ -1,3 +1,4 @@
+using System.Linq;
 using config.ex;
 using com.evlalix.network;
 using UnityEngine;
@@ -42,5 +43,31 @@ public class SettingsTests
         Assert.False(buttons.GetButton("raid_check").isEnabled);
         GamePrefs.SetBool(PrefId.SETTING_PUSH, true);
         GamePrefs.SetBool(PrefId.SETTING_DEV, true);
+    }
+
+    [Fact]
+    public void ALanguageChangeRestartsTheGameToTheCityInThatLanguage()
+    {
+        Host.Tap(Host.Find<TopMenu>().buttons, "setting_btn");
+        SettingPopup popup = Host.Shown<SettingPopup>();
+        var tab = popup.tabs.GetTab<AccountSettingTab>();
+        Host.Tap(tab.tabButton);
+        Host.Tap(tab.GetComponent<ButtonHandler>(), AccountSettingTab.LANGUAGE_BUTTON);
+        LanguagePopup languages = Host.Shown<LanguagePopup>();
+        Assert.Equal(SystemLanguage.English, languages.iconGrid.GetSelectedDataList<ChannelInfo>().Single().lang);
+        EngineLoop.Frame();
+        Host.Tap(languages.iconGrid.GetCellComponent<LanguageCell>(1, 0));
+        try
+        {
+            Host.Tap(languages.GetButtonObject(LanguagePopup.OK_BUTTON));
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "download"));
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "city" && Net.Instance != null && Net.Instance.GetLord() != null));
+            Assert.Equal("확인", Message.Get("OK"));
+        }
+        finally
+        {
+            GamePrefs.SetEnum(PrefId.LANG, SystemLanguage.English);
+            Message.SetLanguage(SystemLanguage.English);
+        }
     }
 }
