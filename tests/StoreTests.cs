@@ -7,7 +7,8 @@ using Xunit;
 // the shop; its item tab lists the rune-priced goods, a cell's buy button opens the quantity list and
 // a row buys that many (item/buy); a row that costs more runes than the lord has sends nothing and
 // opens the guide to the runes. Cash: the top menu's rune button opens the rune tab, whose cell buys
-// through the platform's market, which answers unpaid: no delivery, the runes stay. The top menu's
+// through the platform's market, which has no prices (the cell shows the code's stand-in text) and answers
+// unpaid: no delivery, the runes stay. The top menu's
 // buy-AP button buys AP for runes at the VIP's price; the item tab sells a package of items for runes;
 // the shop's VIP bar opens the VIP levels and their perks.
 [Collection("UnityEngine")]
@@ -68,7 +69,13 @@ public class StoreTests
         Host.Tap(message.GetButtonObject(MessagePopup.OK));
         Assert.True(Host.Wait(() => !message.IsVisible()));
 
-        Host.Tap(tab.runeGrid.GetCellComponent<StoreRuneCell>(0, 0).buyButton);
+        // Without the market's prices the cell shows the code's stand-in text beside the runes it gives.
+        StoreRuneCell cell = tab.runeGrid.GetCellComponent<StoreRuneCell>(0, 0);
+        MsgCashItem cash = server.Account.CashItems.Single();
+        Assert.Equal("price", cell.price.text);
+        Assert.Equal(Message.Get("5875", cash.Rune_count), cell.runeCount.text);
+
+        Host.Tap(cell.buyButton);
         ConfirmPopup confirm = Host.Shown<ConfirmPopup>();
         Host.Tap(confirm.GetButtonObject(ConfirmPopup.OK));
         message = Host.Shown<MessagePopup>();

@@ -11,6 +11,7 @@ namespace GameServer
 	{
 		public readonly List<MsgShopItem> ShopItems = new List<MsgShopItem>();
 		public readonly List<MsgPackItem> ShopPackages = new List<MsgPackItem>();
+		public List<MsgCashItem> CashItems { get { return (List<MsgCashItem>)state["Cash_items"]; } }
 
 		void OpenStore()
 		{
@@ -132,7 +133,7 @@ namespace GameServer
 
 		void CashItem(string type)
 		{
-			if (!((List<MsgCashItem>)state["Cash_items"]).Exists(c => c.Type == type))
+			if (!CashItems.Exists(c => c.Type == type))
 			{
 				throw new GameError("EC_NOT_FOUND", "No cash item " + type);
 			}
