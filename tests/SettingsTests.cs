@@ -70,4 +70,25 @@ public class SettingsTests
             Message.SetLanguage(SystemLanguage.English);
         }
     }
+
+    [Fact]
+    public void ACouponFromTheEventTabIsGoodOnce()
+    {
+        Host.Tap(Host.Find<TopMenu>().buttons, "setting_btn");
+        SettingPopup popup = Host.Shown<SettingPopup>();
+        var tab = popup.tabs.GetTab<EventSettingTab>();
+        Host.Tap(tab.tabButton);
+        string number = server.Account.Coupons.Keys.First();
+        tab.couponInput.value = number;
+        Host.Tap(tab.GetComponent<ButtonHandler>(), "coupon_btn");
+        CouponResultPopup result = Host.Shown<CouponResultPopup>();
+        Assert.Equal(Message.Get("COUPON_SUCCESS"), result.detail.text);
+        Assert.True(server.Account.Coupons[number]);
+
+        Host.Tap(result.GetButtonObject("confirm_btn"));
+        Assert.True(Host.Wait(() => result.Window.Status == UIPanelStatus.Hidden));
+        Host.Tap(tab.GetComponent<ButtonHandler>(), "coupon_btn");
+        result = Host.Shown<CouponResultPopup>();
+        Assert.Equal(Message.Get("COUPON_USED"), result.detail.text);
+    }
 }

@@ -1,5 +1,6 @@
 // Server stand-in: the settings. The account holds a value for every push setting type that the
 // client's settings tab names (the client changes only a type it holds); auth/pushsetting sets one.
+// Coupons: a number is good once (auth/coupon answers SUCCESS, then USED); another is INVALID.
 using System.Collections.Generic;
 using TTypes;
 
@@ -7,6 +8,8 @@ namespace GameServer
 {
 	public partial class Account
 	{
+		/// <summary>The coupon numbers, each with whether it was used.</summary>
+		public readonly Dictionary<string, bool> Coupons = new Dictionary<string, bool> { { "WELCOME1", false } };
 		public List<MsgPushSetting> PushSettings { get { return (List<MsgPushSetting>)state["Push_settings"]; } }
 
 		void HoldPushSettings()
@@ -18,6 +21,18 @@ namespace GameServer
 				setting.Value = true;
 				PushSettings.Add(setting);
 			}
+			changes["auth/coupon"] = (q, r) => ((MsgAuthCouponResponse)r).Type_coupon_result = UseCoupon(((MsgAuthCouponRequest)q).Coupon_number);
+		}
+
+		string UseCoupon(string number)
+		{
+			bool used;
+			if (number == null || !Coupons.TryGetValue(number, out used))
+			{
+				return "INVALID";
+			}
+			Coupons[number] = true;
+			return used ? "USED" : "SUCCESS";
 		}
 	}
 }
