@@ -91,4 +91,29 @@ public class SettingsTests
         result = Host.Shown<CouponResultPopup>();
         Assert.Equal(Message.Get("COUPON_USED"), result.detail.text);
     }
+
+    // A guest's account is held by its device: the tab offers the code that moves it to another device;
+    // that device's code input names the account.
+    [Fact]
+    public void AGuestMakesACodeToMoveTheAccount()
+    {
+        Host.Tap(Host.Find<TopMenu>().buttons, "setting_btn");
+        SettingPopup popup = Host.Shown<SettingPopup>();
+        var tab = popup.tabs.GetTab<AccountSettingTab>();
+        Host.Tap(tab.tabButton);
+        ButtonHandler buttons = tab.GetComponent<ButtonHandler>();
+        Assert.False(buttons.GetButton(AccountSettingTab.CONNECT_BUTTON).isEnabled);
+
+        Host.Tap(buttons, AccountSettingTab.CHANGE_BUTTON);
+        ConnectAccountPopup connect = Host.Shown<ConnectAccountPopup>();
+        Host.Tap(connect.GetButtonObject(ConnectAccountPopup.GEN_CODE));
+        Assert.True(Host.Wait(() => connect.uiSwitch.Is(ConnectAccountPopupType.GenCode)));
+        string code = connect.codeInput.value;
+        Assert.Equal(server.Account.UserId, server.Account.AccountCodes[code]);
+
+        Host.Tap(connect.GetButtonObject(ConnectAccountPopup.INPUT_CODE));
+        Assert.False(connect.GetButton(ConnectAccountPopup.OK).isEnabled);
+        connect.codeInput.value = code;
+        Assert.True(Host.Wait(() => connect.GetButton(ConnectAccountPopup.OK).isEnabled));
+    }
 }

@@ -1,6 +1,7 @@
 // Server stand-in: the settings. The account holds a value for every push setting type that the
 // client's settings tab names (the client changes only a type it holds); auth/pushsetting sets one.
-// Coupons: a number is good once (auth/coupon answers SUCCESS, then USED); another is INVALID.
+// Account codes: auth/codecreate makes a nine-digit code for the account to move to another device, good
+// for ten minutes; auth/codepoke names the account of a code. Coupons: a number is good once (auth/coupon answers SUCCESS, then USED); another is INVALID.
 using System.Collections.Generic;
 using TTypes;
 
@@ -10,6 +11,8 @@ namespace GameServer
 	{
 		/// <summary>The coupon numbers, each with whether it was used.</summary>
 		public readonly Dictionary<string, bool> Coupons = new Dictionary<string, bool> { { "WELCOME1", false } };
+		/// <summary>Account codes, each with the user id of the account that made it.</summary>
+		public readonly Dictionary<string, string> AccountCodes = new Dictionary<string, string>();
 		public List<MsgPushSetting> PushSettings { get { return (List<MsgPushSetting>)state["Push_settings"]; } }
 
 		void HoldPushSettings()
@@ -22,6 +25,22 @@ namespace GameServer
 				PushSettings.Add(setting);
 			}
 			changes["auth/coupon"] = (q, r) => ((MsgAuthCouponResponse)r).Type_coupon_result = UseCoupon(((MsgAuthCouponRequest)q).Coupon_number);
+		}
+
+		QUARIZA.MsgAuthCodecreateResponse CodeCreate(QUARIZA.MsgAuthCodecreateRequest request)
+		{
+			Token(request.Access_token);
+			string code = new System.Random().Next(100000000, 1000000000).ToString();
+			AccountCodes[code] = UserId;
+			return new QUARIZA.MsgAuthCodecreateResponse { Account_code = code, Expires_in = 600 };
+		}
+
+		QUARIZA.MsgAuthCodepokeResponse CodePoke(QUARIZA.MsgAuthCodepokeRequest request)
+		{
+			Token(request.Access_token);
+			string userId;
+			AccountCodes.TryGetValue(request.Account_code ?? "", out userId);
+			return new QUARIZA.MsgAuthCodepokeResponse { Code_user_id = userId };
 		}
 
 		string UseCoupon(string number)

@@ -579,6 +579,10 @@ namespace GameServer
 				linked.Linked_user_id = UserId;
 				linked.Account_info = AccountInfo();
 				return linked;
+			case "auth/codecreate":
+				return CodeCreate(Read(new Q.MsgAuthCodecreateRequest(), thriftJson));
+			case "auth/codepoke":
+				return CodePoke(Read(new Q.MsgAuthCodepokeRequest(), thriftJson));
 			case "social/link":
 				var social = Read(new Q.MsgSocialLinkRequest(), thriftJson);
 				Token(social.Access_token);
