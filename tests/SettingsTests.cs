@@ -116,4 +116,23 @@ public class SettingsTests
         connect.codeInput.value = code;
         Assert.True(Host.Wait(() => connect.GetButton(ConnectAccountPopup.OK).isEnabled));
     }
+
+    [Fact]
+    public void AServerPickedFromTheAccountTabRestartsTheGameOnIt()
+    {
+        GamePrefs.SetString(PrefId.SERVER_NAME, string.Empty);
+        Host.Tap(Host.Find<TopMenu>().buttons, "setting_btn");
+        SettingPopup popup = Host.Shown<SettingPopup>();
+        var tab = popup.tabs.GetTab<AccountSettingTab>();
+        Host.Tap(tab.tabButton);
+        Host.Tap(tab.GetComponent<ButtonHandler>(), AccountSettingTab.SERVER_BUTTON);
+        PlanetServerPopup planets = Host.Shown<PlanetServerPopup>();
+        PlanetCell cell = planets.serverGrid.GetCellComponent<PlanetCell>(0, 0);
+        Assert.Equal("Local", cell.serverName.text);
+
+        Host.Tap(cell.button);
+        Assert.True(Host.Wait(() => Application.loadedLevelName == "download"));
+        Assert.Equal("Local", GamePrefs.GetString(PrefId.SERVER_NAME, string.Empty));
+        Assert.True(Host.Wait(() => Application.loadedLevelName == "city" && Net.Instance != null && Net.Instance.GetLord() != null));
+    }
 }
