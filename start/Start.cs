@@ -134,6 +134,14 @@ namespace GameStart
 			Type[] crossTypes = CrossScene.Select(Find).Where(t => t == null || UnityEngine.Object.FindObjectOfType(t) == null
 				|| t == typeof(com.evlalix.network.LzServer) && com.evlalix.network.Net.Instance == null).ToArray();
 			if (missing.Count > 0) return;
+			if (crossTypes.Contains(typeof(Initializer)) && GameObject.Find("singleton") != null) {
+				// Dispose also cleared the event listeners: the kept objects register theirs again, as on a fresh load.
+				foreach (Type kept in CrossScene.Select(Find).Except(crossTypes).Where(t => t.GetMethod("OnEnable", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) != null)) {
+					GameObject go = ((Component)UnityEngine.Object.FindObjectOfType(kept)).gameObject;
+					go.SetActive(false);
+					go.SetActive(true);
+				}
+			}
 			var root = GameObject.Find("singleton") ?? new GameObject("singleton");
 			UnityEngine.Object.DontDestroyOnLoad(root);
 			foreach (Type crossType in crossTypes) {

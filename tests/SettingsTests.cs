@@ -135,4 +135,61 @@ public class SettingsTests
         Assert.Equal("Local", GamePrefs.GetString(PrefId.SERVER_NAME, string.Empty));
         Assert.True(Host.Wait(() => Application.loadedLevelName == "city" && Net.Instance != null && Net.Instance.GetLord() != null));
     }
+
+    // Sign-in beyond the guest: the lord logs out from the account tab; on this Korean device the login
+    // scene asks for the terms, then offers the platform (Google) and the guest sign-in. Google's service
+    // never signs in here, so the platform sign-in fails and the guest one goes on to the city.
+    [Fact]
+    public void AfterALogoutTheTermsAndTheSignInsComeBeforeTheCity()
+    {
+        Host.Tap(Host.Find<TopMenu>().buttons, "setting_btn");
+        SettingPopup popup = Host.Shown<SettingPopup>();
+        var tab = popup.tabs.GetTab<AccountSettingTab>();
+        Host.Tap(tab.tabButton);
+        Application.systemLanguage = SystemLanguage.Korean;
+        try
+        {
+            Host.Tap(tab.GetComponent<ButtonHandler>(), AccountSettingTab.LOGOUT_BUTTON);
+            ConfirmPopup confirm = Host.Shown<ConfirmPopup>();
+            Host.Tap(confirm.GetButtonObject(ConfirmPopup.OK));
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "login"));
+            Assert.False(QUARIZA.Core.HasAccount);
+
+            // The scene's sign-in buttons (scene content) as the host's part.
+            ButtonHandler scene = Host.Find<LoginScene>().buttonHandler;
+            foreach (string name in new[] { "login_btn_and", "login_btn_guest" })
+            {
+                new GameObject(name, typeof(UIButton)).transform.parent = scene.transform;
+            }
+            scene.InitButtons();
+            LawPopup terms = Host.Shown<LawPopup>();
+            EngineLoop.Frame();
+            Host.Tap(terms.toggle);
+            Host.Tap(terms.GetButtonObject("ok_button"));
+            MessagePopup unticked = Host.Shown<MessagePopup>();
+            Host.Tap(unticked.GetButtonObject(MessagePopup.OK));
+            Assert.True(Host.Wait(() => unticked.Window.Status == UIPanelStatus.Hidden));
+            Host.Tap(terms.toggle2);
+            Host.Tap(terms.GetButtonObject("ok_button"));
+            Assert.True(GamePrefs.GetBool(PrefId.AGREEMENT, false));
+
+            Assert.True(Host.Wait(() => scene.GetButton("login_btn_and").gameObject.activeSelf && Message.Get("8163") == Host.Find<LoginScene>().loginDesc.text));
+            Host.Tap(scene, "login_btn_and");
+            MessagePopup failed = Host.Shown<MessagePopup>();
+            Assert.Equal(Message.Get("20"), failed.message.text);
+            Assert.False(QUARIZA.Core.HasAccount);
+            Host.Tap(failed.GetButtonObject(MessagePopup.OK));
+
+            Host.Tap(scene, "login_btn_guest");
+            confirm = Host.Shown<ConfirmPopup>();
+            Host.Tap(confirm.GetButtonObject(ConfirmPopup.OK));
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "city" && Net.Instance != null && Net.Instance.GetLord() != null));
+            Assert.Equal("GUEST", server.Account.ProviderType);
+        }
+        finally
+        {
+            Application.systemLanguage = SystemLanguage.English;
+            Message.SetLanguage(SystemLanguage.English);
+        }
+    }
 }
