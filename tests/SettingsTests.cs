@@ -12,9 +12,11 @@ using Xunit;
 public class SettingsTests
 {
     readonly GameServer.Server server;
+    readonly StandIn standIn;
 
     public SettingsTests(StandIn standIn)
     {
+        this.standIn = standIn;
         server = standIn.Server;
         GamePrefs.SetBool(PrefId.SETTING_PUSH, true);
         GamePrefs.SetBool(PrefId.SETTING_DEV, true);
@@ -190,6 +192,31 @@ public class SettingsTests
         {
             Application.systemLanguage = SystemLanguage.English;
             Message.SetLanguage(SystemLanguage.English);
+        }
+    }
+
+    // An account that asked to be deleted logs in to the secession popup, whose restore button brings the
+    // lord back.
+    [Fact]
+    public void AnAccountToBeDeletedIsRestoredFromTheSecessionPopup()
+    {
+        server.Account.SecessionDue = System.DateTime.UtcNow.AddDays(1);
+        try
+        {
+            Net.Instance = null;
+            var start = new GameStart.Start { server = standIn.Url, guest = true, targetScene = "login", seconds = 60 };
+            Assert.True(start.Run());
+            SecessionPopup secession = Host.Shown<SecessionPopup>();
+            Assert.False(secession.timeoutSwitch.Is(true));
+
+            Host.Tap(secession.GetButtonObject("restore_btn"));
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "download"));
+            Assert.Null(server.Account.SecessionDue);
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "city" && Net.Instance != null && Net.Instance.GetLord() != null));
+        }
+        finally
+        {
+            server.Account.SecessionDue = null;
         }
     }
 }

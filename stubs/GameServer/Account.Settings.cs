@@ -1,8 +1,12 @@
 // Server stand-in: the settings. The account holds a value for every push setting type that the
 // client's settings tab names (the client changes only a type it holds); auth/pushsetting sets one.
 // Account codes: auth/codecreate makes a nine-digit code for the account to move to another device, good
-// for ten minutes; auth/codepoke names the account of a code. Coupons: a number is good once (auth/coupon answers SUCCESS, then USED); another is INVALID.
+// for ten minutes; auth/codepoke names the account of a code. Secession: an account asked to be deleted (none
+// to start: the settings tab binds no button to the request; a test sets one) waits a day, logs in to
+// no lord meanwhile (EC_0133) and can be restored (auth/signoutcancel). Coupons: a number is good once (auth/coupon answers SUCCESS, then USED); another is INVALID.
+using System;
 using System.Collections.Generic;
+using Thrift.Protocol;
 using TTypes;
 
 namespace GameServer
@@ -11,6 +15,9 @@ namespace GameServer
 	{
 		/// <summary>The coupon numbers, each with whether it was used.</summary>
 		public readonly Dictionary<string, bool> Coupons = new Dictionary<string, bool> { { "WELCOME1", false } };
+		/// <summary>When the account asked to be deleted may be deleted; null while it is not to be.</summary>
+		public DateTime? SecessionDue;
+		const int SecessionSeconds = 86400;
 		/// <summary>Account codes, each with the user id of the account that made it.</summary>
 		public readonly Dictionary<string, string> AccountCodes = new Dictionary<string, string>();
 		public List<MsgPushSetting> PushSettings { get { return (List<MsgPushSetting>)state["Push_settings"]; } }
@@ -25,6 +32,27 @@ namespace GameServer
 				PushSettings.Add(setting);
 			}
 			changes["auth/coupon"] = (q, r) => ((MsgAuthCouponResponse)r).Type_coupon_result = UseCoupon(((MsgAuthCouponRequest)q).Coupon_number);
+		}
+
+		void SecessionState()
+		{
+			Action<TBase, TBase> login = changes["auth/login2"];
+			changes["auth/login2"] = (q, r) =>
+			{
+				if (SecessionDue != null)
+				{
+					throw new GameError("EC_0133", "The account is to be deleted");
+				}
+				login(q, r);
+			};
+			changes["auth/signoutinfo"] = (q, r) =>
+			{
+				var info = (MsgAuthSignoutinfoResponse)r;
+				info.Complete_suspend_time = SecessionSeconds;
+				info.Complete_available_in = SecessionDue == null ? 0 : Math.Max(0, (int)(SecessionDue.Value - DateTime.UtcNow).TotalSeconds);
+				info.Is_completed = SecessionDue != null && info.Complete_available_in == 0;
+			};
+			changes["auth/signoutcancel"] = (q, r) => SecessionDue = null;
 		}
 
 		QUARIZA.MsgAuthCodecreateResponse CodeCreate(QUARIZA.MsgAuthCodecreateRequest request)

@@ -172,6 +172,7 @@ namespace GameServer
 			DenState();
 			VisitorState();
 			WorldBossState();
+			SecessionState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
