@@ -1,4 +1,5 @@
 using System.Linq;
+using TTypes;
 using config.ex;
 using com.evlalix.network;
 using UnityEngine;
@@ -217,6 +218,37 @@ public class SettingsTests
         finally
         {
             server.Account.SecessionDue = null;
+        }
+    }
+
+    // Past its unlock and the villains' level, a lord not asked yet is asked at login for a review: five
+    // stars lead to the market, and the answer is kept.
+    [Fact]
+    public void AReviewOfFiveStarsLeadsToTheMarket()
+    {
+        MsgLord lord = server.Account.Lord;
+        int level = lord.Villains_level;
+        lord.Villains_level = ReviewPopup.FIRST_CHECK_LEVEL;
+        lord.Unlocked_buttons.Add("review_popup");
+        GamePrefs.SetBool(PrefId.REVIEW_CHECK, false);
+        try
+        {
+            Host.ToCity(standIn);
+            ReviewPopup review = Host.Shown<ReviewPopup>();
+            Assert.False(review.GetButton(PopupBase.BTN_CLOSE).isEnabled);
+            Host.Tap(review.GetButtonObject("star4"));
+            Assert.True(review.star0.value && review.star4.value);
+            Host.Tap(review.GetButtonObject(PopupBase.BTN_CLOSE));
+            MessagePopup market = Host.Shown<MessagePopup>();
+            Assert.Equal("NONE", server.Account.StatusReview);
+            Host.Tap(market.GetButtonObject(MessagePopup.OK));
+            Assert.True(Host.Wait(() => !review.IsVisible()));
+            Assert.Equal("ACCEPTED", server.Account.StatusReview);
+        }
+        finally
+        {
+            lord.Villains_level = level;
+            lord.Unlocked_buttons.Remove("review_popup");
         }
     }
 }

@@ -3,7 +3,7 @@
 // Account codes: auth/codecreate makes a nine-digit code for the account to move to another device, good
 // for ten minutes; auth/codepoke names the account of a code. Secession: an account asked to be deleted (none
 // to start: the settings tab binds no button to the request; a test sets one) waits a day, logs in to
-// no lord meanwhile (EC_0133) and can be restored (auth/signoutcancel). Coupons: a number is good once (auth/coupon answers SUCCESS, then USED); another is INVALID.
+// no lord meanwhile (EC_0133) and can be restored (auth/signoutcancel). The review prompt's answer. Coupons: a number is good once (auth/coupon answers SUCCESS, then USED); another is INVALID.
 using System;
 using System.Collections.Generic;
 using Thrift.Protocol;
@@ -20,6 +20,7 @@ namespace GameServer
 		const int SecessionSeconds = 86400;
 		/// <summary>Account codes, each with the user id of the account that made it.</summary>
 		public readonly Dictionary<string, string> AccountCodes = new Dictionary<string, string>();
+		public string StatusReview { get { return (string)state["Status_review"]; } }
 		public List<MsgPushSetting> PushSettings { get { return (List<MsgPushSetting>)state["Push_settings"]; } }
 
 		void HoldPushSettings()
@@ -53,6 +54,9 @@ namespace GameServer
 				info.Is_completed = SecessionDue != null && info.Complete_available_in == 0;
 			};
 			changes["auth/signoutcancel"] = (q, r) => SecessionDue = null;
+			// The review prompt: the lord has not been asked (NONE) until auth/review keeps the answer.
+			state["Status_review"] = "NONE";
+			changes["auth/review"] = (q, r) => state["Status_review"] = ((MsgAuthReviewRequest)q).Status_review;
 		}
 
 		QUARIZA.MsgAuthCodecreateResponse CodeCreate(QUARIZA.MsgAuthCodecreateRequest request)
