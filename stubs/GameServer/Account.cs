@@ -109,7 +109,8 @@ namespace GameServer
 
 			var vip = new MsgVip();
 			vip.Id = lord.Vip_id;
-			vip.Name = lord.Vip_id;
+			// A VIP name is "VIP" and its level, as the menu popup shows what follows its first three letters.
+			vip.Name = "VIP" + lord.Vip_id;
 
 			var setting = new MsgSetting();
 			setting.Mode_list = new List<string> { "NORMAL" };
@@ -157,9 +158,12 @@ namespace GameServer
 			HeroesAndItems();
 			GemState();
 			HireState(resFolder);
+			CollectionState();
+			MasteryState();
 			UnitState();
 			CommentState();
 			TraitState();
+			ChaosCubeState();
 			AddExplore(resFolder);
 			AddBattles();
 			Legions();
@@ -172,6 +176,9 @@ namespace GameServer
 			DenState();
 			VisitorState();
 			WorldBossState();
+			PortalState();
+			GoodsState();
+			SearchState();
 			SecessionState();
 		}
 
@@ -459,7 +466,8 @@ namespace GameServer
 			{
 				throw new GameError("EC_TASK", "No task " + request.Task_id);
 			}
-			if (!request.Is_quick && taskEnds[task.Id] > DateTime.UtcNow)
+			// The client counts a task's end in whole seconds, so it may call a task over up to a second early.
+			if (!request.Is_quick && taskEnds[task.Id] > DateTime.UtcNow.AddSeconds(1))
 			{
 				throw new GameError("EC_TASK_RUNNING", "The task is not over");
 			}
