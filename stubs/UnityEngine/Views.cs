@@ -154,7 +154,7 @@ namespace UnityEngine
 				// A list of art or of the view's objects (an Animation's clips): the names by commas.
 				string[] names = text.Split(',');
 				Array items = Array.CreateInstance(type.GetElementType(), names.Length);
-				for (int i = 0; i < names.Length; i++) items.SetValue(Parse(type.GetElementType(), names[i], lines, file), i);
+				for (int i = 0; i < names.Length; i++) items.SetValue(Parse(type.GetElementType(), names[i], lines, file, at), i);
 				return items;
 			}
 			if (typeof(Object).IsAssignableFrom(type) && !type.IsAbstract) {
