@@ -126,6 +126,7 @@ public class CityBuildingsTests
 		var hurt = (MsgHero)server.Account.Heroes[0].Clone();
 		hurt.Id = "hero-hurt";
 		hurt.Status_hero = "INJURY";
+		hurt.Hp = 1;
 		server.Account.Heroes.Add(hurt);
 		MsgItem medicine = server.Account.Items.Single(i => i.Type_effect == "EFFECT006");
 		int count = medicine.Count;
@@ -140,6 +141,7 @@ public class CityBuildingsTests
 		Host.Tap(Host.Shown<HeroRecoveryPopup>().GetButtonObject("item_btn"));
 		Host.Shown<TitleMessagePopup>();
 		Assert.Equal("USUAL", hurt.Status_hero);
+		Assert.Equal(hurt.Hp_max, hurt.Hp);
 		Assert.Equal(count - 1, medicine.Count);
 		Assert.True(Host.Wait(() => tab.heroGrid.GetCellComponent<HeroTroopThumbnailCell>(0, 0) == null));
 	}

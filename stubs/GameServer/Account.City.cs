@@ -168,7 +168,7 @@ namespace GameServer
 			}
 		}
 
-		/// <summary>Heals a hurt hero for runes or for the medicine its hurt needs.</summary>
+		/// <summary>Heals a hurt hero to its full hp for runes or for the medicine its hurt needs.</summary>
 		MsgHero Recover(MsgHeroRecoverRequest request, MsgItem medicine)
 		{
 			MsgHero hero = Hero(request.Hero_id);
@@ -187,6 +187,7 @@ namespace GameServer
 				medicine.Count -= need;
 			}
 			hero.Status_hero = "USUAL";
+			hero.Hp = hero.Hp_max;
 			return hero;
 		}
 
