@@ -163,13 +163,7 @@ public class HireTests
         server.Account.Quests.Add(quest);
         try {
             Host.ToCity(standIn);
-            Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.QUEST.ToString());
-            QuestTab quests = Host.Shown<QuestPopup>().tabs.tabs.Cast<QuestTab>().First(t => t.tabType == QuestType.General);
-            Host.Tap(quests.tabButton);
-            QuestCell cell = null;
-            Assert.True(Host.Wait(() => (cell = Enumerable.Range(0, quests.grid.GetRowCount())
-                .Select(r => quests.grid.GetCellComponent<QuestCell>(r, 0)).FirstOrDefault(c => c != null && c.title.text == quest.Title)) != null));
-            Host.Tap(cell.naviBtn);
+            Host.Guide(quest);
         } finally {
             server.Account.Quests.Remove(quest);
         }

@@ -63,4 +63,16 @@ internal static class Host
         Assert.True(Wait(popup.IsVisible), typeof(T).Name + " is not shown");
         return popup;
     }
+
+    /// <summary>Taps the guide button of the quest's cell in the general tab of the slide menu's quest popup.</summary>
+    internal static void Guide(MsgQuest quest)
+    {
+        Tap(Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.QUEST.ToString());
+        QuestTab quests = Shown<QuestPopup>().tabs.tabs.Cast<QuestTab>().First(t => t.tabType == QuestType.General);
+        Tap(quests.tabButton);
+        QuestCell cell = null;
+        Assert.True(Wait(() => (cell = Enumerable.Range(0, quests.grid.GetRowCount())
+            .Select(r => quests.grid.GetCellComponent<QuestCell>(r, 0)).FirstOrDefault(c => c != null && c.title.text == quest.Title)) != null));
+        Tap(cell.naviBtn);
+    }
 }

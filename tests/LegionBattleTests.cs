@@ -38,13 +38,7 @@ public class LegionBattleTests
         server.Account.Quests.Add(quest);
         try {
             Host.ToCity(standIn);
-            Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.QUEST.ToString());
-            QuestTab quests = Host.Shown<QuestPopup>().tabs.tabs.Cast<QuestTab>().First(t => t.tabType == QuestType.General);
-            Host.Tap(quests.tabButton);
-            QuestCell cell = null;
-            Assert.True(Host.Wait(() => (cell = Enumerable.Range(0, quests.grid.GetRowCount())
-                .Select(r => quests.grid.GetCellComponent<QuestCell>(r, 0)).FirstOrDefault(c => c != null && c.title.text == quest.Title)) != null));
-            Host.Tap(cell.naviBtn);
+            Host.Guide(quest);
             GuildBattlePopup battle = Host.Shown<GuildBattlePopup>();
             Assert.True(Host.Wait(() => battle.memberGrid.GetRowCount() > 0));
             Assert.Equal("Lancers", battle.guildInfo[0].name.text);

@@ -72,13 +72,7 @@ namespace GameServer
 			else if (reward.Type_reward == "FOOD") Lord.Food += reward.Value;
 			else
 			{
-				MsgItem item = Items.Find(i => i.Type == reward.Type_reward);
-				if (item == null)
-				{
-					item = new MsgItem();
-					item.Type = item.Name = reward.Type_reward;
-					Items.Add(item);
-				}
+				MsgItem item = Stock(reward.Type_reward);
 				item.Count += reward.Value;
 				gain.Item = item;
 			}

@@ -83,13 +83,7 @@ namespace GameServer
 				throw new GameError("EC_NOT_ENOUGH_RUNE", "Not enough rune");
 			}
 			Lord.Rune -= cost;
-			MsgItem item = Items.Find(i => i.Type == shopItem.Item.Type);
-			if (item == null)
-			{
-				item = new MsgItem();
-				item.Type = item.Name = shopItem.Item.Type;
-				Items.Add(item);
-			}
+			MsgItem item = Stock(shopItem.Item.Type);
 			item.Count += request.Amount;
 			shopItem.Item.Count = item.Count;
 			response.Item = item;
@@ -120,14 +114,7 @@ namespace GameServer
 			pack.Buy_count++;
 			foreach (MsgReward reward in pack.Items)
 			{
-				MsgItem item = Items.Find(i => i.Type == reward.Type_reward);
-				if (item == null)
-				{
-					item = new MsgItem();
-					item.Type = item.Name = reward.Type_reward;
-					Items.Add(item);
-				}
-				item.Count += reward.Value;
+				Stock(reward.Type_reward).Count += reward.Value;
 			}
 		}
 
@@ -137,6 +124,19 @@ namespace GameServer
 			{
 				throw new GameError("EC_NOT_FOUND", "No cash item " + type);
 			}
+		}
+
+		/// <summary>The lord's item of a type, an empty one added when the lord holds none.</summary>
+		MsgItem Stock(string type)
+		{
+			MsgItem item = Items.Find(i => i.Type == type);
+			if (item == null)
+			{
+				item = new MsgItem();
+				item.Type = item.Name = type;
+				Items.Add(item);
+			}
+			return item;
 		}
 	}
 }
