@@ -7,7 +7,9 @@
 // without a fight); portal/retreat brings the heroes home from a held neutral spot, which stands
 // empty; portal/trade sends a trade ship to an ally's city, whose goods portal/tradereceive hands
 // the lord once the ship is home, named in the trade history; the war fog, the treasures under it,
-// the negotiation and the neutral spot's harvest move what they name.
+// the negotiation and the neutral spot's harvest move what they name. A cleared fog shows the
+// treasures under it. friend/info answers the other lords (the social ones and the rival), as the
+// trade history names them.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -21,6 +23,9 @@ namespace GameServer
 		public MsgPortal Portal { get { return (MsgPortal)state["Portal"]; } }
 		public List<MsgPortalTradeShip> TradeShips { get { return (List<MsgPortalTradeShip>)state["Trade_ships"]; } }
 		public List<MsgPortalTradeHistory> TradeHistories { get { return (List<MsgPortalTradeHistory>)state["Histories"]; } }
+		public List<MsgPortalWarfog> Warfogs { get { return (List<MsgPortalWarfog>)state["Warfogs"]; } }
+		/// <summary>The treasures not taken, under a fog or shown where their fog is cleared.</summary>
+		public List<MsgPortalTreasure> Treasures { get { return (List<MsgPortalTreasure>)state["Treasures"]; } }
 		/// <summary>The heroes that stand on each spot, and their slots.</summary>
 		public readonly Dictionary<string, List<MsgHero>> SpotHeroes = new Dictionary<string, List<MsgHero>>();
 		readonly Dictionary<string, List<int>> spotSlots = new Dictionary<string, List<int>>();
@@ -34,8 +39,13 @@ namespace GameServer
 		DateTime tradeEnd;
 		int tradeSeq;
 
-		void PortalState()
+		/// <summary>The portal as it stands at first (the tests start from it).</summary>
+		public void PortalState()
 		{
+			SpotHeroes.Clear();
+			spotSlots.Clear();
+			trade = null;
+			TradeSeconds = 600;
 			MsgLegion rivalLegion = ((List<MsgLegion>)state["Legions"])[0];
 			MsgLegionMember rival = Arena.Opponent.Opp_lord;
 			MsgPortalSpot city = Spot("spot-city", "CITY", Lord.Id, Lord.Name);
@@ -45,7 +55,7 @@ namespace GameServer
 			rivalCity.Legion_name = rivalLegion.Name;
 			rivalCity.Need_morale = 1;
 			rivalCity.Medal = 10;
-			MsgPortalSpot ally = Spot("spot-ally", "CITY", "lord-ally", "Ally");
+			MsgPortalSpot ally = Spot("spot-ally", "CITY", lords[1].Id, lords[1].Name);
 			ally.Is_friendly = ally.Is_passable = true;
 			var allyHero = (MsgHero)Arena.Opponent.Heroes[0].Clone();
 			allyHero.Id = "hero-ally-1";
@@ -67,11 +77,13 @@ namespace GameServer
 			}
 			state["Portal"] = new MsgPortal { Effects = new List<MsgPortalEffect>() };
 			state["Trade_ships"] = new List<MsgPortalTradeShip>();
-			state["Histories"] = new List<MsgPortalTradeHistory>();
+			// The ally's trade to the lord, an hour ago.
+			state["Histories"] = new List<MsgPortalTradeHistory> { new MsgPortalTradeHistory { Opposite_id = ally.Lord_id, Time = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 3600 } };
 			var fog = new MsgPortalWarfog { Id = "fog-1", Is_removable = true };
 			fog.Cost = new MsgCost { Type_cost = "GOLD", Cost_id = "GOLD", Cost_name = "GOLD", Need_count = 100 };
 			state["Warfogs"] = new List<MsgPortalWarfog> { fog };
-			state["Treasures"] = new List<MsgPortalTreasure> { new MsgPortalTreasure { Id = "treasure-1", Warfog_id = fog.Id, Position = 0 } };
+			// A treasure under the fog, and one where a fog (fog-2) is cleared.
+			state["Treasures"] = new List<MsgPortalTreasure> { new MsgPortalTreasure { Id = "treasure-1", Warfog_id = fog.Id, Position = 0 }, new MsgPortalTreasure { Id = "treasure-2", Warfog_id = "fog-2", Position = 0 } };
 
 			changes["portal/index"] = (q, r) => PortalIndex((MsgPortalIndexResponse)r);
 			changes["portal/scout"] = (q, r) => Scout(PortalSpot(((MsgPortalScoutRequest)q).Spot_id), (MsgPortalScoutResponse)r);
@@ -85,6 +97,7 @@ namespace GameServer
 			changes["portal/negoinfo"] = (q, r) => NegoInfo(PortalSpot(((MsgPortalNegoinfoRequest)q).Spot_id), (MsgPortalNegoinfoResponse)r);
 			changes["portal/negotiate"] = (q, r) => Negotiate((MsgPortalNegotiateRequest)q, (MsgPortalNegotiateResponse)r);
 			changes["portal/harvest"] = (q, r) => HarvestSpot(PortalSpot(((MsgPortalHarvestRequest)q).Spot_id), (MsgPortalHarvestResponse)r);
+			changes["friend/info"] = (q, r) => ((MsgFriendInfoResponse)r).Friends = (((MsgFriendInfoRequest)q).Target_lord_ids ?? new List<string>()).Select(id => id == Arena.Opponent.Opp_lord.Id ? Arena.Opponent.Opp_lord : OtherLord(id)).ToList();
 			changes["hero/defendinfo"] = (q, r) => DefendInfo((MsgHeroDefendinfoResponse)r);
 			changes["hero/defend"] = (q, r) => Defend((MsgHeroDefendRequest)q);
 		}
@@ -123,6 +136,12 @@ namespace GameServer
 				response.Trade = trade;
 			}
 			response.Trade_ships = TradeShips;
+			response.Treasures = ShownTreasures();
+		}
+
+		List<MsgPortalTreasure> ShownTreasures()
+		{
+			return Treasures.Where(t => !Warfogs.Exists(f => f.Id == t.Warfog_id)).ToList();
 		}
 
 		void Scout(MsgPortalSpot spot, MsgPortalScoutResponse response)
@@ -240,43 +259,54 @@ namespace GameServer
 			fogs.Remove(fog);
 			response.Warfogs = fogs;
 			response.Warfog_spots = new List<MsgPortalSpot>();
-			response.Warfog_treasures = new List<MsgPortalTreasure>();
+			response.Warfog_treasures = Treasures.Where(t => t.Warfog_id == fogId).ToList();
 			response.Lord = Lord;
 		}
 
 		void Treasure(List<string> ids, MsgPortalTreasureResponse response)
 		{
-			var treasures = (List<MsgPortalTreasure>)state["Treasures"];
-			List<MsgPortalTreasure> taken = treasures.Where(t => ids != null && ids.Contains(t.Id)).ToList();
-			treasures.RemoveAll(taken.Contains);
+			List<MsgPortalTreasure> taken = ShownTreasures().Where(t => ids != null && ids.Contains(t.Id)).ToList();
+			Treasures.RemoveAll(taken.Contains);
 			Lord.Gold += 100 * taken.Count;
 			response.Rewards = taken.Select(t => new MsgRewardGain { Type_reward = "GOLD", Reward_id = "GOLD", Amount = 100 }).ToList();
-			response.Treasures = treasures;
+			response.Treasures = ShownTreasures();
 			response.Lord = Lord;
 		}
+
+		static readonly List<MsgNegoOption> NegoOptions = new List<MsgNegoOption> { new MsgNegoOption { Id = "GOLD", Value = 100 } };
 
 		void NegoInfo(MsgPortalSpot spot, MsgPortalNegoinfoResponse response)
 		{
 			response.Is_end = spot.Is_negotiated;
-			response.Amount = 100;
-			response.Options = new List<MsgNegoOption> { new MsgNegoOption { Id = "GOLD", Value = 100 } };
-			response.Talks = new List<MsgNegoTalk>();
+			response.Amount = 0;
+			response.Options = NegoOptions;
+			response.Talks = new List<MsgNegoTalk> { NegoTalk(spot, "What do you offer?") };
 		}
 
-		/// <summary>A negotiation for gold: the spot is passable under it for an hour.</summary>
+		/// <summary>The line of the spot's lord.</summary>
+		MsgNegoTalk NegoTalk(MsgPortalSpot spot, string text)
+		{
+			List<MsgHero> heroes;
+			string card = SpotHeroes.TryGetValue(spot.Id, out heroes) && heroes.Count > 0 ? heroes[0].Card_id : "";
+			return new MsgNegoTalk { Lord_id = spot.Lord_id, Name = spot.Name, Level = spot.Level, Card_id = card, Text = text };
+		}
+
+		/// <summary>A negotiation for an option's gold: the spot is passable under it for an hour.</summary>
 		void Negotiate(MsgPortalNegotiateRequest request, MsgPortalNegotiateResponse response)
 		{
 			MsgPortalSpot spot = PortalSpot(request.Spot_id);
-			if (spot.Is_negotiated || spot.Is_friendly || Lord.Gold < 100)
+			MsgNegoOption option = NegoOptions.Find(o => o.Id == request.Option_id);
+			if (option == null || spot.Is_negotiated || spot.Is_friendly || Lord.Gold < option.Value)
 			{
 				throw new GameError("EC_PORTAL_NEGO", "No negotiation now");
 			}
-			Lord.Gold -= 100;
+			Lord.Gold -= option.Value;
 			spot.Is_negotiated = true;
 			spot.Negotiate_ends_in = 3600;
 			response.Is_success = response.Is_end = true;
-			response.Amount = 100;
-			response.Talks = new List<MsgNegoTalk>();
+			response.Amount = option.Value;
+			var offer = new MsgNegoTalk { Lord_id = Lord.Id, Name = Lord.Name, Level = Lord.Level, Card_id = Hero(Lord.Head_hero_id).Card_id, Text = option.Value + " gold" };
+			response.Talks = new List<MsgNegoTalk> { offer, NegoTalk(spot, "Agreed.") };
 			response.Spot = spot;
 			response.Lord = Lord;
 		}
