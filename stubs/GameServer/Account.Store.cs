@@ -11,6 +11,7 @@ namespace GameServer
 	{
 		public readonly List<MsgShopItem> ShopItems = new List<MsgShopItem>();
 		public readonly List<MsgPackItem> ShopPackages = new List<MsgPackItem>();
+		public List<MsgCashItem> CashItems { get { return (List<MsgCashItem>)state["Cash_items"]; } }
 
 		void OpenStore()
 		{
@@ -45,7 +46,7 @@ namespace GameServer
 			vips[0].Need_point = 100;
 			vips[0].Buy_ap_chance = 3;
 			vips[0].Buy_ap_effect = 10;
-			vips.Add(new MsgVip { Id = "1", Name = "1", Need_point = 500, Buy_ap_chance = 5, Buy_ap_effect = 10, Can_battle_skip = true, Daily_reward_gold = 1000 });
+			vips.Add(new MsgVip { Id = "1", Name = "VIP1", Need_point = 500, Buy_ap_chance = 5, Buy_ap_effect = 10, Can_battle_skip = true, Daily_reward_gold = 1000 });
 			Lord.Vip_prices = new MsgVipPrices();
 			Lord.Vip_prices.Ap = new MsgVipPurchaseInfo { Effect = 10, Price = 2, Remain_chance = 3 };
 			Lord.Vip_prices.Morale = new MsgVipPurchaseInfo { Effect = 50, Price = 2, Remain_chance = 3 };
@@ -132,7 +133,7 @@ namespace GameServer
 
 		void CashItem(string type)
 		{
-			if (!((List<MsgCashItem>)state["Cash_items"]).Exists(c => c.Type == type))
+			if (!CashItems.Exists(c => c.Type == type))
 			{
 				throw new GameError("EC_NOT_FOUND", "No cash item " + type);
 			}

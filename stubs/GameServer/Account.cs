@@ -109,7 +109,8 @@ namespace GameServer
 
 			var vip = new MsgVip();
 			vip.Id = lord.Vip_id;
-			vip.Name = lord.Vip_id;
+			// A VIP name is "VIP" and its level, as the menu popup shows what follows its first three letters.
+			vip.Name = "VIP" + lord.Vip_id;
 
 			var setting = new MsgSetting();
 			setting.Mode_list = new List<string> { "NORMAL" };
@@ -157,9 +158,12 @@ namespace GameServer
 			HeroesAndItems();
 			GemState();
 			HireState(resFolder);
+			CollectionState();
+			MasteryState();
 			UnitState();
 			CommentState();
 			TraitState();
+			ChaosCubeState();
 			AddExplore(resFolder);
 			AddBattles();
 			Legions();
@@ -173,6 +177,9 @@ namespace GameServer
 			VisitorState();
 			WorldBossState();
 			PortalState();
+			GoodsState();
+			SearchState();
+			SecessionState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
@@ -581,6 +588,10 @@ namespace GameServer
 				linked.Linked_user_id = UserId;
 				linked.Account_info = AccountInfo();
 				return linked;
+			case "auth/codecreate":
+				return CodeCreate(Read(new Q.MsgAuthCodecreateRequest(), thriftJson));
+			case "auth/codepoke":
+				return CodePoke(Read(new Q.MsgAuthCodepokeRequest(), thriftJson));
 			case "social/link":
 				var social = Read(new Q.MsgSocialLinkRequest(), thriftJson);
 				Token(social.Access_token);
