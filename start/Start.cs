@@ -60,7 +60,6 @@ namespace GameStart
 
 		/// <summary>The classes not in the build yet that the run needed, by name; the run stops at the first.</summary>
 		public readonly List<string> missing = new List<string>();
-		bool crossSceneMade;
 		Func<bool> timeUp;
 
 		public static int Main(string[] args)
@@ -131,10 +130,19 @@ namespace GameStart
 				return;
 			}
 			Type type = Find(className);
-			Type[] crossTypes = crossSceneMade ? new Type[0] : CrossScene.Select(Find).ToArray();
+			// A restart (Initializer.Dispose) drops the Initializer and the network layer and loads "download": those are made again.
+			Type[] crossTypes = CrossScene.Select(Find).Where(t => t == null || UnityEngine.Object.FindObjectOfType(t) == null
+				|| t == typeof(com.evlalix.network.LzServer) && com.evlalix.network.Net.Instance == null).ToArray();
 			if (missing.Count > 0) return;
-			crossSceneMade = true;
-			var root = new GameObject("singleton");
+			if (crossTypes.Contains(typeof(Initializer)) && GameObject.Find("singleton") != null) {
+				// Dispose also cleared the event listeners: the kept objects register theirs again, as on a fresh load.
+				foreach (Type kept in CrossScene.Select(Find).Except(crossTypes).Where(t => t.GetMethod("OnEnable", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) != null)) {
+					GameObject go = ((Component)UnityEngine.Object.FindObjectOfType(kept)).gameObject;
+					go.SetActive(false);
+					go.SetActive(true);
+				}
+			}
+			var root = GameObject.Find("singleton") ?? new GameObject("singleton");
 			UnityEngine.Object.DontDestroyOnLoad(root);
 			foreach (Type crossType in crossTypes) {
 				Component made = EngineLoop.CreatePlaceholder(crossType.Name, crossType, root.transform);

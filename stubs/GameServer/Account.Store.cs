@@ -11,6 +11,7 @@ namespace GameServer
 	{
 		public readonly List<MsgShopItem> ShopItems = new List<MsgShopItem>();
 		public readonly List<MsgPackItem> ShopPackages = new List<MsgPackItem>();
+		public List<MsgCashItem> CashItems { get { return (List<MsgCashItem>)state["Cash_items"]; } }
 
 		void OpenStore()
 		{
@@ -82,13 +83,7 @@ namespace GameServer
 				throw new GameError("EC_NOT_ENOUGH_RUNE", "Not enough rune");
 			}
 			Lord.Rune -= cost;
-			MsgItem item = Items.Find(i => i.Type == shopItem.Item.Type);
-			if (item == null)
-			{
-				item = new MsgItem();
-				item.Type = item.Name = shopItem.Item.Type;
-				Items.Add(item);
-			}
+			MsgItem item = Stock(shopItem.Item.Type);
 			item.Count += request.Amount;
 			shopItem.Item.Count = item.Count;
 			response.Item = item;
@@ -119,23 +114,29 @@ namespace GameServer
 			pack.Buy_count++;
 			foreach (MsgReward reward in pack.Items)
 			{
-				MsgItem item = Items.Find(i => i.Type == reward.Type_reward);
-				if (item == null)
-				{
-					item = new MsgItem();
-					item.Type = item.Name = reward.Type_reward;
-					Items.Add(item);
-				}
-				item.Count += reward.Value;
+				Stock(reward.Type_reward).Count += reward.Value;
 			}
 		}
 
 		void CashItem(string type)
 		{
-			if (!((List<MsgCashItem>)state["Cash_items"]).Exists(c => c.Type == type))
+			if (!CashItems.Exists(c => c.Type == type))
 			{
 				throw new GameError("EC_NOT_FOUND", "No cash item " + type);
 			}
+		}
+
+		/// <summary>The lord's item of a type, an empty one added when the lord holds none.</summary>
+		MsgItem Stock(string type)
+		{
+			MsgItem item = Items.Find(i => i.Type == type);
+			if (item == null)
+			{
+				item = new MsgItem();
+				item.Type = item.Name = type;
+				Items.Add(item);
+			}
+			return item;
 		}
 	}
 }

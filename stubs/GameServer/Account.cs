@@ -158,6 +158,8 @@ namespace GameServer
 			HeroesAndItems();
 			GemState();
 			HireState(resFolder);
+			CollectionState();
+			MasteryState();
 			UnitState();
 			CommentState();
 			TraitState();
@@ -176,6 +178,8 @@ namespace GameServer
 			WorldBossState();
 			PortalState();
 			GoodsState();
+			SearchState();
+			SecessionState();
 		}
 
 		public MsgLord Lord { get { return (MsgLord)state["Lord"]; } }
@@ -584,6 +588,10 @@ namespace GameServer
 				linked.Linked_user_id = UserId;
 				linked.Account_info = AccountInfo();
 				return linked;
+			case "auth/codecreate":
+				return CodeCreate(Read(new Q.MsgAuthCodecreateRequest(), thriftJson));
+			case "auth/codepoke":
+				return CodePoke(Read(new Q.MsgAuthCodepokeRequest(), thriftJson));
 			case "social/link":
 				var social = Read(new Q.MsgSocialLinkRequest(), thriftJson);
 				Token(social.Access_token);
