@@ -8,8 +8,7 @@
 // empty; portal/trade sends a trade ship to an ally's city, whose goods portal/tradereceive hands
 // the lord once the ship is home, named in the trade history; the war fog, the treasures under it,
 // the negotiation and the neutral spot's harvest move what they name. A cleared fog shows the
-// treasures under it. friend/info answers the other lords (the social ones and the rival), as the
-// trade history names them.
+// treasures under it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -97,7 +96,6 @@ namespace GameServer
 			changes["portal/negoinfo"] = (q, r) => NegoInfo(PortalSpot(((MsgPortalNegoinfoRequest)q).Spot_id), (MsgPortalNegoinfoResponse)r);
 			changes["portal/negotiate"] = (q, r) => Negotiate((MsgPortalNegotiateRequest)q, (MsgPortalNegotiateResponse)r);
 			changes["portal/harvest"] = (q, r) => HarvestSpot(PortalSpot(((MsgPortalHarvestRequest)q).Spot_id), (MsgPortalHarvestResponse)r);
-			changes["friend/info"] = (q, r) => ((MsgFriendInfoResponse)r).Friends = (((MsgFriendInfoRequest)q).Target_lord_ids ?? new List<string>()).Select(id => id == Arena.Opponent.Opp_lord.Id ? Arena.Opponent.Opp_lord : OtherLord(id)).ToList();
 			changes["hero/defendinfo"] = (q, r) => DefendInfo((MsgHeroDefendinfoResponse)r);
 			changes["hero/defend"] = (q, r) => Defend((MsgHeroDefendRequest)q);
 		}

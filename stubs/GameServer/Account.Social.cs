@@ -2,7 +2,7 @@
 // rejecting and breaking, sending envoys, also as gifts from the friend popup, and
 // taking in the envoys other lords sent, for friend points; recommending and searching lords; chat in channels and in
 // the legion's timeline; the mail's gift box, whose gifts of gold or food go to the lord; the lords'
-// ranking by level). The other lords are a few fixed records kept in memory; one of them has
+// ranking by level; friend/info on other lords, the rival among them, as the portal's trade history names them). The other lords are a few fixed records kept in memory; one of them has
 // applied to this lord from the start.
 using System;
 using System.Collections.Generic;
@@ -75,6 +75,7 @@ namespace GameServer
 			changes["depobox/receiveall"] = (q, r) => ((MsgDepoboxReceiveallResponse)r).Received_rewards = Deposits.ToArray().Select(Receive).ToList();
 			changes["ranking/lord"] = (q, r) => ((MsgRankingLordResponse)r).Members = LordRanking((MsgRankingLordRequest)q);
 			changes["friend/list2"] = (q, r) => FriendList((MsgFriendList2Response)r);
+			changes["friend/info"] = (q, r) => ((MsgFriendInfoResponse)r).Friends = (((MsgFriendInfoRequest)q).Target_lord_ids ?? new List<string>()).Select(id => id == Arena.Opponent.Opp_lord.Id ? Arena.Opponent.Opp_lord : OtherLord(id)).ToList();
 			changes["friend/exchange"] = (q, r) => Exchange(Friend(((MsgFriendExchangeRequest)q).Friend_id), (MsgFriendExchangeResponse)r);
 			// A gift from the friend popup: an envoy to the friend, as friend/exchange sends.
 			changes["friend/present"] = (q, r) =>
