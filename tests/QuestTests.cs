@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using TTypes;
 using UnityEngine;
@@ -208,6 +209,91 @@ public class AchievementTests
             }
         } finally {
             account.Lord.Villains_level = level;
+        }
+    }
+
+    /// <summary>Buys AP or morale for runes from the top menu's button, as the lord would: an answer with the lord.</summary>
+    static void BuyWithRunes(string button)
+    {
+        Host.Tap(Host.Find<TopMenu>().buttons, button);
+        Host.Tap(Host.Shown<BuyResourcePopup>().GetButton("rune_btn"));
+        Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
+    }
+
+    /// <summary>Closes the achievements with the tab's button: the purchase's message, held behind them, shows.</summary>
+    static void Done(UIButton ok)
+    {
+        Host.Tap(ok);
+        Host.Shown<TitleMessagePopup>();
+    }
+
+    /// <summary>The reward value that the nth cell of the tab's next rewards shows.</summary>
+    static string Listed(valvanor.ngui.UIGridLayout grid, int n)
+    {
+        return grid.GetCell(n, 0).GetComponent<AchieveRewardCell>().rewardGrid.GetCellComponent<RewardCell>(0, 0).labeValue.text;
+    }
+
+    // The lord's VIP level has risen on the server (as a delivered cash purchase raises it; the billing
+    // stand-in never pays one); the next answer with the lord, AP bought for runes, tells the client, which
+    // shows the level reached and its reward; its next button opens the VIP tab with the next two levels' rewards.
+    [Fact]
+    public void AVipLevelRiseLeadsToTheVipTabOfTheNextLevelsRewards()
+    {
+        GameServer.Account account = standIn.Server.Account;
+        string vip = account.Lord.Vip_id;
+        int chances = account.Lord.Vip_prices.Ap.Remain_chance;
+        Host.ToCity(standIn);
+        try {
+            account.Lord.Vip_id = "1";
+            BuyWithRunes("buy_ap_btn");
+            VipUpPopup up = Host.Shown<VipUpPopup>();
+            List<MsgVip> vips = com.evlalix.network.Net.Instance.GetAllVip();
+            Assert.Equal("x " + vips.Find(v => v.Id == "1").Achieve_rewards[0].Value, up.gridReward.GetCellComponent<RewardCell>(0, 0).labeValue.text);
+            Assert.True(Host.Wait(() => up.obj_next.activeInHierarchy && !up.Window.Status.IsOpening()));
+            Host.Tap(up.GetButtonObject("next_btn"));
+            var tab = (AchieveVipTab)Host.Shown<AchieveRewardsPopup>().tabs.GetActiveTab();
+            Assert.Equal("vip_tab", tab.name);
+            Assert.True(Host.Wait(() => tab.grid_next_rewards.GetCell(1, 0) != null));
+            for (int i = 0; i < 2; i++) {
+                Assert.Equal("x " + vips.Find(v => v.Id == (2 + i).ToString()).Achieve_rewards[0].Value, Listed(tab.grid_next_rewards, i));
+            }
+            Done(tab.btn_ok);
+        } finally {
+            account.Lord.Vip_id = vip;
+            account.Lord.Vip_prices.Ap.Remain_chance = chances;
+        }
+    }
+
+    // The arena season's end has put the lord in the second league and rewarded it on the server; the next
+    // answer with the lord, morale bought for runes, tells the client, which shows the league and its reward;
+    // its next button opens the league tab with the reward of the league above.
+    [Fact]
+    public void ALeagueChangeLeadsToTheLeagueTabOfTheLeaguesAboveRewards()
+    {
+        GameServer.Account account = standIn.Server.Account;
+        string league = account.Lord.League;
+        int chances = account.Lord.Vip_prices.Morale.Remain_chance;
+        Host.ToCity(standIn);
+        try {
+            account.Lord.League = "2";
+            account.Lord.League_rewarded++;
+            BuyWithRunes("buy_morale_btn");
+            LeagueUpPopup up = Host.Shown<LeagueUpPopup>();
+            List<MsgLeague> leagues = com.evlalix.network.Net.Instance.GetSetting().Leagues;
+            Assert.True(Host.Wait(() => up.gridReward.GetCell(0, 0) != null));
+            Assert.Equal("x " + leagues.Find(l => l.Id == "2").Reward.Value, up.gridReward.GetCellComponent<RewardCell>(0, 0).labeValue.text);
+            Assert.True(Host.Wait(() => up.obj_next.activeInHierarchy && !up.Window.Status.IsOpening()));
+            Host.Tap(up.GetButtonObject("next_btn"));
+            var tab = (AchieveLeagueTab)Host.Shown<AchieveRewardsPopup>().tabs.GetActiveTab();
+            Assert.Equal("league_tab", tab.name);
+            Assert.True(Host.Wait(() => tab.grid_next_rewards.GetCell(0, 0) != null));
+            Assert.Null(tab.grid_next_rewards.GetCell(1, 0));
+            Assert.Equal("x " + leagues.Find(l => l.Id == "1").Reward.Value, Listed(tab.grid_next_rewards, 0));
+            Done(tab.btn_ok);
+        } finally {
+            // The league goes back; the rewarded count stays, as a change of it tells the client of a new league.
+            account.Lord.League = league;
+            account.Lord.Vip_prices.Morale.Remain_chance = chances;
         }
     }
 }

@@ -143,6 +143,11 @@ public class StoreTests
         Assert.True(Host.Wait(() => vip.myVipName.text.StartsWith("VIP1 ")));
         Assert.True(vip.grid.GetContentsRowCount() > perks);
         Assert.True(vip.GetButton("left_btn").gameObject.activeSelf);
+        // On to the last level, where the right button is gone.
+        foreach (string next in new[] { "VIP2 ", "VIP3 " }) {
+            Host.Tap(vip.GetButton("right_btn"));
+            Assert.True(Host.Wait(() => vip.myVipName.text.StartsWith(next)));
+        }
         Assert.False(vip.GetButton("right_btn").gameObject.activeSelf);
     }
 }

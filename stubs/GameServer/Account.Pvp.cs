@@ -224,6 +224,8 @@ namespace GameServer
 			league.Type_league = type;
 			league.Peace_time = 10 * int.Parse(id);
 			league.Pillage_bonus_pct = 5 * int.Parse(id);
+			// A league's reward, which the league up popup and the achievements' league tab show.
+			league.Reward = Gold(3000 / int.Parse(id));
 			return league;
 		}
 

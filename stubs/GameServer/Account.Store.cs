@@ -1,7 +1,8 @@
 // Server stand-in: the shop. It lists rune-priced items and one cash item of the market, sells an
 // item for runes from the lord's stock, and accepts the check before a cash purchase; the cash
 // purchase itself is never paid (the platform answers unpaid), so nothing here delivers one. It sells
-// AP and morale for runes at the VIP's price, a few times a day, and a rune-priced package of items.
+// AP and morale for runes at the VIP's price, a few times a day, and a rune-priced package of items;
+// four VIP levels, each with its achievement reward.
 using System.Collections.Generic;
 using TTypes;
 
@@ -41,12 +42,19 @@ namespace GameServer
 			}
 			state["Cash_items"] = new List<MsgCashItem> { cash };
 			state["Expansion_shop"] = new MsgExpansionShop();
-			// Two VIP levels, numbered as the client parses them, the next with more perks.
+			// Four VIP levels, numbered as the client parses them, the next with more perks; each level's
+			// achievement reward is gold (the VIP up popup and the achievements' VIP tab list them).
 			var vips = (List<MsgVip>)state["Vips"];
 			vips[0].Need_point = 100;
 			vips[0].Buy_ap_chance = 3;
 			vips[0].Buy_ap_effect = 10;
 			vips.Add(new MsgVip { Id = "1", Name = "VIP1", Need_point = 500, Buy_ap_chance = 5, Buy_ap_effect = 10, Can_battle_skip = true, Daily_reward_gold = 1000 });
+			vips.Add(new MsgVip { Id = "2", Name = "VIP2", Need_point = 1000, Buy_ap_chance = 5, Buy_ap_effect = 10, Can_battle_skip = true, Daily_reward_gold = 2000 });
+			vips.Add(new MsgVip { Id = "3", Name = "VIP3", Need_point = 2000, Buy_ap_chance = 5, Buy_ap_effect = 10, Can_battle_skip = true, Daily_reward_gold = 3000 });
+			foreach (MsgVip vip in vips)
+			{
+				vip.Achieve_rewards = new List<MsgReward> { Gold(500 * (int.Parse(vip.Id) + 1)) };
+			}
 			Lord.Vip_prices = new MsgVipPrices();
 			Lord.Vip_prices.Ap = new MsgVipPurchaseInfo { Effect = 10, Price = 2, Remain_chance = 3 };
 			Lord.Vip_prices.Morale = new MsgVipPurchaseInfo { Effect = 50, Price = 2, Remain_chance = 3 };
