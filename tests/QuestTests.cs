@@ -241,7 +241,9 @@ public class AchievementTests
     {
         GameServer.Account account = standIn.Server.Account;
         string vip = account.Lord.Vip_id;
-        int chances = account.Lord.Vip_prices.Ap.Remain_chance;
+        int chances = account.Lord.Vip_prices.Ap.Remain_chance, runes = account.Lord.Rune;
+        // The runes of the purchase, whatever the tests before have spent.
+        account.Lord.Rune = runes + account.Lord.Vip_prices.Ap.Price;
         Host.ToCity(standIn);
         try {
             account.Lord.Vip_id = "1";
@@ -261,6 +263,7 @@ public class AchievementTests
         } finally {
             account.Lord.Vip_id = vip;
             account.Lord.Vip_prices.Ap.Remain_chance = chances;
+            account.Lord.Rune = runes;
         }
     }
 
@@ -272,7 +275,9 @@ public class AchievementTests
     {
         GameServer.Account account = standIn.Server.Account;
         string league = account.Lord.League;
-        int chances = account.Lord.Vip_prices.Morale.Remain_chance;
+        int chances = account.Lord.Vip_prices.Morale.Remain_chance, runes = account.Lord.Rune;
+        // The runes of the purchase, whatever the tests before have spent.
+        account.Lord.Rune = runes + account.Lord.Vip_prices.Morale.Price;
         Host.ToCity(standIn);
         try {
             account.Lord.League = "2";
@@ -294,6 +299,7 @@ public class AchievementTests
             // The league goes back; the rewarded count stays, as a change of it tells the client of a new league.
             account.Lord.League = league;
             account.Lord.Vip_prices.Morale.Remain_chance = chances;
+            account.Lord.Rune = runes;
         }
     }
 }
