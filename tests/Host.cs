@@ -13,6 +13,11 @@ internal static class Host
     /// <summary>Runs the start from its first scene to the city against the server stand-in.</summary>
     internal static void ToCity(StandIn standIn)
     {
+        // The answers on their way to an earlier run are handled in that run, as its program ends after them.
+        if (Net.Instance != null) {
+            var requests = (System.Collections.IEnumerable)Net.Instance.GetType().GetField("requests", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Net.Instance);
+            Wait(() => !requests.Cast<object>().Any());
+        }
         // A new run of the program: no tutorial state and no popup of an earlier run on the input stack.
         Net.Instance = null;
         Singleton<TutorialManager>.Instance.Dispose();

@@ -258,7 +258,8 @@ namespace GameServer
 			{
 				throw new GameError("EC_TASK", "No task " + request.Task_id);
 			}
-			if (!request.Is_quick && taskEnds[task.Id] > DateTime.UtcNow)
+			// As for a development: the client may call a task over up to a second early.
+			if (!request.Is_quick && taskEnds[task.Id] > DateTime.UtcNow.AddSeconds(1))
 			{
 				throw new GameError("EC_TASK_RUNNING", "The task is not over");
 			}
