@@ -206,14 +206,7 @@ namespace GameServer
 			}
 			Lord.Gold -= research.Need_gold;
 			Lord.Food -= research.Need_food;
-			var task = new MsgTask();
-			task.Id = "task-" + (++taskSeq);
-			task.Type_task = "RESEARCH_" + research.Type_research;
-			task.Target_id = research._id;
-			task.Hero_id = hero.Id;
-			task.Time_total = task.Due_to = research.Need_time;
-			taskEnds[task.Id] = DateTime.UtcNow.AddSeconds(research.Need_time);
-			Tasks.Add(task);
+			MsgTask task = StartTask("RESEARCH_" + research.Type_research, research._id, hero, research.Need_time);
 			research.Hero_id = hero.Id;
 			response.Task = task;
 			response.Research = research;

@@ -237,14 +237,7 @@ namespace GameServer
 				throw new GameError("EC_HERO", "Nothing to train on");
 			}
 			Heroes.RemoveAll(ingredients.Contains);
-			var task = new MsgTask();
-			task.Id = "task-" + (++taskSeq);
-			task.Type_task = "TRAIN";
-			task.Target_id = hero.Id;
-			task.Hero_id = hero.Id;
-			task.Time_total = task.Due_to = TrainSeconds;
-			taskEnds[task.Id] = DateTime.UtcNow.AddSeconds(TrainSeconds);
-			Tasks.Add(task);
+			MsgTask task = StartTask("TRAIN", hero.Id, hero, TrainSeconds);
 			response.Hero = hero;
 			response.Task = task;
 			response.Train = new MsgTrain();

@@ -113,14 +113,7 @@ namespace GameServer
 			{
 				throw new GameError("EC_TASK_BUSY", "Already at work");
 			}
-			var task = new MsgTask();
-			task.Id = "task-" + (++taskSeq);
-			task.Type_task = "SALOON";
-			task.Target_id = mission.Id;
-			task.Hero_id = hero.Id;
-			task.Time_total = task.Due_to = mission.Need_time;
-			taskEnds[task.Id] = DateTime.UtcNow.AddSeconds(mission.Need_time);
-			Tasks.Add(task);
+			MsgTask task = StartTask("SALOON", mission.Id, hero, mission.Need_time);
 			response.Task = task;
 			response.Hero = hero;
 		}

@@ -486,14 +486,7 @@ namespace GameServer
 			}
 			Lord.Gold -= prisoner.Need_gold;
 			prisoner.Persuading_hero_id = hero.Id;
-			var task = new MsgTask();
-			task.Id = "task-" + (++taskSeq);
-			task.Type_task = "PERSUADE";
-			task.Target_id = prisoner.Hero.Id;
-			task.Hero_id = hero.Id;
-			task.Time_total = task.Due_to = prisoner.Need_time;
-			taskEnds[task.Id] = DateTime.UtcNow.AddSeconds(prisoner.Need_time);
-			Tasks.Add(task);
+			MsgTask task = StartTask("PERSUADE", prisoner.Hero.Id, hero, prisoner.Need_time);
 			response.Task = task;
 		}
 

@@ -55,14 +55,7 @@ namespace GameServer
 				throw new GameError("EC_GOLD", "Not enough gold");
 			}
 			Lord.Gold -= option.Need_gold * count;
-			var task = new MsgTask();
-			task.Id = "task-" + (++taskSeq);
-			task.Type_task = "SEARCH";
-			task.Target_id = count.ToString();
-			task.Hero_id = hero.Id;
-			task.Time_total = task.Due_to = option.Need_time * count;
-			taskEnds[task.Id] = DateTime.UtcNow.AddSeconds(task.Time_total);
-			Tasks.Add(task);
+			MsgTask task = StartTask("SEARCH", count.ToString(), hero, option.Need_time * count);
 			response.Hero = hero;
 			response.Task = task;
 			response.Lord_simple = Lord;

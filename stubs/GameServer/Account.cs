@@ -445,17 +445,24 @@ namespace GameServer
 			{
 				throw new GameError("EC_TASK_BUSY", "Already at work");
 			}
-			var task = new MsgTask();
-			task.Id = "task-" + (++taskSeq);
-			task.Type_task = "DEVELOP";
-			task.Target_id = building.Type_building;
-			task.Hero_id = hero.Id;
-			task.Time_total = task.Due_to = DevelopSeconds;
-			taskEnds[task.Id] = DateTime.UtcNow.AddSeconds(DevelopSeconds);
-			Tasks.Add(task);
+			MsgTask task = StartTask("DEVELOP", building.Type_building, hero, DevelopSeconds);
 			response.Task = task;
 			response.Building = building;
 			response.Hero = hero;
+		}
+
+		/// <summary>Sends the hero on a task of the type at the target, which ends after the seconds.</summary>
+		MsgTask StartTask(string type, string target, MsgHero hero, int seconds)
+		{
+			var task = new MsgTask();
+			task.Id = "task-" + (++taskSeq);
+			task.Type_task = type;
+			task.Target_id = target;
+			task.Hero_id = hero.Id;
+			task.Time_total = task.Due_to = seconds;
+			taskEnds[task.Id] = DateTime.UtcNow.AddSeconds(seconds);
+			Tasks.Add(task);
+			return task;
 		}
 
 		/// <summary>Ends a DEVELOP task, at once when quick: the building goes up a level and the hero is free.</summary>
