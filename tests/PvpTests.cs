@@ -95,6 +95,15 @@ public class PvpTests : System.IDisposable
         Assert.Equal("JOKER 1", joker.grid.GetCellComponent<LeagueInfoCell>(0, 0).leagueName.text);
     }
 
+    /// <summary>From the city's colosseum to the scene's VFC button and its popup.</summary>
+    static VFCPopup ToVfc()
+    {
+        Host.Tap(CityTests.City().buttonHandler, CityId.colosseum.ToString());
+        Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
+        Host.Tap(Host.Find<ColosseumScene>().buttonHandler, "pvp_btn");
+        return Host.Shown<VFCPopup>();
+    }
+
     /// <summary>The host's part in the colosseum scene: its buttons (the ones its Init reads among them); its silhouettes play no clip.</summary>
     static SceneContent ColosseumContent(params string[] buttons)
     {
@@ -204,10 +213,7 @@ public class PvpTests : System.IDisposable
         AtRest(server.Account.Colosseum);
         Host.ToCity(standIn);
         using (ColosseumContent("pvp_btn", "pvp_rank_btn", "stop_auto_btn")) {
-            Host.Tap(CityTests.City().buttonHandler, CityId.colosseum.ToString());
-            Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
-            Host.Tap(Host.Find<ColosseumScene>().buttonHandler, "pvp_btn");
-            VFCPopup vfc = Host.Shown<VFCPopup>();
+            VFCPopup vfc = ToVfc();
             // The easy opponents, from the difficulty's list.
             Host.Tap(vfc.difficulty.button);
             Assert.True(Host.Wait(() => vfc.difficulty.grid.components.Length == 3));
@@ -234,10 +240,7 @@ public class PvpTests : System.IDisposable
         AtRest(server.Account.Colosseum);
         Host.ToCity(standIn);
         using (ColosseumContent("pvp_btn")) {
-            Host.Tap(CityTests.City().buttonHandler, CityId.colosseum.ToString());
-            Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
-            Host.Tap(Host.Find<ColosseumScene>().buttonHandler, "pvp_btn");
-            VFCPopup vfc = Host.Shown<VFCPopup>();
+            VFCPopup vfc = ToVfc();
             Host.Tap(vfc.GetButtonObject(VFCPopup.CHANGE_TACTIC_BTN));
             VFCTacticPopup tactics = Host.Shown<VFCTacticPopup>();
             // The mage class's learned spell, chosen from its cell, is set from the manage view.
@@ -268,10 +271,7 @@ public class PvpTests : System.IDisposable
         try {
             Host.ToCity(standIn);
             using (ColosseumContent("pvp_btn")) {
-                Host.Tap(CityTests.City().buttonHandler, CityId.colosseum.ToString());
-                Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
-                Host.Tap(Host.Find<ColosseumScene>().buttonHandler, "pvp_btn");
-                VFCPopup vfc = Host.Shown<VFCPopup>();
+                VFCPopup vfc = ToVfc();
                 Host.Tap(vfc.GetButtonObject(VFCPopup.CHANGE_SQUAD_BTN));
                 VFCSquadPopup popup = Host.Shown<VFCSquadPopup>();
                 VFCSquadTab squad = popup.tabs.GetTab<VFCSquadTab>();
@@ -298,10 +298,7 @@ public class PvpTests : System.IDisposable
         AtRest(server.Account.Colosseum);
         Host.ToCity(standIn);
         using (ColosseumContent("pvp_btn")) {
-            Host.Tap(CityTests.City().buttonHandler, CityId.colosseum.ToString());
-            Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
-            Host.Tap(Host.Find<ColosseumScene>().buttonHandler, "pvp_btn");
-            Host.Tap(Host.Shown<VFCPopup>().GetButtonObject(VFCPopup.RANK_BTN));
+            Host.Tap(ToVfc().GetButtonObject(VFCPopup.RANK_BTN));
             VFCLordRankView lords = Host.Shown<VFCRankPopup>().lord_view;
             Assert.True(Host.Wait(() => lords.lord_grid.components.Length == 2));
             var ranked = lords.lord_grid.components.Select(c => c.GetComponent<ArenaPersonalRankCell>().GetCellData<ArenaPersonalRankCellData>().member).ToList();
