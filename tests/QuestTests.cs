@@ -163,7 +163,7 @@ public class NewLordTutorialTests
 // The achievements job: the lord's bounty level has risen on the server (as the fame of fights raises it);
 // the next answer with the lord (a quest's reward taken) tells the client, which shows the record of the
 // level passed; its next button opens the achievements on the bounty level tab, which lists the rewards
-// of the next two levels.
+// of the next two levels; closing them closes the record, and the quest button opens the quests again.
 [Collection("UnityEngine")]
 public class AchievementTests
 {
@@ -207,6 +207,11 @@ public class AchievementTests
                 var cell = levels.grid_next_rewards.GetCell(i, 0).GetComponent<AchieveRewardCell>();
                 Assert.Equal("x " + next.Rewards[0].Value, cell.rewardGrid.GetCellComponent<RewardCell>(0, 0).labeValue.text);
             }
+            // Their OK closes the record, hidden behind them, and the quest button opens the quests again.
+            Host.Tap(levels.btn_ok);
+            Assert.True(Host.Wait(() => record.Window.Status == UIPanelStatus.Hidden));
+            Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.QUEST.ToString());
+            Host.Shown<QuestPopup>();
         } finally {
             account.Lord.Villains_level = level;
         }

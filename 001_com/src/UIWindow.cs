@@ -85,13 +85,14 @@ public class UIWindow : MonoBehaviour
 		ui.SetActive(true);
 	}
 
-	/// <summary>Hides the ui; onHidden runs on the next frame, or at once when immediate.</summary>
+	/// <summary>Hides the ui; onHidden runs on the next frame, or at once when immediate or when the
+	/// window's object is off (no Update would end the hide).</summary>
 	public void Hide(Action onHidden, bool immediate)
 	{
 		this.onShown = null;
 		this.onHidden = onHidden;
 		status = UIPanelStatus.HideBegin;
-		if (immediate) {
+		if (immediate || !isActiveAndEnabled) {
 			EndHide();
 		}
 	}
