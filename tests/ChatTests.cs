@@ -6,7 +6,7 @@ using Xunit;
 // The chat job: from the city the lord taps the top menu's chat line; the chat popup opens on its
 // channel tab, whose send button posts the typed text (chat/chpost) and whose list then shows it
 // under the lord's name; an empty text sends nothing, against the server stand-in. The tab's channel
-// list changes the channel that the lord's posts go to. A lord in a legion posts in the legion tab
+// list shows the lord's channel and changes the channel that the lord's posts go to. A lord in a legion posts in the legion tab
 // (chat/tlpost), which shows the post; the legion's timeline holds it.
 [Collection("UnityEngine")]
 public class ChatTests
@@ -50,6 +50,8 @@ public class ChatTests
         ChatPopup popup = Host.Shown<ChatPopup>();
         var tab = popup.tabs.GetTab<ChannelChatTab>();
         int from = ChatPopup.GetChannel();
+        // The list shows the lord's channel, a language of the channel table.
+        Assert.Equal(Singleton<ChannelTable>.Instance.GetChannel(from).name, tab.channelDropDown.label.text);
 
         Host.Tap(tab.channelDropDown.button);
         Assert.True(tab.channelDropDown.grid.gameObject.activeSelf);

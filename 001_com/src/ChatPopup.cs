@@ -37,7 +37,7 @@ public class ChannelChatTab : ChatTab {
 		var ChannelMenus = Singleton<ChannelTable>.Instance.Rows.ConvertAll<ChannelInfo, DropDownCellData>(l=>new DropDownCellData(l.name, l));
 		// The global entry is inserted first with channel number 1.
 		ChannelMenus.Insert(0, new DropDownCellData(Message.Get("8187"), global));
-		this.channelDropDown.Init(null, ChatPopup.GetChannel(), ChannelMenus, OnChannelChange);
+		this.channelDropDown.Init(null, ChannelMenus.FindIndex(m => (m.data as ChannelInfo).channel == ChatPopup.GetChannel()), ChannelMenus, OnChannelChange);
 	}
 
 	protected override void OnDragfinished() {}
