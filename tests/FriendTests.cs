@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 // The friends job: from the city the lord taps the top menu's friend button; the friend popup opens on
-// its game friend tab (friend/followerlist), which counts the friends and lists the recommended lords;
+// its game friend tab (friend/followerlist), which counts the friends against the setting's maximum and lists the recommended lords;
 // the lord follows the first of them from its cell (friend/follow) and the tab counts one friend more,
 // against the server stand-in; a friend's cell sends him a gift (friend/present), and shows the time until
 // the next one. The Facebook tab, with Facebook never signed in, offers its sign-in.
@@ -25,6 +25,7 @@ public class FriendTests
         KakaoFriendPopup popup = Host.Shown<KakaoFriendPopup>();
         var tab = popup.tabs.GetTab<GameFriendTab>();
         int max = com.evlalix.network.Net.Instance.GetSetting().Friend_setting.Friend_max;
+        Assert.NotEqual(0, max);
         Assert.True(Host.Wait(() => tab.friendCnt.text != ""));
         Assert.Equal(string.Format("({0} / {1})", server.Account.Friends.Count, max), tab.friendCnt.text);
         KakaoFriendCell cell = tab.recommendGrid.GetCellComponent<KakaoFriendCell>(0, 0);

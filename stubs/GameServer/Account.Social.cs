@@ -53,6 +53,8 @@ namespace GameServer
 				lords.Add(lord);
 			}
 			state["Friends"] = new List<MsgFriend>();
+			// The friend popup counts the friends against the setting's maximum.
+			((MsgSetting)state["Setting"]).Friend_setting = new MsgFriendSetting { Friend_max = 30, Friend_request_max = 30, Friend_exchange_max = 30 };
 			state["Applicants"] = new List<MsgLegionMember> { lords[0] };
 			state["Recommend_friends"] = new List<MsgLegionMember>();
 
