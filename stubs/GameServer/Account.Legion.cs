@@ -356,16 +356,17 @@ namespace GameServer
 			response.Donaters = held.Donaters;
 		}
 
-		/// <summary>Gold or food into the legion's seal of that kind, a point a thousand; the lord is listed among the donaters.</summary>
+		/// <summary>Gold or food into the legion's seal of that kind, a point a thousand; the lord is listed among the donaters
+		/// (also for an amount of 0, which the newbie legion's donate button sends).</summary>
 		void Donate(MsgLegionDonateRequest request, MsgLegionDonateResponse response)
 		{
 			MsgLegionSkillResponse held = Skills();
 			MsgLegionSeal seal = held.Seals.FirstOrDefault(x => x.Seal_id == request.Seal_id) ?? throw new GameError("EC_SEAL", "No seal " + request.Seal_id);
-			if (seal.Cost.Type_cost == "GOLD" && Lord.Gold >= request.Amount && request.Amount > 0)
+			if (seal.Cost.Type_cost == "GOLD" && Lord.Gold >= request.Amount && request.Amount >= 0)
 			{
 				Lord.Gold -= request.Amount;
 			}
-			else if (seal.Cost.Type_cost == "FOOD" && Lord.Food >= request.Amount && request.Amount > 0)
+			else if (seal.Cost.Type_cost == "FOOD" && Lord.Food >= request.Amount && request.Amount >= 0)
 			{
 				Lord.Food -= request.Amount;
 			}
