@@ -5,7 +5,7 @@ using Xunit;
 
 // Rankings: from the city the lord taps the ranking board (CityScene's "guild_ranking"); RankingPopup
 // opens on the lord ranking tab, whose view asks for the first page of league 1 (ranking/lord) and
-// shows the lord in it with its rank; its legion tab shows the legions by rank (ranking/legion),
+// shows the lord in it with its rank; its legion tab shows the legions by rank with their member counts (ranking/legion),
 // against the server stand-in.
 [Collection("UnityEngine")]
 public class RankingTests
@@ -48,7 +48,8 @@ public class RankingTests
         Host.Tap(tab.tabButton);
         Assert.True(Host.Wait(() => tab.rank_view.legion_grid.GetCellComponent<LegionRankCell>(0, 0) != null));
         LegionRankCell first = tab.rank_view.legion_grid.GetCellComponent<LegionRankCell>(0, 0);
-        Assert.StartsWith("Vanguard(", first.legionName.text);
+        // Its one member, the rival.
+        Assert.StartsWith("Vanguard(1" + Message.Get("PERSON"), first.legionName.text);
         Assert.Equal("icon_rank_1", first.rankSprite.spriteName);
     }
 }

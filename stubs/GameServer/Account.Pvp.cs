@@ -52,6 +52,8 @@ namespace GameServer
 			arena.Opponent.Gold = 100;
 			arena.Opponent.Heroes = new List<MsgHero> { rivalHero };
 			state["Arena"] = arena;
+			// The rival stands among the members of his legion, which the legions' lists count.
+			RivalLegion();
 			// The quest whose guide leads from the city to the arena (navigator_action "arena").
 			var quest = new MsgQuest();
 			quest.Quest_id = "Q_ARENA_1";
