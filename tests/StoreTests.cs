@@ -9,7 +9,8 @@ using Xunit;
 // opens the guide to the runes. Cash: the top menu's rune button opens the rune tab, whose cell buys
 // through the platform's market, which has no prices (the cell shows the code's stand-in text) and answers
 // unpaid: no delivery, the runes stay. The top menu's
-// buy-AP button buys AP for runes at the VIP's price; the item tab sells a package of items for runes;
+// buy-AP button buys AP for runes at the VIP's price; the item tab sells a package of items for runes
+// up to its limit;
 // the shop's VIP bar opens the VIP levels and their perks.
 [Collection("UnityEngine")]
 public class StoreTests
@@ -114,17 +115,28 @@ public class StoreTests
         StorePackCell cell = tab.packGrid.GetCellComponent<StorePackCell>(0, 0);
         MsgPackItem pack = server.Account.ShopPackages.Single(p => p.Name == cell.title.text);
         int runes = server.Account.Lord.Rune, bought = pack.Buy_count;
+        // Runes for two packages, whatever the tests before have spent.
+        server.Account.Lord.Rune = runes = runes + 2 * pack.Price;
         MsgReward reward = pack.Items[0];
         int had = server.Account.Items.Where(i => i.Type == reward.Type_reward).Sum(i => i.Count);
 
         Host.Tap(cell.button);
         ConfirmPopup confirm = Host.Shown<ConfirmPopup>();
         Host.Tap(confirm.GetButtonObject(ConfirmPopup.OK));
-        Host.Shown<NoticePopup>();
+        NoticePopup notice = Host.Shown<NoticePopup>();
         Assert.Equal(runes - pack.Price, server.Account.Lord.Rune);
         Assert.Equal(bought + 1, pack.Buy_count);
         Assert.Equal(had + reward.Value, server.Account.Items.Single(i => i.Type == reward.Type_reward).Count);
         Assert.Equal(runes - pack.Price, Net.Instance.GetLord().Rune);
+
+        // Past its limit the package is refused as such, the runes kept.
+        Assert.Equal(pack.Buy_limit, pack.Buy_count);
+        Host.Tap(notice.GetButtonObject(NoticePopup.CONFIRM_BUTTON));
+        Assert.True(Host.Wait(() => !notice.IsVisible()));
+        Host.Tap(tab.packGrid.GetCellComponent<StorePackCell>(0, 0).button);
+        Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
+        Assert.Contains("limit", Host.Shown<MessagePopup>().message.text);
+        Assert.Equal(runes - pack.Price, server.Account.Lord.Rune);
     }
 
     [Fact]

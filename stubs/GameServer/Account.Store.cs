@@ -113,10 +113,14 @@ namespace GameServer
 		/// <summary>Sells a package for its runes, up to its limit: each of its items goes to the lord's stock.</summary>
 		void BuyPack(string type)
 		{
-			MsgPackItem pack = ShopPackages.Find(p => p.Type == type);
-			if (pack == null || pack.Buy_count >= pack.Buy_limit || Lord.Rune < pack.Price)
+			MsgPackItem pack = ShopPackages.Find(p => p.Type == type) ?? throw new GameError("EC_NOT_FOUND", "No package " + type);
+			if (pack.Buy_count >= pack.Buy_limit)
 			{
-				throw new GameError("EC_NOT_ENOUGH_RUNE", "No package " + type + " to buy");
+				throw new GameError("EC_BUY_LIMIT", "The package " + type + " is bought up to its limit");
+			}
+			if (Lord.Rune < pack.Price)
+			{
+				throw new GameError("EC_NOT_ENOUGH_RUNE", "Not enough rune");
 			}
 			Lord.Rune -= pack.Price;
 			pack.Buy_count++;
