@@ -48,6 +48,21 @@ public class LegionTests
         return Dismiss<NoticePopup>(NoticePopup.CONFIRM_BUTTON).textDetail.text;
     }
 
+    // The top menu's back button closes the legion popup, also when it is opened again.
+    [Fact]
+    public void TheBackButtonClosesTheLegionPopupEachTimeItIsOpened()
+    {
+        LegionPopup popup = Open();
+        for (int i = 0; i < 2; i++) {
+            if (i > 0) {
+                Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.GUILD.ToString());
+                popup = Host.Shown<LegionPopup>();
+            }
+            Host.Tap(Host.Find<TopMenu>().buttons, "back_btn");
+            Assert.True(Host.Wait(() => popup.Window.Status == UIPanelStatus.Hidden));
+        }
+    }
+
     // The search tab lists the legions and finds one by name; the create tab refuses an empty name
     // with its notice, then makes the lord's own legion (legion/create), which the info tab shows.
     [Fact]
@@ -239,7 +254,8 @@ public class LegionTests
     }
 
     // The newbie legion: the search tab offers it to a new lord of the automatic legion; the lord
-    // enters it (legion/applynewbie) for its reward and the popup turns to its info tab.
+    // enters it (legion/applynewbie) for its reward and the popup turns to its info tab, whose donate
+    // button donates at once.
     [Fact]
     public void ANewLordEntersTheNewbieLegion()
     {
@@ -257,5 +273,10 @@ public class LegionTests
         Assert.Equal(gold + 300, server.Account.Lord.Gold);
         Assert.Equal(Message.Get("7979", 10), info.noticeLabel.text);
         Assert.True(popup.tab_switch.Is("GUILD"));
+
+        // Its donate button donates at once (legion/donate with no amount).
+        Host.Tap(info.btn_donate);
+        Assert.Equal(Message.Get("2163", 0), Dismiss<TitleMessagePopup>(PopupBase.BTN_CLOSE).labelMessage.text);
+        Assert.Equal(gold + 300, server.Account.Lord.Gold);
     }
 }

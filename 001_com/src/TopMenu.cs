@@ -755,6 +755,8 @@ public class TopMenu : MonoBehaviour {
 		if (popup != null) {
 			if(popup.GetUiMode() != UI_MODE.STAY) {
 				modeSwitch.Set(popup.GetUiMode());
+				// The back button, hidden by its last tap, closes the popup now on top (not in the first tutorial).
+				buttons.GetButton("back_btn").SetActiveEx(!Singleton<TutorialManager>.Instance.IsInitialTutorial());
 
 				// The menu panel is layered over the popup window first so the panels placed next
 				// sit above it.
@@ -813,6 +815,7 @@ public class TopMenu : MonoBehaviour {
 		if (popup != null) {
 			if(popup.GetUiMode() != UI_MODE.STAY) {
 				modeSwitch.Set(popup.GetUiMode());
+				buttons.GetButton("back_btn").SetActiveEx(!Singleton<TutorialManager>.Instance.IsInitialTutorial());
 
 				menuPanel.SetLayerOver(popup.Window.Panel);
 				if(popup.GetUiMode() == UI_MODE.HIDE) {
