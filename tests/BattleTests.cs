@@ -62,6 +62,7 @@ public class BattleTests : IDisposable
 		}
 		scene.buttonHandler.InitButtons();
 		scene.gameObject.AddComponent<UIPanel>();
+		scene.colosseumGrid.cellPrefab = Resources.Load<GameObject>("ColoProgressCell");
 		new GameObject("toggle", typeof(UIToggle)).transform.SetParent(scene.player.autoButton.transform, false);
 		Camera.main.transform.SetParent(new GameObject("camera").transform, false);
 		Fill(scene.player, 3);
@@ -102,6 +103,14 @@ public class BattleTests : IDisposable
 		T popup = null;
 		Assert.True(Until(() => (popup = UnityEngine.Object.FindObjectOfType<T>()) != null && popup.IsVisible(), frames), typeof(T).Name + " in " + Application.loadedLevelName + "\n" + string.Join("\n", errors));
 		return popup;
+	}
+
+	/// <summary>Runs the battle scene's frames until it shows its result.</summary>
+	internal static BattleResultPopup Played()
+	{
+		BattleResultPopup result = null;
+		Assert.True(Until(() => (result = UnityEngine.Object.FindObjectOfType<BattleResultPopup>()) != null && result.IsVisible(), 6000));
+		return result;
 	}
 
 	static bool Until(Func<bool> done, int frames = 3000)

@@ -59,9 +59,11 @@ public class PvpTests : System.IDisposable
         Host.Tap(arena.GetButtonObject(ArenaBattlePopup.ATTACK_BUTTON));
         AttackPopup attack = Host.Shown<AttackPopup>();
         Assert.True(Host.Wait(() => attack.offenseView.IsLoaded() && attack.defenseView.IsLoaded()));
+        EngineLoop.RegisterScene("battle", () => BattleTests.BuildBattle(new GameStart.Start { server = standIn.Url }));
         Host.Tap(attack.GetButtonObject(AttackPopup.ATTACK_BUTTON));
-        // The won report's answer closes the deck and loads the battle scene with it.
+        // The won report's answer closes the deck and loads the battle scene with it; its result lists the gold won.
         Assert.True(Host.Wait(() => !attack.IsVisible() && Application.loadedLevelName == "battle"));
+        Assert.Equal("GOLD 100", BattleTests.Played().grid_reward.GetModel().GetItems().Cast<MsgReward>().Select(r => r.Type_reward + " " + r.Value).Single());
         Assert.Equal(1, server.Account.Arena.Attack_count);
         Assert.Equal(gold + server.Account.Arena.Opponent.Gold, server.Account.Lord.Gold);
     }
@@ -130,6 +132,7 @@ public class PvpTests : System.IDisposable
         AtRest(server.Account.Colosseum);
         Host.ToCity(standIn);
         CityScene city = CityTests.City();
+        EngineLoop.RegisterScene("battle", () => BattleTests.BuildBattle(new GameStart.Start { server = standIn.Url }));
         using (ColosseumContent("enter_btn", "rank_btn", "city_btn", "info_btn", "vfc_info_btn", "pvp_rank_btn", "pvp_btn", "stop_auto_btn")) {
             Host.Tap(city.buttonHandler, CityId.colosseum.ToString());
             Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
@@ -149,6 +152,8 @@ public class PvpTests : System.IDisposable
             Assert.True(Host.Wait(() => Application.loadedLevelName == "battle"));
             Assert.True(BattleScene.data.coloRes.Report.AmIWinner());
             Assert.Equal(heroIds, BattleScene.data.coloRes.Report.Battle_party_attack.Hero_infos.Select(h => h.Hero_before.Id).ToList());
+            // The battle scene shows the run's progress and plays the fight to its result.
+            BattleTests.Played();
         }
     }
 
