@@ -18,13 +18,15 @@ public class LegionBattleTests
         server = standIn.Server;
     }
 
-    /// <summary>Taps the attack popup's attack button once both decks are loaded; its won report loads the battle scene.</summary>
-    static void Fight()
+    /// <summary>Taps the attack popup's attack button once both decks are loaded; its won report loads the battle scene, which plays it to its result.</summary>
+    BattleResultPopup Fight()
     {
         AttackPopup attack = Host.Shown<AttackPopup>();
         Assert.True(Host.Wait(() => attack.offenseView.IsLoaded() && attack.defenseView.IsLoaded()));
+        EngineLoop.RegisterScene("battle", () => BattleTests.BuildBattle(new GameStart.Start { server = standIn.Url }));
         Host.Tap(attack.GetButtonObject(AttackPopup.ATTACK_BUTTON));
         Assert.True(Host.Wait(() => !attack.IsVisible() && Application.loadedLevelName == "battle"));
+        return BattleTests.Played();
     }
 
     // The leader of a user legion follows the legion battle quest's guide; the battle list pairs the
@@ -46,12 +48,15 @@ public class LegionBattleTests
             Assert.Equal("3 / 3", battle.win_cnt.text);
             GuildBattleCell rival = battle.memberGrid.GetCellComponent<GuildBattleCell>(0, 0);
             Assert.Equal("Rival", rival.name.text);
-            int gold = server.Account.Lord.Gold;
+            int gold = server.Account.Lord.Gold, morale = server.Account.Lord.Morale;
 
             Host.Tap(rival.attackButton);
-            Fight();
+            // The result lists the gold and food that the fight pays; its morale is charged.
+            BattleResultPopup result = Fight();
+            Assert.Equal(new[] { "GOLD 200", "FOOD 100" }, result.grid_reward.GetModel().GetItems().Cast<MsgReward>().Select(r => r.Type_reward + " " + r.Value));
             Assert.Equal(1, server.Account.GuildBattleWins);
             Assert.Equal(gold + 200, server.Account.Lord.Gold);
+            Assert.Equal(morale - 1, server.Account.Lord.Morale);
         } finally {
             server.Account.Quests.Remove(quest);
         }
@@ -80,6 +85,8 @@ public class LegionBattleTests
 
         Host.Tap(raid.GetButtonObject("btnAttack"));
         Fight();
+        // The battle counts the damage from the elite's hp before the fight.
+        Assert.Equal("300", Host.Find<BattleStat>().raidDamage.damageCounter.label.text);
         Assert.Equal(0, elite.Hp);
         Assert.Equal(morale - 1, server.Account.Lord.Morale);
         Assert.Equal(server.Account.Lord.Name, Assert.Single(elite.Histories).Name);

@@ -82,7 +82,15 @@ namespace UnityEngine
 		}
 
 		public AnimationClip clip { get { return defaultClip; } set { defaultClip = value; if (value != null && this[value.name] == null) AddClip(value, value.name); } }
-		public AnimationState this[string name] { get { return states.FirstOrDefault(s => s.name == name); } }
+		/// <summary>A placeholder's blank Animation, whose clips the prefab leaves out: it holds every clip asked for, blank.</summary>
+		internal bool blank;
+		public AnimationState this[string name]
+		{
+			get {
+				if (blank && name != null && !states.Any(s => s.name == name)) AddClip(new AnimationClip { name = name }, name);
+				return states.FirstOrDefault(s => s.name == name);
+			}
+		}
 		public IEnumerator GetEnumerator() { return states.ToList().GetEnumerator(); }
 		public void AddClip(AnimationClip clip, string newName)
 		{

@@ -482,6 +482,11 @@ namespace UnityEngine
 					continue;
 				}
 				if (f.GetValue(c) != null) continue;
+				if (f.FieldType == typeof(AnimationClip)) {
+					// A clip that the prefab leaves out is blank too.
+					f.SetValue(c, new AnimationClip { name = f.Name });
+					continue;
+				}
 				bool isGameObject = f.FieldType == typeof(GameObject);
 				if (!isGameObject && (!typeof(Component).IsAssignableFrom(f.FieldType) || f.FieldType.IsAbstract)) continue;
 				string view = isGameObject ? null : Views.Find(f.FieldType.Name);
@@ -497,6 +502,7 @@ namespace UnityEngine
 				child.transform.SetParent(parent, false);
 				Component value = isGameObject ? null : f.FieldType == typeof(Transform) ? child.transform : child.AddComponent(f.FieldType);
 				f.SetValue(c, isGameObject ? (object)child : value);
+				if (value is Animation anim) anim.blank = true;
 				if (value != null && !(value is Transform) && depth < 2) FillPlaceholder(value, depth + 1);
 			}
 		}
