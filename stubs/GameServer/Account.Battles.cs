@@ -76,7 +76,7 @@ namespace GameServer
 				var info = new MsgBattleHeroInfo();
 				info.Slot_id = slots != null && i < slots.Count ? slots[i] : i;
 				info.Type_hero = typeHero;
-				info.Hero_before = info.Hero_after = heroes[i];
+				info.Hero_before = info.Hero_after = (MsgHero)heroes[i].Clone();
 				party.Hero_infos.Add(info);
 			}
 			party.Hp_before = party.Hp_after = party.Hp_max = heroes.Sum(h => h.Hp_max);

@@ -523,20 +523,23 @@ namespace GameServer
 			Fill(response, 0, new HashSet<Type> { typeof(MsgLegionScoutResponse) });
 		}
 
-		/// <summary>A fight against a member of the rival's legion: a won report, its gold and food for the lord, one more win.</summary>
+		/// <summary>A fight against a member of the rival's legion for its morale: a won report, its gold and food for the lord, one more win.</summary>
 		void LegionBattle(MsgLegionBattleRequest request, MsgLegionBattleResponse response)
 		{
 			var list = new MsgLegionBattlelistResponse();
 			BattleList(list);
 			MsgOppLegionMember opponent = list.Opponents.FirstOrDefault(o => o.Legion_member.Id == request.Target_lord_id) ?? throw new GameError("EC_LEGION_MEMBER", "No opponent " + request.Target_lord_id);
-			if (list.Win_count >= list.Win_count_max)
+			if (list.Win_count >= list.Win_count_max || Lord.Morale < opponent.Need_morale)
 			{
 				throw new GameError("EC_LEGION_BATTLE", "No battle left");
 			}
 			GuildBattleWins++;
+			Lord.Morale -= opponent.Need_morale;
 			Lord.Gold = Math.Min(Lord.Gold_max, Lord.Gold + opponent.Rewards[0].Value);
 			Lord.Food += opponent.Rewards[1].Value;
 			response.Report = Won("GUILD_BATTLE", request.Hero_ids, request.Slot_ids, Arena.Opponent.Heroes);
+			response.Report.Rewards = opponent.Rewards;
+			response.Lord_simple = Lord;
 			response.Report_id = "report-" + (++reportSeq);
 		}
 

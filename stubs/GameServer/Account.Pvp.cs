@@ -278,6 +278,7 @@ namespace GameServer
 			Lord.Gold += Arena.Opponent.Gold;
 			response.Report_id = "report-" + (++reportSeq);
 			response.Report = Won("ARENA", request.Hero_ids, request.Slot_ids, Arena.Opponent.Heroes);
+			response.Report.Rewards = new List<MsgReward> { Reward("GOLD", Arena.Opponent.Gold) };
 		}
 
 		void ColosseumEnter(MsgColosseumEnterRequest request)
