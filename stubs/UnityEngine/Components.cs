@@ -81,14 +81,15 @@ namespace UnityEngine
 			}
 		}
 
-		public AnimationClip clip { get { return defaultClip; } set { defaultClip = value; if (value != null && this[value.name] == null) AddClip(value, value.name); } }
+		public AnimationClip clip { get { return defaultClip; } set { defaultClip = value; if (value != null && Held(value.name) == null) AddClip(value, value.name); } }
 		/// <summary>A placeholder's blank Animation, whose clips the prefab leaves out: it holds every clip asked for, blank.</summary>
 		internal bool blank;
+		AnimationState Held(string name) { return states.FirstOrDefault(s => s.name == name); }
 		public AnimationState this[string name]
 		{
 			get {
-				if (blank && name != null && !states.Any(s => s.name == name)) AddClip(new AnimationClip { name = name }, name);
-				return states.FirstOrDefault(s => s.name == name);
+				if (blank && name != null && Held(name) == null) AddClip(new AnimationClip { name = name }, name);
+				return Held(name);
 			}
 		}
 		public IEnumerator GetEnumerator() { return states.ToList().GetEnumerator(); }
