@@ -48,7 +48,7 @@ public class BattleTests : IDisposable
 	/// <summary>
 	/// The battle scene as the start builds it, and what the scene holds besides, as the host's part:
 	/// six cards a side, each with its legacy Animation and a thumbnail icon that takes taps; the
-	/// scene's buttons; the auto button's toggle; the camera on its rig.
+	/// scene's buttons; the auto button's toggle; the colosseum progress grid's cell; the camera on its rig.
 	/// </summary>
 	internal static void BuildBattle(GameStart.Start start)
 	{
