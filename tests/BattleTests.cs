@@ -48,7 +48,7 @@ public class BattleTests : IDisposable
 	/// <summary>
 	/// The battle scene as the start builds it, and what the scene holds besides, as the host's part:
 	/// six cards a side, each with its legacy Animation and a thumbnail icon that takes taps; the
-	/// scene's buttons; the auto button's toggle; the camera on its rig.
+	/// scene's buttons; the auto button's toggle; the colosseum progress grid's cell; the camera on its rig.
 	/// </summary>
 	internal static void BuildBattle(GameStart.Start start)
 	{
@@ -62,6 +62,7 @@ public class BattleTests : IDisposable
 		}
 		scene.buttonHandler.InitButtons();
 		scene.gameObject.AddComponent<UIPanel>();
+		scene.colosseumGrid.cellPrefab = Resources.Load<GameObject>("ColoProgressCell");
 		new GameObject("toggle", typeof(UIToggle)).transform.SetParent(scene.player.autoButton.transform, false);
 		Camera.main.transform.SetParent(new GameObject("camera").transform, false);
 		Fill(scene.player, 3);
@@ -102,6 +103,14 @@ public class BattleTests : IDisposable
 		T popup = null;
 		Assert.True(Until(() => (popup = UnityEngine.Object.FindObjectOfType<T>()) != null && popup.IsVisible(), frames), typeof(T).Name + " in " + Application.loadedLevelName + "\n" + string.Join("\n", errors));
 		return popup;
+	}
+
+	/// <summary>Runs the battle scene's frames until it shows its result.</summary>
+	internal static BattleResultPopup Played()
+	{
+		BattleResultPopup result = null;
+		Assert.True(Until(() => (result = UnityEngine.Object.FindObjectOfType<BattleResultPopup>()) != null && result.IsVisible(), 6000));
+		return result;
 	}
 
 	static bool Until(Func<bool> done, int frames = 3000)
