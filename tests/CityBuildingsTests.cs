@@ -1,4 +1,5 @@
 using System.Linq;
+using UnityEngine;
 using Xunit;
 
 // The city's buildings past their info and development: expand (the palace's and the bag's), harvest,
@@ -74,6 +75,50 @@ public class CityBuildingsTests
 		Assert.Equal("BAG_1", cells[0].GetItem().Slot_id);
 		Assert.False(cells[0].texLock.gameObject.activeSelf);
 		Assert.True(cells[1].texLock.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void ABagBoughtInTheShopGoesIntoTheOpenBagAndALockedBagShowsWhatOpensIt()
+	{
+		MsgEquipBag open = server.Account.Bags.Single(b => b.Slot_id == "BAG_1");
+		int max = server.Account.Lord.Equip_count_max;
+		try {
+			Host.Tap(Host.Find<TopMenu>().buttons, "shop_btn");
+			var goods = Host.Shown<ShopPopup>().tabs.GetTab<StoreConsumeTab>();
+			Host.Tap(goods.tabButton);
+			StoreItemCell item = null;
+			Assert.True(Host.Wait(() => (item = goods.itemGrid.GetComponentsInChildren<StoreItemCell>().FirstOrDefault(c => c.shop_item != null && c.shop_item.Item.Type == "ITEM_BAG")) != null));
+			Host.Tap(item.button);
+			Host.Tap(Host.Shown<ListPopup>().grid.GetCellComponent<ListOrderCell>(0, 0).button);
+			Host.Tap(Host.Shown<NoticePopup>().GetButtonObject(NoticePopup.CONFIRM_BUTTON));
+			MsgItem bag = server.Account.Items.Single(i => i.Type == "ITEM_BAG");
+			int count = bag.Count;
+			Input.keysDown.Add(KeyCode.Escape);
+			EngineLoop.Frame();
+			Input.keysUp.Add(KeyCode.Escape);
+
+			Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.INVENTORY.ToString());
+			var tab = Host.Shown<InventoryPopup>().tabs.GetTab<ItemTab>();
+			Host.Tap(tab.tabButton);
+			Host.Tap(tab.GetComponent<ButtonHandler>(), ItemTab.EXPAND_BAG);
+			ExpandBagPopup bags = Host.Shown<ExpandBagPopup>();
+			Host.Tap(bags.grid.GetComponentsInChildren<EquipBagCell>()[0].button);
+			Host.Tap(Host.Shown<StuffPopup>().GetButtonObject(StuffPopup.USE_BUTTON));
+			Host.Tap(Host.Shown<TitleMessagePopup>().GetButtonObject(PopupBase.BTN_CLOSE));
+			Assert.Equal("ITEM_BAG", open.Item_type);
+			Assert.Equal(count - 1, bag.Count);
+			Assert.Equal(max + GameServer.Account.BAG_AMOUNT, server.Account.Lord.Equip_count_max);
+
+			// A locked bag shows the conditions that open it, against the lord's; its OK closes it.
+			Host.Tap(bags.grid.GetComponentsInChildren<EquipBagCell>()[1].button);
+			ExpandBagUnlockPopup unlock = Host.Shown<ExpandBagUnlockPopup>();
+			Assert.Equal("[FF0000]" + server.Account.Lord.Level + "[-] / 10", unlock.labelValue[0].text);
+			Host.Tap(unlock.GetButtonObject("ok_btn"));
+			Assert.True(Host.Wait(() => !unlock.IsVisible()));
+		} finally {
+			open.Item_type = "";
+			server.Account.Lord.Equip_count_max = max;
+		}
 	}
 
 	[Fact]

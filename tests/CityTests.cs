@@ -9,11 +9,13 @@ using Xunit;
 [Collection("UnityEngine")]
 public class CityTests
 {
+	readonly StandIn standIn;
 	readonly GameServer.Server server;
 	CityScene city;
 
 	public CityTests(StandIn standIn)
 	{
+		this.standIn = standIn;
 		server = standIn.Server;
 		// A hero that no other job keeps busy (in a party, at a task), for the city's works.
 		if (!server.Account.Heroes.Exists(h => h.Id == "hero-city")) {
@@ -89,7 +91,8 @@ public class CityTests
 		CityInfoPopup info = Tap(CityId.farm);
 		Assert.True(Host.Wait(() => Cells(info).Count == 1));
 		Host.Tap(info.grid.GetCellComponent<CityPopupCell>(0, 0).btn);
-		var tab = (DevTab)Host.Shown<DevPopup>().tabs.GetTab(0);
+		DevPopup dev = Host.Shown<DevPopup>();
+		var tab = (DevTab)dev.tabs.GetTab(0);
 		Host.Tap(tab.GetComponent<ButtonHandler>(), "dev_btn");
 		HeroNewSelectPopup select = Host.Shown<HeroNewSelectPopup>();
 		Assert.True(Host.Wait(() => select.selectView.GetSelectedHero(0) != null));
@@ -98,7 +101,19 @@ public class CityTests
 		MsgTask task = server.Account.Tasks.Single(t => t.Target_id == "FARM");
 		Assert.Equal(gold - farm.Need_gold, server.Account.Lord.Gold);
 
-		// The task's button offers to speed it up: a ticket cuts its time.
+		// Back in the city, the farm's info shows its development running, and its button opens the development again.
+		Input.keysDown.Add(KeyCode.Escape);
+		EngineLoop.Frame();
+		Input.keysUp.Add(KeyCode.Escape);
+		Assert.True(Host.Wait(() => !dev.IsVisible()));
+		info = Tap(CityId.farm);
+		CityPopupCell cell = null;
+		Assert.True(Host.Wait(() => (cell = info.grid.GetCellComponent<CityPopupCell>(0, 0)) != null && cell.labelDesc.text == Message.Get("1341")));
+		Host.Tap(cell.btn);
+		tab = (DevTab)Host.Shown<DevPopup>().tabs.GetTab(0);
+		Assert.True(Host.Wait(() => tab.heroTask.GetTask() != null));
+
+		// The task's button offers to speed it up: a ticket cuts its time, on the server and on the task's timer.
 		int due = task.Due_to;
 		Host.Tap(tab.heroTask.button);
 		BuyResourcePopup buy = Host.Shown<BuyResourcePopup>();
@@ -108,6 +123,7 @@ public class CityTests
 		Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
 		Assert.True(Host.Wait(() => ticket.Count == tickets - 1));
 		Assert.True(task.Due_to <= due - GameServer.Account.TICKET_SECONDS, task.Due_to + " after " + due);
+		Assert.True(Host.Wait(() => tab.heroTask.progress.GetData().GetTimeLeftTick() <= System.TimeSpan.FromSeconds(due - GameServer.Account.TICKET_SECONDS).Ticks));
 		Host.Tap(Host.Shown<TitleMessagePopup>().GetButtonObject(PopupBase.BTN_CLOSE));
 
 		// Runes finish it now: the farm goes up a level.
@@ -118,6 +134,28 @@ public class CityTests
 		Assert.Equal(runes - 1, server.Account.Lord.Rune);
 		Assert.DoesNotContain(task, server.Account.Tasks);
 		Assert.True(Host.Wait(() => com.evlalix.network.Net.Instance.GetLord().Rune == server.Account.Lord.Rune));
+	}
+
+	[Fact]
+	public void ADevelopmentWithTooLittleGoldOpensTheGuideToTheGoldMine()
+	{
+		int gold = server.Account.Lord.Gold;
+		server.Account.Lord.Gold = 1;
+		try {
+			Host.ToCity(standIn);
+			city = City();
+			CityInfoPopup info = Tap(CityId.farm);
+			Assert.True(Host.Wait(() => Cells(info).Count == 1));
+			Host.Tap(info.grid.GetCellComponent<CityPopupCell>(0, 0).btn);
+			var tab = (DevTab)Host.Shown<DevPopup>().tabs.GetTab(0);
+			Host.Tap(tab.GetComponent<ButtonHandler>(), "dev_btn");
+			NavigatorPopup guide = Host.Shown<NavigatorPopup>();
+			Assert.DoesNotContain(server.Account.Tasks, t => t.Target_id == "FARM");
+			Host.Tap(guide.descGrid.GetCellComponent<NavigatorCell>(0, 0).button);
+			Assert.True(Host.Wait(() => Host.Shown<DevPopup>().IsVisible() && tab.GetBuilding().Type_building == "GOLDMINE"));
+		} finally {
+			server.Account.Lord.Gold = gold;
+		}
 	}
 
 	[Fact]
@@ -143,9 +181,8 @@ public class CityTests
 			EngineLoop.Frame();
 			Input.keysUp.Add(KeyCode.Escape);
 			Assert.True(Host.Wait(() => !dev.IsVisible() && task.IsDone()));
-			city = City();
 
-			// The palace bears the finished development, and tapping it ends it: the palace goes up a level.
+			// The palace, in the city that stayed open, bears the finished development, and tapping it ends it: the palace goes up a level.
 			Building building = city.GetComponentsInChildren<Building>().Single(b => b.GetBuildingId() == BuildingId.PALACE);
 			Assert.True(Host.Wait(building.HasCompletedTask));
 			Host.Tap(city.buttonHandler, CityId.palace.ToString());
@@ -173,7 +210,7 @@ public class CityTests
 		Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
 		Assert.True(Host.Wait(() => train.GetButtonObject("confirm_btn").activeInHierarchy));
 
-		// The hero it takes in shows its food and experience (hero/traininfo).
+		// The hero it takes in shows its food and experience (hero/traininfo): two levels' worth.
 		Host.Tap(train.GetButtonObject("confirm_btn"));
 		HeroNewSelectCell victim = null;
 		Assert.True(Host.Wait(() => select.data.type == HERO_SELECT_VIEW_TYPE.TRAIN_CONSUME
@@ -185,7 +222,7 @@ public class CityTests
 		Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
 
 		Host.Shown<GrowPopup>();
-		Assert.Equal(level + 1, target.Level);
+		Assert.Equal(level + 2, target.Level);
 		Assert.Equal(food - GameServer.Account.TRAIN_FOOD, server.Account.Lord.Food);
 		Assert.DoesNotContain(server.Account.Heroes, h => h.Id == victimId);
 		Assert.DoesNotContain(server.Account.Tasks, t => t.Type_task == "TRAIN");

@@ -86,6 +86,7 @@ public class TimerBar : MonoBehaviour {
             }
           }
           ActionEx.CallAfterRelease(ref completeCallback);
+          ActionEx.CallAfterRelease(ref freeCallback);
         } else {
           if (freeCallback != null && data.GetTimeLeftTick() < freeTick) {
             ActionEx.CallAfterRelease(ref freeCallback);

@@ -2,7 +2,7 @@
 // time) and charges, the VIP's developers, the runes that finish a task at once (the setting's
 // time-rune table, charged when a development is finished quick) and a ticket that cuts a task's
 // time; the productions of the farm, fishing, ranch, market and gold mine that a harvest takes
-// in; the wall, worn down, that a repair for gold mends; the barrack's medicine that heals a hurt hero, or runes; the lab's researches, which a hero works on as a RESEARCH task; the expansions of the hero, prison and bag slots, a level a time for runes; the knight hall's training,
+// in; the wall, worn down, that a repair for gold mends; the barrack's medicine that heals a hurt hero, or runes; the lab's researches, which a hero works on as a RESEARCH task; the expansions of the hero, prison and bag slots, a level a time for runes; the equip bags, where a bag item sold in the shop adds room; the knight hall's training,
 // whose heroes taken in cost food. No game rules
 // beyond keeping the answers consistent.
 using System;
@@ -20,19 +20,24 @@ namespace GameServer
 		const int EXPAND_LEVELS = 3;
 		const int EXPAND_AMOUNT = 5;
 		const int EXPAND_PRICE = 10;
+		public const int BAG_AMOUNT = 10;
 
 		const int RECOVER_RUNE = 10;
 		const int REPAIR_GOLD = 50;
 		const int PRODUCT_MAX = 1000;
 		public const int TRAIN_FOOD = 50;
 		const int TRAIN_EXP = 100;
+		const int LEVEL_EXP = TRAIN_EXP / 2;
 		const int PRODUCT_PER_HOUR = 36;
 		// When each production's Product was counted; it grows by Product_per_turn an hour from there.
 		readonly Dictionary<string, DateTime> productSince = new Dictionary<string, DateTime>();
+		// The experience each running training gives its hero at its end, by task.
+		readonly Dictionary<string, int> trainExp = new Dictionary<string, int>();
 
 		public List<MsgResearch> Researches { get { return (List<MsgResearch>)state["Researches"]; } }
 		public List<MsgProduction> Productions { get { return (List<MsgProduction>)state["Productions"]; } }
 		public List<MsgExpandPair> ExpandPairs { get { return (List<MsgExpandPair>)state["Expand_pairs"]; } }
+		public List<MsgEquipBag> Bags { get { return (List<MsgEquipBag>)state["Bags"]; } }
 
 		void CityState()
 		{
@@ -121,6 +126,20 @@ namespace GameServer
 				new MsgEquipBag { Slot_id = "BAG_1", Is_open = true, Item_type = "" },
 				new MsgEquipBag { Slot_id = "BAG_2", Is_open = false, Item_type = "" },
 			};
+			// A bag item, sold in the shop, goes into an open bag; a locked bag shows what opens it.
+			ShopItems.Add(new MsgShopItem { Id = "shop-ITEM_BAG", Item = new MsgItem { Type = "ITEM_BAG", Name = "ITEM_BAG", Type_effect = "BAG" }, Price = EXPAND_PRICE, Type_cost = "RUNE" });
+			state["Unlock_conditions"] = new List<MsgBagUnlock>
+			{
+				new MsgBagUnlock { Desc = "LORD_LEVEL", Dest_count = 10 },
+				new MsgBagUnlock { Desc = "PALACE_LEVEL", Dest_count = 5 },
+			};
+			changes["item/inventory"] = (q, r) =>
+			{
+				var conditions = (List<MsgBagUnlock>)state["Unlock_conditions"];
+				conditions[0].Current_count = Lord.Level;
+				conditions[1].Current_count = Building("PALACE").Level;
+			};
+			changes["item/bag"] = (q, r) => Bag((MsgItemBagRequest)q, (MsgItemBagResponse)r);
 			changes["auth/expand"] = (q, r) => ((MsgAuthExpandResponse)r).Expand_pair = Expand(((MsgAuthExpandRequest)q).Type_expand);
 
 			changes["building/develop"] = (q, r) =>
@@ -142,7 +161,7 @@ namespace GameServer
 			};
 			changes["item/usetimereduceticket"] = (q, r) => Shorten((MsgItemUsetimereduceticketRequest)q);
 
-			// The knight hall's training: each hero it takes in costs food and brings a level's experience.
+			// The knight hall's training: each hero it takes in costs food and brings two levels' experience.
 			changes["hero/traininfo"] = (q, r) => TrainInfo(Hero(((MsgHeroTraininfoRequest)q).Hero_id), (MsgHeroTraininfoResponse)r);
 			Action<TBase, TBase> train = changes["hero/train"];
 			changes["hero/train"] = (q, r) =>
@@ -154,7 +173,20 @@ namespace GameServer
 				}
 				train(q, r);
 				Lord.Food -= food;
+				trainExp[((MsgHeroTrainResponse)r).Task.Id] = TRAIN_EXP * ((MsgHeroTrainRequest)q).Ingredients.Count;
 			};
+		}
+
+		/// <summary>Gives the hero the experience of its ended training: a level for each LEVEL_EXP (the exp table of hero/traininfo), up to its maximum.</summary>
+		int TrainedExp(MsgHero hero, MsgTask task)
+		{
+			int exp;
+			trainExp.Remove(task.Id, out exp);
+			for (hero.Exp += exp; hero.Exp >= LEVEL_EXP && hero.Level < hero.Level_max; hero.Exp -= LEVEL_EXP)
+			{
+				hero.Level++;
+			}
+			return exp;
 		}
 
 		/// <summary>What training the hero on each other hero gives and costs, and the experience each of its next levels needs.</summary>
@@ -164,7 +196,7 @@ namespace GameServer
 			response.Exp_table = new List<MsgExpTable>();
 			for (int level = hero.Level + 1; level <= hero.Level_max; level++)
 			{
-				response.Exp_table.Add(new MsgExpTable { Level = level, Need_exp = TRAIN_EXP });
+				response.Exp_table.Add(new MsgExpTable { Level = level, Need_exp = LEVEL_EXP });
 			}
 		}
 
@@ -299,6 +331,22 @@ namespace GameServer
 			pair.Current_expand = pair.Next_expand;
 			pair.Next_expand = ExpandLevel(type, int.Parse(pair.Current_expand.Id.Substring(type.Length + 1)) + 1);
 			return pair;
+		}
+
+		/// <summary>Puts a bag item of the lord's into an open, empty bag: the item is used up and the equip maximum rises by the bag's room.</summary>
+		void Bag(MsgItemBagRequest request, MsgItemBagResponse response)
+		{
+			MsgEquipBag bag = Bags.Find(b => b.Slot_id == request.Bag_slot);
+			MsgItem item = Items.Find(i => i.Type == request.Item_id && i.Type_effect == "BAG" && i.Count > 0);
+			if (bag == null || !bag.Is_open || !string.IsNullOrEmpty(bag.Item_type) || item == null)
+			{
+				throw new GameError("EC_BAG", "No bag item " + request.Item_id + " for bag " + request.Bag_slot);
+			}
+			item.Count--;
+			bag.Item_type = item.Type;
+			response.Old_max_equip = Lord.Equip_count_max;
+			Lord.Equip_count_max += BAG_AMOUNT;
+			response.New_max_equip = Lord.Equip_count_max;
 		}
 
 		/// <summary>The runes that finish the task now: the setting's time-rune table, between its rows in proportion to the time left.</summary>

@@ -243,7 +243,7 @@ namespace GameServer
 			response.Train = new MsgTrain();
 		}
 
-		/// <summary>Ends a TRAIN task, at once when quick: the hero goes up a level.</summary>
+		/// <summary>Ends a TRAIN task, at once when quick: the hero gains the experience of the heroes it took in.</summary>
 		void Trained(MsgTaskTrainRequest request, MsgTaskTrainResponse response)
 		{
 			MsgTask task = Tasks.Find(t => t.Id == request.Task_id && t.Type_task == "TRAIN");
@@ -259,7 +259,7 @@ namespace GameServer
 			Tasks.Remove(task);
 			taskEnds.Remove(task.Id);
 			MsgHero hero = Hero(task.Hero_id);
-			hero.Level = Math.Min(hero.Level + 1, hero.Level_max);
+			response.Add_exp = TrainedExp(hero, task);
 			response.Hero = hero;
 		}
 

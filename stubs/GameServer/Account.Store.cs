@@ -92,6 +92,7 @@ namespace GameServer
 			}
 			Lord.Rune -= cost;
 			MsgItem item = Stock(shopItem.Item.Type);
+			item.Type_effect = shopItem.Item.Type_effect ?? item.Type_effect;
 			item.Count += request.Amount;
 			shopItem.Item.Count = item.Count;
 			response.Item = item;

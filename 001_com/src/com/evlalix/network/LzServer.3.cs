@@ -558,6 +558,7 @@ namespace com.evlalix.network {
 		public void UseSkipItem(string type, string task, Action<MsgItemUsetimereduceticketResponse> callback, ErrorCallback errorCallback=null) {
 			inven.Invalidate();
 			new UseSkipItemRequest(this, type, task).Send(delegate(MsgItemUsetimereduceticketResponse res) {
+				UpdateTasks(res.Task);
 				callback(res);
 			}, delegate(int c, string m, string mc) {
 				OpenErrorPopup(c, m, mc, errorCallback); 
