@@ -81,7 +81,7 @@ public class CityBuildingsTests
 	public void ABagBoughtInTheShopGoesIntoTheOpenBagAndALockedBagShowsWhatOpensIt()
 	{
 		MsgEquipBag open = server.Account.Bags.Single(b => b.Slot_id == "BAG_1");
-		int max = server.Account.Lord.Equip_count_max;
+		int max = server.Account.Lord.Equip_count_max, runes = server.Account.Lord.Rune;
 		try {
 			Host.Tap(Host.Find<TopMenu>().buttons, "shop_btn");
 			var goods = Host.Shown<ShopPopup>().tabs.GetTab<StoreConsumeTab>();
@@ -118,6 +118,7 @@ public class CityBuildingsTests
 		} finally {
 			open.Item_type = "";
 			server.Account.Lord.Equip_count_max = max;
+			server.Account.Lord.Rune = runes;
 		}
 	}
 
