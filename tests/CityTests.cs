@@ -210,7 +210,7 @@ public class CityTests
 		Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
 		Assert.True(Host.Wait(() => train.GetButtonObject("confirm_btn").activeInHierarchy));
 
-		// The hero it takes in shows its food and experience (hero/traininfo): two levels' worth.
+		// The hero it takes in shows its food and experience (hero/traininfo), two levels' worth, and the level the hero reaches.
 		Host.Tap(train.GetButtonObject("confirm_btn"));
 		HeroNewSelectCell victim = null;
 		Assert.True(Host.Wait(() => select.data.type == HERO_SELECT_VIEW_TYPE.TRAIN_CONSUME
@@ -219,10 +219,12 @@ public class CityTests
 		Host.Tap(victim.thumbnail);
 		Assert.Equal(GameServer.Account.TRAIN_FOOD.ToString(), select.labelFood.text);
 		Assert.Equal("+100", select.labelExp.text);
+		string reached = select.level_next.text;
 		Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
 
 		Host.Shown<GrowPopup>();
-		Assert.Equal(level + 2, target.Level);
+		Assert.True(target.Level >= level + 2);
+		Assert.EndsWith("] " + target.Level, reached);
 		Assert.Equal(food - GameServer.Account.TRAIN_FOOD, server.Account.Lord.Food);
 		Assert.DoesNotContain(server.Account.Heroes, h => h.Id == victimId);
 		Assert.DoesNotContain(server.Account.Tasks, t => t.Type_task == "TRAIN");

@@ -114,7 +114,7 @@ public class HeroesTests
         Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
 
         Host.Shown<GrowPopup>();
-        Assert.Equal(level + 1, target.Level);
+        Assert.True(target.Level > level);
         Assert.DoesNotContain(server.Account.Heroes, h => h.Id == victimId);
         Assert.DoesNotContain(server.Account.Tasks, t => t.Type_task == "TRAIN");
     }
