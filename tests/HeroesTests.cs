@@ -109,8 +109,11 @@ public class HeroesTests
         HeroNewSelectCell victim = null;
         Assert.True(Host.Wait(() => select.data.type == HERO_SELECT_VIEW_TYPE.TRAIN_CONSUME
             && (victim = select.selectView.heroGrid.GetCellComponent<HeroNewSelectCell>(0, 0)) != null && victim.Hero != null));
+        // A hero that is not selected yet, tapped as the user taps it.
+        Assert.False(victim.toggle.value);
         string victimId = victim.Hero.Id;
         Host.Tap(victim.thumbnail);
+        Assert.True(victim.toggle.value);
         Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
 
         Host.Shown<GrowPopup>();

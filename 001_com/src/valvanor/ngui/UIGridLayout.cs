@@ -58,6 +58,10 @@ namespace valvanor.ngui
 			if (model != null) {
 				model.AddListener(this);
 			}
+			// A new model's items start unselected: the reused cells drop the earlier model's selection.
+			foreach (UIGridCell cell in Cells().Where(c => c.IsSelected()).ToList()) {
+				cell.SetSelected(false);
+			}
 			RefreshContents();
 		}
 
