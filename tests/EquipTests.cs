@@ -69,13 +69,37 @@ public class EquipTests
         Host.Tap(buttons, "btn_auto");
         EquipmentCell stuff = null;
         Assert.True(Host.Wait(() => (stuff = tab.stuffGrid.GetCellComponent<EquipmentCell>(0, 0)) != null && stuff.data.equip != null));
-        Assert.Empty(stuff.data.equip.Hero_id);
+        Assert.Null(stuff.data.equip.Hero_id);
         Host.Tap(buttons, "btn_upgrade");
 
         Host.Shown<CompletePopup>();
         Assert.Equal(1, held.Enchant_level);
         Assert.Equal(gold - held.Enchant_gold, server.Account.Lord.Gold);
         Assert.Equal(count - 1, server.Account.Equips.Count);
+    }
+
+    [Fact]
+    public void TheEnchantsSpareEquipIsPickedFromTheList()
+    {
+        HeroEquipView view = EquipTab();
+        MsgEquip held = view.equip_info.GetEquip();
+        Host.Tap(view.upgradeBtn);
+        var tab = Host.Shown<EquipManagePopup>().tabs.GetTab<PromoteManageTab>();
+        Assert.True(Host.Wait(() => tab.stuffGrid.GetCellComponent<EquipmentCell>(0, 0) != null));
+        var buttons = tab.GetComponent<ButtonHandler>();
+        Assert.False(buttons.GetButton("btn_upgrade").isEnabled);
+
+        Host.Tap(buttons, "btn_stuff");
+        EquipStuffPopup stuff = Host.Shown<EquipStuffPopup>();
+        // The spare equips of the held one's grade.
+        var spare = server.Account.Equips.Where(e => string.IsNullOrEmpty(e.Hero_id) && e.Grade == held.Grade).Select(e => e.Equip_id);
+        Assert.True(Host.Wait(() => stuff.grid.GetModel().Count == spare.Count()));
+        EquipCell cell = stuff.grid.GetCellComponent<EquipCell>(0, 0);
+        Assert.Contains(cell.data.equip.Equip_id, spare);
+        Host.Tap(cell);
+        Host.Tap(stuff.GetButtonObject(EquipStuffPopup.USE_BUTTON));
+        Assert.True(Host.Wait(() => !stuff.IsVisible() && buttons.GetButton("btn_upgrade").isEnabled));
+        Assert.Equal(cell.data.equip.Equip_id, tab.stuffGrid.GetCellComponent<EquipmentCell>(0, 0).data.equip.Equip_id);
     }
 
     /// <summary>The inventory's tab of that class, tapped open.</summary>
@@ -139,7 +163,7 @@ public class EquipTests
         ConfirmPopup confirm = Host.Shown<ConfirmPopup>();
         Host.Tap(confirm.GetButtonObject(ConfirmPopup.OK));
         Assert.True(Host.Wait(() => release.IsUnEquip() && !release.IsVisible()));
-        Assert.Empty(held.Hero_id);
+        Assert.Null(held.Hero_id);
         Assert.DoesNotContain(hero.Equip_slots, s => s.Equip == held);
         Assert.Equal(runes - held.Disarm_need_rune, server.Account.Lord.Rune);
         Assert.False(view.curImage.activeSelf);
@@ -236,7 +260,7 @@ public class EquipTests
     public void AGemComesOutOfTheHeldEquip()
     {
         // The held weapons' gem slots hold a gem as the lord signs in.
-        foreach (MsgGemSlot slot in server.Account.Equips.Where(e => e.Hero_id != "" && e.Gem_slots != null).SelectMany(e => e.Gem_slots).Where(s => s.Gem == null)) {
+        foreach (MsgGemSlot slot in server.Account.Equips.Where(e => e.Hero_id != null && e.Gem_slots != null).SelectMany(e => e.Gem_slots).Where(s => s.Gem == null)) {
             slot.Gem = new MsgGem { Id = "GEM_RUBY_1", Name = "RUBY 1", Grade = 1, Level = 1, Option_desces = new System.Collections.Generic.List<string>() };
         }
         Host.ToCity(standIn);

@@ -127,11 +127,12 @@ namespace GameServer
 			hero.Villain_grade++;
 		}
 
-		/// <summary>A gem slot's gem and an equip slot's equip, there only while the slot holds one.</summary>
+		/// <summary>A gem slot's gem and an equip slot's equip, there only while the slot holds one; an equip's hero id, only while a hero holds it.</summary>
 		static bool IsSlotted(PropertyInfo property)
 		{
 			return property.DeclaringType == typeof(MsgGemSlot) && property.Name == "Gem"
-				|| property.DeclaringType == typeof(MsgEquipSlot) && property.Name == "Equip";
+				|| property.DeclaringType == typeof(MsgEquipSlot) && property.Name == "Equip"
+				|| property.DeclaringType == typeof(MsgEquip) && property.Name == "Hero_id";
 		}
 
 		/// <summary>Puts a new weapon with a gem slot in the first slot of each hero whose first slot is empty.</summary>
@@ -155,7 +156,6 @@ namespace GameServer
 			equip.Type_equip = equip.Name = type + "_1";
 			equip.Type_equip_slot = type;
 			equip.Grade = "1";
-			equip.Hero_id = "";
 			equip.Sell_price = 100;
 			equip.Enchant_gold = 100;
 			equip.Disarm_need_rune = 10;
@@ -306,7 +306,7 @@ namespace GameServer
 			{
 				hero.Equip_slots.ForEach(s => s.Equip = s.Equip != null && s.Equip.Equip_id == equip.Equip_id ? null : s.Equip);
 			}
-			equip.Hero_id = "";
+			equip.Hero_id = null;
 			return hero;
 		}
 
