@@ -149,7 +149,8 @@ public class CityTests
 			Building building = city.GetComponentsInChildren<Building>().Single(b => b.GetBuildingId() == BuildingId.PALACE);
 			Assert.True(Host.Wait(building.HasCompletedTask));
 			Host.Tap(city.buttonHandler, CityId.palace.ToString());
-			Host.Shown<CompletePopup>();
+			// The level bar runs to the new level and the result line.
+			Assert.True(Host.Wait(() => Host.Shown<CompletePopup>().labelDesc.text != ""));
 			Assert.Equal(level + 1, palace.Level);
 			Assert.DoesNotContain(server.Account.Tasks, t => t.Target_id == "PALACE");
 			Assert.Equal(level + 1, com.evlalix.network.Net.Instance.GetBuilding(BuildingId.PALACE).Level);

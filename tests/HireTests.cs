@@ -56,6 +56,10 @@ public class HireTests
         LimitBreakPopup limit = Host.Shown<LimitBreakPopup>();
         Assert.True(Host.Wait(() => limit.levelTo.text != ""));
         Assert.Equal("[b]MAX [65FF02]Lv." + held.Level_max + "[-][/b]", limit.levelTo.text);
+        // Once the level bar has run, a tap closes it.
+        Assert.True(Host.Wait(() => limit.touch_obj.activeSelf));
+        Host.Tap(limit.GetButtonObject("block"));
+        Assert.True(Host.Wait(() => !limit.IsVisible()));
     }
 
     [Fact]
