@@ -116,10 +116,14 @@ public class HeroesTests
         Assert.True(victim.toggle.value);
         Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
 
-        Host.Shown<GrowPopup>();
+        GrowPopup grow = Host.Shown<GrowPopup>();
         Assert.Equal(level + 1, target.Level);
         Assert.DoesNotContain(server.Account.Heroes, h => h.Id == victimId);
         Assert.DoesNotContain(server.Account.Tasks, t => t.Type_task == "TRAIN");
+        // Its close button shows once the level bar has run; the client takes the hero as it closes.
+        Assert.True(Host.Wait(() => grow.obj_btn.activeSelf));
+        Host.Tap(grow.GetButtonObject(PopupBase.BTN_CLOSE));
+        Assert.True(Host.Wait(() => !grow.IsVisible() && Net.Instance.GetHeroes().GetHero(target.Id).Level == level + 1));
     }
 
     [Fact]
