@@ -142,9 +142,11 @@ public class HeroesTests
         Host.Tap(view.btnUpgrade);
         HeroPromotionConfirmPopup confirm = Host.Shown<HeroPromotionConfirmPopup>();
         Host.Tap(confirm.GetButtonObject(HeroPromotionConfirmPopup.CONTINUE_BUTTON));
-        Host.Shown<UpgradePopup>();
+        UpgradePopup done = Host.Shown<UpgradePopup>();
         Assert.Equal(level + 1, unit.Level);
         Assert.Equal(gold - unit.Level_info[level].Need_gold, server.Account.Lord.Gold);
+        Host.Tap(done.GetButtonObject(PopupBase.BTN_CLOSE));
+        Assert.True(Host.Wait(() => !done.IsVisible()));
     }
 
     [Fact]
