@@ -5,9 +5,10 @@ using Xunit;
 // The equipment jobs: from the city the lord opens the hero list (the slide menu's hero button) and the
 // shown hero's equip tab, where the held equip is protected (hero/protectequip), taken off for runes
 // through the release popup (hero/disarmequip2) and
-// enchanted on a spare one through the manage popup's upgrade tab (hero/enchantequip, CompletePopup);
+// enchanted on a spare one through the manage popup's upgrade tab (hero/enchantequip, CompletePopup),
+// the spare one picked from its list (EquipStuffPopup);
 // from the inventory's equip tab a spare equip of the top level is refined through the manage popup's
-// refine tab (hero/refineequip, hero/refineequipaccept) and another evolved with an evolution stone on
+// refine tab (hero/refineequip, hero/refineequipaccept, or both results cancelled: hero/refineequipcancel) and another evolved with an evolution stone on
 // its evolve tab (StuffPopup, hero/evoluteequip); from the inventory's gem tab three gems combine into
 // one of the next grade (GemManagePopup, gem/combine) and one divides into two of the grade below
 // (gem/divide); a gem goes into the held equip's slot through the manage popup's gem tab (StuffPopup,
@@ -147,6 +148,28 @@ public class EquipTests
         Assert.Equal(new[] { "REFINED_2" }, top.Option_desces);
         Assert.False(top.Has_refine_result);
         Assert.Equal(top.Option_desces, manage.selectedEquip.Option_desces);
+    }
+
+    [Fact]
+    public void ASpareEquipsRefineIsCancelled()
+    {
+        MsgEquip top = server.Account.Equips.Single(e => e.Refine_need_stone > 0);
+        var tab = Manage(top).tabs.GetTab<RefinementManageTab>();
+        Host.Tap(tab.tabButton);
+        Assert.True(Host.Wait(() => tab.btnRefine.isEnabled));
+        Host.Tap(tab.btnRefine);
+        Assert.True(Host.Wait(() => tab.refineSelView.btnCancel.gameObject.activeInHierarchy));
+        int stones = server.Account.Items.Single(i => i.Type == "REFINE_STONE").Count, gold = server.Account.Lord.Gold;
+        var options = top.Option_desces;
+
+        Host.Tap(tab.refineSelView.btnCancel);
+        Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
+        // The tab shows the refine button again, and no new refine starts by itself.
+        Assert.True(Host.Wait(() => tab.viewSwitch.Is("refine")));
+        Assert.False(top.Has_refine_result);
+        Assert.Equal(stones, server.Account.Items.Single(i => i.Type == "REFINE_STONE").Count);
+        Assert.Equal(gold, server.Account.Lord.Gold);
+        Assert.Equal(options, top.Option_desces);
     }
 
     [Fact]

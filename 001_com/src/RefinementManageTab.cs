@@ -113,7 +113,8 @@ public class RefinementManageTab : UITab {
                 Net.Instance.RefineItemCancel(selected_equip, p2 =>
                 {
                     // The flag is cleared before SetContents so the tab does not start a new
-                    // refine at once.
+                    // refine at once; the tab takes the popup's equip, which a refreshed equip list replaces.
+                    selected_equip = GetContainer<EquipManagePopup>().selectedEquip;
                     GetContainer<EquipManagePopup>().selectedEquip.Has_refine_result = false;
                     SetContents();
                     callback.Call();
