@@ -6,8 +6,8 @@ using Xunit;
 // draws (item/shop); a draw's buy button, after its confirmation, draws a hero for its gold (hero/pick).
 // A card the lord holds already merges into the held hero, which the hire popup shows and the limit
 // break popup raises; a premium draw gives a card not held yet, a platinum draw offers three of which
-// the select popup keeps one (hero/select), a denma draw is revealed before the hire popup. A hero box from the inventory's item tab offers the cards (item/heroboxinfo);
-// the chosen one's hero comes out of it (item/heroboxselect). The slide menu's collection button shows the
+// the select popup keeps one (hero/select), a denma draw is revealed before the hire popup. A hero box from the inventory's item tab offers the cards (item/heroboxinfo), one not held shown
+// from its wiki data (hero/wikisingle); the chosen one's hero comes out of it (item/heroboxselect). The slide menu's collection button shows the
 // wiki's cards by grade, the held ones collected (hero/wikilist2), and pays a full set (hero/wikicollectionreward).
 // A hero search quest's guide opens the tavern's search tab (building/tavern); a search sends a hero out
 // for gold (hero/search, a SEARCH task) and its end brings back a hero (task/search).
@@ -206,17 +206,21 @@ public class HireTests
 
         HeroSelectionPopup select = Host.Shown<HeroSelectionPopup>();
         SelectionCell card = null;
-        Assert.True(Host.Wait(() => (card = select.gridCards.GetCellComponent<SelectionCell>(0, 0)) != null));
-        MsgHero held = server.Account.Heroes.First(h => h.Card_id == card.data.card_id);
-        int levelMax = held.Level_max, count = box.Count;
+        Assert.True(Host.Wait(() => select.gridCards.GetCellComponent<SelectionCell>(0, 0) != null));
+        // A card the lord doesn't hold yet, shown from the card's wiki data.
+        select.gridCards.ForEach<SelectionCell>(c => server.Account.Heroes.Exists(h => h.Card_id == (card = c).data.card_id));
+        int heroes = server.Account.Heroes.Count, count = box.Count;
         Host.Tap(card.button);
-        Host.Tap(Host.Shown<HeroSelectionCardPopup>().GetButtonObject(HeroSelectionCardPopup.OK_BUTTON));
+        HeroSelectionCardPopup shown = Host.Shown<HeroSelectionCardPopup>();
+        Assert.Equal(card.data.card_id, shown.GetHero().Card_id);
+        Host.Tap(shown.GetButtonObject(HeroSelectionCardPopup.OK_BUTTON));
         Assert.True(Host.Wait(() => select.rewardBox.activeSelf));
         Host.Tap(select.rewardBtn);
         Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
         Assert.True(Host.Wait(() => select.IsComplete()));
         Assert.Equal(count - 1, box.Count);
-        Assert.True(levelMax < held.Level_max);
+        Assert.Equal(heroes + 1, server.Account.Heroes.Count);
+        Assert.Equal(card.data.card_id, server.Account.Heroes.Last().Card_id);
         Host.Shown<HirePopup>();
         Assert.True(Host.Wait(() => cell.labelNum.text == "x" + box.Count));
     }

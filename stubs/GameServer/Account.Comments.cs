@@ -1,5 +1,5 @@
 // Server stand-in: the comments on hero cards. A card's wiki page (hero/wikisingle) lists its
-// comments, newest first; a posted comment is kept under the lord's name and a like counts up.
+// comments, newest first, and gives the card's data; a posted comment is kept under the lord's name and a like counts up.
 using System;
 using System.Collections.Generic;
 using TTypes;
@@ -24,11 +24,20 @@ namespace GameServer
 			return Heroes.Find(h => string.Equals(h.Card_id, cardId, StringComparison.OrdinalIgnoreCase));
 		}
 
-		/// <summary>The card's page: its comments and the lord's hero of the card, if any.</summary>
+		/// <summary>The card's page: its comments, the lord's hero of the card, if any, and the wiki card's data,
+		/// from which the client makes the hero of a card not held.</summary>
 		void WikiPage(string cardId, MsgHeroWikisingleResponse response)
 		{
 			response.Comments = Comments(cardId);
 			response.Hero = HeldCard(cardId);
+			string card = wikiCards.Find(c => string.Equals(c, cardId, StringComparison.OrdinalIgnoreCase));
+			if (card != null)
+			{
+				MsgHero hero = CardHero(card);
+				response.Hero_data = new MsgHeroData { Card_id = card, Name = hero.Name, Nick = hero.Nick, Grade = hero.Grade, Atk = hero.Atk, Hp = (int)hero.Hp,
+					Level_max = hero.Level_max, Equip_slots = hero.Equip_slots, Traits = hero.Traits, Unit = hero.Unit,
+					Init_stat = new MsgStat { Intel = hero.Intel, Lead = hero.Lds, Power = hero.Pow } };
+			}
 		}
 
 		public List<MsgHeroComment> Comments(string cardId)
