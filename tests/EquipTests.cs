@@ -5,9 +5,10 @@ using Xunit;
 // The equipment jobs: from the city the lord opens the hero list (the slide menu's hero button) and the
 // shown hero's equip tab, where the held equip is protected (hero/protectequip), taken off for runes
 // through the release popup (hero/disarmequip2) and
-// enchanted on a spare one through the manage popup's upgrade tab (hero/enchantequip, CompletePopup);
+// enchanted on a spare one through the manage popup's upgrade tab (hero/enchantequip, CompletePopup),
+// the spare one picked from its list (EquipStuffPopup);
 // from the inventory's equip tab a spare equip of the top level is refined through the manage popup's
-// refine tab (hero/refineequip, hero/refineequipaccept) and another evolved with an evolution stone on
+// refine tab (hero/refineequip, hero/refineequipaccept, or both results cancelled: hero/refineequipcancel) and another evolved with an evolution stone on
 // its evolve tab (StuffPopup, hero/evoluteequip); from the inventory's gem tab three gems combine into
 // one of the next grade (GemManagePopup, gem/combine) and one divides into two of the grade below
 // (gem/divide); a gem goes into the held equip's slot through the manage popup's gem tab (StuffPopup,
@@ -69,13 +70,37 @@ public class EquipTests
         Host.Tap(buttons, "btn_auto");
         EquipmentCell stuff = null;
         Assert.True(Host.Wait(() => (stuff = tab.stuffGrid.GetCellComponent<EquipmentCell>(0, 0)) != null && stuff.data.equip != null));
-        Assert.Empty(stuff.data.equip.Hero_id);
+        Assert.Null(stuff.data.equip.Hero_id);
         Host.Tap(buttons, "btn_upgrade");
 
         Host.Shown<CompletePopup>();
         Assert.Equal(1, held.Enchant_level);
         Assert.Equal(gold - held.Enchant_gold, server.Account.Lord.Gold);
         Assert.Equal(count - 1, server.Account.Equips.Count);
+    }
+
+    [Fact]
+    public void TheEnchantsSpareEquipIsPickedFromTheList()
+    {
+        HeroEquipView view = EquipTab();
+        MsgEquip held = view.equip_info.GetEquip();
+        Host.Tap(view.upgradeBtn);
+        var tab = Host.Shown<EquipManagePopup>().tabs.GetTab<PromoteManageTab>();
+        Assert.True(Host.Wait(() => tab.stuffGrid.GetCellComponent<EquipmentCell>(0, 0) != null));
+        var buttons = tab.GetComponent<ButtonHandler>();
+        Assert.False(buttons.GetButton("btn_upgrade").isEnabled);
+
+        Host.Tap(buttons, "btn_stuff");
+        EquipStuffPopup stuff = Host.Shown<EquipStuffPopup>();
+        // The spare equips of the held one's grade.
+        var spare = server.Account.Equips.Where(e => string.IsNullOrEmpty(e.Hero_id) && e.Grade == held.Grade).Select(e => e.Equip_id);
+        Assert.True(Host.Wait(() => stuff.grid.GetModel().Count == spare.Count()));
+        EquipCell cell = stuff.grid.GetCellComponent<EquipCell>(0, 0);
+        Assert.Contains(cell.data.equip.Equip_id, spare);
+        Host.Tap(cell);
+        Host.Tap(stuff.GetButtonObject(EquipStuffPopup.USE_BUTTON));
+        Assert.True(Host.Wait(() => !stuff.IsVisible() && buttons.GetButton("btn_upgrade").isEnabled));
+        Assert.Equal(cell.data.equip.Equip_id, tab.stuffGrid.GetCellComponent<EquipmentCell>(0, 0).data.equip.Equip_id);
     }
 
     /// <summary>The inventory's tab of that class, tapped open.</summary>
@@ -126,6 +151,28 @@ public class EquipTests
     }
 
     [Fact]
+    public void ASpareEquipsRefineIsCancelled()
+    {
+        MsgEquip top = server.Account.Equips.Single(e => e.Refine_need_stone > 0);
+        var tab = Manage(top).tabs.GetTab<RefinementManageTab>();
+        Host.Tap(tab.tabButton);
+        Assert.True(Host.Wait(() => tab.btnRefine.isEnabled));
+        Host.Tap(tab.btnRefine);
+        Assert.True(Host.Wait(() => tab.refineSelView.btnCancel.gameObject.activeInHierarchy));
+        int stones = server.Account.Items.Single(i => i.Type == "REFINE_STONE").Count, gold = server.Account.Lord.Gold;
+        var options = top.Option_desces;
+
+        Host.Tap(tab.refineSelView.btnCancel);
+        Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
+        // The tab shows the refine button again, and no new refine starts by itself.
+        Assert.True(Host.Wait(() => tab.viewSwitch.Is("refine")));
+        Assert.False(top.Has_refine_result);
+        Assert.Equal(stones, server.Account.Items.Single(i => i.Type == "REFINE_STONE").Count);
+        Assert.Equal(gold, server.Account.Lord.Gold);
+        Assert.Equal(options, top.Option_desces);
+    }
+
+    [Fact]
     public void TheHeldEquipIsTakenOffForRunes()
     {
         HeroEquipView view = EquipTab();
@@ -139,7 +186,7 @@ public class EquipTests
         ConfirmPopup confirm = Host.Shown<ConfirmPopup>();
         Host.Tap(confirm.GetButtonObject(ConfirmPopup.OK));
         Assert.True(Host.Wait(() => release.IsUnEquip() && !release.IsVisible()));
-        Assert.Empty(held.Hero_id);
+        Assert.Null(held.Hero_id);
         Assert.DoesNotContain(hero.Equip_slots, s => s.Equip == held);
         Assert.Equal(runes - held.Disarm_need_rune, server.Account.Lord.Rune);
         Assert.False(view.curImage.activeSelf);
@@ -236,7 +283,7 @@ public class EquipTests
     public void AGemComesOutOfTheHeldEquip()
     {
         // The held weapons' gem slots hold a gem as the lord signs in.
-        foreach (MsgGemSlot slot in server.Account.Equips.Where(e => e.Hero_id != "" && e.Gem_slots != null).SelectMany(e => e.Gem_slots).Where(s => s.Gem == null)) {
+        foreach (MsgGemSlot slot in server.Account.Equips.Where(e => e.Hero_id != null && e.Gem_slots != null).SelectMany(e => e.Gem_slots).Where(s => s.Gem == null)) {
             slot.Gem = new MsgGem { Id = "GEM_RUBY_1", Name = "RUBY 1", Grade = 1, Level = 1, Option_desces = new System.Collections.Generic.List<string>() };
         }
         Host.ToCity(standIn);

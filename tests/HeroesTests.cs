@@ -109,14 +109,21 @@ public class HeroesTests
         HeroNewSelectCell victim = null;
         Assert.True(Host.Wait(() => select.data.type == HERO_SELECT_VIEW_TYPE.TRAIN_CONSUME
             && (victim = select.selectView.heroGrid.GetCellComponent<HeroNewSelectCell>(0, 0)) != null && victim.Hero != null));
+        // A hero that is not selected yet, tapped as the user taps it.
+        Assert.False(victim.toggle.value);
         string victimId = victim.Hero.Id;
         Host.Tap(victim.thumbnail);
+        Assert.True(victim.toggle.value);
         Host.Tap(select.GetButtonObject(HeroNewSelectPopup.CONFIRM_BUTTON));
 
-        Host.Shown<GrowPopup>();
+        GrowPopup grow = Host.Shown<GrowPopup>();
         Assert.True(target.Level > level);
         Assert.DoesNotContain(server.Account.Heroes, h => h.Id == victimId);
         Assert.DoesNotContain(server.Account.Tasks, t => t.Type_task == "TRAIN");
+        // Its close button shows once the level bar has run; the client takes the hero as it closes.
+        Assert.True(Host.Wait(() => grow.obj_btn.activeSelf));
+        Host.Tap(grow.GetButtonObject(PopupBase.BTN_CLOSE));
+        Assert.True(Host.Wait(() => !grow.IsVisible() && Net.Instance.GetHeroes().GetHero(target.Id).Level == target.Level));
     }
 
     [Fact]
@@ -135,9 +142,11 @@ public class HeroesTests
         Host.Tap(view.btnUpgrade);
         HeroPromotionConfirmPopup confirm = Host.Shown<HeroPromotionConfirmPopup>();
         Host.Tap(confirm.GetButtonObject(HeroPromotionConfirmPopup.CONTINUE_BUTTON));
-        Host.Shown<UpgradePopup>();
+        UpgradePopup done = Host.Shown<UpgradePopup>();
         Assert.Equal(level + 1, unit.Level);
         Assert.Equal(gold - unit.Level_info[level].Need_gold, server.Account.Lord.Gold);
+        Host.Tap(done.GetButtonObject(PopupBase.BTN_CLOSE));
+        Assert.True(Host.Wait(() => !done.IsVisible()));
     }
 
     [Fact]
