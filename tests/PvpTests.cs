@@ -95,6 +95,20 @@ public class PvpTests : System.IDisposable
         Assert.Equal("JOKER 1", joker.grid.GetCellComponent<LeagueInfoCell>(0, 0).leagueName.text);
     }
 
+    [Fact]
+    public void TheArenaRankingIsShownFromTheArenasRankButton()
+    {
+        Host.Tap(ToArena().GetButtonObject("rank_btn"));
+        ArenaLordRankPopup ranking = Host.Shown<ArenaLordRankPopup>();
+        // It opens on the lords around the lord; the other tab lists them from the first.
+        ArenaRankTab all = (ArenaRankTab)ranking.tabs.GetTab(0), mine = (ArenaRankTab)ranking.tabs.GetTab(1);
+        Assert.True(Host.Wait(() => mine.IsVisible() && mine.lord_grid.components.Length > 0));
+        Assert.Contains(mine.lord_grid.components, c => c.GetComponent<LordRankCell>().lordName.text == server.Account.Lord.Name);
+        Host.Tap(all.tabButton);
+        Assert.True(Host.Wait(() => all.IsVisible() && all.lord_grid.components.Length > 0));
+        Assert.Equal("1", all.lord_grid.GetCellComponent<LordRankCell>(0, 0).rank.text);
+    }
+
     /// <summary>From the city's colosseum to the scene's VFC button and its popup.</summary>
     static VFCPopup ToVfc()
     {

@@ -17,7 +17,8 @@ namespace valvanor.ngui
 		[NonSerialized] public bool initialized;
 
 		private int active = -1;
-		private int next;
+		/// <summary>The tab the next Open opens; -1 until chosen (a popup's Init may choose before the tabs' Init).</summary>
+		private int next = -1;
 		private object seed;
 		private Action<UITab, Action> moveCallback;
 		private readonly List<Action<UITab>> changedCallbacks = new List<Action<UITab>>();
@@ -33,7 +34,9 @@ namespace valvanor.ngui
 				}
 				tab.gameObject.SetActive(false);
 			}
-			next = defaultTab;
+			if (next < 0) {
+				next = defaultTab;
+			}
 			initialized = true;
 		}
 
