@@ -16,7 +16,7 @@ public class PvpTests : System.IDisposable
     readonly GameServer.Server server;
     readonly StandIn standIn;
 
-    /// <summary>A colosseum battle left running would take the next run of the program back into it; the VFC's defence goes back to none.</summary>
+    /// <summary>A colosseum battle left running would take the next run of the program back into it; the VFC's defence goes back to none, its unlocked spell locked.</summary>
     public void Dispose()
     {
         AtRest(server.Account.Colosseum);
@@ -24,6 +24,7 @@ public class PvpTests : System.IDisposable
         defence.Heroes.Clear();
         defence.Slot_ids.Clear();
         defence.Defence_spells = new System.Collections.Generic.List<MsgVfcSpellInfo>();
+        server.Account.VfcSpells.Mage_spell_infos[1].Is_locked = true;
     }
 
     public PvpTests(StandIn standIn)
@@ -249,7 +250,7 @@ public class PvpTests : System.IDisposable
     }
 
     [Fact]
-    public void ADefenceTacticIsSetFromTheVfcPopupsTacticButton()
+    public void ADefenceTacticIsSetAndASpellUnlockedFromTheVfcPopupsTacticButton()
     {
         AtRest(server.Account.Colosseum);
         Host.ToCity(standIn);
@@ -264,6 +265,16 @@ public class PvpTests : System.IDisposable
             Assert.True(tactics.manageView.set_btn.isEnabled);
             Host.Tap(tactics.manageView.set_btn);
             Assert.Equal("MAGE_0", tactics.selectedView[0].GetTacticInfo().Spell_id);
+            // The locked spell is unlocked for its gold and food from its cell's set button.
+            MsgVfcSpellInfo locked = server.Account.VfcSpells.Mage_spell_infos[1];
+            int gold = server.Account.Lord.Gold, food = server.Account.Lord.Food;
+            Host.Tap(tactics.icons[1].button);
+            Host.Tap(tactics.manageView.set_btn);
+            Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject("ok_button"));
+            Assert.True(Host.Wait(() => !tactics.icons[1].GetUnit().Is_locked));
+            Assert.False(locked.Is_locked);
+            Assert.Equal(gold - locked.Need_unlock_gold, server.Account.Lord.Gold);
+            Assert.Equal(food - locked.Need_unlock_food, server.Account.Lord.Food);
             // The spells set go to the defence as the popup closes, and the VFC popup shows them.
             Host.Tap(tactics.GetButtonObject(UIWindow.CLOSE));
             Assert.True(Host.Wait(() => vfc.tacticInfo.GetTacticData().Count == 1));

@@ -4,7 +4,7 @@
 // (the lord's heroes named in the request, the rival's) and names the attacker the winner; the counts
 // it moves are the ones the client shows. The rankings: the colosseum's (the lord and the rival) and
 // the legions' (by medals); the arena quest leads from the city to the arena. The arena's leagues and
-// reward plans by rank; the VFC's tactics (two spells a class) and defence squad, set as sent; one of the
+// reward plans by rank; the VFC's tactics (two spells a class, unlocked and raised for their costs) and defence squad, set as sent; one of the
 // lord's heroes held by the rival, freed by the rescue that PutRescue puts on an explore field.
 using System;
 using System.Collections.Generic;
@@ -22,6 +22,7 @@ namespace GameServer
 		readonly MsgVfcIndexResponse vfc = new MsgVfcIndexResponse();
 		public MsgVfcIndexResponse Vfc { get { return vfc; } }
 		readonly MsgVfcSpellinfoResponse vfcSpells = new MsgVfcSpellinfoResponse();
+		public MsgVfcSpellinfoResponse VfcSpells { get { return vfcSpells; } }
 
 		void PvpState()
 		{
@@ -141,6 +142,7 @@ namespace GameServer
 			changes["prison/dismiss"] = (q, r) => Dismiss((MsgPrisonDismissRequest)q, (MsgPrisonDismissResponse)r);
 			changes["vfc/index"] = (q, r) => Copy(vfc, r);
 			changes["vfc/spellinfo"] = (q, r) => Copy(vfcSpells, r);
+			changes["vfc/spellupgrade"] = (q, r) => VfcSpellUpgrade((MsgVfcSpellupgradeRequest)q, (MsgVfcSpellupgradeResponse)r);
 			changes["vfc/setdefencespell"] = (q, r) => VfcDefenceSpells((MsgVfcSetdefencespellRequest)q, (MsgVfcSetdefencespellResponse)r);
 			changes["vfc/setdefence"] = (q, r) => VfcDefence((MsgVfcSetdefenceRequest)q, (MsgVfcSetdefenceResponse)r);
 			changes["vfc/battle"] = (q, r) => VfcBattle((MsgVfcBattleRequest)q, (MsgVfcBattleResponse)r);
@@ -392,7 +394,51 @@ namespace GameServer
 				Point = 1 - order,
 				Max_point = 5,
 				Is_locked = order > 0,
+				// The unlock's cost (runes, or gold and food) and a point's, to point 5 and past it.
+				Need_unlock_rune = 10,
+				Need_unlock_gold = 100,
+				Need_unlock_food = 100,
+				Need_gold_5 = 10,
+				Need_food_5 = 10,
+				Need_gold_10 = 20,
+				Need_food_10 = 20,
 			}).ToList();
+		}
+
+		/// <summary>
+		/// A locked spell unlocked for its cost (runes, or gold and food); a learned one raised to the point
+		/// that the request names (the upgrade popup's point), a spell point and the cost of its tier a point.
+		/// </summary>
+		void VfcSpellUpgrade(MsgVfcSpellupgradeRequest request, MsgVfcSpellupgradeResponse response)
+		{
+			List<MsgVfcSpellInfo> spells = request.Attribute_type == "MAGE" ? vfcSpells.Mage_spell_infos
+				: request.Attribute_type == "MELEE" ? vfcSpells.Melee_spell_infos : vfcSpells.Range_spell_infos;
+			MsgVfcSpellInfo spell = spells.Find(p => p.Spell_id == request.Spell_id);
+			if (spell == null)
+			{
+				throw new GameError("EC_VFC_SPELL", "No spell " + request.Spell_id);
+			}
+			int points = spell.Is_locked ? 0 : request.Amount - spell.Point;
+			if (!spell.Is_locked && (points <= 0 || request.Amount > spell.Max_point || points > vfcSpells.Remain_spell_point))
+			{
+				throw new GameError("EC_VFC_SPELL_POINT", "Not a point to raise " + spell.Spell_id + " to");
+			}
+			var steps = Enumerable.Range(spell.Point, points);
+			int rune = spell.Is_locked && request.Is_rune ? spell.Need_unlock_rune : 0;
+			int gold = spell.Is_locked ? (request.Is_rune ? 0 : spell.Need_unlock_gold) : steps.Sum(p => p < 5 ? spell.Need_gold_5 : spell.Need_gold_10);
+			int food = spell.Is_locked ? (request.Is_rune ? 0 : spell.Need_unlock_food) : steps.Sum(p => p < 5 ? spell.Need_food_5 : spell.Need_food_10);
+			if (Lord.Rune < rune || Lord.Gold < gold || Lord.Food < food)
+			{
+				throw new GameError("EC_NOT_ENOUGH_RESOURCE", "Not enough runes, gold or food");
+			}
+			Lord.Rune -= rune;
+			Lord.Gold -= gold;
+			Lord.Food -= food;
+			spell.Point += points;
+			spell.Is_locked = false;
+			vfcSpells.Remain_spell_point -= points;
+			response.Spell_infos = spells;
+			response.Remain_spell_point = vfcSpells.Remain_spell_point;
 		}
 
 		/// <summary>The defence's tactics: the learned spells that the request names (its spell types carry the ids).</summary>
