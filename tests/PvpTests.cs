@@ -283,18 +283,40 @@ public class PvpTests : System.IDisposable
     }
 
     [Fact]
-    public void ADefenceSquadIsSetFromTheVfcPopupsSquadButton()
+    public void ADefenceSquadIsHiredAndSetFromTheVfcPopupsSquadButton()
     {
-        // A lord with the eight heroes that a full squad takes (the OK waits for eight).
-        var added = Enumerable.Range(server.Account.Heroes.Count, System.Math.Max(0, 8 - server.Account.Heroes.Count)).Select(i => {
-            var hero = (MsgHero)server.Account.Heroes[0].Clone();
-            hero.Id = "hero-squad-" + i;
-            return hero;
-        }).ToList();
-        server.Account.Heroes.AddRange(added);
         AtRest(server.Account.Colosseum);
+        var held = server.Account.Heroes.ToList();
+        int gold = server.Account.Lord.Gold;
         try {
             Host.ToCity(standIn);
+            // The lord hires the eight heroes that a full squad takes (the OK waits for eight) by the
+            // shop's premium draws, each a card not held yet.
+            Host.Tap(Host.Find<TopMenu>().buttons, "shop_btn");
+            ShopPopup shop = Host.Shown<ShopPopup>();
+            var draws = shop.tabs.GetTab<StoreLotteryTab>();
+            Host.Tap(draws.tabButton);
+            StoreLotteryCell premium = null;
+            Assert.True(Host.Wait(() => {
+                draws.lotteryGrid.ForEach<StoreLotteryCell>(c => (premium = c).labelTitle.text != "PREMIUM");
+                return premium != null && premium.labelTitle.text == "PREMIUM";
+            }));
+            while (server.Account.Heroes.Count < 8) {
+                int count = server.Account.Heroes.Count;
+                Host.Tap(premium.button);
+                Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
+                HirePopup hire = Host.Shown<HirePopup>();
+                Assert.Equal(count + 1, server.Account.Heroes.Count);
+                Assert.True(Host.Wait(() => {
+                    Host.Tap(hire.GetButtonObject(PopupBase.BTN_CLOSE));
+                    return !hire.IsVisible();
+                }));
+            }
+            // The back key closes the shop.
+            Input.keysDown.Add(KeyCode.Escape);
+            EngineLoop.Frame();
+            Input.keysUp.Add(KeyCode.Escape);
+            Assert.True(Host.Wait(() => !shop.IsVisible()));
             using (ColosseumContent("pvp_btn")) {
                 VFCPopup vfc = ToVfc();
                 Host.Tap(vfc.GetButtonObject(VFCPopup.CHANGE_SQUAD_BTN));
@@ -313,7 +335,9 @@ public class PvpTests : System.IDisposable
                 Assert.True(Host.Wait(() => vfc.myMainSquad.components.Length == 8));
             }
         } finally {
-            server.Account.Heroes.RemoveAll(added.Contains);
+            // The lord's heroes and gold as before.
+            server.Account.Heroes.RemoveAll(h => !held.Contains(h));
+            server.Account.Lord.Gold = gold;
         }
     }
 
