@@ -107,7 +107,9 @@ public class PortalTests : System.IDisposable
 		var neutral = server.Account.Spots.Find(s => s.Id == "spot-neutral");
 		SpotInfoView view = Host.Find<SpotInfoView>();
 		Host.Tap(Spot("spot-neutral").button);
-		Assert.True(view.retreatBtn.gameObject.activeSelf);
+		// The view shows the actions of the spot tapped: the retreat from the lord's spot, no attack.
+		Assert.True(view.retreatBtn.gameObject.activeInHierarchy);
+		Assert.False(view.attackBtn.gameObject.activeInHierarchy);
 		Host.Tap(view.retreatBtn);
 		ConfirmPopup confirm = Host.Shown<ConfirmPopup>();
 		Host.Tap(confirm.GetButtonObject(ConfirmPopup.OK));
@@ -117,6 +119,7 @@ public class PortalTests : System.IDisposable
 
 		int morale = server.Account.Lord.Morale;
 		Host.Tap(Spot("spot-rival").button);
+		Assert.False(view.retreatBtn.gameObject.activeInHierarchy || view.defBtn.gameObject.activeInHierarchy || view.tradeBtn.gameObject.activeInHierarchy);
 		Host.Tap(view.attackBtn);
 		AttackPopup attack = Host.Shown<AttackPopup>();
 		Assert.True(Host.Wait(() => attack.offenseView.IsLoaded() && attack.defenseView.IsLoaded() && attack.offenseView.GetHeroes().Count > 0));
