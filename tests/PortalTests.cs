@@ -156,7 +156,8 @@ public class PortalTests : System.IDisposable
 		server.Account.DefendSlotIds.Clear();
 		Host.Tap(Spot("spot-city").button);
 		Host.Tap(Host.Find<SpotInfoView>().defBtn);
-		DefenseTab tab = Host.Shown<GuardianPopup>().tabs.GetTab<DefenseTab>();
+		GuardianPopup guardian = Host.Shown<GuardianPopup>();
+		DefenseTab tab = guardian.tabs.GetTab<DefenseTab>();
 		HeroSelectCell cell = null;
 		Assert.True(Host.Wait(() => (cell = tab.selectView.grid.GetCellComponent<HeroSelectCell>(0, 0)) != null && cell.Hero != null));
 		string hero = cell.Hero.Id;
@@ -168,6 +169,8 @@ public class PortalTests : System.IDisposable
 		Assert.Equal(new[] { 0 }, server.Account.DefendSlotIds);
 		// The tab is loaded again from the server and shows the defender in its slot.
 		Assert.True(Host.Wait(() => tab.defenseView.IsLoaded() && tab.defenseView.GetHeroIds().SequenceEqual(new[] { hero })));
+		Host.Tap(guardian.GetButtonObject(PopupBase.CLOSE));
+		Assert.True(Host.Wait(() => !guardian.IsVisible()));
 	}
 
 	[Fact]
@@ -190,6 +193,9 @@ public class PortalTests : System.IDisposable
 		Assert.Equal(gold - 100, server.Account.Lord.Gold);
 		Assert.True(server.Account.Spots.Find(s => s.Id == "spot-rival").Is_negotiated);
 		Assert.True(Spot("spot-rival").data.Is_negotiated);
+		// The exit that the end shows leaves the popup.
+		Host.Tap(nego.GetButtonObject("exit_btn"));
+		Assert.True(Host.Wait(() => !nego.IsVisible()));
 	}
 
 	[Fact]

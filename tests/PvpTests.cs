@@ -94,6 +94,11 @@ public class PvpTests : System.IDisposable
         LeagueInfoPopup joker = Host.Shown<LeagueInfoPopup>();
         Assert.True(Host.Wait(() => joker.grid.components.Length == 1));
         Assert.Equal("JOKER 1", joker.grid.GetCellComponent<LeagueInfoCell>(0, 0).leagueName.text);
+        // Each popup's close button leaves it, back to the one under it.
+        Host.Tap(joker.GetButtonObject(PopupBase.CLOSE));
+        Assert.True(Host.Wait(() => !joker.IsVisible()));
+        Host.Tap(info.GetButtonObject(PopupBase.CLOSE));
+        Assert.True(Host.Wait(() => !info.IsVisible() && arena.IsVisible()));
     }
 
     [Fact]
@@ -321,6 +326,11 @@ public class PvpTests : System.IDisposable
                 VFCPopup vfc = ToVfc();
                 Host.Tap(vfc.GetButtonObject(VFCPopup.CHANGE_SQUAD_BTN));
                 VFCSquadPopup popup = Host.Shown<VFCSquadPopup>();
+                // Its close button leaves it; it opens again from the same button.
+                Host.Tap(popup.GetButtonObject(PopupBase.CLOSE));
+                Assert.True(Host.Wait(() => input.ex.InputListenerStack.Instance.GetStackTop() == vfc));
+                Host.Tap(vfc.GetButtonObject(VFCPopup.CHANGE_SQUAD_BTN));
+                Host.Shown<VFCSquadPopup>();
                 VFCSquadTab squad = popup.tabs.GetTab<VFCSquadTab>();
                 Assert.True(Host.Wait(() => squad.IsVisible() && squad.selectView.grid.components.Length == server.Account.Heroes.Count));
                 UIButton ok = squad.GetComponent<ButtonHandler>().GetButton(VFCSquadTab.OK_BUTTON);
