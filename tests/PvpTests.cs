@@ -4,9 +4,10 @@ using UnityEngine;
 using Xunit;
 
 // PvP modes as jobs from their handlers. The arena from the city's arena quest (its guide button) to
-// ArenaBattlePopup, whose attack button opens the deck and attacks the rival. The dimension tower
-// (CityScene.OnDimensionTower), the colosseum (CityScene.OnColosseum: enter, option, fight, and its
-// ranking), the VFC from the colosseum scene (opponents, rank, its defence's tactics and squad), the
+// ArenaBattlePopup, whose attack button opens the deck and attacks the rival and whose rank button shows the
+// lords' ranking. The dimension tower (CityScene.OnDimensionTower), the colosseum (CityScene.OnColosseum:
+// enter, option, fight, and its ranking), the VFC from the colosseum scene (opponents, rank, its defence's
+// tactics, a spell unlocked, and the squad of heroes hired by the shop's draws), the
 // prison from the city's prison, the arena's leagues and rewards from its info button, and the rescue of
 // the lord's captured hero from the explore banner; a fight that loads the battle scene is followed up
 // to the load and the fight's answer.
