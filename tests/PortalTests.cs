@@ -107,7 +107,9 @@ public class PortalTests : System.IDisposable
 		var neutral = server.Account.Spots.Find(s => s.Id == "spot-neutral");
 		SpotInfoView view = Host.Find<SpotInfoView>();
 		Host.Tap(Spot("spot-neutral").button);
-		Assert.True(view.retreatBtn.gameObject.activeSelf);
+		// The view shows the actions of the spot tapped: the retreat from the lord's spot, no attack.
+		Assert.True(view.retreatBtn.gameObject.activeInHierarchy);
+		Assert.False(view.attackBtn.gameObject.activeInHierarchy);
 		Host.Tap(view.retreatBtn);
 		ConfirmPopup confirm = Host.Shown<ConfirmPopup>();
 		Host.Tap(confirm.GetButtonObject(ConfirmPopup.OK));
@@ -117,6 +119,7 @@ public class PortalTests : System.IDisposable
 
 		int morale = server.Account.Lord.Morale;
 		Host.Tap(Spot("spot-rival").button);
+		Assert.False(view.retreatBtn.gameObject.activeInHierarchy || view.defBtn.gameObject.activeInHierarchy || view.tradeBtn.gameObject.activeInHierarchy);
 		Host.Tap(view.attackBtn);
 		AttackPopup attack = Host.Shown<AttackPopup>();
 		Assert.True(Host.Wait(() => attack.offenseView.IsLoaded() && attack.defenseView.IsLoaded() && attack.offenseView.GetHeroes().Count > 0));
@@ -153,7 +156,8 @@ public class PortalTests : System.IDisposable
 		server.Account.DefendSlotIds.Clear();
 		Host.Tap(Spot("spot-city").button);
 		Host.Tap(Host.Find<SpotInfoView>().defBtn);
-		DefenseTab tab = Host.Shown<GuardianPopup>().tabs.GetTab<DefenseTab>();
+		GuardianPopup guardian = Host.Shown<GuardianPopup>();
+		DefenseTab tab = guardian.tabs.GetTab<DefenseTab>();
 		HeroSelectCell cell = null;
 		Assert.True(Host.Wait(() => (cell = tab.selectView.grid.GetCellComponent<HeroSelectCell>(0, 0)) != null && cell.Hero != null));
 		string hero = cell.Hero.Id;
@@ -165,6 +169,8 @@ public class PortalTests : System.IDisposable
 		Assert.Equal(new[] { 0 }, server.Account.DefendSlotIds);
 		// The tab is loaded again from the server and shows the defender in its slot.
 		Assert.True(Host.Wait(() => tab.defenseView.IsLoaded() && tab.defenseView.GetHeroIds().SequenceEqual(new[] { hero })));
+		Host.Tap(guardian.GetButtonObject(PopupBase.CLOSE));
+		Assert.True(Host.Wait(() => !guardian.IsVisible()));
 	}
 
 	[Fact]
@@ -187,6 +193,9 @@ public class PortalTests : System.IDisposable
 		Assert.Equal(gold - 100, server.Account.Lord.Gold);
 		Assert.True(server.Account.Spots.Find(s => s.Id == "spot-rival").Is_negotiated);
 		Assert.True(Spot("spot-rival").data.Is_negotiated);
+		// The exit that the end shows leaves the popup.
+		Host.Tap(nego.GetButtonObject("exit_btn"));
+		Assert.True(Host.Wait(() => !nego.IsVisible()));
 	}
 
 	[Fact]

@@ -4,9 +4,10 @@ using UnityEngine;
 using Xunit;
 
 // PvP modes as jobs from their handlers. The arena from the city's arena quest (its guide button) to
-// ArenaBattlePopup, whose attack button opens the deck and attacks the rival. The dimension tower
-// (CityScene.OnDimensionTower), the colosseum (CityScene.OnColosseum: enter, option, fight, and its
-// ranking), the VFC from the colosseum scene (opponents, rank, its defence's tactics and squad), the
+// ArenaBattlePopup, whose attack button opens the deck and attacks the rival and whose rank button shows the
+// lords' ranking. The dimension tower (CityScene.OnDimensionTower), the colosseum (CityScene.OnColosseum:
+// enter, option, fight, and its ranking), the VFC from the colosseum scene (opponents, rank, its defence's
+// tactics, a spell unlocked, and the squad of heroes hired by the shop's draws), the
 // prison from the city's prison, the arena's leagues and rewards from its info button, and the rescue of
 // the lord's captured hero from the explore banner; a fight that loads the battle scene is followed up
 // to the load and the fight's answer.
@@ -16,7 +17,7 @@ public class PvpTests : System.IDisposable
     readonly GameServer.Server server;
     readonly StandIn standIn;
 
-    /// <summary>A colosseum battle left running would take the next run of the program back into it; the VFC's defence goes back to none.</summary>
+    /// <summary>A colosseum battle left running would take the next run of the program back into it; the VFC's defence goes back to none, its unlocked spell locked.</summary>
     public void Dispose()
     {
         AtRest(server.Account.Colosseum);
@@ -24,6 +25,7 @@ public class PvpTests : System.IDisposable
         defence.Heroes.Clear();
         defence.Slot_ids.Clear();
         defence.Defence_spells = new System.Collections.Generic.List<MsgVfcSpellInfo>();
+        server.Account.VfcSpells.Mage_spell_infos[1].Is_locked = true;
     }
 
     public PvpTests(StandIn standIn)
@@ -95,6 +97,25 @@ public class PvpTests : System.IDisposable
         LeagueInfoPopup joker = Host.Shown<LeagueInfoPopup>();
         Assert.True(Host.Wait(() => joker.grid.components.Length == 1));
         Assert.Equal("JOKER 1", joker.grid.GetCellComponent<LeagueInfoCell>(0, 0).leagueName.text);
+        // Each popup's close button leaves it, back to the one under it.
+        Host.Tap(joker.GetButtonObject(PopupBase.CLOSE));
+        Assert.True(Host.Wait(() => !joker.IsVisible()));
+        Host.Tap(info.GetButtonObject(PopupBase.CLOSE));
+        Assert.True(Host.Wait(() => !info.IsVisible() && arena.IsVisible()));
+    }
+
+    [Fact]
+    public void TheArenaRankingIsShownFromTheArenasRankButton()
+    {
+        Host.Tap(ToArena().GetButtonObject("rank_btn"));
+        ArenaLordRankPopup ranking = Host.Shown<ArenaLordRankPopup>();
+        // It opens on the lords around the lord; the other tab lists them from the first.
+        ArenaRankTab all = (ArenaRankTab)ranking.tabs.GetTab(0), mine = (ArenaRankTab)ranking.tabs.GetTab(1);
+        Assert.True(Host.Wait(() => mine.IsVisible() && mine.lord_grid.components.Length > 0));
+        Assert.Contains(mine.lord_grid.components, c => c.GetComponent<LordRankCell>().lordName.text == server.Account.Lord.Name);
+        Host.Tap(all.tabButton);
+        Assert.True(Host.Wait(() => all.IsVisible() && all.lord_grid.components.Length > 0));
+        Assert.Equal("1", all.lord_grid.GetCellComponent<LordRankCell>(0, 0).rank.text);
     }
 
     /// <summary>From the city's colosseum to the scene's VFC button and its popup.</summary>
@@ -240,7 +261,7 @@ public class PvpTests : System.IDisposable
     }
 
     [Fact]
-    public void ADefenceTacticIsSetFromTheVfcPopupsTacticButton()
+    public void ADefenceTacticIsSetAndASpellUnlockedFromTheVfcPopupsTacticButton()
     {
         AtRest(server.Account.Colosseum);
         Host.ToCity(standIn);
@@ -255,6 +276,16 @@ public class PvpTests : System.IDisposable
             Assert.True(tactics.manageView.set_btn.isEnabled);
             Host.Tap(tactics.manageView.set_btn);
             Assert.Equal("MAGE_0", tactics.selectedView[0].GetTacticInfo().Spell_id);
+            // The locked spell is unlocked for its gold and food from its cell's set button.
+            MsgVfcSpellInfo locked = server.Account.VfcSpells.Mage_spell_infos[1];
+            int gold = server.Account.Lord.Gold, food = server.Account.Lord.Food;
+            Host.Tap(tactics.icons[1].button);
+            Host.Tap(tactics.manageView.set_btn);
+            Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject("ok_button"));
+            Assert.True(Host.Wait(() => !tactics.icons[1].GetUnit().Is_locked));
+            Assert.False(locked.Is_locked);
+            Assert.Equal(gold - locked.Need_unlock_gold, server.Account.Lord.Gold);
+            Assert.Equal(food - locked.Need_unlock_food, server.Account.Lord.Food);
             // The spells set go to the defence as the popup closes, and the VFC popup shows them.
             Host.Tap(tactics.GetButtonObject(UIWindow.CLOSE));
             Assert.True(Host.Wait(() => vfc.tacticInfo.GetTacticData().Count == 1));
@@ -263,22 +294,49 @@ public class PvpTests : System.IDisposable
     }
 
     [Fact]
-    public void ADefenceSquadIsSetFromTheVfcPopupsSquadButton()
+    public void ADefenceSquadIsHiredAndSetFromTheVfcPopupsSquadButton()
     {
-        // A lord with the eight heroes that a full squad takes (the OK waits for eight).
-        var added = Enumerable.Range(server.Account.Heroes.Count, System.Math.Max(0, 8 - server.Account.Heroes.Count)).Select(i => {
-            var hero = (MsgHero)server.Account.Heroes[0].Clone();
-            hero.Id = "hero-squad-" + i;
-            return hero;
-        }).ToList();
-        server.Account.Heroes.AddRange(added);
         AtRest(server.Account.Colosseum);
+        var held = server.Account.Heroes.ToList();
+        int gold = server.Account.Lord.Gold;
         try {
             Host.ToCity(standIn);
+            // The lord hires the eight heroes that a full squad takes (the OK waits for eight) by the
+            // shop's premium draws, each a card not held yet.
+            Host.Tap(Host.Find<TopMenu>().buttons, "shop_btn");
+            ShopPopup shop = Host.Shown<ShopPopup>();
+            var draws = shop.tabs.GetTab<StoreLotteryTab>();
+            Host.Tap(draws.tabButton);
+            StoreLotteryCell premium = null;
+            Assert.True(Host.Wait(() => {
+                draws.lotteryGrid.ForEach<StoreLotteryCell>(c => (premium = c).labelTitle.text != "PREMIUM");
+                return premium != null && premium.labelTitle.text == "PREMIUM";
+            }));
+            while (server.Account.Heroes.Count < 8) {
+                int count = server.Account.Heroes.Count;
+                Host.Tap(premium.button);
+                Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
+                HirePopup hire = Host.Shown<HirePopup>();
+                Assert.Equal(count + 1, server.Account.Heroes.Count);
+                Assert.True(Host.Wait(() => {
+                    Host.Tap(hire.GetButtonObject(PopupBase.BTN_CLOSE));
+                    return !hire.IsVisible();
+                }));
+            }
+            // The back key closes the shop.
+            Input.keysDown.Add(KeyCode.Escape);
+            EngineLoop.Frame();
+            Input.keysUp.Add(KeyCode.Escape);
+            Assert.True(Host.Wait(() => !shop.IsVisible()));
             using (ColosseumContent("pvp_btn")) {
                 VFCPopup vfc = ToVfc();
                 Host.Tap(vfc.GetButtonObject(VFCPopup.CHANGE_SQUAD_BTN));
                 VFCSquadPopup popup = Host.Shown<VFCSquadPopup>();
+                // Its close button leaves it; it opens again from the same button.
+                Host.Tap(popup.GetButtonObject(PopupBase.CLOSE));
+                Assert.True(Host.Wait(() => input.ex.InputListenerStack.Instance.GetStackTop() == vfc));
+                Host.Tap(vfc.GetButtonObject(VFCPopup.CHANGE_SQUAD_BTN));
+                Host.Shown<VFCSquadPopup>();
                 VFCSquadTab squad = popup.tabs.GetTab<VFCSquadTab>();
                 Assert.True(Host.Wait(() => squad.IsVisible() && squad.selectView.grid.components.Length == server.Account.Heroes.Count));
                 UIButton ok = squad.GetComponent<ButtonHandler>().GetButton(VFCSquadTab.OK_BUTTON);
@@ -293,7 +351,9 @@ public class PvpTests : System.IDisposable
                 Assert.True(Host.Wait(() => vfc.myMainSquad.components.Length == 8));
             }
         } finally {
-            server.Account.Heroes.RemoveAll(added.Contains);
+            // The lord's heroes and gold as before.
+            server.Account.Heroes.RemoveAll(h => !held.Contains(h));
+            server.Account.Lord.Gold = gold;
         }
     }
 
