@@ -100,7 +100,7 @@ namespace GameStart
 			int frames = EngineLoop.pace ? (int)Math.Ceiling(seconds / EngineLoop.frameStep) : int.MaxValue;
 			var wall = System.Diagnostics.Stopwatch.StartNew();
 			timeUp = () => !EngineLoop.pace && wall.Elapsed.TotalSeconds > seconds;
-			if (guest && !QUARIZA.Core.HasAccount && !SignUpGuest(frames)) return false;
+			if (guest && !SignUpGuest(frames)) return false;
 			for (int i = 0; i < Scenes.GetLength(0); i++) {
 				string name = Scenes[i, 0], className = Scenes[i, 1];
 				EngineLoop.RegisterScene(name, () => BuildScene(name, className));
@@ -110,13 +110,15 @@ namespace GameStart
 				&& Application.loadedLevelName == targetScene;
 		}
 
-		/// <summary>Signs up on the platform as a guest; the access token it keeps is the account the login scene finds.</summary>
+		/// <summary>Signs up on the platform as a guest unless the data folder keeps an account; the access token it keeps is the account the login scene finds.</summary>
 		bool SignUpGuest(int frames)
 		{
+			// The token is kept under the key of the zone that the Initializer sets (in a debug build), and read as the platform initializes.
+			QUARIZA.Setting.Zone = BuildConfig.ZONE;
+			if (!QUARIZA.Core.IsInitialized) QUARIZA.Core.Initialize(null);
+			if (QUARIZA.Core.HasAccount) return true;
 			QUARIZA.Result? done = null;
-			QUARIZA.Callback signUp = prepared => QUARIZA.Core.Signup("GUEST", true, r => done = r);
-			if (QUARIZA.Core.IsInitialized) QUARIZA.Core.Prepare(signUp);
-			else QUARIZA.Core.Initialize(r => QUARIZA.Core.Prepare(signUp));
+			QUARIZA.Core.Prepare(prepared => QUARIZA.Core.Signup("GUEST", true, r => done = r));
 			EngineLoop.RunFrames(frames, () => done != null || timeUp());
 			Console.WriteLine("guest sign-up: " + (done == null ? "no answer" : done.Value.status + " " + done.Value.message));
 			return QUARIZA.Core.HasAccount;

@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 // The start, run against the server stand-in: from splash to download (issue 2), and, on a device
-// that ran before, on through download and login to the city (issue 7).
+// that ran before, on through download and login to the city (issue 7); a data folder keeps its account.
 [Collection("UnityEngine")]
 public class StartTests : IDisposable
 {
@@ -46,5 +46,27 @@ public class StartTests : IDisposable
         Assert.Equal(new[] { "splash", "download", "login", "city" }, EngineLoop.scenesLoaded);
         Assert.Equal(server.Account.Lord.Id, Net.Instance.GetLord().Id);
         Assert.NotNull(UnityEngine.Object.FindObjectOfType<CityScene>());
+    }
+
+    // The start as a user runs it, a process of its own on a data folder: the first run signs up as a
+    // guest, and later runs log in with the account that the folder keeps, with --guest on or without.
+    [Fact]
+    public void ADataFolderThatSignedInBeforeLogsInByItself()
+    {
+        string data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "game-start-" + Guid.NewGuid().ToString("N"));
+        Assert.Contains("guest sign-up: OK", RunStart(data, "--guest on --until login"));
+        Assert.Contains("reached city", RunStart(data, "--until city"));
+        Assert.DoesNotContain("guest sign-up", RunStart(data, "--guest on --until download"));
+    }
+
+    string RunStart(string data, string options)
+    {
+        var info = new System.Diagnostics.ProcessStartInfo("dotnet", "\"" + typeof(GameStart.Start).Assembly.Location + "\" --server " + start.server
+            + " --data \"" + data + "\" --pace off --seconds 30 " + options) { RedirectStandardOutput = true };
+        using (var process = System.Diagnostics.Process.Start(info)) {
+            string output = process.StandardOutput.ReadToEnd();
+            process.WaitForExit();
+            return output;
+        }
     }
 }
