@@ -6,7 +6,7 @@ using Xunit;
 
 // The notices job: a lord past the first tutorial logs in while the settings hold a notice banner; the
 // login opens it in the web view and waits; its close (the "hide for today" box checked) ends the login
-// in the city and stamps the banner for the day.
+// in the city and stamps the banner for the day, so a second login that day goes on to the city without it.
 [Collection("UnityEngine")]
 public class NoticeTests
 {
@@ -32,9 +32,11 @@ public class NoticeTests
             WebViewPopup popup = Host.Shown<WebViewPopup>();
             Assert.Equal(banner.Banner_url, UnityEngine.Object.FindObjectOfType<UniWebView>().url);
             Assert.NotEqual("city", Application.loadedLevelName);
+            Assert.True(popup.check_box.activeSelf && popup.check_toggle.value);
             Host.Tap(popup.GetButtonObject(WebViewPopup.CLOSE_BUTTON));
             Assert.True(Host.Wait(() => Application.loadedLevelName == "city"));
             Assert.Equal(DateTime.Now.ToShortDateString(), config.ex.GamePrefs.GetString(PrefId.NOTICE_DATE + banner.Banner_id, ""));
+            Host.ToCity(standIn);
         } finally {
             standIn.Server.Account.NoticeBanners.Remove(banner);
         }

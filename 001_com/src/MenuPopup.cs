@@ -88,11 +88,14 @@ public class MenuPopup : PopupBase
         // text instead.
         if (!PlatformBridge.inReview)
         {
-            // If no banner passes the filter, no web view opens. On this path callback is not
-            // invoked.
+            // If no banner passes the filter, no web view opens and callback runs at once.
             if (notice_banners.IsNotEmpty())
             {
                 WebViewPopup.Open(new WebViewPopupData(!force, true, false, notice_banners), callback);
+            }
+            else
+            {
+                callback.Call();
             }
         }
         else
