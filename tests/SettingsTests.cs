@@ -8,7 +8,7 @@ using Xunit;
 // The settings job: from the city the lord taps the top menu's settings button; the settings popup
 // opens on its game tab, whose five alarm buttons switch the building and persuasion alarms in the
 // game's prefs, the defense and raid alarms on the server stand-in (auth/pushsetting), and all pushes
-// through the platform, which leaves the four alarms untouchable while off.
+// through the platform, which leaves the four alarms untouchable while off; its music switch is kept in the prefs.
 [Collection("UnityEngine")]
 public class SettingsTests
 {
@@ -44,6 +44,10 @@ public class SettingsTests
         Host.Tap(buttons, "total_check");
         Assert.True(Host.Wait(() => !GamePrefs.GetBool(PrefId.SETTING_PUSH, true)));
         Assert.False(buttons.GetButton("raid_check").isEnabled);
+
+        Host.Tap(popup.tabs.GetTab<GameSettingTab>().bgmToggle);
+        Assert.False(GamePrefs.GetBool(PrefId.SETTING_BGM, true));
+        GamePrefs.SetBool(PrefId.SETTING_BGM, true);
         GamePrefs.SetBool(PrefId.SETTING_PUSH, true);
         GamePrefs.SetBool(PrefId.SETTING_DEV, true);
     }
