@@ -200,14 +200,20 @@ public class SettingsTests
         }
     }
 
-    // An account that asked to be deleted logs in to the secession popup, whose restore button brings the
-    // lord back.
+    // The lord asks from the account tab for the account to be deleted: the game quits, and the next login
+    // meets the secession popup, whose restore button brings the lord back.
     [Fact]
     public void AnAccountToBeDeletedIsRestoredFromTheSecessionPopup()
     {
-        server.Account.SecessionDue = System.DateTime.UtcNow.AddDays(1);
+        Host.Tap(Host.Find<TopMenu>().buttons, "setting_btn");
+        var tab = Host.Shown<SettingPopup>().tabs.GetTab<AccountSettingTab>();
+        Host.Tap(tab.tabButton);
         try
         {
+            Host.Tap(tab.GetComponent<ButtonHandler>(), "delete_btn");
+            ConfirmPopup confirm = Host.Shown<ConfirmPopup>();
+            Host.Tap(confirm.GetButtonObject(ConfirmPopup.OK));
+            Assert.True(Host.Wait(() => server.Account.SecessionDue != null));
             Net.Instance = null;
             var start = new GameStart.Start { server = standIn.Url, guest = true, targetScene = "login", seconds = 60 };
             Assert.True(start.Run());

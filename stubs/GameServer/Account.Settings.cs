@@ -2,7 +2,7 @@
 // client's settings tab names (the client changes only a type it holds); auth/pushsetting sets one.
 // Account codes: auth/codecreate makes a nine-digit code for the account to move to another device, good
 // for ten minutes; auth/codepoke names the account of a code. Secession: an account asked to be deleted (none
-// to start: the settings tab binds no button to the request; a test sets one) waits a day, logs in to
+// to start; the account tab's delete button asks, auth/signoutrequest) waits a day, logs in to
 // no lord meanwhile (EC_0133) and can be restored (auth/signoutcancel). The review prompt's answer. Coupons: a number is good once (auth/coupon answers SUCCESS, then USED); another is INVALID.
 using System;
 using System.Collections.Generic;
@@ -52,6 +52,11 @@ namespace GameServer
 				info.Complete_suspend_time = SecessionSeconds;
 				info.Complete_available_in = SecessionDue == null ? 0 : Math.Max(0, (int)(SecessionDue.Value - DateTime.UtcNow).TotalSeconds);
 				info.Is_completed = SecessionDue != null && info.Complete_available_in == 0;
+			};
+			changes["auth/signoutrequest"] = (q, r) =>
+			{
+				SecessionDue = DateTime.UtcNow.AddSeconds(SecessionSeconds);
+				((MsgAuthSignoutrequestResponse)r).Complete_available_in = SecessionSeconds;
 			};
 			changes["auth/signoutcancel"] = (q, r) => SecessionDue = null;
 			// The review prompt: the lord has not been asked (NONE) until auth/review keeps the answer.
