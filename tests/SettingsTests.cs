@@ -100,7 +100,8 @@ public class SettingsTests
     }
 
     // A guest's account is held by its device: the tab offers the code that moves it to another device;
-    // that device's code input names the account.
+    // that device's code input names the account, and its OK moves the account (the code used up) and
+    // restarts the game to sign in anew.
     [Fact]
     public void AGuestMakesACodeToMoveTheAccount()
     {
@@ -122,6 +123,15 @@ public class SettingsTests
         Assert.False(connect.GetButton(ConnectAccountPopup.OK).isEnabled);
         connect.codeInput.value = code;
         Assert.True(Host.Wait(() => connect.GetButton(ConnectAccountPopup.OK).isEnabled));
+
+        Host.Tap(connect.GetButtonObject(ConnectAccountPopup.OK));
+        Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
+        MessagePopup moved = Host.Shown<MessagePopup>();
+        Assert.Equal(Message.Get("3214"), moved.message.text);
+        Host.Tap(moved.GetButtonObject(MessagePopup.OK));
+        Assert.True(Host.Wait(() => Application.loadedLevelName == "login"));
+        Assert.False(server.Account.AccountCodes.ContainsKey(code));
+        Assert.False(QUARIZA.Core.HasAccount);
     }
 
     [Fact]

@@ -1,7 +1,7 @@
 // Server stand-in: the settings. The account holds a value for every push setting type that the
 // client's settings tab names (the client changes only a type it holds); auth/pushsetting sets one.
 // Account codes: auth/codecreate makes a nine-digit code for the account to move to another device, good
-// for ten minutes; auth/codepoke names the account of a code. Secession: an account asked to be deleted (none
+// for ten minutes; auth/codepoke names the account of a code, auth/codelink moves it. Secession: an account asked to be deleted (none
 // to start; the account tab's delete button asks, auth/signoutrequest) waits a day, logs in to
 // no lord meanwhile (EC_0133) and can be restored (auth/signoutcancel). The review prompt's answer. Coupons: a number is good once (auth/coupon answers SUCCESS, then USED); another is INVALID.
 using System;
@@ -78,6 +78,18 @@ namespace GameServer
 			string userId;
 			AccountCodes.TryGetValue(request.Account_code ?? "", out userId);
 			return new QUARIZA.MsgAuthCodepokeResponse { Code_user_id = userId };
+		}
+
+		QUARIZA.MsgAuthCodelinkResponse CodeLink(QUARIZA.MsgAuthCodelinkRequest request)
+		{
+			Token(request.Access_token);
+			// A code moves its account, once, to the provider of the device that enters it.
+			bool known = AccountCodes.Remove(request.Account_code ?? "");
+			if (known)
+			{
+				ProviderType = request.Type_provider;
+			}
+			return new QUARIZA.MsgAuthCodelinkResponse { Type_result = known ? "OK" : "WRONG_CODE" };
 		}
 
 		string UseCoupon(string number)

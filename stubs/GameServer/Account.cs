@@ -599,6 +599,8 @@ namespace GameServer
 				return CodeCreate(Read(new Q.MsgAuthCodecreateRequest(), thriftJson));
 			case "auth/codepoke":
 				return CodePoke(Read(new Q.MsgAuthCodepokeRequest(), thriftJson));
+			case "auth/codelink":
+				return CodeLink(Read(new Q.MsgAuthCodelinkRequest(), thriftJson));
 			case "social/link":
 				var social = Read(new Q.MsgSocialLinkRequest(), thriftJson);
 				Token(social.Access_token);
