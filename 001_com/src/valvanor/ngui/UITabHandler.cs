@@ -18,6 +18,7 @@ namespace valvanor.ngui
 
 		private int active = -1;
 		private int next;
+		private bool early;
 		private object seed;
 		private Action<UITab, Action> moveCallback;
 		private readonly List<Action<UITab>> changedCallbacks = new List<Action<UITab>>();
@@ -47,6 +48,12 @@ namespace valvanor.ngui
 		{
 			this.seed = seed;
 			int index = next;
+			// A tab that its popup asked for while opening (GetActiveTab) is open already, as the popup left it.
+			if (early && active == index) {
+				early = false;
+				return;
+			}
+			early = false;
 			active = -1;
 			Switch(index);
 		}
@@ -60,8 +67,9 @@ namespace valvanor.ngui
 
 		public void Close()
 		{
-			UITab tab = GetActiveTab();
+			UITab tab = Active();
 			active = -1;
+			early = false;
 			if (tab != null) {
 				tab.Close();
 			}
@@ -120,7 +128,7 @@ namespace valvanor.ngui
 			if (index < 0 || index >= tabs.Count || index == active) {
 				return;
 			}
-			UITab old = GetActiveTab();
+			UITab old = Active();
 			if (old != null) {
 				old.Close();
 			}
@@ -133,7 +141,17 @@ namespace valvanor.ngui
 			}
 		}
 
+		/// <summary>The open tab; asked for while its popup opens, before the tabs open (the popup's SetContents), the tab chosen, opened now.</summary>
 		public UITab GetActiveTab()
+		{
+			if (active < 0 && initialized && gameObject.activeInHierarchy) {
+				Switch(next);
+				early = active >= 0;
+			}
+			return Active();
+		}
+
+		UITab Active()
 		{
 			return active >= 0 && active < tabs.Count ? tabs[active] : null;
 		}
