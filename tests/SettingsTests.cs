@@ -8,7 +8,7 @@ using Xunit;
 // The settings job: from the city the lord taps the top menu's settings button; the settings popup
 // opens on its game tab, whose five alarm buttons switch the building and persuasion alarms in the
 // game's prefs, the defense and raid alarms on the server stand-in (auth/pushsetting), and all pushes
-// through the platform, which leaves the four alarms untouchable while off.
+// through the platform, which leaves the four alarms untouchable while off; its music switch is kept in the prefs.
 [Collection("UnityEngine")]
 public class SettingsTests
 {
@@ -44,6 +44,10 @@ public class SettingsTests
         Host.Tap(buttons, "total_check");
         Assert.True(Host.Wait(() => !GamePrefs.GetBool(PrefId.SETTING_PUSH, true)));
         Assert.False(buttons.GetButton("raid_check").isEnabled);
+
+        Host.Tap(popup.tabs.GetTab<GameSettingTab>().bgmToggle);
+        Assert.False(GamePrefs.GetBool(PrefId.SETTING_BGM, true));
+        GamePrefs.SetBool(PrefId.SETTING_BGM, true);
         GamePrefs.SetBool(PrefId.SETTING_PUSH, true);
         GamePrefs.SetBool(PrefId.SETTING_DEV, true);
     }
@@ -96,7 +100,8 @@ public class SettingsTests
     }
 
     // A guest's account is held by its device: the tab offers the code that moves it to another device;
-    // that device's code input names the account.
+    // that device's code input names the account, and its OK moves the account (the code used up) and
+    // restarts the game to sign in anew.
     [Fact]
     public void AGuestMakesACodeToMoveTheAccount()
     {
@@ -118,6 +123,15 @@ public class SettingsTests
         Assert.False(connect.GetButton(ConnectAccountPopup.OK).isEnabled);
         connect.codeInput.value = code;
         Assert.True(Host.Wait(() => connect.GetButton(ConnectAccountPopup.OK).isEnabled));
+
+        Host.Tap(connect.GetButtonObject(ConnectAccountPopup.OK));
+        Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
+        MessagePopup moved = Host.Shown<MessagePopup>();
+        Assert.Equal(Message.Get("3214"), moved.message.text);
+        Host.Tap(moved.GetButtonObject(MessagePopup.OK));
+        Assert.True(Host.Wait(() => Application.loadedLevelName == "login"));
+        Assert.False(server.Account.AccountCodes.ContainsKey(code));
+        Assert.False(QUARIZA.Core.HasAccount);
     }
 
     [Fact]
@@ -196,14 +210,20 @@ public class SettingsTests
         }
     }
 
-    // An account that asked to be deleted logs in to the secession popup, whose restore button brings the
-    // lord back.
+    // The lord asks from the account tab for the account to be deleted: the game quits, and the next login
+    // meets the secession popup, whose restore button brings the lord back.
     [Fact]
     public void AnAccountToBeDeletedIsRestoredFromTheSecessionPopup()
     {
-        server.Account.SecessionDue = System.DateTime.UtcNow.AddDays(1);
+        Host.Tap(Host.Find<TopMenu>().buttons, "setting_btn");
+        var tab = Host.Shown<SettingPopup>().tabs.GetTab<AccountSettingTab>();
+        Host.Tap(tab.tabButton);
         try
         {
+            Host.Tap(tab.GetComponent<ButtonHandler>(), "delete_btn");
+            ConfirmPopup confirm = Host.Shown<ConfirmPopup>();
+            Host.Tap(confirm.GetButtonObject(ConfirmPopup.OK));
+            Assert.True(Host.Wait(() => server.Account.SecessionDue != null));
             Net.Instance = null;
             var start = new GameStart.Start { server = standIn.Url, guest = true, targetScene = "login", seconds = 60 };
             Assert.True(start.Run());

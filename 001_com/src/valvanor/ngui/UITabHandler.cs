@@ -19,6 +19,7 @@ namespace valvanor.ngui
 		private int active = -1;
 		/// <summary>The tab the next Open opens; -1 until chosen (a popup's Init may choose before the tabs' Init).</summary>
 		private int next = -1;
+		private bool early;
 		private object seed;
 		private Action<UITab, Action> moveCallback;
 		private readonly List<Action<UITab>> changedCallbacks = new List<Action<UITab>>();
@@ -50,6 +51,12 @@ namespace valvanor.ngui
 		{
 			this.seed = seed;
 			int index = next;
+			// A tab that its popup asked for while opening (GetActiveTab) is open already, as the popup left it.
+			if (early && active == index) {
+				early = false;
+				return;
+			}
+			early = false;
 			active = -1;
 			Switch(index);
 		}
@@ -63,8 +70,9 @@ namespace valvanor.ngui
 
 		public void Close()
 		{
-			UITab tab = GetActiveTab();
+			UITab tab = Active();
 			active = -1;
+			early = false;
 			if (tab != null) {
 				tab.Close();
 			}
@@ -123,7 +131,7 @@ namespace valvanor.ngui
 			if (index < 0 || index >= tabs.Count || index == active) {
 				return;
 			}
-			UITab old = GetActiveTab();
+			UITab old = Active();
 			if (old != null) {
 				old.Close();
 			}
@@ -136,7 +144,17 @@ namespace valvanor.ngui
 			}
 		}
 
+		/// <summary>The open tab; asked for while its popup opens, before the tabs open (the popup's SetContents), the tab chosen, opened now.</summary>
 		public UITab GetActiveTab()
+		{
+			if (active < 0 && initialized && gameObject.activeInHierarchy) {
+				Switch(next);
+				early = active >= 0;
+			}
+			return Active();
+		}
+
+		UITab Active()
 		{
 			return active >= 0 && active < tabs.Count ? tabs[active] : null;
 		}
