@@ -264,6 +264,26 @@ public class ExploreTests
 		}
 	}
 
+	[Fact]
+	public void TheRetreatButtonCallsThePartyHomeToTheCity()
+	{
+		EventComponent.RegisterListener("scene_changing", MakeScene);
+		try {
+			List<string> heroIds = ToTheField(server, field => { });
+			var scene = Host.Find<ExploreScene>();
+			Assert.True(Host.Wait(() => scene.spawnMgr.exploreBanner.BannerState == SpawnBannerState.SCOUT));
+			Host.Tap(scene.buttonHandler, "retreat_btn");
+			Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
+			Assert.True(Host.Wait(() => Application.loadedLevelName == "city"));
+			// The party is home on the server and in the client.
+			Assert.Empty(server.Account.Parties);
+			Assert.Empty(com.evlalix.network.Net.Instance.GetParties());
+			Assert.Null(com.evlalix.network.Net.Instance.GetParty(heroIds[0]));
+		} finally {
+			EventComponent.DeregisterListener("scene_changing", MakeScene);
+		}
+	}
+
 	/// <summary>
 	/// The explore job from the city to the boss (the host makes the scenes' content as they come,
 	/// MakeScene listening): the station opens the map; the open area shows its stages; the first

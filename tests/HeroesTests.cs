@@ -28,10 +28,6 @@ public class HeroesTests
     {
         this.standIn = standIn;
         server = standIn.Server;
-        // A lord whose hero promotion is unlocked.
-        if (!server.Account.Lord.Unlocked_buttons.Contains("hero_promote_btn")) {
-            server.Account.Lord.Unlocked_buttons.Add("hero_promote_btn");
-        }
         Host.ToCity(standIn);
     }
 

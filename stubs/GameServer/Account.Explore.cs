@@ -56,8 +56,9 @@ namespace GameServer
 					NewRound(field);
 				}
 			}
-			// Past the first tutorial every field may be entered.
+			// Past the first tutorial every field may be entered, and its party called back from the explore scene.
 			Lord.Unlocked_buttons.Add("field_all");
+			Lord.Unlocked_buttons.Add("retreat_btn");
 			state["Area_simples"] = areas;
 			state["Fields"] = fields;
 			changes["land/area"] = (q, r) => ((MsgLandAreaResponse)r).Fields = ExploreFields.FindAll(f => AreaOf(f.Field_id) == ((MsgLandAreaRequest)q).Area_id);

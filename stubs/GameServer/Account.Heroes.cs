@@ -107,6 +107,8 @@ namespace GameServer
 			changes.Add("task/train", (q, r) => Trained((MsgTaskTrainRequest)q, (MsgTaskTrainResponse)r));
 			changes.Add("hero/assignequip", (q, r) => Arm((MsgHeroAssignequipRequest)q, (MsgHeroAssignequipResponse)r));
 			changes.Add("hero/disarmequip2", (q, r) => ((MsgHeroDisarmequip2Response)r).Hero = Disarm((MsgHeroDisarmequip2Request)q));
+			// The hero info's promote button unlocked.
+			Lord.Unlocked_buttons.Add("hero_promote_btn");
 			changes.Add("hero/villainpromote", (q, r) => Promote(Hero(((MsgHeroVillainpromoteRequest)q).Hero_id)));
 			changes.Add("hero/enchantequip", (q, r) => Enchant((MsgHeroEnchantequipRequest)q, (MsgHeroEnchantequipResponse)r));
 			changes.Add("hero/evoluteequip", (q, r) => Evolve((MsgHeroEvoluteequipRequest)q, (MsgHeroEvoluteequipResponse)r));

@@ -392,6 +392,7 @@ namespace com.evlalix.network{
 			new RetreatExploreRequest(this, fieldId)
 				.Send(new Action<MsgLandRecallResponse>(res=>{
 				SetLord(res.Lord_simple, "RETREAT");
+				SetParties(res.Parties);
 				UpdateHeroes(res.Heroes);
 				SetCity(res.City);
 				SetScene(res.Scene);
