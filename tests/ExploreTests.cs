@@ -16,9 +16,11 @@ using Xunit;
 public class ExploreTests
 {
 	readonly GameServer.Server server;
+	readonly StandIn standIn;
 
 	public ExploreTests(StandIn standIn)
 	{
+		this.standIn = standIn;
 		server = standIn.Server;
 		Host.ToCity(standIn);
 	}
@@ -265,6 +267,50 @@ public class ExploreTests
 	}
 
 	[Fact]
+	public void ARescueAcceptedOnTheFieldPaysItsRewardAfterTheWonBossFight()
+	{
+		// A run of the start of its own, so that the battle scene is built by the same start.
+		com.evlalix.network.Net.Instance = null;
+		Singleton<TutorialManager>.Instance.Dispose();
+		input.ex.InputListenerStack.Instance.Dispose();
+		var start = new GameStart.Start { server = standIn.Url, guest = true, targetScene = "city", seconds = 60 };
+		Assert.True(start.Run());
+		EngineLoop.RegisterScene("battle", () => BattleTests.BuildBattle(start));
+		MsgHero captive = server.Account.Captive;
+		EventComponent.RegisterListener("scene_changing", MakeScene);
+		try {
+			List<string> heroIds = ToTheField(server, server.Account.PutRescue);
+			MsgReward reward = server.Account.Field("1").Rescue_request.Clear_reward;
+			RescuePopup rescue = Host.Shown<RescuePopup>();
+			Host.Tap(rescue.GetButtonObject("accept_btn"));
+			Assert.True(Host.Wait(() => !rescue.IsVisible()));
+			AttackPopup attack = ToTheBoss(server, heroIds);
+			int gold = server.Account.Lord.Gold;
+			Host.Tap(attack.GetButton(AttackPopup.ATTACK_BUTTON));
+			BattleResultPopup result = null;
+			Assert.True(EngineLoop.RunFrames(6000, () => { System.Threading.Thread.Sleep(1); return (result = UnityEngine.Object.FindObjectOfType<BattleResultPopup>()) != null && result.IsVisible(); }));
+			// The boss's gold, the field's pick and the rescue's reward.
+			Assert.Equal(gold + 100 + server.Account.Field("1").Random_rewards[0].Value + reward.Value, server.Account.Lord.Gold);
+			Host.Tap(result.GetButton(PopupBase.BTN_CLOSE));
+			Assert.True(Host.Wait(() => Application.loadedLevelName == "explore_map"));
+			// Back on the map: the stage clear with its pick, then the rescue's success with its reward.
+			StageClearPopup clear = Host.Shown<StageClearPopup>();
+			Assert.True(Host.Wait(() => clear.GetButton(PopupBase.BTN_CLOSE).isEnabled));
+			Host.Tap(Host.Shown<CompletePopup>().GetButton(PopupBase.BTN_CLOSE));
+			Host.Tap(clear.GetButton(PopupBase.BTN_CLOSE));
+			Assert.Equal(reward.Name + " x" + reward.Value, Host.Shown<RescueSuccessPopup>().rwdName.text);
+			Assert.False(SingletonBehaviour<PopupManager>.Instance.IsOpenOrPending(typeof(RescueFailPopup).Name));
+		} finally {
+			EventComponent.DeregisterListener("scene_changing", MakeScene);
+			ExploreScene.rescueId = ExploreScene.rescueCardId = null;
+			ExploreScene.rescueRwd = null;
+			// The rival holds the hero again, and the fought field is no more the one just fought, for the next run.
+			server.Account.Heroes.Remove(captive);
+			ExploreScene.preField = null;
+		}
+	}
+
+	[Fact]
 	public void TheRetreatButtonCallsThePartyHomeToTheCity()
 	{
 		EventComponent.RegisterListener("scene_changing", MakeScene);
@@ -293,7 +339,12 @@ public class ExploreTests
 	/// </summary>
 	internal static AttackPopup ToTheBoss(GameServer.Server server)
 	{
-		List<string> heroIds = ToTheField(server, field => { });
+		return ToTheBoss(server, ToTheField(server, field => { }));
+	}
+
+	/// <summary>From the field's explore scene, where the party of these heroes is out, to the boss.</summary>
+	internal static AttackPopup ToTheBoss(GameServer.Server server, List<string> heroIds)
+	{
 		// The field is scouted from the banner; then its spawns are cleared one by one.
 		SpawnManager spawns = Host.Find<ExploreScene>().spawnMgr;
 		int gold = server.Account.Lord.Gold;

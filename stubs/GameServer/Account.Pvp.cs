@@ -137,6 +137,14 @@ namespace GameServer
 			captive = new MsgHero { Id = "hero-captive-1", Card_id = Heroes[0].Card_id, Name = Heroes[0].Card_id, Nick = "", Level = 1, Level_max = 30, Hp = 100, Hp_max = 100, Status_hero = "USUAL", Equip_slots = Slots(), Unit = Unit(0) };
 			changes["land/rescueaccept"] = (q, r) => RescueAccept((MsgLandRescueacceptRequest)q, (MsgLandRescueacceptResponse)r);
 			changes["land/rescueignore"] = (q, r) => Rescue(((MsgLandRescueignoreRequest)q).Field_id).Rescue_request = null;
+			// The won boss fight of the party that accepted a rescue pays the rescue's reward.
+			Action<TBase, TBase> bossDone = changes["land/bossdone"];
+			changes["land/bossdone"] = (q, r) =>
+			{
+				MsgParty party = Parties.Find(p => p.Field_id == ((MsgLandBossdoneRequest)q).Field_id);
+				bossDone(q, r);
+				RescueDone(party, (MsgLandBossdoneResponse)r);
+			};
 			changes["prison/persuade"] = (q, r) => Persuade((MsgPrisonPersuadeRequest)q, (MsgPrisonPersuadeResponse)r);
 			changes["prison/dismiss"] = (q, r) => Dismiss((MsgPrisonDismissRequest)q, (MsgPrisonDismissResponse)r);
 			changes["vfc/index"] = (q, r) => Copy(vfc, r);
@@ -180,12 +188,27 @@ namespace GameServer
 			return field;
 		}
 
+		// The reward of the rescue that each party accepted, until the party's boss fight is done.
+		readonly Dictionary<MsgParty, MsgReward> rescueRewards = new Dictionary<MsgParty, MsgReward>();
+
 		/// <summary>The rescue accepted: the captive is the lord's hero again, and the field's request is done.</summary>
 		void RescueAccept(MsgLandRescueacceptRequest request, MsgLandRescueacceptResponse response)
 		{
-			Rescue(request.Field_id).Rescue_request = null;
+			MsgField field = Rescue(request.Field_id);
+			rescueRewards[Party(field.Field_id)] = field.Rescue_request.Clear_reward;
+			field.Rescue_request = null;
 			Heroes.Add(captive);
 			response.Rescue_hero = captive;
+		}
+
+		void RescueDone(MsgParty party, MsgLandBossdoneResponse response)
+		{
+			MsgReward reward;
+			if (party != null && rescueRewards.Remove(party, out reward))
+			{
+				response.Rescue_reward = reward;
+				Lord.Gold += reward.Type_reward == "GOLD" ? reward.Value : 0;
+			}
 		}
 
 		public MsgArena Arena { get { return (MsgArena)state["Arena"]; } }
