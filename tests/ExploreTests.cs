@@ -36,6 +36,8 @@ public class ExploreTests
 			foreach (var pos in map.cellPosData) pos.cells = Enumerable.Range(0, 4).Select(i => new GameObject("cell").transform).ToArray();
 			map.stageCell = Enumerable.Range(0, 3).Select(i => Part<ExploreCell>(map, "stage")).ToArray();
 			map.areaGrid.cellPrefab = Resources.Load<GameObject>("ExploreAreaCell");
+			new GameObject("city_btn", typeof(UIButton)).transform.SetParent(map.buttonHandler.transform, false);
+			map.buttonHandler.InitButtons();
 		}
 		if ((string)name == "explore") {
 			var scene = Host.Find<ExploreScene>();

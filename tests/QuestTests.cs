@@ -108,6 +108,18 @@ public class MainQuestTests
             Assert.True(Host.Wait(() => Application.loadedLevelName == "explore_map"));
             MainQuestEndPopup end = Host.Shown<MainQuestEndPopup>();
             Assert.Equal(quest.Title, end.labelTitle.text);
+            // Closed, and the stage clear's popups after it, it opens no more: not even back on the map after the city's alert.
+            Host.Tap(end.GetButtonObject("ok_btn"));
+            Host.Tap(Host.Shown<CompletePopup>().GetButton(PopupBase.BTN_CLOSE));
+            StageClearPopup clear = Host.Shown<StageClearPopup>();
+            Assert.True(Host.Wait(() => clear.GetButton(PopupBase.BTN_CLOSE).isEnabled));
+            Host.Tap(clear.GetButton(PopupBase.BTN_CLOSE));
+            Assert.True(Host.Wait(() => !clear.IsVisible()));
+            Host.Tap(Host.Find<ExploreMapScene>().buttonHandler, "city_btn");
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "city"));
+            SlideMenu.GoToStation();
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "explore_map"));
+            Assert.False(EngineLoop.RunFrames(300, () => { System.Threading.Thread.Sleep(1); return end.IsVisible(); }));
         } finally {
             EventComponent.DeregisterListener("scene_changing", ExploreTests.MakeScene);
             account.MainQuest = null;
