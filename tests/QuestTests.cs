@@ -108,7 +108,7 @@ public class MainQuestTests
             Assert.True(Host.Wait(() => Application.loadedLevelName == "explore_map"));
             MainQuestEndPopup end = Host.Shown<MainQuestEndPopup>();
             Assert.Equal(quest.Title, end.labelTitle.text);
-            // Closed, and the stage clear's popups after it, it opens no more: not even back on the map after the city's alert.
+            // Closed, and the stage clear's popups after it, it opens no more: not in the city nor back on the map, as alerts come.
             Host.Tap(end.GetButtonObject("ok_btn"));
             Host.Tap(Host.Shown<CompletePopup>().GetButton(PopupBase.BTN_CLOSE));
             StageClearPopup clear = Host.Shown<StageClearPopup>();
@@ -119,7 +119,7 @@ public class MainQuestTests
             Assert.True(Host.Wait(() => Application.loadedLevelName == "city"));
             SlideMenu.GoToStation();
             Assert.True(Host.Wait(() => Application.loadedLevelName == "explore_map"));
-            Assert.False(EngineLoop.RunFrames(300, () => { System.Threading.Thread.Sleep(1); return end.IsVisible(); }));
+            Assert.False(EngineLoop.RunFrames(300, () => { System.Threading.Thread.Sleep(1); return SingletonBehaviour<PopupManager>.Instance.IsOpenOrPending(typeof(MainQuestEndPopup)); }));
         } finally {
             EventComponent.DeregisterListener("scene_changing", ExploreTests.MakeScene);
             account.MainQuest = null;
