@@ -9,8 +9,9 @@ using Xunit;
 // The explore job from its handler: from the city the lord taps the slide menu's station
 // (SlideMenu.GoToStation); with no party out, the explore map opens (land/index2) and shows the
 // areas of the NORMAL mode; the first, open, shows its stages; a stage sends a party out on its
-// field, which clears the field's spawns and meets its boss. The scenes' own content (the map's
-// cell places and stage cells, the explore scene's banner, spawn row and buttons) is the host's
+// field, which clears the field's spawns and meets its boss, or which the scene's retreat calls home.
+// The scenes' own content (the map's cell places, stage cells and city button, the explore scene's
+// banner, spawn row and buttons) is the host's
 // part, made as each scene is enabled.
 [Collection("UnityEngine")]
 public class ExploreTests
