@@ -11,8 +11,7 @@ using Xunit;
 // areas of the NORMAL mode; the first, open, shows its stages; a stage sends a party out on its
 // field, which clears the field's spawns and meets its boss, or which the scene's retreat calls home.
 // The scenes' own content (the map's cell places, stage cells and city button, the explore scene's
-// banner, spawn row and buttons) is the host's
-// part, made as each scene is enabled.
+// banner, spawn row and buttons) is the host's part, made as each scene is enabled.
 [Collection("UnityEngine")]
 public class ExploreTests
 {
