@@ -140,10 +140,11 @@ public class PvpTests : System.IDisposable
         });
     }
 
-    /// <summary>The colosseum out of a run, its battle (an earlier test's) left behind.</summary>
+    /// <summary>The colosseum out of a run and with no best run (the ranking's), its battle (an earlier test's) left behind.</summary>
     static void AtRest(MsgColosseum colosseum)
     {
         colosseum.Status = "IDLE";
+        colosseum.Win_count_best = 0;
         colosseum.Battle_id = "";
     }
 
@@ -173,8 +174,21 @@ public class PvpTests : System.IDisposable
             Assert.True(Host.Wait(() => Application.loadedLevelName == "battle"));
             Assert.True(BattleScene.data.coloRes.Report.AmIWinner());
             Assert.Equal(heroIds, BattleScene.data.coloRes.Report.Battle_party_attack.Hero_infos.Select(h => h.Hero_before.Id).ToList());
-            // The battle scene shows the run's progress and plays the fight to its result.
-            BattleTests.Played();
+            // The battle scene shows the run's progress and plays each fight to its result, whose close asks
+            // for the next; the last one's ends the option's run with its reward, paid, and the next choice.
+            int gold = server.Account.Lord.Gold;
+            foreach (var opponent in server.Account.Colosseum.Opponents) {
+                Host.Tap(BattleTests.Played().GetButtonObject(PopupBase.BTN_CLOSE));
+            }
+            ColoResultPopup result = Host.Shown<ColoResultPopup>();
+            Assert.Equal(Message.Get("5495", 3), result.resultTxt.text);
+            Assert.Equal(gold + 300, server.Account.Lord.Gold);
+            // Back in the colosseum the streak goes on to the next option.
+            Host.Tap(result.GetButtonObject("confirm_btn"));
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
+            ColoOptionPopup next = Host.Shown<ColoOptionPopup>();
+            Assert.True(Host.Wait(() => next.winCount.text == Message.Get("5481", 3)));
+            Assert.Equal("CHOICE", server.Account.Colosseum.Status);
         }
     }
 

@@ -3,7 +3,7 @@
 // heroes sits in the prison; an attack is a won battle whose report is built from the two parties
 // (the lord's heroes named in the request, the rival's) and names the attacker the winner; the counts
 // it moves are the ones the client shows. The rankings: the colosseum's (the lord and the rival) and
-// the legions' (by medals); the arena quest leads from the city to the arena. The arena's leagues and
+// the legions' (by medals); a colosseum option's run pays its reward after its last opponent; the arena quest leads from the city to the arena. The arena's leagues and
 // reward plans by rank; the VFC's tactics (two spells a class, unlocked and raised for their costs) and defence squad, set as sent; one of the
 // lord's heroes held by the rival, freed by the rescue that PutRescue puts on an explore field.
 using System;
@@ -69,6 +69,7 @@ namespace GameServer
 			option.Id = "option-1";
 			option.Name = option.Id;
 			option.Battle_count = 3;
+			option.Reward = Gold(300);
 			colosseum.Options = new List<MsgColosseumOption> { option };
 			colosseum.Opp_heroes = new List<MsgHero> { rivalHero };
 			state["Colosseum"] = colosseum;
@@ -159,7 +160,7 @@ namespace GameServer
 			changes["vfc/ranking"] = (q, r) => VfcRanking((MsgVfcRankingResponse)r);
 			changes["arena/battle"] = (q, r) => ArenaBattle((MsgArenaBattleRequest)q, (MsgArenaBattleResponse)r);
 			changes["colosseum/enter"] = (q, r) => ColosseumEnter((MsgColosseumEnterRequest)q);
-			changes["colosseum/choice"] = (q, r) => ColosseumChoice();
+			changes["colosseum/choice"] = (q, r) => ColosseumChoice((MsgColosseumChoiceRequest)q);
 			changes["colosseum/battle"] = (q, r) => ColosseumBattle((MsgColosseumBattleRequest)q, (MsgColosseumBattleResponse)r);
 			changes["colosseum/battledone"] = (q, r) => ColosseumBattleDone((MsgColosseumBattledoneResponse)r);
 			changes["colosseum/retreat"] = (q, r) => Colosseum.Status = "IDLE";
@@ -325,15 +326,20 @@ namespace GameServer
 			}
 		}
 
+		// The option chosen last, whose reward its last opponent's fight pays.
+		MsgColosseumOption colosseumOption;
+
 		/// <summary>The option chosen: the run fights the option's count of the rival's heroes.</summary>
-		void ColosseumChoice()
+		void ColosseumChoice(MsgColosseumChoiceRequest request)
 		{
-			if (Colosseum.Status != "CHOICE")
+			colosseumOption = Colosseum.Options.Find(o => o.Id == request.Option_id);
+			if (Colosseum.Status != "CHOICE" || colosseumOption == null)
 			{
-				throw new GameError("EC_COLOSSEUM", "Not choosing");
+				throw new GameError("EC_COLOSSEUM", "Not choosing " + request.Option_id);
 			}
 			Colosseum.Status = "FIGHT";
-			Colosseum.Opponents = Enumerable.Range(0, Colosseum.Options[0].Battle_count).Select(i => new MsgColosseumOpp { Card_id = Colosseum.Opp_heroes[0].Card_id, Level = 1, Name = Arena.Opponent.Opp_lord.Name }).ToList();
+			Colosseum.Progress = 0;
+			Colosseum.Opponents = Enumerable.Range(0, colosseumOption.Battle_count).Select(i => new MsgColosseumOpp { Card_id = Colosseum.Opp_heroes[0].Card_id, Level = 1, Name = Arena.Opponent.Opp_lord.Name }).ToList();
 		}
 
 		void ColosseumBattle(MsgColosseumBattleRequest request, MsgColosseumBattleResponse response)
@@ -359,6 +365,14 @@ namespace GameServer
 			Colosseum.Win_count_best = Math.Max(Colosseum.Win_count_best, Colosseum.Win_count);
 			response.Report_id = "report-" + (++reportSeq);
 			response.Report = Won("COLOSSEUM", (List<string>)state["Fight_hero_ids"], null, Colosseum.Opp_heroes);
+			// The option's last opponent beaten: its reward paid, and the next option to choose (the
+			// streak goes on until a retreat).
+			if (Colosseum.Progress >= Colosseum.Opponents.Count)
+			{
+				response.Clear_reward = colosseumOption.Reward;
+				Lord.Gold += colosseumOption.Reward.Type_reward == "GOLD" ? colosseumOption.Reward.Value : 0;
+				Colosseum.Status = "CHOICE";
+			}
 		}
 
 		void TowerBattle(MsgTowerBattleRequest request, MsgTowerBattleResponse response)
