@@ -17,7 +17,7 @@ public class PvpTests : System.IDisposable
     readonly GameServer.Server server;
     readonly StandIn standIn;
 
-    /// <summary>A colosseum battle left running would take the next run of the program back into it; the VFC's defence goes back to none, its unlocked spell locked.</summary>
+    /// <summary>A colosseum battle left running would take the next run of the program back into it; the VFC's defence goes back to none, its unlocked spell locked, its raised spell and spell points as they were.</summary>
     public void Dispose()
     {
         AtRest(server.Account.Colosseum);
@@ -26,6 +26,8 @@ public class PvpTests : System.IDisposable
         defence.Slot_ids.Clear();
         defence.Defence_spells = new System.Collections.Generic.List<MsgVfcSpellInfo>();
         server.Account.VfcSpells.Mage_spell_infos[1].Is_locked = true;
+        server.Account.VfcSpells.Mage_spell_infos[0].Point = 1;
+        server.Account.VfcSpells.Remain_spell_point = 3;
     }
 
     public PvpTests(StandIn standIn)
@@ -300,6 +302,16 @@ public class PvpTests : System.IDisposable
             Assert.False(locked.Is_locked);
             Assert.Equal(gold - locked.Need_unlock_gold, server.Account.Lord.Gold);
             Assert.Equal(food - locked.Need_unlock_food, server.Account.Lord.Food);
+            // The learned spell is raised a point, for a spell point and its gold, from the upgrade popup of its invest button.
+            MsgVfcSpellInfo spell = server.Account.VfcSpells.Mage_spell_infos[0];
+            Host.Tap(learned.button);
+            Host.Tap(tactics.manageView.invest_btn);
+            VFCTacticUpgradePopup upgrade = Host.Shown<VFCTacticUpgradePopup>();
+            Host.Tap(upgrade.GetButtonObject("plus_btn"));
+            Host.Tap(upgrade.GetButtonObject(VFCTacticUpgradePopup.APPLY_BTN));
+            Assert.True(Host.Wait(() => spell.Point == 2 && learned.GetUnit().Point == 2));
+            Assert.Equal(2, server.Account.VfcSpells.Remain_spell_point);
+            Assert.Equal(gold - locked.Need_unlock_gold - spell.Need_gold_5, server.Account.Lord.Gold);
             // The spells set go to the defence as the popup closes, and the VFC popup shows them.
             Host.Tap(tactics.GetButtonObject(UIWindow.CLOSE));
             Assert.True(Host.Wait(() => vfc.tacticInfo.GetTacticData().Count == 1));
