@@ -178,18 +178,18 @@ public class PvpTests : System.IDisposable
             Assert.Equal(heroIds, BattleScene.data.coloRes.Report.Battle_party_attack.Hero_infos.Select(h => h.Hero_before.Id).ToList());
             // The battle scene shows the run's progress and plays each fight to its result, whose close asks
             // for the next; the last one's ends the option's run with its reward, paid, and the next choice.
-            int gold = server.Account.Lord.Gold;
-            foreach (var opponent in server.Account.Colosseum.Opponents) {
+            int gold = server.Account.Lord.Gold, fights = server.Account.Colosseum.Opponents.Count;
+            for (int fight = 0; fight < fights; fight++) {
                 Host.Tap(BattleTests.Played().GetButtonObject(PopupBase.BTN_CLOSE));
             }
             ColoResultPopup result = Host.Shown<ColoResultPopup>();
-            Assert.Equal(Message.Get("5495", 3), result.resultTxt.text);
-            Assert.Equal(gold + 300, server.Account.Lord.Gold);
+            Assert.Equal(Message.Get("5495", fights), result.resultTxt.text);
+            Assert.Equal(gold + server.Account.Colosseum.Options[0].Reward.Value, server.Account.Lord.Gold);
             // Back in the colosseum the streak goes on to the next option.
             Host.Tap(result.GetButtonObject("confirm_btn"));
             Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
             ColoOptionPopup next = Host.Shown<ColoOptionPopup>();
-            Assert.True(Host.Wait(() => next.winCount.text == Message.Get("5481", 3)));
+            Assert.True(Host.Wait(() => next.winCount.text == Message.Get("5481", fights)));
             Assert.Equal("CHOICE", server.Account.Colosseum.Status);
         }
     }

@@ -3,7 +3,8 @@
 // heroes sits in the prison; an attack is a won battle whose report is built from the two parties
 // (the lord's heroes named in the request, the rival's) and names the attacker the winner; the counts
 // it moves are the ones the client shows. The rankings: the colosseum's (the lord and the rival) and
-// the legions' (by medals); a colosseum option's run pays its reward after its last opponent; the arena quest leads from the city to the arena. The arena's leagues and
+// the legions' (by medals); a colosseum option's run pays its reward after its last opponent; the arena
+// quest leads from the city to the arena. The arena's leagues and
 // reward plans by rank; the VFC's tactics (two spells a class, unlocked and raised for their costs) and defence squad, set as sent; one of the
 // lord's heroes held by the rival, freed by the rescue that PutRescue puts on an explore field.
 using System;
