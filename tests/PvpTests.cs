@@ -17,7 +17,7 @@ public class PvpTests : System.IDisposable
     readonly GameServer.Server server;
     readonly StandIn standIn;
 
-    /// <summary>A colosseum battle left running would take the next run of the program back into it; the VFC's defence goes back to none, its unlocked spell locked.</summary>
+    /// <summary>A colosseum battle left running would take the next run of the program back into it; the VFC's defence goes back to none, its unlocked spell locked, its raised spell and spell points as they were.</summary>
     public void Dispose()
     {
         AtRest(server.Account.Colosseum);
@@ -26,6 +26,8 @@ public class PvpTests : System.IDisposable
         defence.Slot_ids.Clear();
         defence.Defence_spells = new System.Collections.Generic.List<MsgVfcSpellInfo>();
         server.Account.VfcSpells.Mage_spell_infos[1].Is_locked = true;
+        server.Account.VfcSpells.Mage_spell_infos[0].Point = 1;
+        server.Account.VfcSpells.Remain_spell_point = 3;
     }
 
     public PvpTests(StandIn standIn)
@@ -140,10 +142,11 @@ public class PvpTests : System.IDisposable
         });
     }
 
-    /// <summary>The colosseum out of a run, its battle (an earlier test's) left behind.</summary>
+    /// <summary>The colosseum out of a run and with no best run (the ranking's), its battle (an earlier test's) left behind.</summary>
     static void AtRest(MsgColosseum colosseum)
     {
         colosseum.Status = "IDLE";
+        colosseum.Win_count_best = 0;
         colosseum.Battle_id = "";
     }
 
@@ -173,8 +176,21 @@ public class PvpTests : System.IDisposable
             Assert.True(Host.Wait(() => Application.loadedLevelName == "battle"));
             Assert.True(BattleScene.data.coloRes.Report.AmIWinner());
             Assert.Equal(heroIds, BattleScene.data.coloRes.Report.Battle_party_attack.Hero_infos.Select(h => h.Hero_before.Id).ToList());
-            // The battle scene shows the run's progress and plays the fight to its result.
-            BattleTests.Played();
+            // The battle scene shows the run's progress and plays each fight to its result, whose close asks
+            // for the next; the last one's ends the option's run with its reward, paid, and the next choice.
+            int gold = server.Account.Lord.Gold, fights = server.Account.Colosseum.Opponents.Count;
+            for (int fight = 0; fight < fights; fight++) {
+                Host.Tap(BattleTests.Played().GetButtonObject(PopupBase.BTN_CLOSE));
+            }
+            ColoResultPopup result = Host.Shown<ColoResultPopup>();
+            Assert.Equal(Message.Get("5495", fights), result.resultTxt.text);
+            Assert.Equal(gold + server.Account.Colosseum.Options[0].Reward.Value, server.Account.Lord.Gold);
+            // Back in the colosseum the streak goes on to the next option.
+            Host.Tap(result.GetButtonObject("confirm_btn"));
+            Assert.True(Host.Wait(() => Application.loadedLevelName == "colosseum"));
+            ColoOptionPopup next = Host.Shown<ColoOptionPopup>();
+            Assert.True(Host.Wait(() => next.winCount.text == Message.Get("5481", fights)));
+            Assert.Equal("CHOICE", server.Account.Colosseum.Status);
         }
     }
 
@@ -286,6 +302,16 @@ public class PvpTests : System.IDisposable
             Assert.False(locked.Is_locked);
             Assert.Equal(gold - locked.Need_unlock_gold, server.Account.Lord.Gold);
             Assert.Equal(food - locked.Need_unlock_food, server.Account.Lord.Food);
+            // The learned spell is raised a point, for a spell point and its gold, from the upgrade popup of its invest button.
+            MsgVfcSpellInfo spell = server.Account.VfcSpells.Mage_spell_infos[0];
+            Host.Tap(learned.button);
+            Host.Tap(tactics.manageView.invest_btn);
+            VFCTacticUpgradePopup upgrade = Host.Shown<VFCTacticUpgradePopup>();
+            Host.Tap(upgrade.GetButtonObject("plus_btn"));
+            Host.Tap(upgrade.GetButtonObject(VFCTacticUpgradePopup.APPLY_BTN));
+            Assert.True(Host.Wait(() => spell.Point == 2 && learned.GetUnit().Point == 2));
+            Assert.Equal(2, server.Account.VfcSpells.Remain_spell_point);
+            Assert.Equal(gold - locked.Need_unlock_gold - spell.Need_gold_5, server.Account.Lord.Gold);
             // The spells set go to the defence as the popup closes, and the VFC popup shows them.
             Host.Tap(tactics.GetButtonObject(UIWindow.CLOSE));
             Assert.True(Host.Wait(() => vfc.tacticInfo.GetTacticData().Count == 1));
