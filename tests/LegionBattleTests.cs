@@ -70,9 +70,9 @@ public class LegionBattleTests
         return Host.Shown<RaidPopup>();
     }
 
-    // The raid in battle shows its elite; the lord's fight takes its hp with a won report and lists
-    // the lord in its history; the elite down, the raid popup of the next visit hands the reward,
-    // after which no raid is left.
+    // The raid in battle shows its elite; the lord's fight takes its hp with a won report, whose
+    // result lists the raid medals it gains, and lists the lord in its history; the elite down, the
+    // raid popup of the next visit hands the reward, after which no raid is left.
     [Fact]
     public void TheRaidsEliteIsFoughtDownAndItsRewardTaken()
     {
@@ -81,10 +81,12 @@ public class LegionBattleTests
         RaidPopup raid = OpenRaid();
         Assert.Equal("Lv.5 Elite", raid.raidName.text);
         Assert.True(server.Account.Alert.Has_raid);
-        int morale = server.Account.Lord.Morale;
+        int morale = server.Account.Lord.Morale, medals = server.Account.Lord.Medal_raid;
 
         Host.Tap(raid.GetButtonObject("btnAttack"));
-        Fight();
+        BattleResultPopup result = Fight();
+        Assert.Equal(new[] { "medal 10" }, result.grid_reward.GetModel().GetItems().Cast<MsgReward>().Select(r => r.Type_reward + " " + r.Value));
+        Assert.Equal(medals + 10, server.Account.Lord.Medal_raid);
         // The battle counts the damage from the elite's hp before the fight.
         Assert.Equal("300", Host.Find<BattleStat>().raidDamage.damageCounter.label.text);
         Assert.Equal(0, elite.Hp);

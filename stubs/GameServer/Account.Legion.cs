@@ -126,6 +126,7 @@ namespace GameServer
 			member.Id = Lord.Id;
 			member.Name = Lord.Name;
 			member.Level = Lord.Level;
+			member.Medal_raid = Lord.Medal_raid;
 			member.Legion_id = legion.Legion.Id;
 			member.Is_leader = leader;
 			legion.Members.Add(member);
@@ -611,7 +612,7 @@ namespace GameServer
 		/// <summary>
 		/// A fight against the elite in battle: a won report against its first standing hero, whose hp
 		/// the elite loses; the lord's damage is listed in its history and ranking, and the elite down
-		/// the raid waits for its reward.
+		/// the raid waits for its reward. The fight gains the lord raid medals, which its report lists.
 		/// </summary>
 		void RaidFight(MsgLegionRaidRequest request, MsgLegionRaidResponse response)
 		{
@@ -633,6 +634,9 @@ namespace GameServer
 			report.Battle_turn_infos = Turns(report.Battle_party_attack, report.Battle_party_defense.Hero_infos[0]);
 			report.Turn_max = report.Battle_turn_infos.Count;
 			Fill(report, 0, new HashSet<Type> { typeof(MsgBattleReport) });
+			report.Battle_party_attack.Medal_acquired = response.Gained_medal = 10;
+			Lord.Medal_raid += response.Gained_medal;
+			LordLegion.Members.First(m => m.Id == Lord.Id).Medal_raid = Lord.Medal_raid;
 			int damage = (int)target.Hp;
 			target.Hp = 0;
 			RaidElite.Hp = Math.Max(0, RaidElite.Hp - damage);

@@ -386,6 +386,7 @@ namespace GameServer
 			me.Name = Lord.Name;
 			me.Level = Lord.Level;
 			me.Medal_pvp = Lord.Medal_pvp;
+			me.Medal_raid = Lord.Medal_raid;
 			List<MsgLegionMember> ranked = lords.Concat(new[] { me }).OrderByDescending(l => l.Level).ThenBy(l => l.Id).ToList();
 			for (int i = 0; i < ranked.Count; i++)
 			{
