@@ -58,7 +58,9 @@ public class CityBuildingsTests
 		Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.INVENTORY.ToString());
 		var bag = Host.Shown<InventoryPopup>().tabs.GetTab<ItemTab>();
 		Host.Tap(bag.tabButton);
-		Assert.True(Host.Wait(() => bag.totalCount.text.EndsWith("/ " + max)));
+		// The count is of the spare equips held.
+		int spare = server.Account.Equips.Count(e => string.IsNullOrEmpty(e.Hero_id));
+		Assert.True(Host.Wait(() => bag.totalCount.text == spare + " / " + max));
 		Host.Tap(bag.GetComponent<ButtonHandler>(), ItemTab.EXPAND_RUNE);
 		var tab = (ExpandTab)Host.Shown<ExpandPopup>().tabs.GetTab(0);
 		Host.Tap(tab.GetComponent<ButtonHandler>(), "expand_btn");

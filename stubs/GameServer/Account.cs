@@ -245,6 +245,8 @@ namespace GameServer
 			{
 				change(request, response);
 			}
+			// The lord's equip count is the spare equips held, as the client counts them in its list.
+			Lord.Equip_count = Equips.Count(e => string.IsNullOrEmpty(e.Hero_id));
 			return response;
 		}
 
