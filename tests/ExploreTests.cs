@@ -286,7 +286,9 @@ public class ExploreTests
 			RescuePopup rescue = Host.Shown<RescuePopup>();
 			Host.Tap(rescue.GetButtonObject("accept_btn"));
 			Assert.True(Host.Wait(() => !rescue.IsVisible()));
-			AttackPopup attack = ToTheBoss(server, heroIds);
+			// The rescued hero is in the field's party, where the explore scene looks for it.
+			Assert.Contains(captive.Id, com.evlalix.network.Net.Instance.GetParties().Get("1").Hero_ids);
+			AttackPopup attack = ToTheBoss(server, server.Account.Parties.Single().Hero_ids);
 			int gold = server.Account.Lord.Gold;
 			Host.Tap(attack.GetButton(AttackPopup.ATTACK_BUTTON));
 			BattleResultPopup result = null;
@@ -300,8 +302,12 @@ public class ExploreTests
 			Assert.True(Host.Wait(() => clear.GetButton(PopupBase.BTN_CLOSE).isEnabled));
 			Host.Tap(Host.Shown<CompletePopup>().GetButton(PopupBase.BTN_CLOSE));
 			Host.Tap(clear.GetButton(PopupBase.BTN_CLOSE));
-			Assert.Equal(reward.Name + " x" + reward.Value, Host.Shown<RescueSuccessPopup>().rwdName.text);
+			RescueSuccessPopup success = Host.Shown<RescueSuccessPopup>();
+			Assert.Equal(reward.Name + " x" + reward.Value, success.rwdName.text);
 			Assert.False(SingletonBehaviour<PopupManager>.Instance.IsOpenOrPending(typeof(RescueFailPopup).Name));
+			// Its close button leaves it, and the rescue is over.
+			Host.Tap(success.GetButtonObject(PopupBase.CLOSE));
+			Assert.True(Host.Wait(() => !success.IsVisible() && ExploreScene.rescueId == null));
 		} finally {
 			EventComponent.DeregisterListener("scene_changing", MakeScene);
 			ExploreScene.rescueId = ExploreScene.rescueCardId = null;

@@ -138,6 +138,7 @@ namespace GameServer
 
 			// One of the lord's heroes held by the rival, until a rescue on an explore field frees it.
 			captive = new MsgHero { Id = "hero-captive-1", Card_id = Heroes[0].Card_id, Name = Heroes[0].Card_id, Nick = "", Level = 1, Level_max = 30, Hp = 100, Hp_max = 100, Status_hero = "USUAL", Equip_slots = Slots(), Unit = Unit(0) };
+			Fill(captive, 1, new HashSet<Type> { typeof(MsgHero) });
 			changes["land/rescueaccept"] = (q, r) => RescueAccept((MsgLandRescueacceptRequest)q, (MsgLandRescueacceptResponse)r);
 			changes["land/rescueignore"] = (q, r) => Rescue(((MsgLandRescueignoreRequest)q).Field_id).Rescue_request = null;
 			// The won boss fight of the party that accepted a rescue pays the rescue's reward.
@@ -195,13 +196,14 @@ namespace GameServer
 		// The reward of the rescue that each party accepted, until the party's boss fight is done.
 		readonly Dictionary<MsgParty, MsgReward> rescueRewards = new Dictionary<MsgParty, MsgReward>();
 
-		/// <summary>The rescue accepted: the captive is the lord's hero again, and the field's request is done.</summary>
+		/// <summary>The rescue accepted: the captive is the lord's hero again, in the field's party, and the field's request is done.</summary>
 		void RescueAccept(MsgLandRescueacceptRequest request, MsgLandRescueacceptResponse response)
 		{
 			MsgField field = Rescue(request.Field_id);
 			rescueRewards[Party(field.Field_id)] = field.Rescue_request.Clear_reward;
 			field.Rescue_request = null;
 			Heroes.Add(captive);
+			Party(field.Field_id).Hero_ids.Add(captive.Id);
 			response.Rescue_hero = captive;
 		}
 
