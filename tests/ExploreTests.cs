@@ -319,6 +319,32 @@ public class ExploreTests
 	}
 
 	[Fact]
+	public void ARescueAcceptedThenLeftByTheRetreatFailsOnTheMap()
+	{
+		MsgHero captive = server.Account.Captive;
+		EventComponent.RegisterListener("scene_changing", MakeScene);
+		try {
+			ToTheField(server, server.Account.PutRescue);
+			RescuePopup rescue = Host.Shown<RescuePopup>();
+			Host.Tap(rescue.GetButtonObject("accept_btn"));
+			Assert.True(Host.Wait(() => !rescue.IsVisible()));
+			Host.Tap(Host.Find<ExploreScene>().buttonHandler, "retreat_btn");
+			Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
+			Assert.True(Host.Wait(() => Application.loadedLevelName == "city"));
+			// With no party left, the station opens the map, which tells of the lost rescue; its close button leaves it.
+			SlideMenu.GoToStation();
+			Assert.True(Host.Wait(() => Application.loadedLevelName == "explore_map"));
+			RescueFailPopup fail = Host.Shown<RescueFailPopup>();
+			Host.Tap(fail.GetButtonObject(PopupBase.CLOSE));
+			Assert.True(Host.Wait(() => !fail.IsVisible() && ExploreScene.rescueId == null));
+		} finally {
+			EventComponent.DeregisterListener("scene_changing", MakeScene);
+			ExploreScene.rescueId = ExploreScene.rescueCardId = null;
+			server.Account.Heroes.Remove(captive);
+		}
+	}
+
+	[Fact]
 	public void TheRetreatButtonCallsThePartyHomeToTheCity()
 	{
 		EventComponent.RegisterListener("scene_changing", MakeScene);
