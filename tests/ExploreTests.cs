@@ -32,6 +32,9 @@ public class ExploreTests
 	{
 		if ((string)name == "explore_map") {
 			var map = Host.Find<ExploreMapScene>();
+			// The map's top menu is the one the start made with the scene.
+			UnityEngine.Object.DestroyImmediate(map.topMenu.gameObject);
+			map.topMenu = Host.Find<TopMenu>();
 			map.cellPosData = Enumerable.Range(0, 6).Select(i => Part<ExploreCellPosData>(map, "pos")).ToArray();
 			foreach (var pos in map.cellPosData) pos.cells = Enumerable.Range(0, 4).Select(i => new GameObject("cell").transform).ToArray();
 			map.stageCell = Enumerable.Range(0, 3).Select(i => Part<ExploreCell>(map, "stage")).ToArray();
@@ -341,6 +344,31 @@ public class ExploreTests
 			EventComponent.DeregisterListener("scene_changing", MakeScene);
 			ExploreScene.rescueId = ExploreScene.rescueCardId = null;
 			server.Account.Heroes.Remove(captive);
+		}
+	}
+
+	[Fact]
+	public void TheTopMenusBackButtonLeavesTheMapsAreaEachTime()
+	{
+		EventComponent.RegisterListener("scene_changing", MakeScene);
+		try {
+			server.Account.Parties.Clear();
+			SlideMenu.GoToStation();
+			Assert.True(Host.Wait(() => Application.loadedLevelName == "explore_map"));
+			var map = Host.Find<ExploreMapScene>();
+			Assert.True(Host.Wait(() => map.areaGrid.components.Length > 0));
+			ExploreAreaCell first = map.areaGrid.GetCellComponent<ExploreAreaCell>(0, 0);
+			// The top menu's back button leads from an area to the overview; hidden by its tap, it is there again for the next area.
+			UIButton back = Host.Find<TopMenu>().buttons.GetButton("back_btn");
+			for (int i = 0; i < 2; i++) {
+				Host.Tap(first.button);
+				Assert.True(Host.Wait(() => ExploreMapScene.areaId == first.Area.Area_id && map.stageCell[2].title.text != ""));
+				Assert.True(back.gameObject.activeSelf);
+				Host.Tap(back);
+				Assert.True(Host.Wait(() => ExploreMapScene.areaId == "OVERVIEW"));
+			}
+		} finally {
+			EventComponent.DeregisterListener("scene_changing", MakeScene);
 		}
 	}
 

@@ -284,6 +284,7 @@ public class ExploreMapScene : SceneBase {
     private void OnOverview() {
         EnterArea(ExploreAreaId.OVERVIEW.ToString());
         topMenu.modeSwitch.Set(TopMenu.UI_MODE.EXPLORE_MAP);
+        topMenu.buttons.GetButton("back_btn").SetActiveEx(!Singleton<TutorialManager>.Instance.IsInitialTutorial());
         SetModeBtn();
     }
 
