@@ -32,6 +32,9 @@ public class ExploreTests
 	{
 		if ((string)name == "explore_map") {
 			var map = Host.Find<ExploreMapScene>();
+			// The map's top menu is the one the start made with the scene.
+			UnityEngine.Object.DestroyImmediate(map.topMenu.gameObject);
+			map.topMenu = Host.Find<TopMenu>();
 			map.cellPosData = Enumerable.Range(0, 6).Select(i => Part<ExploreCellPosData>(map, "pos")).ToArray();
 			foreach (var pos in map.cellPosData) pos.cells = Enumerable.Range(0, 4).Select(i => new GameObject("cell").transform).ToArray();
 			map.stageCell = Enumerable.Range(0, 3).Select(i => Part<ExploreCell>(map, "stage")).ToArray();
@@ -286,7 +289,9 @@ public class ExploreTests
 			RescuePopup rescue = Host.Shown<RescuePopup>();
 			Host.Tap(rescue.GetButtonObject("accept_btn"));
 			Assert.True(Host.Wait(() => !rescue.IsVisible()));
-			AttackPopup attack = ToTheBoss(server, heroIds);
+			// The rescued hero is in the field's party, where the explore scene looks for it.
+			Assert.Contains(captive.Id, com.evlalix.network.Net.Instance.GetParties().Get("1").Hero_ids);
+			AttackPopup attack = ToTheBoss(server, server.Account.Parties.Single().Hero_ids);
 			int gold = server.Account.Lord.Gold;
 			Host.Tap(attack.GetButton(AttackPopup.ATTACK_BUTTON));
 			BattleResultPopup result = null;
@@ -300,8 +305,12 @@ public class ExploreTests
 			Assert.True(Host.Wait(() => clear.GetButton(PopupBase.BTN_CLOSE).isEnabled));
 			Host.Tap(Host.Shown<CompletePopup>().GetButton(PopupBase.BTN_CLOSE));
 			Host.Tap(clear.GetButton(PopupBase.BTN_CLOSE));
-			Assert.Equal(reward.Name + " x" + reward.Value, Host.Shown<RescueSuccessPopup>().rwdName.text);
+			RescueSuccessPopup success = Host.Shown<RescueSuccessPopup>();
+			Assert.Equal(reward.Name + " x" + reward.Value, success.rwdName.text);
 			Assert.False(SingletonBehaviour<PopupManager>.Instance.IsOpenOrPending(typeof(RescueFailPopup).Name));
+			// Its close button leaves it, and the rescue is over.
+			Host.Tap(success.GetButtonObject(PopupBase.CLOSE));
+			Assert.True(Host.Wait(() => !success.IsVisible() && ExploreScene.rescueId == null));
 		} finally {
 			EventComponent.DeregisterListener("scene_changing", MakeScene);
 			ExploreScene.rescueId = ExploreScene.rescueCardId = null;
@@ -309,6 +318,57 @@ public class ExploreTests
 			// The rival holds the hero again, and the fought field is no more the one just fought, for the next run.
 			server.Account.Heroes.Remove(captive);
 			ExploreScene.preField = null;
+		}
+	}
+
+	[Fact]
+	public void ARescueAcceptedThenLeftByTheRetreatFailsOnTheMap()
+	{
+		MsgHero captive = server.Account.Captive;
+		EventComponent.RegisterListener("scene_changing", MakeScene);
+		try {
+			ToTheField(server, server.Account.PutRescue);
+			RescuePopup rescue = Host.Shown<RescuePopup>();
+			Host.Tap(rescue.GetButtonObject("accept_btn"));
+			Assert.True(Host.Wait(() => !rescue.IsVisible()));
+			Host.Tap(Host.Find<ExploreScene>().buttonHandler, "retreat_btn");
+			Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
+			Assert.True(Host.Wait(() => Application.loadedLevelName == "city"));
+			// With no party left, the station opens the map, which tells of the lost rescue; its close button leaves it.
+			SlideMenu.GoToStation();
+			Assert.True(Host.Wait(() => Application.loadedLevelName == "explore_map"));
+			RescueFailPopup fail = Host.Shown<RescueFailPopup>();
+			Host.Tap(fail.GetButtonObject(PopupBase.CLOSE));
+			Assert.True(Host.Wait(() => !fail.IsVisible() && ExploreScene.rescueId == null));
+		} finally {
+			EventComponent.DeregisterListener("scene_changing", MakeScene);
+			ExploreScene.rescueId = ExploreScene.rescueCardId = null;
+			server.Account.Heroes.Remove(captive);
+		}
+	}
+
+	[Fact]
+	public void TheTopMenusBackButtonLeavesTheMapsAreaEachTime()
+	{
+		EventComponent.RegisterListener("scene_changing", MakeScene);
+		try {
+			server.Account.Parties.Clear();
+			SlideMenu.GoToStation();
+			Assert.True(Host.Wait(() => Application.loadedLevelName == "explore_map"));
+			var map = Host.Find<ExploreMapScene>();
+			Assert.True(Host.Wait(() => map.areaGrid.components.Length > 0));
+			ExploreAreaCell first = map.areaGrid.GetCellComponent<ExploreAreaCell>(0, 0);
+			// The top menu's back button leads from an area to the overview; hidden by its tap, it is there again for the next area.
+			UIButton back = Host.Find<TopMenu>().buttons.GetButton("back_btn");
+			for (int i = 0; i < 2; i++) {
+				Host.Tap(first.button);
+				Assert.True(Host.Wait(() => ExploreMapScene.areaId == first.Area.Area_id && map.stageCell[2].title.text != ""));
+				Assert.True(back.gameObject.activeSelf);
+				Host.Tap(back);
+				Assert.True(Host.Wait(() => ExploreMapScene.areaId == "OVERVIEW"));
+			}
+		} finally {
+			EventComponent.DeregisterListener("scene_changing", MakeScene);
 		}
 	}
 
