@@ -153,8 +153,15 @@ namespace GameStart
 			}
 			var camera = new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" };
 			camera.GetComponent<Camera>().orthographic = true;
-			foreach (string part in SceneObjects.ContainsKey(name) ? SceneObjects[name] : new string[0]) EngineLoop.CreatePlaceholder(part, Find(part));
-			EngineLoop.CreatePlaceholder(className, type);
+			var parts = (SceneObjects.ContainsKey(name) ? SceneObjects[name] : new string[0]).Select(part => EngineLoop.CreatePlaceholder(part, Find(part))).ToList();
+			Component scene = EngineLoop.CreatePlaceholder(className, type);
+			// The scene's fields of a part's type hold the part the scene holds (its top menu), not a blank copy.
+			foreach (FieldInfo f in type.GetFields()) {
+				Component part = parts.FirstOrDefault(p => p.GetType() == f.FieldType);
+				if (part == null) continue;
+				if (f.GetValue(scene) is Component blank && blank != part) UnityEngine.Object.DestroyImmediate(blank.gameObject);
+				f.SetValue(scene, part);
+			}
 		}
 
 		Type Find(string fullName)

@@ -32,9 +32,6 @@ public class ExploreTests
 	{
 		if ((string)name == "explore_map") {
 			var map = Host.Find<ExploreMapScene>();
-			// The map's top menu is the one the start made with the scene.
-			UnityEngine.Object.DestroyImmediate(map.topMenu.gameObject);
-			map.topMenu = Host.Find<TopMenu>();
 			map.cellPosData = Enumerable.Range(0, 6).Select(i => Part<ExploreCellPosData>(map, "pos")).ToArray();
 			foreach (var pos in map.cellPosData) pos.cells = Enumerable.Range(0, 4).Select(i => new GameObject("cell").transform).ToArray();
 			map.stageCell = Enumerable.Range(0, 3).Select(i => Part<ExploreCell>(map, "stage")).ToArray();
