@@ -170,12 +170,18 @@ public class PvpTests : System.IDisposable
             ColoOptionPopup option = Host.Shown<ColoOptionPopup>();
             Assert.Equal(heroIds, server.Account.Fight_hero_ids);
             Assert.True(Host.Wait(() => option.optionGrid.components.Length == 1));
+            // The run goes on with the heroes picked at the choice: one of the entered ones is left out.
+            ColoHeroCell left = option.heroGrid.GetCellComponent<ColoHeroCell>(0, 0);
+            Host.Tap(left.button);
+            heroIds.Remove(left.HeroId);
             Host.Tap(option.optionGrid.GetCellComponent<ColosseumOptionCell>(0, 0).button);
             Host.Tap(option.GetButtonObject("start_btn"));
+            Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject("ok_button"));
             // The chosen door opens and the fight is asked for by itself; its won report loads the battle.
             Assert.True(Host.Wait(() => Application.loadedLevelName == "battle"));
             Assert.True(BattleScene.data.coloRes.Report.AmIWinner());
             Assert.Equal(heroIds, BattleScene.data.coloRes.Report.Battle_party_attack.Hero_infos.Select(h => h.Hero_before.Id).ToList());
+            Assert.Equal(heroIds, server.Account.Fight_hero_ids);
             // The battle scene shows the run's progress and plays each fight to its result, whose close asks
             // for the next; the last one's ends the option's run with its reward, paid, and the next choice.
             int gold = server.Account.Lord.Gold, fights = server.Account.Colosseum.Opponents.Count;

@@ -332,7 +332,7 @@ namespace GameServer
 		// The option chosen last, whose reward its last opponent's fight pays.
 		MsgColosseumOption colosseumOption;
 
-		/// <summary>The option chosen: the run fights the option's count of the rival's heroes.</summary>
+		/// <summary>The option chosen: the heroes sent fight the option's count of the rival's heroes.</summary>
 		void ColosseumChoice(MsgColosseumChoiceRequest request)
 		{
 			colosseumOption = Colosseum.Options.Find(o => o.Id == request.Option_id);
@@ -342,6 +342,7 @@ namespace GameServer
 			}
 			Colosseum.Status = "FIGHT";
 			Colosseum.Progress = 0;
+			state["Fight_hero_ids"] = new List<string>(request.Hero_ids ?? Fight_hero_ids);
 			Colosseum.Opponents = Enumerable.Range(0, colosseumOption.Battle_count).Select(i => new MsgColosseumOpp { Card_id = Colosseum.Opp_heroes[0].Card_id, Level = 1, Name = Arena.Opponent.Opp_lord.Name }).ToList();
 		}
 
