@@ -331,6 +331,8 @@ public class ExploreTests
 			Host.Tap(Host.Find<ExploreScene>().buttonHandler, "retreat_btn");
 			Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
 			Assert.True(Host.Wait(() => Application.loadedLevelName == "city"));
+			// The rival holds the hero again.
+			Assert.DoesNotContain(captive, server.Account.Heroes);
 			// With no party left, the station opens the map, which tells of the lost rescue; its close button leaves it.
 			SlideMenu.GoToStation();
 			Assert.True(Host.Wait(() => Application.loadedLevelName == "explore_map"));

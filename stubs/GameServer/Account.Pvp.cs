@@ -6,7 +6,8 @@
 // the legions' (by medals); a colosseum option's run pays its reward after its last opponent; the arena
 // quest leads from the city to the arena. The arena's leagues and
 // reward plans by rank; the VFC's tactics (two spells a class, unlocked and raised for their costs) and defence squad, set as sent; one of the
-// lord's heroes held by the rival, freed by the rescue that PutRescue puts on an explore field.
+// lord's heroes held by the rival, freed by the rescue that PutRescue puts on an explore field
+// (held again if the rescuing party leaves the field before its boss fight).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -151,6 +152,10 @@ namespace GameServer
 				bossDone(q, r);
 				RescueDone(party, (MsgLandBossdoneResponse)r);
 			};
+			// A party that leaves its field before that fight (the retreat, a worm hole's recall) fails the rescue.
+			Action<TBase, TBase> recall = changes["land/recall"], wormhole = changes["land/wormhole"];
+			changes["land/recall"] = (q, r) => { RescueFailed(((MsgLandRecallRequest)q).Field_id); recall(q, r); };
+			changes["land/wormhole"] = (q, r) => { var w = (MsgLandWormholeRequest)q; if (w.Recall && Field(w.Field_id).Worm_hole != null) RescueFailed(w.Field_id); wormhole(q, r); };
 			changes["prison/persuade"] = (q, r) => Persuade((MsgPrisonPersuadeRequest)q, (MsgPrisonPersuadeResponse)r);
 			changes["prison/dismiss"] = (q, r) => Dismiss((MsgPrisonDismissRequest)q, (MsgPrisonDismissResponse)r);
 			changes["vfc/index"] = (q, r) => Copy(vfc, r);
@@ -216,6 +221,17 @@ namespace GameServer
 			{
 				response.Rescue_reward = reward;
 				Lord.Gold += reward.Type_reward == "GOLD" ? reward.Value : 0;
+			}
+		}
+
+		/// <summary>The rescue of the field's party failed: the rival holds the hero again.</summary>
+		void RescueFailed(string fieldId)
+		{
+			MsgParty party = Parties.Find(p => p.Field_id == fieldId);
+			if (party != null && rescueRewards.Remove(party))
+			{
+				party.Hero_ids.Remove(captive.Id);
+				Heroes.Remove(captive);
 			}
 		}
 
