@@ -5,7 +5,7 @@ using Xunit;
 // The friends job: from the city the lord taps the top menu's friend button; the friend popup opens on
 // its game friend tab (friend/followerlist), which counts the friends against the setting's maximum and lists the recommended lords;
 // the lord follows the first of them from its cell (friend/follow) and the tab counts one friend more,
-// against the server stand-in; a friend's cell sends him a gift (friend/present), and shows the time until
+// against the server stand-in, and its delete button, confirmed, takes him off again (friend/unfollow); a friend's cell sends him a gift (friend/present), and shows the time until
 // the next one. The Facebook tab, with Facebook never signed in, offers its sign-in.
 [Collection("UnityEngine")]
 public class FriendTests
@@ -36,6 +36,17 @@ public class FriendTests
         Assert.True(Host.Wait(() => server.Account.Friends.Any(f => f.Member.Name == name)));
         Assert.True(Host.Wait(() => tab.friendCnt.text == string.Format("({0} / {1})", server.Account.Friends.Count, max)));
         Assert.Contains(tab.friendGrid.GetComponentsInChildren<KakaoFriendCell>(), c => c.lordName.text == name);
+
+        // The followed lord's delete button, confirmed, takes him off the friends and counts the deletion.
+        string deleted = tab.deletedCnt.text;
+        int count = server.Account.Friends.Count;
+        Host.Tap(tab.friendGrid.GetComponentsInChildren<KakaoFriendCell>().Single(c => c.lordName.text == name).deleteBtn);
+        Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
+        Assert.True(Host.Wait(() => server.Account.Friends.Count == count - 1));
+        Assert.DoesNotContain(server.Account.Friends, f => f.Member.Name == name);
+        Assert.True(Host.Wait(() => tab.friendCnt.text == string.Format("({0} / {1})", count - 1, max)));
+        Assert.DoesNotContain(tab.friendGrid.GetComponentsInChildren<KakaoFriendCell>(), c => c.lordName.text == name);
+        Assert.Equal(string.Format("({0} / 10)", int.Parse(deleted.Split(' ')[0].TrimStart('(')) + 1), tab.deletedCnt.text);
     }
 
     [Fact]

@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 // The legion's fights against the server stand-in: the legion battle, from a quest's guide (the
-// navigator opens GuildBattlePopup), against a member of the rival's legion; the raid, from the slide
+// navigator opens GuildBattlePopup) or the legion info tab's battle button, against a member of the rival's legion; the raid, from the slide
 // menu's raid button (RaidPopup), against the elite the legion fights.
 [Collection("UnityEngine")]
 public class LegionBattleTests
@@ -60,6 +60,24 @@ public class LegionBattleTests
         } finally {
             server.Account.Quests.Remove(quest);
         }
+    }
+
+    // The leader of a user legion taps its info tab's battle button: the battle list pairs it with the
+    // rival's legion, whose members the popup lists.
+    [Fact]
+    public void TheInfoTabsBattleButtonOpensTheLegionBattle()
+    {
+        server.Account.LeadNewLegion("Lancers");
+        Host.ToCity(standIn);
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.GUILD.ToString());
+        LegionInfoTab info = Host.Shown<LegionPopup>().infoTab;
+        Assert.True(Host.Wait(() => info.IsVisible() && info.legionInfo.legionName.text == "Lancers"));
+
+        Host.Tap(info.btn_battle);
+        GuildBattlePopup battle = Host.Shown<GuildBattlePopup>();
+        Assert.True(Host.Wait(() => battle.memberGrid.GetRowCount() > 0));
+        Assert.Equal("Vanguard", battle.guildInfo[1].name.text);
+        Assert.Equal("Rival", battle.memberGrid.GetCellComponent<GuildBattleCell>(0, 0).name.text);
     }
 
     /// <summary>Runs to the city and taps the slide menu's raid button.</summary>

@@ -157,6 +157,7 @@ public class KakaoFriendCell : UIGridCell
     void OnDeleteButton()
     {
         var container = GetContainer<GameFriendTab>();
+        container.OnFriendDeleteButton(this);
     }
 
     void OnSocialGiftButton()

@@ -498,6 +498,7 @@ public class LegionInfoTab : UITab
 			Net.Instance.GetLegionBattleList(delegate (MsgLegionBattlelistResponse data) {
 				if (data.Opponents.IsNotEmpty() && data.Legion_pair.Opp_legion != null)
 				{
+					GuildBattlePopup.Open(data, (p) => {});
 				}
 				else
 				{

@@ -1,5 +1,5 @@
 // Server stand-in: the social answers of the one account (friends: the list, applying, accepting,
-// rejecting and breaking, sending envoys, also as gifts from the friend popup, and
+// rejecting and breaking, following and deleting, sending envoys, also as gifts from the friend popup, and
 // taking in the envoys other lords sent, for friend points; recommending and searching lords; chat in channels and in
 // the legion's timeline; the mail's gift box, whose gifts of gold or food go to the lord; the lords'
 // ranking by level; friend/info on other lords, the rival among them, as the portal's trade history names them). The other lords are a few fixed records kept in memory; one of them has
@@ -57,6 +57,8 @@ namespace GameServer
 			((MsgSetting)state["Setting"]).Friend_setting = new MsgFriendSetting { Friend_max = 30, Friend_request_max = 30, Friend_exchange_max = 30 };
 			state["Applicants"] = new List<MsgLegionMember> { lords[0] };
 			state["Recommend_friends"] = new List<MsgLegionMember>();
+			state["Delete_count"] = 0;
+			state["Delete_count_max"] = 10;
 
 			var gift = new MsgDeposit();
 			gift.Depo_id = "depo-1";
@@ -103,6 +105,13 @@ namespace GameServer
 				((MsgFriendFollowerlistResponse)r).Recommend_friends = Recommended();
 			};
 			changes["friend/follow"] = (q, r) => ((MsgFriendFollowResponse)r).Added_friend = Follow(((MsgFriendFollowRequest)q).Target_lord_id);
+			// A followed lord deleted from the friend tab: the deletions made are counted against their maximum.
+			changes["friend/unfollow"] = (q, r) =>
+			{
+				Friends.Remove(Friend(((MsgFriendUnfollowRequest)q).Target_lord_id));
+				state["Delete_count"] = (int)state["Delete_count"] + 1;
+				((MsgFriendUnfollowResponse)r).Delete_count = (int)state["Delete_count"];
+			};
 		}
 
 		void FriendList(MsgFriendList2Response response)
