@@ -74,7 +74,7 @@ public class BattleEffectData
 		{
 			BattleEffectData data = obj as BattleEffectData;
 			// Equality and hashing use only the effect name; bone, depth and flags are ignored.
-			// GetHashCode throws when effect is null.
+			// A null effect name hashes to zero.
 			return data.effect == this.effect;
 		}
 		return false;
@@ -82,6 +82,6 @@ public class BattleEffectData
 
 	public override int GetHashCode ()
 	{
-		return this.effect.GetHashCode ();
+		return this.effect != null ? this.effect.GetHashCode () : 0;
 	}
 }
