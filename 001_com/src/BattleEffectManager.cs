@@ -534,6 +534,10 @@ public class BattleEffectManager : SingletonBehaviour<BattleEffectManager>, IDis
 		var eff = effect as MoveEffectData;
 		log.Debug("Create Effect {0}", effect);
 		var pe = GetParticle (effect, srcPos, dstPos);
+		if (pe == null) {
+			log.Error("Missing effect {0}", effect);
+			return new ActionTurn(null);
+		}
 		// A trigger collider of radius 50 is added only when the prefab has none, so hits can be
 		// detected against the target.
 		if (pe.GetComponent<Collider2D> () == null) {
@@ -641,6 +645,10 @@ public class BattleEffectManager : SingletonBehaviour<BattleEffectManager>, IDis
 	public SeqTurn CreateTweenEffect(BattleEffectData eff, Vector3 srcPos, Vector3 dstPos, float time) {
 		log.Debug("Create Effect {0}", eff);
 		var particle = GetParticle(eff, srcPos, dstPos);
+		if (particle == null) {
+			log.Error("Missing effect {0}", eff);
+			return new ActionTurn(null);
+		}
 		var endPos = dstPos;
 		var tweenPosition = particle.transform.TweenPosition ();
 		var duration = particle.duration;
