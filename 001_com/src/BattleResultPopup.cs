@@ -85,12 +85,12 @@ public class BattleResultPopup : PopupBase
         // straight through.
         StartCoroutine(CityScene.CheckIAM(0, 3600, SetKeyword(report.Type_battle), this));
 
-        if(colosseum){
+        if(myParty != null && colosseum){
             // The sort is in place on the report's own list, so the detail popup sees the same
             // order.
             myParty.Hero_infos.Sort(new AliveSorter());
         }
-        else{
+        else if(myParty != null){
             myParty.Hero_infos.Sort(new ComradeLastComparer());
         }
 
@@ -113,8 +113,7 @@ public class BattleResultPopup : PopupBase
             timer.Begin();
         }
 
-		// myParty was already used for sorting above, so this check comes too late to prevent a
-		// failure there.
+		// The sorting above is skipped when myParty is missing; the rest is skipped here.
 		if(myParty != null)
 		{
             // The prisoner count and icon are shown for every battle type.
