@@ -575,12 +575,14 @@ public class BattleScene : SceneBase
             bgLeft.Load(
                 () => {
                     // A missing left texture for any type but pvp loads the pvp background
-                    // instead; pvp itself never falls back, which ends the retries.
+                    // instead; pvp itself never falls back, which ends the retries. The pvp load
+                    // takes over the callback, as its load of the right drops this one's.
                     if (bgType != "pvp" && bgLeft.Target.mainTexture == null) {
                         log.Warn("No battle background type {0}", bgType);
                         SetBackground("pvp", callback);
+                    } else {
+                        c();
                     }
-                    c();
                 },
                 BATTLE_BG_L, bgType);
         });
