@@ -32,6 +32,7 @@ public class BattleStat : SingletonBehaviour<BattleStat>
 	private bool showLeft, showRight;
 	
 	protected override void AwakeImpl() {
+		anim = GetComponent<Animation>();
 	}
 	
 	protected override void OnDestroyImpl() {
@@ -43,6 +44,7 @@ public class BattleStat : SingletonBehaviour<BattleStat>
 	/// </summary>
 	public void Init(MsgBattleReport report)
 	{
+		this.report = report;
 		raidBuff.Init(report);
 		raidDamage.Init(report);
 		raidDamage.SetActiveEx(report.Type_battle == "RAID");
