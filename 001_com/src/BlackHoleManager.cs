@@ -30,6 +30,7 @@ public class BlackHoleManager : MonoBehaviour {
   MsgBlackHole blackhole;
   string fieldId;
   DaikonForge.Tween.Tween<float> progressTween;
+  bool clearRetried;
 
   public void Init(string fieldId, MsgBlackHole blackhole) {
     this.fieldId = fieldId;
@@ -171,7 +172,7 @@ public class BlackHoleManager : MonoBehaviour {
 
   /// <summary>
   /// The visuals switch only once, but the clear request is always sent; on error it calls this
-  /// method again with no limit.
+  /// method again once.
   /// </summary>
   void ActivateFeverEffect() {
     if (!feverParallax.gameObject.activeSelf) {    
@@ -183,12 +184,18 @@ public class BlackHoleManager : MonoBehaviour {
       idleObj.SetActiveEx(false);
     }
     Net.Instance.ClearExploreSpawn(fieldId, null, null, res => {
+      clearRetried = false;
       exploreBanner.RefreshBannerState();
       if (exploreBanner.IsIdleState()) {
         spawnMgr.RefreshSpawnList();
       }
     }, (c, m, mc) => {
-      ActivateFeverEffect();
+      if (!clearRetried) {
+        clearRetried = true;
+        ActivateFeverEffect();
+      } else {
+        clearRetried = false;
+      }
     });
   }
 
