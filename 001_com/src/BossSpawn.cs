@@ -47,8 +47,8 @@ public class BossSpawn : MonoBehaviour {
                                    heroes, null, true, 
                                    new HeroCellFilter(ExpeditionPopup.ExpeditionFilter), 5);
     data.bossId = ExploreScene.GetField().Field.Super_boss_card_id;
-    // A non-null super-boss card id maps to NORMAL_BOSS here, and null maps to SUPER_BOSS.
-    data.bossType = data.bossId != null? BossType.NORMAL_BOSS : BossType.SUPER_BOSS;
+    // A non-null super-boss card id maps to SUPER_BOSS here, and null maps to NORMAL_BOSS.
+    data.bossType = data.bossId != null? BossType.SUPER_BOSS : BossType.NORMAL_BOSS;
     AttackPopup.Open(data, p2 => {
       // The spawn object is destroyed after its animation ends; the callback runs before the popup
       // is closed.
