@@ -144,15 +144,15 @@ public class BottomMenu : MonoBehaviour {
 		RaidPopup.Open(null);
 	}
 	/// <summary>
-	/// Repeats the highest-field search so it can be called without a menu instance; unlike the
-	/// enable pass it does not skip null parties.
+	/// Repeats the highest-field search so it can be called without a menu instance; like the
+	/// enable pass it skips null parties.
 	/// </summary>
 	public static void GoToStation() {
 		MsgParty party = null;
 		int maxField = 0;
 		IDictionary<string, MsgParty> parties = Net.Instance.GetParties();
 		foreach (var p in parties) {
-			if (p.Value.Field_id.IsNotEmpty()) {
+			if (p.Value != null && p.Value.Field_id.IsNotEmpty()) {
 				string fieldId = p.Value.Field_id;
 				if (fieldId.Length > 2) {
 					fieldId = fieldId.Substring(2, 2);
