@@ -170,8 +170,8 @@ public class Building : MonoBehaviour {
         }
         objRepair.SetActiveEx(true);
 
-        // Task data may arrive after the rest of Refresh has already run, so completeTask can
-        // change after the complete-button branch below has read it.
+        // Task data may arrive after the rest of Refresh has already run, so the complete button
+        // is set here again from the completeTask that the data gives.
         Net.Instance.GetTasks(taskMap => {
             List<MsgTask> tasks = taskMap.GetTasks(city);
             objRepair.SetActiveEx(tasks.Count <= 0);
@@ -209,6 +209,10 @@ public class Building : MonoBehaviour {
                 completeTask = null;
                 taskBar.gameObject.SetActive(false);
                 develope_hero.SetActiveEx(false);
+            }
+            if (IsUnlocked() && city.id.CompareTo(CityId.portal) != 0 && city.id.CompareTo(CityId.station) != 0) {
+                completeButton.SetActive(completeTask != null);
+                if (completeTask != null) completeRewardIcon.SetTaskIcon(completeTask);
             }
         }, null);
 
