@@ -36,6 +36,9 @@ public class ChaosCubePopup : PopupBase {
 	/// </summary>
 	public void OnHelp () {
         MsgChaosCube c = chaoscubes.Get(0);
+        if (c == null) {
+            return;
+        }
         ChaosCubeHelp.Open(c);
     }
 	
