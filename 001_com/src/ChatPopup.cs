@@ -33,6 +33,7 @@ public class ChannelChatTab : ChatTab {
 	protected override void Init() {
 		var global = new ChannelInfo();
 		global.channel = 1;
+		global.name = Message.Get("8187");
 		// Each channel table row becomes a dropdown entry carrying its ChannelInfo.
 		var ChannelMenus = Singleton<ChannelTable>.Instance.Rows.ConvertAll<ChannelInfo, DropDownCellData>(l=>new DropDownCellData(l.name, l));
 		// The global entry is inserted first with channel number 1.
