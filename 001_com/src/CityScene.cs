@@ -40,6 +40,7 @@ public class CityScene : SceneBase {
 
     private BuildingFocus building_focus = null;
     private bool building_focusing = false;
+    private Action building_focus_callback = null;
 
     public UILabel bob_lord;
 
@@ -209,6 +210,10 @@ public class CityScene : SceneBase {
 						continue;
 					}
                     var iams = Sway.checkIAM();
+                    if (iams.IsNull()) {
+                        yield return new WaitForSeconds(2.5f);
+                        continue;
+                    }
                     var res = LitJson.JsonMapper.ToObject(iams);
 					var item_list_popup = new SwayPackagePopupData(res, true, "lobby");
                     if (item_list_popup.json_req_data.Count != 0)
@@ -942,6 +947,9 @@ public class CityScene : SceneBase {
 		// building_focus.
 		if(building_focus == null) {
 			building_focus = data;
+			building_focus_callback = callback;
+		} else {
+			ActionEx.Call(callback);
 		}
 	}
 
@@ -986,6 +994,9 @@ public class CityScene : SceneBase {
 		            // will not start another focus.
 		            this.building_focus = null;
 		            this.building_focusing = false;
+		            var focus_callback = this.building_focus_callback;
+		            this.building_focus_callback = null;
+		            ActionEx.Call(focus_callback);
 				});
 
 				cityScroll.RestrictWithinBounds(true);
@@ -993,6 +1004,9 @@ public class CityScene : SceneBase {
 				log.Info("----no scroll move x : {0}", scroll_x);
 				this.building_focus = null;
 	            this.building_focusing = false;
+	            var focus_callback = this.building_focus_callback;
+	            this.building_focus_callback = null;
+	            ActionEx.Call(focus_callback);
 			}
 		}
 	}
