@@ -130,7 +130,7 @@ public class CleanupResultPopup : PopupBase
 			// sequence.
 			resultAnim.PlayEx(dpy);
 			NGUIEx.PlayUI(partcleSuccess);
-			var areaId = int.Parse(data.field.Field_id);
+			var areaId = data.field.Field_id.GetSuffixNumber();
 			UILabelEx.SetText(labelName, "{0} {1}", data.field.Name, (data.field.Field_id.GetSuffixNumber()-1)%10+1);
 		}
 
