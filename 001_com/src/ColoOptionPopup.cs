@@ -410,6 +410,10 @@ public class ColoOptionPopup : PopupBase
 	{
 		if (colosseum.Status.Equals("CHOICE"))
 		{
+			bool wasCounting = battleCounting.gameObject.activeSelf;
+			if (!this.timer.IsNull())
+				this.timer.StopAllCoroutines();
+
 			Action<ConfirmPopup> onFinish = (ConfirmPopup p) =>
 			{
 				if (p.IsOk())
@@ -427,8 +431,8 @@ public class ColoOptionPopup : PopupBase
 					
 					Net.Instance.RetreatColosseum((MsgColosseumRetreatResponse res) =>
 					{
-						// The timer is stopped only after the server confirms the retreat, so a
-						// pending auto countdown can still fire while the request is in flight.
+						// The countdown is already stopped when the retreat is asked for; it is
+						// stopped again here once the server confirms the retreat.
 						ColoSelectPopup.isAutoCompete = false;
 						
 						if(!this.timer.IsNull())
@@ -439,6 +443,10 @@ public class ColoOptionPopup : PopupBase
 						EventComponent.SendEvent("colo_auto_stop");
 						Close();
 					});
+				}
+				else if (wasCounting)
+				{
+					StartTimerColo(selectedOption.IsNull() ? (Action)OnRandomSelect : OnStartBattle);
 				}
 			};
 
