@@ -18,9 +18,9 @@ public class ColoRwdPlanCell : UIGridCell
     protected override void InitCell(object val)
     {
         MsgRewardPlan plan = val as MsgRewardPlan;
-        // Checked first, so a band with different min and max always shows as a range, even when
-        // Rank_top is set.
-        if (plan.Rank_min != plan.Rank_max)
+        // Checked first, so a band with different min and max shows as a range, unless it is a
+        // top-percent band.
+        if (plan.Rank_min != plan.Rank_max && (plan.Rank_max != 0 || plan.Rank_top == 0))
         {
             rankRange.SetText("{0} ~ {1}", plan.Rank_min, plan.Rank_max);
             rankSwitch.Set(false);
