@@ -25,6 +25,7 @@ public class CompletePopup : PopupBase {
   /// set by NextItem before any of them run.
   /// </summary>
   CompletePopupData data;
+  bool opened;
 
   public ObjSwitch objSwitch;
   public ObjSwitch objSwitchWindow;
@@ -92,11 +93,13 @@ public class CompletePopup : PopupBase {
     btnUse.SetCallback(OnUse);
   }
   protected override void PreOpen() {
+    opened = false;
     particle.Stop();
   }
   protected override void PreClose() {
   }
   protected override void PostOpen() {
+    opened = true;
     BeginAnim();
   }
   protected override void SetContentsLazy() { }
@@ -135,9 +138,12 @@ public class CompletePopup : PopupBase {
       data = items.Dequeue();
 
       // The develop progress animation has to be initialised before it starts. BeginAnim starts it
-      // later, from PostOpen.
+      // from PostOpen, or right away once the popup is already open.
       if (data.type == CompleteType.Develop) {
         anim.Init(data.data);
+        if (opened) {
+          BeginAnim();
+        }
       }
       completeAnim.Rewind();
       // UseItem entries skip the open animation, so their particle effect never plays.
