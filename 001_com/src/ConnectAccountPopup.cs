@@ -130,9 +130,11 @@ public class ConnectAccountPopup : PopupBase {
 		UIButton okButton = Window.GetButton(OK);
 		var code = this.codeInput.value;
 		if(code.IsNotEmpty() && code.Length == CODE_LENGTH) {
-			// The check is asynchronous. A slower reply for older text can set the button after a
-			// newer one.
+			// The check is asynchronous. A reply for text that has since changed is ignored.
 			QUARIZA.Core.CheckAccountCode(code, r => {
+			if(this.codeInput.value != code) {
+				return;
+			}
 			if(r.status == Status.Success) {
 				this.newUserId = r.data;
 				okButton.isEnabled = true;
