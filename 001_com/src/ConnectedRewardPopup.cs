@@ -42,9 +42,11 @@ public class ConnectedRewardPopup : PopupBase {
 		month_tabox[4] = Net.Instance.GetTimeboxInfo().Find(p => p.Reward_grade == "SS");
 
 		for ( int i = 0 ; i < 5 ; i++){
+			// Find returns null for a grade the server did not send, so that grade is skipped
+			// here; any tab that does match the player's grade becomes active.
+			if (month_tabox[i] == null)
+				continue;
 			(tabs.GetTab(i) as ConnectedRewardTab).SetGrade(month_tabox[i]);
-			// Find returns null for a grade the server did not send, and this line would then
-			// throw; any tab that does match the player's grade becomes active.
 			if (month_tabox[i].Reward_grade == vip_info.Time_box_reward_grade) {
 				vip_timebox = month_tabox[i];
 				tabs.SetActiveTab(i);
