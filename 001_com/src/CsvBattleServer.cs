@@ -23,7 +23,7 @@ public class CsvBattleServer : ReplayServer{
 	/// </summary>
 	public const long HP=10000;
 	/// <summary>
-	/// Never cleared, so hp entries recorded for one report stay in place for every later report.
+	/// Cleared for each report; holds the last recorded hp of each target hero.
 	/// </summary>
 	private Dictionary<string, long> hpMap=new Dictionary<string, long>();
 	/// <summary>
@@ -330,6 +330,7 @@ public class CsvBattleServer : ReplayServer{
 	/// before the defense party. Heroes with no recorded hp do not count toward the winner check.
 	/// </summary>
 	private void SetWinnerParty(MsgBattleReport report){
+		hpMap.Clear();
 		foreach(MsgBattleTurnInfo info in report.Battle_turn_infos){
 			foreach(MsgBattleSkillInfo skill in info.Skill_infos){
 				foreach(MsgBattleTargetInfo target in skill.Target_infos){
