@@ -241,7 +241,7 @@ public class DeploySelectView : MonoBehaviour, HeroSelectCallback {
 		int pcnt = 0;
 		// pcnt is the number of slots that could be filled: living heroes, capped at
 		// hero_max_slot. With 5 living heroes and 8 slots it is 5.
-		for (int i=0; i<heroes.Count && pcnt<hero_max_slot; i++) {
+		for (int i=0; heroes != null && i<heroes.Count && pcnt<hero_max_slot; i++) {
 			if (heroes[i].GetHp() > 0) {
 				pcnt++;
 			}
@@ -259,7 +259,7 @@ public class DeploySelectView : MonoBehaviour, HeroSelectCallback {
 			MsgHero hero = cell.Hero;
 			// The frame is moved onto the rescue hero's cell; if several cells qualify, the last
 			// one visited decides where it ends up.
-			if(map.IsRescueHero(hero.Id) && rescueFrame != null) {
+			if(hero != null && map.IsRescueHero(hero.Id) && rescueFrame != null) {
 				rescueFrame.SetActiveEx (true);
 				rescueFrame.transform.SetLocalPositionX (cell.transform.localPosition.x);
 			}
