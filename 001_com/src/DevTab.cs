@@ -191,9 +191,10 @@ public class DevTab : UITab {
             // The value is "0" when the resource is enough.
             failParam.Add("food_lack", foodEnough ? "0" : (building.Need_food - lord.Food).ToString());
             failParam.Add("gold_lack", goldEnough ? "0" : (building.Need_gold - lord.Gold).ToString());
-            MsgBuilding needBuilding = Net.Instance.GetBuilding(EnumClass<BuildingId>.Parse(building.Need_type));
-            failParam.Add("need_building", needBuilding.Type_building);
-            failParam.Add("building_lv_lack", levelEnough ? "0" : (building.Need_level - needBuilding.Level).ToString());
+            BuildingId needBuildingId = EnumClass<BuildingId>.Parse(building.Need_type, (BuildingId) null);
+            MsgBuilding needBuilding = needBuildingId != null ? Net.Instance.GetBuilding(needBuildingId) : null;
+            failParam.Add("need_building", needBuilding != null ? needBuilding.Type_building : string.Empty);
+            failParam.Add("building_lv_lack", (levelEnough || needBuilding == null) ? "0" : (building.Need_level - needBuilding.Level).ToString());
             Sway.trackEvent("building_up_fail", failParam);
         }
         if (goldEnough && foodEnough && developerEnough && levelEnough) {
