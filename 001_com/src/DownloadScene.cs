@@ -66,7 +66,11 @@ public class DownloadScene: SceneBase
 		timers.Begin ();
 	}
 
+	private bool touched;
+
 	private void onTouch(){
+		if(touched) return;
+		touched = true;
 		title.SetActiveEx(true);
 		intro_bg.SetActiveEx(false);
 
