@@ -131,11 +131,15 @@ public class EquipMenuPopup : PopupBase
 	{
 		// Passes the slot's own equip; -1 leaves the manage popup on its default tab.
 		MsgEquip clonedEquip = cursorSlot.Equip;
+		if (clonedEquip == null)
+			return;
 		EquipManagePopup.Open(new EquipManagePopupData(clonedEquip, -1), null);
 	}
 
 	void OnUnEquip()
 	{
+		if (cursorSlot.Equip == null)
+			return;
 		EquipReleasePopup.Open(cursorSlot.Equip, null);
 	}
 
