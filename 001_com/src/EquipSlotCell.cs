@@ -92,11 +92,11 @@ public class EquipSlotCell : UIGridCell
 	
 	/// <summary>
 	/// Maps slot type names to texture indices in a fixed order; a type not listed keeps the
-	/// previous texture. This method needs equip_slot to be set.
+	/// previous texture. This method does nothing while equip_slot is not set.
 	/// </summary>
 	public void SetSlotType()	
 	{
-		if(settetSlotType != null)
+		if(settetSlotType != null && equip_slot != null)
 		{
 			if (equip_slot.Type_equip_slot == EquipTypeName.GetName(4)) 
 			{
