@@ -473,6 +473,8 @@ public class ExploreMapScene : SceneBase {
                 cloudTween.Stop();
                 fieldCam.transform.SetLocalPositionZ(-500);
             }
+            areaId = ExploreAreaId.OVERVIEW.ToString();
+            OnOverview();
         }
         else OnCity();
     }
@@ -494,7 +496,7 @@ public class ExploreMapScene : SceneBase {
                 if (map_mode == "NORMAL") {
                     id = GetOriginAreaId(areaId);
                 } else {
-                    id = string.Format("{0}_{1}", areaId, map_mode);
+                    id = string.Format("{0}_{1}", GetOriginAreaId(areaId), map_mode);
                 }
                 
                 var areaSimple = map.Area_simples.Find((a) => a.Area_id.EqualsEx(id));
