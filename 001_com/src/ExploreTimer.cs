@@ -59,7 +59,7 @@ public class ExploreTimer : MonoBehaviour {
 					CheckTargetExist(errorCallback);
 				});
 			}
-		}, null); 
+		}, errorCallback); 
 	}
 
 	FieldData GetField() {
