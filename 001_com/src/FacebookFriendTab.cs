@@ -118,7 +118,7 @@ public class FacebookFriendTab : UITab
 		
 		// Assumes the player appears among the social friends; if not, myInfo is null and the next
 		// line throws.
-		FacebookFriendCellData myInfo = list.Find(d=>{ return d.socialFriend!=null && d.socialFriend.Lord_id.EqualsEx(lord.Id); });
+		FacebookFriendCellData myInfo = list.Find(d=>{ return d!=null && d.socialFriend!=null && d.socialFriend.Lord_id.EqualsEx(lord.Id); });
 		
 		lordInfoCell.SetLordInfo(mySocialInfo,myInfo.socialFriend.Rank);
             
