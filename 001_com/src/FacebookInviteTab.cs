@@ -135,6 +135,7 @@ public class FacebookInviteTab : UITab {
     internal void RefreshRewardInfo(MsgAuthInviterewardResponse res) {
         this.res.Rewards          =res.Rewards;
         this.res.Invited_friends  =res.Invited_friends;
+        this.res.Invited_count    =res.Invited_count;
 
         SetInviteRewardList();
 
