@@ -118,8 +118,8 @@ public class GemManagePopup : PopupBase
     }
  
     /// <summary>
-    /// If the gem id is missing from the list, selectedGem is null and the result lookups below
-    /// throw.
+    /// If the gem id is missing from the list, selectedGem is null and only a count of zero is
+    /// shown.
     /// </summary>
     protected override void SetContents()
     {
@@ -140,6 +140,7 @@ public class GemManagePopup : PopupBase
         else
         {
             labelCount.SetText("{0}: [FFFFFF]{1:N0}[-]", Message.Get("HAVE"), 0);
+            return;
         }
 
         if (isCombine)
