@@ -79,6 +79,7 @@ public class GemTab : UITab
             }
             else
             {
+                selectedCell = null;
                 grid.ForEach<GemCell>(delegate (GemCell p)
                 {
                     
