@@ -42,6 +42,8 @@ public class GenerationalPool<T> where T : class, IPoolElement
             if (o is UnityEngine.Object) 
             {
                 UnityEngine.Object.Destroy(o as UnityEngine.Object);
+                gen1.Remove(o);
+                gen2.Remove(o);
             }
         } else {
             gen1.Add(o);
