@@ -120,7 +120,7 @@ public class ProductionData
 		int timePassed = LocalTime.LocalTimeToTimePassed(localTime);
 		// Product_per_turn is an hourly rate. At 120 per hour, 1800 seconds adds 60 to Product,
 		// and the result is capped at Product_max.
-		int current = System.Math.Min(p.Product_per_turn * timePassed / 3600 + p.Product, p.Product_max);
+		int current = (int)System.Math.Min((long)p.Product_per_turn * timePassed / 3600 + p.Product, (long)p.Product_max);
 		return current;
 	}
 	
