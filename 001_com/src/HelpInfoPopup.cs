@@ -123,7 +123,7 @@ public class HelpInfoPopup : PopupBase
                  tab.OnBtn1();
             }
         }
-        else if (data.buildingType == null)
+        else if (data.whichView != null)
         {
             // 기타 도움말
             if (data.whichView.Equals("status"))
