@@ -166,6 +166,14 @@ public class HeroDeployView : MonoBehaviour {
 				SetHero(i2, null);
 			}
 		}
+		for (int i = 0; i < maxSelectionCount; i++) {
+			heroSlots[i].SetSelectCallback(SelectSlot);
+		}
+		if(selectView != null) {
+			seq.Add(delegate() {
+				selectView.SelectHeroes(GetHeroes());
+			});
+		}
 		seq.Play(delegate () {
 			isLoaded = true;
 			loadCallback.Call();
