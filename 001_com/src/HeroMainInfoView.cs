@@ -181,13 +181,13 @@ public class HeroMainInfoView : MonoBehaviour {
 
 	/// <summary>
 	/// When protection is read-only, both protect buttons are hidden. Otherwise the switch reflects
-	/// the hero's state. This reads hero, so it must be called with hero already set.
+	/// the hero's state. With no hero set, the switch is left as it is.
 	/// </summary>
 	public void SetButtonActive() {
 		if(readOnlyProtect) {
 			protectBtn.SetActiveEx(false);
 			protectOffBtn.SetActiveEx(false);
-		} else {
+		} else if(hero != null) {
 			this.protect_switch.Set(hero.Is_protected);
 		}
 		btnUpgradeHero.SetActiveEx(!readOnly);
@@ -498,12 +498,11 @@ public class HeroMainInfoView : MonoBehaviour {
 			return;
 		}
 
-		// The request asks for the opposite of the current protection state. The callback sets the
-		// switch from the old hero object before storing the response, so the switch shows the
-		// state as it was before the request.
+		// The request asks for the opposite of the current protection state. The callback stores
+		// the response before setting the switch from it, so the switch shows the new state.
 		Net.Instance.ProtectHero(this.hero.Id, !this.hero.Is_protected, (res) => {
-			this.protect_switch.Set(this.hero.Is_protected);
 			this.hero = res;
+			this.protect_switch.Set(this.hero.Is_protected);
 		});
 	}
 
