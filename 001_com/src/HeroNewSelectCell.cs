@@ -645,9 +645,12 @@ public class HeroNewSelectCell : UILazyGridCell {
 
         labelDesc.SetText("+{0:N0}", exp);
         // Warns with the required level when the lord's villain level is below the hero's prey
-        // minimum level. Otherwise labelLack keeps its earlier text.
+        // minimum level. Otherwise labelLack is cleared.
         if(Net.Instance.GetLord().Villains_level < Hero.Prey_min_level) {
             labelLack.SetText(Message.Get("5917", Hero.Prey_min_level));
+        }
+        else {
+            labelLack.SetText(string.Empty);
         }
     }
     #endregion
