@@ -78,7 +78,7 @@ public class HeroSelectCell : UILazyGridCell {
 		SetData(data.hero);
 		// Heroes whose status was set to "NONE" by the timed constructor skip filtering and stay
 		// clickable.
-		if (data.filter != null && Hero.Status_hero != "NONE") {
+		if (data.filter != null && Hero != null && Hero.Status_hero != "NONE") {
 			Status = data.filter(Hero);
 			if (Status.message != string.Empty) {
 				thumbnail.AddStatus(Status.message, Status);
