@@ -66,7 +66,7 @@ public class HeroSelectPopup : PopupBase {
     
     /// <summary>
     /// Sell prices are fetched before the callback only when opening straight into the wide INFO
-    /// view; otherwise prices stays as it was until OnChange loads it.
+    /// view; otherwise prices stays as it was until OnChange or OnSell loads it.
     /// </summary>
     protected override void GetContents(object seed, Action callback) {
         top_info = new TopMenuInfo(Message.Get("3291"));        
@@ -205,13 +205,14 @@ public class HeroSelectPopup : PopupBase {
     }
     
     /// <summary>
-    /// Party member titles get no count part, so title.text keeps its earlier value before
-    /// data.title is put in front of it.
+    /// Party member titles get no count part, so only data.title is shown for them.
     /// </summary>
     void SetTitle(int heroes_cnt, int heroes_max) {
         if(data.type == HERO_SELECT_TYPE.GUILDMEMBER) {
             title.SetText("({0})", heroes_cnt);
         } else if(data.type == HERO_SELECT_TYPE.PARTYMEMBER) {
+            title.SetText("{0}", data.title);
+            return;
         } else {
             title.SetText("{0} / {1}", heroes_cnt, heroes_max);
         }
@@ -422,6 +423,13 @@ public class HeroSelectPopup : PopupBase {
     /// If nothing is selected, the first selectable hero is picked before selling.
     /// </summary>
     void OnSell() {
+        if(prices == null) {
+            Net.Instance.GetHeroSellInfo(delegate(MsgHeroSellinfoResponse res) {
+                prices = res.Prices;
+                OnSell();
+            }, null);
+            return;
+        }
         var hero = selectView.GetSelectedHero(0);
         if(hero == null) {
             selectView.SelectFirstHeroes(1);
@@ -510,8 +518,8 @@ public class HeroSelectPopup : PopupBase {
     void SellHero(MsgHero hero) {
         List<MsgHero> sellList = new List<MsgHero>();
         sellList.Add(hero);
-        // After a sale both grids are rebuilt from the fresh hero list. selectView ends on the
-        // wide view, whichever layout was showing before.
+        // After a sale both grids are rebuilt from the fresh hero list. selectView then returns
+        // to the layout that is showing.
         Net.Instance.SellHeroes(sellList, delegate(MsgHeroSellResponse sellRes) {
             NoticePopup.Open(new NoticePopupData(1, false, string.Format(Message.Get("2828", sellRes.Add_food))));
             data.heroes = Net.Instance.GetHeroes().GetHeroes();
@@ -522,6 +530,7 @@ public class HeroSelectPopup : PopupBase {
             
             selectView = selectViewWidth4;
             SetHeroGridWidth4();
+            selectView = select_4_mode ? selectViewWidth4 : selectViewBottom;
             
             selectView.SetSorter(data.sortItems);
             selectView.SelectFirstHeroes(1);
