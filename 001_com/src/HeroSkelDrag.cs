@@ -52,8 +52,8 @@ public class HeroSkelDrag : UIDragDropItem
 
 	protected override void OnDragDropRelease(GameObject surface)
 	{
-		// A drop outside any hovered UI object is ignored, leaving the item where the drag put it.
-		if (this.deployView == null || UICamera.hoveredObject == null)
+		// A drop outside any hovered UI object snaps the item back without a swap.
+		if (this.deployView == null)
 		{
 			return;
 		}
@@ -61,7 +61,7 @@ public class HeroSkelDrag : UIDragDropItem
 		base.transform.SetParent(this.parent);
 		base.transform.position = this.pos;
 		// In tutorial mode the item snaps back but no swap happens.
-		if (!this.tutorial)
+		if (!this.tutorial && UICamera.hoveredObject != null)
 		{
 			this.SwapHeroes();
 		}
