@@ -274,8 +274,9 @@ public class HeroSkeletonView : IReleasable {
 			log.Info("Release {0} to pool", GetHeroType());
 			SingletonBehaviour<HeroSkelPool>.Instance.Put(skel);
             skel = null;
-			heroType = null;
         }  
+		heroType = null;
+		loadCount++;
     }
 
     public void PlayClip(string clipName, bool loop, System.Action callback = null) {
