@@ -102,7 +102,7 @@ public class HeroSkillView : MonoBehaviour
 			});
 		}
 		// With no prior cursor, only the first cell is taken, because the callback returns false
-		// at once. If that cell has no id the cursor stays on it, but the info area is blanked.
+		// at once. If that cell has no id the cursor is cleared and the info area is blanked.
 		if (this.cursorSlot == null)
 		{
 			this.skill_grid.ForEach<HeroSkillCell>(delegate(HeroSkillCell cell)
@@ -114,6 +114,7 @@ public class HeroSkillView : MonoBehaviour
 				}
 				else
 				{
+					this.cursorSlot = null;
 					this.SetNoneSelectCursor();
 				}
 				return false;
