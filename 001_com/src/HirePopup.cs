@@ -271,6 +271,7 @@ public class HirePopup : PopupBase
             })
             .Add((c)=>{
                 boastSwitch.Set(canBoast ? "boast" : "normal");
+                c.Call();
             })
             .Play();
         }
