@@ -114,7 +114,7 @@ public class InvestorListPopup : PopupBase {
 	}
 
 	void OnInvest(){
-		PopupManager.Open<InvestPopup>();
+		PopupManager.Open<InvestPopup>(new MsgVisitorPopupData(visitor, pioneer));
     }
 	void OnMoreRanking(){
     }
