@@ -4,8 +4,8 @@ using valvanor.ngui;
 using UnityEngine.Serialization;
 
 /// <summary>
-/// Shows gained consumable items. Any tap on "block" closes the whole popup, so only the first
-/// queued item is ever shown.
+/// Shows gained consumable items. Any tap on "block" shows the next queued item, and closes the
+/// popup once none remain.
 /// </summary>
 public class ItemAcquisitionPopup : PopupBase
 {
@@ -21,7 +21,7 @@ public class ItemAcquisitionPopup : PopupBase
 
     protected override void Init(UIWindow window)
     {
-        window.AddCallback("block", Close);
+        window.AddCallback("block", NextItem);
     }
 
     protected override void PreOpen()
