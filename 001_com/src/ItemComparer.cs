@@ -34,10 +34,10 @@ public abstract class ItemComparer : System.Collections.IComparer
 			return i1.Hero_id.IsEmpty() ? -1 : 1;
 		}
         if (heroLv > 0) {
-			if (i1.Level_limit > heroLv) {
+			if (i1.Level_limit > heroLv && i2.Level_limit <= heroLv) {
 				return 1;
 			}
-			if (i2.Level_limit > heroLv) {
+			if (i2.Level_limit > heroLv && i1.Level_limit <= heroLv) {
 				return -1;
 			}
 		}
@@ -53,7 +53,7 @@ public class ItemAcquiredTimeComparer : ItemComparer
     public ItemAcquiredTimeComparer(int level) : base(level) {}
 
 	/// <summary>
-	/// Smaller Created_ago (newer) sorts first.
+	/// Larger Created_ago (a later local time once received, so newer) sorts first.
 	/// </summary>
 	protected override int CompareItem (MsgEquip i1, MsgEquip i2) {
 		return i2.Created_ago - i1.Created_ago;
