@@ -57,8 +57,8 @@ public class ItemTab : UITab {
 		buttons.AddCallback(SELLOK_BUTTON, OnSellOK);
 		buttons.AddCallback(EXPAND_BAG, OnExpandBag);
 		buttons.AddCallback(EXPAND_RUNE, OnExpandRune);
-		// The plain expand button and the rune button both open the bag expansion popup.
-		buttons.AddCallback(EXPAND_BUTTON, OnExpandRune);
+		// The plain expand button toggles the expand menu holding the bag and rune buttons.
+		buttons.AddCallback(EXPAND_BUTTON, OnExpand);
 		buttons.AddCallback(BLOCK_BUTTON, OnBlock);
 		buttons.AddCallback(SELL_BUTTON, OnSellMode);
 		selected_cell = null;
