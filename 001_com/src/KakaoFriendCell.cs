@@ -194,9 +194,9 @@ public class KakaoFriendCell : UIGridCell
 
     void OnGameGiftButton()
     {
-        // Game gifts go out with an empty social type and the member id, so this needs a non-null
-        // member.
-        SendGift(string.Empty, member.Id, ()=>{
+        // Game gifts go out with an empty social type and the lord id, taken from the guild member
+        // when one is known, otherwise from the social friend.
+        SendGift(string.Empty, GetLordId(), ()=>{
             Notice.ShowNotice("1076", 1f, true);
 
             var gameTab = GetContainer<GameFriendTab>();
