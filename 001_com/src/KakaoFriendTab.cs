@@ -159,9 +159,13 @@ public class KakaoFriendTab : UITab
 
         var lord = Net.Instance.GetLord();
         var lordRankInfo = kakaoList.Find(d=> d != null && d.socialFriend != null && d.socialFriend.Lord_id == lord.Id);
-        // This assumes the player appears in the list; otherwise lordRankInfo is null.
-        lordInfoCell.SetLordInfo(mySocialInfo, lordRankInfo.socialFriend.Rank);
+        // When the player is not in the list, lordRankInfo is null and no rank is shown.
+        if(lordRankInfo != null)
+            lordInfoCell.SetLordInfo(mySocialInfo, lordRankInfo.socialFriend.Rank);
+        else
+            lordInfoCell.SetLordInfo(mySocialInfo);
 
+        kakaoList.RemoveAll(d => d == null);
         friendGrid.SetModel(this, kakaoList);
         sortDropDown.Sort();
     }
