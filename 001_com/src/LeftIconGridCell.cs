@@ -37,6 +37,7 @@ public class LeftIconGridCell : valvanor.ngui.UILazyGridCell {
 
 	public UIButton package_btn;
 	private bool prefLoad = false; //프리팹 로드여부
+	private string loadedGroupId;
 
 	void OnEnable() {
 		EventComponent.RegisterListener ("lord.changed", Refresh);
@@ -98,6 +99,10 @@ public class LeftIconGridCell : valvanor.ngui.UILazyGridCell {
 		btn_elixer.SetActiveEx (false);
 		prison_btn.SetActiveEx (false);
 		package_btn.SetActiveEx (false);
+		if (objBtn != null) {
+			objBtn.SetActiveEx (false);
+		}
+		group_id = null;
 
 		if(!christmas_btn.IsNull()) {
 			christmas_btn.SetActiveEx (false);
@@ -220,24 +225,35 @@ public class LeftIconGridCell : valvanor.ngui.UILazyGridCell {
 	}
 
 	public void PackageLoad() {
-		// Guarded so the package prefab is downloaded and instantiated only once per cell, even if
-		// InitCell runs again.
+		// Guarded so the package prefab is downloaded and instantiated only once per group for this
+		// cell, even if InitCell runs again.
+		if(prefLoad && loadedGroupId != group_id) {
+			prefLoad = false;
+			if (objBtn != null) {
+				GameObject.Destroy(objBtn);
+				objBtn = null;
+			}
+		}
 		if(prefLoad == false) {
 			prefLoad = true;
+			loadedGroupId = group_id;
+			string requested = group_id;
 			string sLocation = "res/download/package/";
 
 			// Path example: group "g1" gives ${CDN}/res/download/package/g1.pref.
 			Cdn.Cache.GetAsset<GameObject>("${CDN}/" + sLocation + group_id + ".pref", (GameObject o) => {
-				if(o!=null) {
+				if(o!=null && requested == loadedGroupId && objBtn == null) {
 					objBtn = o.InstantiateEx<GameObject>(this.transform);
 					if (objBtn!=null) {
-						objBtn.SetActiveEx(true);
+						objBtn.SetActiveEx(requested == group_id);
 						// The spawned button is put on this cell's layer so the same UI camera
 						// renders it.
 						objBtn.SetLayer(gameObject.layer);
 					}
 				}
 			}, false);
+		} else if (objBtn != null) {
+			objBtn.SetActiveEx(true);
 		}
 	}
 
