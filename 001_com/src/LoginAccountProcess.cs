@@ -80,7 +80,7 @@ public class LoginAccountProcess {
 			NetSyncBlocker.ShowDP (this);
 			log.Info("Login DP");
 			Core.Login(r=> {
-				log.Debug("Logged in msg {0} result {1}\nAccessToken {2}  UserId {3}", r.message, r.status, Core.AccessToken, Core.UserID);
+				log.Debug("Logged in msg {0} result {1}\nUserId {2}", r.message, r.status, Core.UserID);
 				NetSyncBlocker.Hide(this);
 				if(r.status.CanLogIn()) {
 					callback.Invoke(r);
