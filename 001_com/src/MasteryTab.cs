@@ -89,10 +89,14 @@ public class MasteryTab: UITab
             cellParent.GetComponent<UIScrollView>().ResetPosition();
         }
 
-        // Without a prior selection the first slot is used. This requires at least one cellPos and
-        // created cells.
+        // Without a prior selection the first slot is used, once cells are created. This requires
+        // at least one cellPos.
         if (selected == null)
         {
+            if (master_cells == null)
+            {
+                return;
+            }
             selected = master_cells[0];
         }
         // Reapplies the remembered selection, so the selection made above can be replaced.
@@ -131,6 +135,10 @@ public class MasteryTab: UITab
     {
         MsgLord lord = Net.Instance.GetLord();
         SetNewMark(false);
+        if (data.Beads == null)
+        {
+            return;
+        }
 
         for (int i = 0; i < cellPos.Length; ++i)
         {
