@@ -17,6 +17,8 @@ public class MeshEffect : effect.ex.Effect {
 			effectId=name;
 			anim.PlayEx(delegate(string c) {
 				Release();
+				if(callback != null)
+					callback();
 			});
 		}
 	}
