@@ -27,9 +27,9 @@ public static class MsgAuthAlertResponseEx
                 var task = Net.Instance.GetCachedTasks().GetHeroTask(h.Id);
                 var party = Net.Instance.GetParty(h.Id);
                 // A defender stays only if it is at full HP, its status is "USUAL" and its
-                // Locked_neutral is not empty; otherwise its slot is cleared.
+                // Locked_neutral is empty; otherwise its slot is cleared.
                 var sanitized = h.Status_hero == "USUAL" && h.GetHp() == h.Hp_max;
-                if (sanitized && h.Locked_neutral.IsNotEmpty())
+                if (sanitized && h.Locked_neutral.IsEmpty())
                     heroList.Remove(h);
                 else
                     slots[i] = null;
