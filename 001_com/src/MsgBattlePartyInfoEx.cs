@@ -44,7 +44,7 @@ public static class MsgBattlePartyInfoEx
     public static MsgHero GetHeroAt(this MsgBattlePartyInfo p, int slot)
     {
         foreach (var h in p.Hero_infos)
-            if (h.Slot_id == slot)
+            if (h.IsInBattle() && h.Slot_id == slot)
                 return h.GetHero();
 
         return null;
@@ -68,7 +68,8 @@ public static class MsgBattlePartyInfoEx
     {
         long damage = 0;
         foreach (var h in p.Hero_infos)
-            damage += h.Hero_before.Hp - h.Hero_after.Hp;
+            if (h.Hero_after != null)
+                damage += h.Hero_before.Hp - h.Hero_after.Hp;
         return damage;
     }
 
