@@ -13,8 +13,8 @@ public static class MsgBoosterEx {
 
     public static int GetBoosted(this MsgBooster booster, int value) {
         if (booster == null) return value;
-        // The rate is added as value plus rate/100, not multiplied. Example: value 100 and rate 20
-        // give Round(100.2) = 100.
-        return (int)Math.Round(value+booster.Boost_rate*0.01f);
+        // The value is multiplied by 1 plus rate/100. Example: value 100 and rate 20
+        // give Round(120) = 120.
+        return (int)Math.Round(value*(1+booster.Boost_rate*0.01f));
     }
 }
