@@ -24,9 +24,10 @@ public static class MsgLordEx {
     // 본부 이동 제한 시간
     lord.Legion_move_cool = LocalTime.TimeLeftToLocalTime(lord.Legion_move_cool);
     lord.Peace_expires_in = LocalTime.TimeLeftToLocalTime(lord.Peace_expires_in);
-    // Throws if Boosters is null; the other fields here are checked only through __isset, not for
-    // null.
-    lord.Boosters.ForEach(b => LocalTime.ToLocalTime(b));
+    // Boosters may be null and is skipped then; the other fields here are checked only through
+    // __isset, not for null.
+    if (lord.Boosters != null)
+      lord.Boosters.ForEach(b => LocalTime.ToLocalTime(b));
     LocalTime.ToLocalTime(lord.Alert);
     if (lord.__isset.next_season_starts_in)
       lord.Next_season_starts_in = LocalTime.TimeLeftToLocalTime(lord.Next_season_starts_in);
@@ -118,7 +119,7 @@ public static class MsgLordEx {
         // Ceiling of diff divided by the boosted step. Example: diff 5, step 2 gives 3 periods.
         time = (diff / lord.GetMoraleIncrease() + ((diff % lord.GetMoraleIncrease() > 0) ? 1 : 0)) * refresh;
       } else {
-        time = (diff / lord.GetMoraleIncrease() + ((diff % lord.GetMoraleIncrease() > 0) ? 1 : 0)) * refresh;
+        time = booster.Expires_in / refresh * refresh;
         // Morale still missing after the booster ends, counted one point per refresh period after
         // that.
         int remainder = diff - (booster.Expires_in / refresh * lord.GetMoraleIncrease());
@@ -155,7 +156,7 @@ public static class MsgLordEx {
       if (booster.Expires_in / refresh * lord.GetApIncrease() >= diff) {
         time = (diff / lord.GetApIncrease() + ((diff % lord.GetApIncrease() > 0) ? 1 : 0)) * refresh;
       } else {
-        time = (diff / lord.GetApIncrease() + ((diff % lord.GetApIncrease() > 0) ? 1 : 0)) * refresh;
+        time = booster.Expires_in / refresh * refresh;
         int remainder = diff - (booster.Expires_in / refresh * lord.GetApIncrease());
         time += remainder * refresh;
       }
