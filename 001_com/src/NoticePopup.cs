@@ -110,12 +110,12 @@ public class NoticePopup : PopupBase
             break;
 
         // RewardGain data sets only rwdGain, so rwd here comes from the constructor and is null,
-        // which throws on Desc.
+        // and the reward description is left empty.
         case NoticeType.RewardGain:
             {
                 labelTitle.SetText(Message.Get("REWARD"));
                 itemTex.SetRewardGainIcon(this.data.rwdGain);
-                rwdDetail.SetText(this.data.rwd.Desc);
+                rwdDetail.SetText(this.data.rwd != null ? this.data.rwd.Desc : string.Empty);
                 itemName.SetText(this.data.rwdGain.Type_reward + " x " + this.data.rwdGain.Amount);
                 // In this layout the detail string is used as the button label.
                 labelBtn.SetText(this.data.detail);
