@@ -121,7 +121,7 @@ public class PackagePopup : PopupBase {
 		var newDatas = seed as List<MsgPackPopup>;
 
 		foreach (MsgPackPopup item in newDatas) {
-			if (item.Id == popup.Id) {
+			if (popup != null && item.Id == popup.Id) {
 				_SetGrid (item);
 				popup = item;
 				break;
