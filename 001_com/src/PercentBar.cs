@@ -33,6 +33,7 @@ public class PercentBar : MonoBehaviour
         {
             progressBar.value = 0;
         }
+        old = -1f;
         // The component only updates while the current value is below the target.
         enabled = (nowPercent < targetPercent);
         Refresh();
@@ -73,7 +74,7 @@ public class PercentBar : MonoBehaviour
 		{
 			float v = nowPercent / targetPercent;
 			// The bar only moves in steps of at least barPrecision, e.g. 0.01 means 1% steps. old
-			// starts at -1 so the first value always applies; it is not reset by Set.
+			// starts at -1 so the first value always applies; Set resets it to -1.
 			if (v - old >= barPrecision)
 			{
 				old = v;
