@@ -290,7 +290,7 @@ public class PopupManager : SingletonBehaviour<PopupManager>
                     PopupBase p = GetInstance(popupData.id.ToText());
                     // When the head request is already the popup on top, it is dropped instead of
                     // reopened, so a duplicate request does not reopen the same popup.
-                    if(p == top) {
+                    if(p == null || p == top) {
                         pendingList.Remove(popupData);
                         reservedList.Remove(popupData.id.ToString());
                     } else {
