@@ -131,6 +131,9 @@ public class PortalSpot : MonoBehaviour {
 			int lvIdx = Mathf.Min(5, spot.Level/10 + 1);
 			string spotName = string.Format(SPOT_NEUTRAL, spot.Effect.ToLower(), lvIdx);
 			btn.normalSprite = sprite.spriteName = spotName;
+		} else if(isArena) {
+			int lvIdx = Mathf.Min(10, spot.Level/10 + 1);
+			btn.normalSprite = sprite.spriteName = string.Format(SPOT_ARENA, lvIdx);
 		} else {
 			btn.normalSprite = sprite.spriteName = SPOT_EMPTY;
 		}
