@@ -15,7 +15,7 @@ namespace QUARIZA
 
     public static AndroidJavaObject Activity {
       get {
-        return _plugin;
+        return _activity;
       }
     }
 
