@@ -72,8 +72,8 @@ public class RandomShipPopup : PopupBase {
 		}
 		var lord = Net.Instance.GetLord();
 		var friend = randomShip.Is_friend;
-		// Sharing a legion id with the player's lord counts as allied.
-		var ally = lord.Legion_id == randomShip.Legion_id;
+		// Sharing a non-empty legion id with the player's lord counts as allied.
+		var ally = !string.IsNullOrEmpty(lord.Legion_id) && lord.Legion_id == randomShip.Legion_id;
 		if (friend || ally) {
 			friendSwitch.Set(friend ? "friend" : "ally");
 			allyDesc.SetText(friend ? Message.Get("2920") : Message.Get("2919"));
