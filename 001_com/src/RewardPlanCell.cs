@@ -30,5 +30,6 @@ public class RewardPlanCell : valvanor.ngui.UIGridCell {
             }
             builder.AppendFormat("[D6C3AA]{0}[-] x{1}", reward.Name, reward.Value);
         }
+        valueLabel.text = builder.ToString();
     }
 }
