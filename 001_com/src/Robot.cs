@@ -225,8 +225,9 @@ public class Robot : MonoBehaviour {
 
 			// for fast skip
 			if (StringEx.IsNotEmpty(r.condition) && r.condition != "ANYTIME") {
+				var topPopup = InputListenerStack.Instance.GetStackTop() as PopupBase;
 				if (!CheckCondition("SCENE-", Application.loadedLevelName) && 
-					!CheckCondition("POPUP-", InputListenerStack.Instance.GetStackTop() as PopupBase) &&
+					!CheckCondition("POPUP-", topPopup != null ? topPopup.name : null) &&
 					!IsUnlocked(r.condition)) {
 					return false;
 				}
@@ -312,6 +313,7 @@ public class Robot : MonoBehaviour {
 	}
 
 	private void OnFail(System.Exception ex) {
+		Application.logMessageReceived -= OnLogMessage;
 		Debug.LogError(ex, this);
 		PopupManager.CloseAll();
 		MessagePopup.Open("Robot Fails", rows[i] + "\n" + ex.Message);
