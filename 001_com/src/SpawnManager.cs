@@ -583,7 +583,7 @@ public class SpawnManager : MonoBehaviour
         }
         removal.Clear ();
 
-        MsgDevan devan = res.Gains.GetLast ().Devan_elite;
+        MsgDevan devan = res.Gains.IsNotEmpty () ? res.Gains.GetLast ().Devan_elite : null;
         if (devan != null) {
             EventComponent.SendEvent ("enemy.appear", devan);
         }
