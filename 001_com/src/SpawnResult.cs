@@ -35,9 +35,9 @@ public class SpawnResult : MonoBehaviour
 		string descText = null;
 		string valText = null;
 		// Splits on the first colon: "Gold:50" gives desc "Gold" and val "+50". Empty parts are
-		// dropped, so ":50" makes parts[0] "50" and parts[1] is missing.
+		// kept, so ":50" gives desc "" and val "+50".
 		if (msg.IsNotEmpty() && msg.Contains(":")) {
-			string[] parts = msg.Split(new string[]{":"}, System.StringSplitOptions.RemoveEmptyEntries);
+			string[] parts = msg.Split(new string[]{":"}, System.StringSplitOptions.None);
 			descText = parts[0];
 			valText = "+" + parts[1];
 		} else {
