@@ -128,9 +128,8 @@ public class SpineView : IReleasable {
                         }
                         else
                         {
-                            current = url;
-                            Release();
-                            loadCallback.Call(null);
+                            // A reply for an older url is dropped; the newer load keeps its callback.
+                            return;
                         }
                     }
                     else
@@ -141,7 +140,7 @@ public class SpineView : IReleasable {
                         current = null;
                         loadCallback.Call(null);
                     }
-                    // Cleared on every path so a stored callback never fires twice.
+                    // Cleared on every path that calls it so a stored callback never fires twice.
                     loadCallback = null;
                 }, asyncHint);
             }
