@@ -18,10 +18,10 @@ public static class SpineViewEx
 				int sumLevel = 0;
 				foreach (var b in city.buildings)
 				{
-					// Unlike the single-building overload, a null message here is not checked
-					// before reading Level.
+					// A building whose message is not loaded yet adds nothing to the level sum.
 					MsgBuilding mb = Net.Instance.GetBuilding(b);
-					sumLevel += mb.Level;
+					if (mb != null)
+						sumLevel += mb.Level;
 				}
 
 				// The guardian city uses the fort artwork; other cities use their own name.
