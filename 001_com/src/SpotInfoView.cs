@@ -167,8 +167,8 @@ public class SpotInfoView : MonoBehaviour {
           }
           // Only reached when Production_time > 0, so the modulo can't divide by zero.
           harvestBar.SetValue(d % data.Production_time, data.Production_time);
-          // A new coroutine starts on every refresh of a producing spot; earlier ones end only
-          // when harvestBar is no longer active and enabled.
+          // Each refresh of a producing spot stops the earlier timer before starting a new one.
+          StopAllCoroutines();
           StartCoroutine(checkHarvestBar(d % data.Production_time, data.Production_time));
         }
         else {
