@@ -438,14 +438,10 @@ public class ShopPopup : PopupBase
         // dropped from the list.
         if(ICollectionEx.IsNotEmpty(shop_banners))
         {
-            shop_banners.ForEach(delegate (MsgShopBanner banner)
+            shop_banners.RemoveAll(delegate (MsgShopBanner banner)
             {
-                if (GamePrefs.GetString((string)PrefId.NOTICE_DATE + banner.Banner_id, string.Empty) == DateTime.Now.ToShortDateString())
-                {
-                    // List.ForEach throws when the list is changed during the walk, so removing
-                    // here fails if any banner matches.
-                    shop_banners.Remove(banner);
-                }
+                // RemoveAll drops every banner for which this returns true.
+                return GamePrefs.GetString((string)PrefId.NOTICE_DATE + banner.Banner_id, string.Empty) == DateTime.Now.ToShortDateString();
             });
         }        
     }
