@@ -74,7 +74,6 @@ public class StoreRecommendCell : valvanor.ngui.UIGridCell
         } else {
             GameEx.SetTimeLeftReadable(labelCnt, packItem.Sale_expires_in);
         }
-        UILabelEx.SetText(labelCnt, string.Empty);
         UILabelEx.SetText(labelDesc, packItem.Desc);
         // The level range is shown only when it is narrower than the full range. With min 1 and
         // max equal to Villains_level_max, nothing is shown.
