@@ -137,15 +137,15 @@ public class StoreShipCell : UIGridCell {
                                     MsgEquip equip = res.Reward.Equip;
                                     LitJson.JsonData temp = new LitJson.JsonData();
                                     temp["name"] = new LitJson.JsonData(equip.Name);
-                                    // This reads item.Equip, while isEquipPick can also be set
-                                    // from an EQUIP or EQUIP_BOX Item with Equip null.
-                                    temp["id"] = new LitJson.JsonData(item.Equip.Type_equip);
+                                    // This reads item.Equip when present, and otherwise the Item id, since isEquipPick
+                                    // can also be set from an EQUIP or EQUIP_BOX Item with Equip null.
+                                    temp["id"] = new LitJson.JsonData(item.Equip != null ? item.Equip.Type_equip : item.Item.Id);
                                     temp["limit_lv"] = new LitJson.JsonData(equip.Level_limit.ToString());
                                     temp["star"] = new LitJson.JsonData(equip.GetGradeNo());
                                     temp["type"] = new LitJson.JsonData(equip.GetEquipType().ToString());
                                     member.Add(temp);
 
-                                    param.Add("product", item.Equip.Type_equip);
+                                    param.Add("product", item.Equip != null ? item.Equip.Type_equip : item.Item.Id);
                                     param.Add("equip_in", LitJson.JsonMapper.ToJson(member));
                                 } else if (isHeroPick) {
                                     System.Collections.Generic.List<LitJson.JsonData> arrays = new System.Collections.Generic.List<LitJson.JsonData>();
@@ -158,7 +158,7 @@ public class StoreShipCell : UIGridCell {
                                     next["type"] = new LitJson.JsonData(pickResult.GetHero().GetUnitType().GetTypeNumber());
                                     arrays.Add(next);
 
-                                    param.Add("product", item.Hero.Card_id);
+                                    param.Add("product", item.Hero != null ? item.Hero.Card_id : item.Item.Id);
                                     param.Add("villain_in", LitJson.JsonMapper.ToJson(arrays));
                                 } else {
                                     // Gold and food are reported by their reward type, and other
