@@ -152,7 +152,10 @@ public class SwayPackageCell : UIGridCell
                     show_shelves_types.Add("popup");
                     // product_action_offset selects which entry of "notify" describes this cell;
                     // it is read as a string and parsed, so "1" and 1 both work.
-                    post_sway.priority = itoa(swayContent["notify"][itoa(swayContent["product_action_offset"])]["priority"]);
+                    if (swayContent.Keys.Contains("notify") == true && swayContent["notify"].Count > 0)
+                    {
+                        post_sway.priority = itoa(swayContent["notify"][itoa(swayContent["product_action_offset"])]["priority"]);
+                    }
                     is_popup_flag = true;
                     flag_for_only_popup = true;
                 }
@@ -195,9 +198,9 @@ public class SwayPackageCell : UIGridCell
                 text.gameObject.SetActiveEx(false);
                 if (swayContent["notify"][this.itoa(swayContent["product_action_offset"])].Keys.Contains("content") == true && ((string)swayContent["notify"][this.itoa(swayContent["product_action_offset"])]["content"]).IsNotEmpty())
                 {
-                    // This read casts the offset to int directly, unlike the itoa lookups around
-                    // it, so the offset must be a JSON number here.
-                    popupText.SetText(swayContent["notify"][(int)swayContent["product_action_offset"]]["content"].ToString());
+                    // This read parses the offset with itoa like the lookups around it, so "1"
+                    // and 1 both work here.
+                    popupText.SetText(swayContent["notify"][this.itoa(swayContent["product_action_offset"])]["content"].ToString());
                     popupText.gameObject.SetActiveEx(true);
                 }
 
@@ -270,7 +273,7 @@ public class SwayPackageCell : UIGridCell
                     DateTime time_counter = DateTime.Parse(time_check);
                     timer_long = (int)time_counter.Subtract(DateTime.Now).TotalSeconds;
                     // 재출현 아이템이고 시간이 지났으면 다시 시간시작.
-                    if (timer_long < 0 && (int)swayContent["recycle"] == 1)
+                    if (timer_long < 0 && swayContent.Keys.Contains("recycle") == true && (int)swayContent["recycle"] == 1)
                     {
                         time_check = DateTime.Now.AddSeconds((int)swayContent["live_seconds"]).ToString("yyyy-MM-dd HH:mm:ss");
                         GamePrefs.SetString(PrefId.MSG_SERIAL_GROUP_TIME + item_data.msg_serial_grp + Net.Instance.GetLord().Name, time_check);
@@ -298,7 +301,7 @@ public class SwayPackageCell : UIGridCell
                     }
                 }
 
-                WebCache.Cache.GetTexture(swayContent["notify"][(int)swayContent["product_action_offset"]]["image_url"].ToString(), (t) =>
+                WebCache.Cache.GetTexture(swayContent["notify"][this.itoa(swayContent["product_action_offset"])]["image_url"].ToString(), (t) =>
                 {
                     texBg.Target.mainTexture = t;
                 }
