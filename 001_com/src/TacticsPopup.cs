@@ -173,7 +173,7 @@ public class TacticsPopup : PopupBase {
 					if(i == 2) OnRelease3();
 					return;
 				}
-				++i;
+				if(GetTacticAmount(tac.Type_tactic) > 0) ++i;
 			}
 			
 			if (equipedTactics.Count < 3) {
@@ -254,9 +254,9 @@ public class TacticsPopup : PopupBase {
 
 	public void OnRelease1()
 	{
-		// Slots map to list positions, so removing slot 1 shifts later tactics up; DrawEquiped
+		// Slots map to the shown tactics, so removing slot 1 shifts later tactics up; DrawEquiped
 		// redraws every slot afterward.
-		MsgTactic tactic = equipedTactics.Get(0);
+		MsgTactic tactic = GetShownTactic(0);
 		if(tactic != null) {
 			equipedTactics.Remove(tactic);
 			texEquiped1.Clear();
@@ -270,7 +270,7 @@ public class TacticsPopup : PopupBase {
 	
 	public void OnRelease2()
 	{
-		MsgTactic tactic = equipedTactics.Get(1);
+		MsgTactic tactic = GetShownTactic(1);
 		if(tactic != null) {
 			equipedTactics.Remove(tactic);
 			texEquiped2.Clear();
@@ -283,7 +283,7 @@ public class TacticsPopup : PopupBase {
 	
 	public void OnRelease3()
 	{
-		MsgTactic tactic = equipedTactics.Get(2);
+		MsgTactic tactic = GetShownTactic(2);
 		if(tactic != null) {
 			equipedTactics.Remove(tactic);
 			texEquiped3.Clear();
@@ -294,6 +294,15 @@ public class TacticsPopup : PopupBase {
 		}
 	}
 
+	private MsgTactic GetShownTactic(int slot)
+	{
+		foreach (MsgTactic tac in equipedTactics) {
+			if (GetTacticAmount(tac.Type_tactic) > 0 && slot-- == 0)
+				return tac;
+		}
+		return null;
+	}
+
 	//구매 시 장착 안 되어있으면 자동 장착
 	public void AutoEquip() {
 		int amount = GetTacticAmount (selectTactic.Type_tactic);
@@ -301,7 +310,7 @@ public class TacticsPopup : PopupBase {
 		int i = 0;
 		foreach(MsgTactic tac in equipedTactics){
 			if(tac.Type_tactic == selectTactic.Type_tactic) {
-				ReDrawEquiped(i, amount);
+				DrawEquiped();
 				return;
 			}
 			++i;
@@ -365,8 +374,8 @@ public class TacticsPopup : PopupBase {
 		UILabelEx.SetText(labelName2, string.Empty);
 		UILabelEx.SetText(labelName3, string.Empty);
 		foreach (MsgTactic tac in equipedTactics) {
-			// Tactics with zero owned are skipped and the later ones move up, so a slot image can
-			// differ from its list index used by OnRelease.
+			// Tactics with zero owned are skipped and the later ones move up; OnRelease maps slots
+			// the same way.
 			if(GetTacticAmount(tac.Type_tactic) > 0)
 			{
 				if(i == 0) {
