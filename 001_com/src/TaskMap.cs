@@ -65,9 +65,13 @@ public class TaskMap
 		if (task != null)
 		{
 			this.map.Remove(type.ToText(), id.ToText());
-			// Removes by the stored task's hero id, so the hero index entry goes only when its
-			// task is removed through this method.
-			this.heroMap.Remove(task.Hero_id);
+			// Removes by the stored task's hero id, and only when the hero index entry still
+			// points at this task.
+			MsgTask heroTask;
+			if (this.heroMap.TryGetValue(task.Hero_id, out heroTask) && heroTask == task)
+			{
+				this.heroMap.Remove(task.Hero_id);
+			}
 		}
 	}
 
