@@ -241,8 +241,8 @@ public static class TexLoaderEx {
 			return Cdn.ReplaceVariable(ITEM_URL, string.Format("icon_{0}", rewardType.ToLower()));
 		}else if(rewardType != null && rewardType.Equals("UNIT_ALL")) {
 			return Cdn.ReplaceVariable(ITEM_URL, string.Format("icon_{0}", rewardType.ToLower()));
-		}else if(rewardType != null && rewardType.Equals("BUFF")) {
-			// BUFF needs a non-null rewardId, which is not checked here; type "BUFF" with id "ATK"
+		}else if(rewardType != null && rewardType.Equals("BUFF") && rewardId != null) {
+			// BUFF with a null rewardId falls through to the generic lookup; type "BUFF" with id "ATK"
 			// gives "icon_buff_atk".
 			return Cdn.ReplaceVariable(ITEM_URL, string.Format("icon_{0}_{1}", rewardType.ToLower(), rewardId.ToLower()));
 		}else if(rewardType != null && rewardType.Equals("FAME")) {
