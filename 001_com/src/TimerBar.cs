@@ -69,7 +69,7 @@ public class TimerBar : MonoBehaviour {
     // Seconds to ticks at 10,000,000 ticks per second, so 60 s gives 600,000,000.
     this.freeTick = freeSec * 10000000;
     if (data == null) {
-      ActionEx.CallAfterRelease(ref freeCallback);
+      ActionEx.CallAfterRelease(ref this.freeCallback);
     }
   }
 
