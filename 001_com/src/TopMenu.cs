@@ -128,8 +128,10 @@ public class TopMenu : MonoBehaviour {
 		// is not ready yet.
 		Refresh ();
 
-		List<MsgShopLabel> labels = Net.Instance.GetShopLabels ();
-		SetShopLabels (labels);
+		if (Net.Instance != null) {
+			List<MsgShopLabel> labels = Net.Instance.GetShopLabels ();
+			SetShopLabels (labels);
+		}
 
 		buttons.SetCallback ("gold_button", OnGold);
 		buttons.SetCallback ("food_button", OnFood);
