@@ -43,9 +43,11 @@ public class TopView : MonoBehaviour {
 		UILabelEx.SetText(level, "Lv "+lord.Level);
 		UIProgressBarEx.SetValue(exp, lord.Fame, lord.Fame_max);
 		UILabelEx.SetText(userName, lord.Name);
-		// At zero morale the grid is left as it was, so icons from an earlier Set stay on screen.
+		// At zero morale the grid is emptied, so icons from an earlier Set do not stay on screen.
 		if (lord.Morale > 0) {
 			morale.SetDummyModel(Mathf.Min(lord.Morale, MORALE_MAX));
+		} else {
+			morale.SetDummyModel(0);
 		}
 		// Example: Morale 6 shows 4 icons and a bonus of 2; Morale 4 shows 4 icons and hides the
 		// bonus.
