@@ -251,6 +251,7 @@ public class TrainSelectPopup : PopupBase {
 
             cell.toggle.value = true;
             selectedHero_id = cell.Hero.Id;
+            selectedCell = cell.Hero;
         }
 
         // 아무것도 선택 안되어있으면 시작 버튼 비활성화
@@ -353,7 +354,7 @@ public class TrainSelectPopup : PopupBase {
                     return;
                 }
 
-                // selectedCell has to be set by OnTrainHeroSelect first, or this line throws.
+                // selectedCell is set by OnTrainHeroSelect or OnTrainHeroSelected.
                 Net.Instance.GetTrainInfo(this.selectedCell.Id, (MsgHeroTraininfoResponse trainInfo) => {
 
                         TrainData tData = new TrainData(this.selectedCell, trainInfo);
@@ -428,24 +429,27 @@ public class TrainSelectPopup : PopupBase {
 	}
 
 	/// <summary>
-	/// Uses trainTask as set by the last SetContents; the hero list is refreshed on either outcome.
+	/// Fetches the tasks again to find the running train task; the hero list is refreshed on either outcome.
 	/// </summary>
 	public void CompleteTask() {
 		HeroMap heroMap = Net.Instance.GetHeroes();
-		Net.Instance.CompleteTrainTask(trainTask, (MsgTaskTrainResponse res) => {
-			CheckMission(delegate() {
+		Net.Instance.GetTasks((TaskMap tasks) => {
+			trainTask = tasks.GetOne(TaskType.TRAIN);
+			Net.Instance.CompleteTrainTask(trainTask, (MsgTaskTrainResponse res) => {
+				CheckMission(delegate() {
+					RefreshSeed(heroMap.GetHeroes());
+					this.bTraining = false;
+					EventComponent.SendEvent("popup.open_start", null);
+					unselText.SetActiveEx (true);
+					unselBaner.SetActiveEx (true);
+					
+				});
+			}, (int c, string m, string mc) => {
 				RefreshSeed(heroMap.GetHeroes());
 				this.bTraining = false;
 				EventComponent.SendEvent("popup.open_start", null);
-				unselText.SetActiveEx (true);
-				unselBaner.SetActiveEx (true);
-				
 			});
-		}, (int c, string m, string mc) => {
-			RefreshSeed(heroMap.GetHeroes());
-			this.bTraining = false;
-			EventComponent.SendEvent("popup.open_start", null);
-		});
+		}, null);
 	}
 
 	/// <summary>
