@@ -59,9 +59,9 @@ public class TransitionPopup : PopupBase
     {
         data = seed as TransitionPopupData;
 
-        // When showHero is false, a random hero is shown. When true, the hero view is hidden and a
+        // When showHero is true, a random hero is shown. When false, the hero view is hidden and a
         // random prefab from TransitionTable is loaded in its place.
-        if (showHero == false)
+        if (showHero)
         {
             heroOverview.SetActiveEx(true);
             heroOverview.LoadRandom(callback);
@@ -103,9 +103,8 @@ public class TransitionPopup : PopupBase
         base.Update();
         if (timer > 0) {
             timer -= RealTime.deltaTime;
-            // The timer counts down from DURATION, so this check only passes in the first frame,
-            // when one frame's delta of zero leaves it at DURATION.
-            if (timer >= DURATION) {
+            // The timer counts down from DURATION; the close check runs once it has run out.
+            if (timer <= 0) {
                 OnCloseEvent();
             }
         }
@@ -125,7 +124,7 @@ public class TransitionPopup : PopupBase
     {
         // Closing is never allowed before the new scene has loaded.
         if (sceneLoaded == false) return;
-        if(timer >= DURATION || data.autoClose)
+        if(timer <= 0 || data.autoClose)
         {
             Close();
         }
