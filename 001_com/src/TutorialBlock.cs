@@ -17,7 +17,7 @@ public class TutorialBlock : MonoBehaviour {
 		tutorialCam.enabled = visible;
 		UICamera.fallThrough = visible ? this.gameObject : null;
 		foreach(var cam in cams){
-			cam.enabled = !visible;
+			if (cam != tutorialCam) cam.enabled = !visible;
 		}
 	}
 	
@@ -31,7 +31,7 @@ public class TutorialBlock : MonoBehaviour {
 	[valvanor.type.NoObfuscate]
 	public void OnFakeButton(){
 		// actualButton is never assigned in this class.
-		actualButton.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+		if (actualButton != null) actualButton.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
 		SetVisible(false);
 	}
 	
