@@ -271,7 +271,7 @@ public class TutorialManager : Singleton<TutorialManager> {
 	public bool IsUnlocked(object key) {
 		if (key == null) return false;
 		var strKey = key.ToString();
-		return Net.Instance.IsUnlocked(strKey.ToString()) || !TestConf.TUTORIAL;
+		return unlocked.Contains(strKey) || Net.Instance.IsUnlocked(strKey.ToString()) || !TestConf.TUTORIAL;
 	}
 
     private readonly HashSet<string> unlocked = new HashSet<string>();
@@ -670,7 +670,7 @@ public class TutorialManager : Singleton<TutorialManager> {
 		string[] ids = a.param.Split(new char[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries);
 		if (ids.IsNotEmpty()) {
 			unlocked.AddAll(ids);
-			// IsUnlocked reads the lord's unlocked buttons, which the server keeps.
+			// IsUnlocked reads these ids and the lord's unlocked buttons, which the server keeps.
 			Net.Instance.UnlockButton(ids, null, null);
 		}
 		if (sendEvent) {
@@ -764,8 +764,8 @@ public class TutorialManager : Singleton<TutorialManager> {
                                     log.Info("suffix : {0}",StringEx.GetSuffixNumber(depamtnt[1]));
                                     log.Info("MAX : {0}% : {1} {2}", e.hero.Hero_before.Hp.ToString(), depamtnt[1], e.hero.Hero_before.Hp / 100f * StringEx.GetSuffixNumber(depamtnt[1]));
                                     log.Info("Before HP : {0}", e.hero.Hero_before.Hp);
-                                    log.Info("After HP : {1}", e.hero.Hero_after.Hp);
-                                    log.Info("Current HP : {2}", e.hp);
+                                    log.Info("After HP : {0}", e.hero.Hero_after.Hp);
+                                    log.Info("Current HP : {0}", e.hp);
 								}
 							}
 						}
@@ -847,10 +847,11 @@ public class TutorialManager : Singleton<TutorialManager> {
                 }
 			case "C_MainQuestEnd":
 				if (proceedQuestNum == -1) {
-					// The first check fetches the number and returns false. Only the error
-					// callback requests a recheck.
+					// The first check fetches the number and returns false. Both callbacks
+					// request a recheck.
 					Net.Instance.GetMainQuestNum(delegate (int num) {
 						proceedQuestNum = num;
+						Refresh();
 					}, delegate  (int code, string msg, string msg_code) {
 						Refresh();
 					});
@@ -1740,7 +1741,8 @@ public class TutorialManager : Singleton<TutorialManager> {
 		} else if (a.target.EqualsEx("spawn")) {
 			SpawnManager field = Object.FindObjectOfType<SpawnManager>();
 			var spawn = field == null ? null : field.SpawnList.FindEx(s => s.data.Type_location.StartsWith(a.param));
-			var go = spawn == null? null : spawn.GetComponentInChildren<UIEventTrigger>().gameObject;
+			var spawnTrigger = spawn == null? null : spawn.GetComponentInChildren<UIEventTrigger>();
+			var go = spawnTrigger == null? null : spawnTrigger.gameObject;
 			if (go == null || go.GetComponent<UIEventTrigger>() == null) {
 				actionsNotBegun.Add(a);
 			} else {
