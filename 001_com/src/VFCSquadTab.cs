@@ -107,6 +107,7 @@ public class VFCSquadTab : UITab, HeroSelectCallback
 		defenseHeroes_now = new List<MsgHero>(vfcData.Heroes);
 		defenseHeroes.AddRange(vfcData.Extra_heroes);
 		defenseHeroes_now.AddRange(vfcData.Extra_heroes);
+		defenseHeroes_BackUp.AddRange(defenseHeroes);
 
 		// slot_ids_now is the same list object as vfcData.Slot_ids, so the AddRange below also
 		// grows vfcData.Slot_ids.
@@ -361,6 +362,7 @@ public class VFCSquadTab : UITab, HeroSelectCallback
 		commandSelectMode = false;
 		defenseView.ChangeMode(!commandSelectMode);
 		buttons.GetButton(COMMAND_BUTTON).gameObject.SetActive(true);
+		buttons.GetButton(COMMAND_BUTTON).isEnabled = true;
 		SetInfoView(null);
 	}
 
