@@ -87,7 +87,7 @@ public class VisitorCell : valvanor.ngui.UIGridCell {
 		starBonus.SetText(string.Format("(+{0})", visitor.Personal_card_grade_bonus));
 		
         // A random hero of the visitor's top grade is picked for display; with no hero of that
-        // grade the index stays 0, and heros[0] would then throw when a hero is loaded.
+        // grade no hero is loaded.
         var heros = visitor.Visitor_heroes.FindAll(h => h.Grade == visitor.Type_card_grade_max);
 		var randomHero = 0;
 		if(heros.IsNotEmpty())
@@ -97,7 +97,7 @@ public class VisitorCell : valvanor.ngui.UIGridCell {
         if (visitor.Visitor_id == "CITYGUARDS") {
             visit_switch.Set("Stay");
             spine_view.ToNormalColor();
-            if (load) {
+            if (load && heros.IsNotEmpty()) {
                 hero_spine.Load(heros[randomHero].Card_id, true,s=> {
                     s.FlipX(true);
 					s.StopClip();
@@ -109,7 +109,7 @@ public class VisitorCell : valvanor.ngui.UIGridCell {
             //게시판                
             visit_switch.Set("Visiting");
             spine_view.ToNormalColor();
-            if (load) {
+            if (load && heros.IsNotEmpty()) {
                 hero_spine.Load(heros[randomHero].Card_id, true, s => {
                     s.FlipX(true);
 					s.StopClip();
