@@ -83,11 +83,15 @@ public class VisitorSelTab : UITab
 
     /// <summary>
     /// selectedVisitor is set only by CloseCell, so a change event arriving before any cell is
-    /// chosen finds it null.
+    /// chosen is ignored.
     /// </summary>
     private void OnVisitorChanged(object param)
     {
         MsgVisitor visitor = param as MsgVisitor;
+        if (selectedVisitor == null)
+        {
+            return;
+        }
         // The stored copy is replaced only when the change is for the selected visitor.
         if (selectedVisitor.Visitor_id == visitor.Visitor_id)
         {
