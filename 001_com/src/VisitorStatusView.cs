@@ -18,9 +18,9 @@ public class VisitorStatusView : MonoBehaviour
         if (data.GetStatus() == VisitorStatus.Visiting)
         {
             TimerData timer = LocalTime.GetTimer(data);
-            // When the time left is below this tick threshold the view shows Stay and runs no
+            // When the time left is above this tick threshold the view shows Stay and runs no
             // countdown.
-            if(timer.GetTimeLeftTick() < 360000000000000L)
+            if(timer.GetTimeLeftTick() > 360000000000000L)
             {
                 statusSwitch.Set(VisitorStatus.Stay);
             }
