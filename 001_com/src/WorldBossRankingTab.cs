@@ -82,6 +82,7 @@ public class WorldBossRankingTab : UITab {
     
     void OnNext() {
 		rankBegin += ROW;
+		buttons.GetButton (PREV_BUTTON).SetButtonActive (rankBegin > 1);
         Refresh();
 	}
     
