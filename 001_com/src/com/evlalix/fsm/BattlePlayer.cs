@@ -619,7 +619,7 @@ public class BattlePlayer : MonoBehaviour {
                     }
                 }
             } else {
-                this.playTurnsCallback();
+                ActionEx.CallAfterRelease(ref this.playTurnsCallback);
             }
         }
     }
