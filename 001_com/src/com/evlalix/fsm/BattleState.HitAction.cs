@@ -166,7 +166,7 @@ namespace com.evlalix.fsm
                 curHitCount = 0;
                 initialFlip = skel.GetFlipX();
                 // face target
-                if (GetTargetObj(0) != GetActorObj())
+                if (GetTargetObj(0) != null && GetTargetObj(0) != GetActorObj())
                 {
                     float delta = skel.transform.position.x - GetTargetObj(0).transform.position.x;
                     skel.FlipX(delta < 0);
@@ -253,7 +253,17 @@ namespace com.evlalix.fsm
             catch (Exception e)
             {
                 Debug.LogError(e.Message + "\n" + e.StackTrace);
-                OnActionEnd();
+                this.hitEnd = true;
+                this.focusEnd = true;
+                try
+                {
+                    OnActionEnd();
+                }
+                catch (Exception e2)
+                {
+                    Debug.LogError(e2.Message + "\n" + e2.StackTrace);
+                    endCallback.Call();
+                }
             }
         }
 
