@@ -36,11 +36,11 @@ public class SpineAttack {
   }
 
   public void SetSkillLayer(bool skill) {
-    // Skill layering draws on bg1 above normal attacks on bg5; all three values get +1.
+    // Skill layering draws on bg1 above normal attacks on bg5; both order values get +1.
     int order = skill ? 10 : 3;
     string bgSortlayer = skill ? "bg1" : "bg5";
     int baseOrder = skill ? 3200 : 3100;  // Friend 3300~3599, enemy 3000~3299
-    skel.SetRenderOrder(bgSortlayer+1, order+1, baseOrder+1);
+    skel.SetRenderOrder(bgSortlayer, order+1, baseOrder+1);
   }
 
   public void Play(string animId) {
