@@ -153,7 +153,8 @@ namespace com.evlalix.network
 					|| this.exploreBossDoneRes != null
 					|| this.exploreDevanDoneRes != null
 					|| this.missionDoneRes != null
-					|| this.randomShipDoneRes != null;
+					|| this.randomShipDoneRes != null
+					|| this.battleTowerDoneRes != null;
 		}
 		public List<MsgRewardGain> RewardGains {
 			get {
