@@ -97,15 +97,15 @@ namespace com.evlalix.network
 			if(0 < stageId && stageId <= 10) {
 				AREAID = ADELLAN.ToString();
             } else if(10 < stageId && stageId <= 20) {
-                AREAID = ADELLAN.ToString();
+                AREAID = LYNN.ToString();
             } else if(20 < stageId && stageId <= 30) {
-                AREAID = ADELLAN.ToString();
+                AREAID = PHANTEIM.ToString();
             } else if(30 < stageId && stageId <= 40) {
-                AREAID = ADELLAN.ToString();
+                AREAID = WINCHESTER.ToString();
             } else if(40 < stageId && stageId <= 50) {
-                AREAID = ADELLAN.ToString();
+                AREAID = CHAOS.ToString();
             } else if(50 < stageId && stageId <= 60) {
-                AREAID = ADELLAN.ToString();
+                AREAID = GRAVEYARD.ToString();
             } else {
 				valvanor.log.Assert.log.Warn("ExploreAreaId field id range exception");
 				return AREAID;
