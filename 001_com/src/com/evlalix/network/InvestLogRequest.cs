@@ -20,6 +20,8 @@ namespace com.evlalix.network
         {
             // Server times in each history entry are turned into local time before any handler
             // sees them.
+            if (payload.Histories == null)
+                payload.Histories = new System.Collections.Generic.List<MsgVisitorHistory>();
             payload.Histories.ForEach(h=> { LocalTime.ToLocalTime(h); });
         }
     }
