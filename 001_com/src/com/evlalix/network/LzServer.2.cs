@@ -780,7 +780,7 @@ namespace com.evlalix.network
         }
 
         public void GetPackageList(int clientVer, int resVer,string resType, Action<MsgPackageIndex2Response> callback, ErrorCallback errorCallback = null) {
-            new PackageListRequest(this, clientVer, resVer, resType).Send(callback, OpenErrorPopup);
+            new PackageListRequest(this, clientVer, resVer, resType).Send(callback, (c, m, mc) => OpenErrorPopup(c, m, mc, errorCallback));
         }
 
         public MsgVip GetVip() {
