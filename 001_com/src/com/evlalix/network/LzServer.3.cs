@@ -121,7 +121,7 @@ namespace com.evlalix.network {
 				int num = (main_quest == null) ? 0 : valvanor.util.StringUtil.GetSuffix(main_quest.Quest_id);
 				callback.Call(num);
 				AddEvent("tutorial.trigger");
-			});
+			}, errorCallback);
 		}
 
 		/// <summary>
