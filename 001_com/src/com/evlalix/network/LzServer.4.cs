@@ -114,7 +114,9 @@ namespace com.evlalix.network {
 		}
 
 		public void GetLordHeroes(string lordId, System.Action<MsgLegionCheckResponse> callback, ErrorCallback errorCallback = null) {
-			new LordHeroListRequest (this, lordId).Send (callback, OpenErrorPopup);
+			new LordHeroListRequest (this, lordId).Send (callback, (c, m, mc) => {
+				OpenErrorPopup(c, m, mc, errorCallback);
+			});
 		}
 		#endregion
 
@@ -512,12 +514,12 @@ namespace com.evlalix.network {
 						}
 					});
 
-					// foundFort is not reset here. It still holds the result from the myLegion
-					// pass, and when that pass found the fort, the Carrier and Outpost search
-					// below is skipped. A type_fort other than "carrier" is filed under Outpost.
+					// foundFort is reset here as well, before the Carrier and Outpost search.
+					// A type_fort other than "carrier" is filed under Outpost.
 					conquestOffense.Update((d)=>{
 						bool isCarr = false;
 						bool isOutpost = false;
+						foundFort = false;
 						foreach(var pair in d.Carrier) {
 							if(pair.Key == fortId) {
 								pair.Value.Add(res.Fort);
@@ -735,10 +737,10 @@ namespace com.evlalix.network {
 
 		// use Area_id
 		public void GetExploreArea(string areaId, System.Action<MsgAreaSimple> callback, ErrorCallback errorCallback = null) {
-			// On a cache miss, or when the area is not in the cached list, this invalidates the
-			// map, re-enters it and retries itself. The retry passes no errorCallback, so a
-			// failure during the retry goes to the default error popup. The retry repeats as long
-			// as the server keeps returning a map without that area and the id is not OVERVIEW.
+			// On a cache miss this invalidates the map, re-enters it and retries itself. The retry
+			// passes no errorCallback, so a failure during the retry goes to the default error
+			// popup. When the area is not in the cached list, the map is re-entered once and the
+			// callback receives the area from the new map, or null when it is still missing.
 			GetMap(mapMode, (TimeLimitData<MsgLandIndex2Response> map_info) => {
 				if(map_info.IsValid()) {
 					MsgAreaSimple area = map_info.Get().Area_simples.Find((area2) => { return area2.Area_id == areaId; });
@@ -749,7 +751,7 @@ namespace com.evlalix.network {
 					} else {
 						map_info.Invalidate(false);
 						EnterExploreMap(mapMode, (res) => {
-							GetExploreArea(areaId, callback);
+							callback.Call(res.Area_simples.Find((area2) => { return area2.Area_id == areaId; }));
 						});
 					}
 				}
@@ -772,7 +774,7 @@ namespace com.evlalix.network {
 					} else {
 						map_info.Invalidate(false);
 						EnterExploreMap(mapMode, (res) => {
-							GetExploreArea2(areaId, mapMode, callback);
+							callback.Call(res.Area_simples.Find((area2) => { return area2.Area_id == areaId; }));
 						});
 					}
 				}
