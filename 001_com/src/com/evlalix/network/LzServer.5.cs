@@ -50,14 +50,14 @@ namespace com.evlalix.network {
 
 		// 콜로세움
 		public void GetColosseum(Action<MsgColosseum> callback, ErrorCallback errorCallback = null) {
-			// A cached colosseum is returned with no request. Note that errorCallback is not
+			// A cached colosseum is returned with no request. Note that errorCallback is
 			// passed on to the refresh.
 			if (colosseum.IsValid()) {
 				callback.Call(colosseum.Get());
 			} else {
 				GetColosseumIndex(res => {
 					callback.Call(res.Colosseum);
-				});
+				}, errorCallback);
 			}
 		}
 
