@@ -521,9 +521,8 @@ namespace com.evlalix.network{
 					SetScene(res.Scene);
 					SetHeroSearchOptions(res.Tavern);
 
-					// building is null when the id is not cached, and this line then throws after
-					// the state above was applied.
-					TrackEvent(TrackCategory.BUILDING, TrackEventName.LEVEL_UP, building.Name, res.Building.Level);
+					// building is null when the id is not cached; the target id is tracked instead.
+					TrackEvent(TrackCategory.BUILDING, TrackEventName.LEVEL_UP, building != null ? building.Name : task.Target_id, res.Building.Level);
 					
 					callback.Call(res);
 				}), delegate(int c, string m, string mc) {
