@@ -640,7 +640,10 @@ namespace com.evlalix.network
             {
                 this.ResetHeroesHp(res.Heroes);
                 callback.Call(res);
-            }, new ErrorCallback(this.OpenErrorPopup));
+            }, delegate(int c, string m, string mc)
+            {
+                OpenErrorPopup(c, m, mc, errorCallback);
+            });
         }
 
         public void ScoutArena(string targetId, Action<MsgArenaScoutResponse> callback, ErrorCallback errorCallback = null)
