@@ -160,10 +160,13 @@ public partial class LzServer : UnityEngine.MonoBehaviour, INetLayer {
     public void OpenLPBox(int count, System.Action<MsgFriendLppickResponse> callback, ErrorCallback errorCallback = null) {
         new OpenLPBoxRequest( this, count ).Send(delegate(MsgFriendLppickResponse res) { 
         	SetLord( res.Lord, "OPEN_LPBOX" );
-            // Only the first reward is checked, so the inventory is refreshed only when that one
-            // is an item; Rewards must hold at least one entry, or the index throws.
-            if ( res.Rewards[0].Type_reward == "ITEM" ) {
-                inven.Invalidate();
+            // The inventory is refreshed when any of the rewards is an item; Rewards must hold at
+            // least one entry, or the index below throws.
+            foreach ( var reward in res.Rewards ) {
+                if ( reward.Type_reward == "ITEM" ) {
+                    inven.Invalidate();
+                    break;
+                }
             }
             callback.Call( res );
             TrackEvent(TrackCategory.FRIEND, TrackEventName.OPEN_LPBOX, res.Rewards[0].Name);
