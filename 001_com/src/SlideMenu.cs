@@ -145,7 +145,7 @@ public class SlideMenu : MonoBehaviour
         IDictionary<string, MsgParty>partys= Net.Instance.GetParties();
         foreach(KeyValuePair<string, MsgParty> e in partys) 
         {
-            if(e.Value.Field_id.IsNotEmpty()) 
+            if(e.Value != null && e.Value.Field_id.IsNotEmpty()) 
             {
                 string fieldnum = e.Value.Field_id;
                 // Ids of two characters or fewer are parsed whole; a non-numeric part makes
