@@ -1248,7 +1248,7 @@ public class TutorialManager : Singleton<TutorialManager> {
 		if (fData == null) {
 			return false;
 		}
-		var fieldId = int.Parse(fData.Field.Field_id);
+		var fieldId = fData.Field.Field_id.GetSuffixNumber();
 		var areaId = ExploreAreaId.GetAreaId(fieldId) ;
 		// Param format is "area_x_stage". Only the last digit of each stage number is compared, so
 		// for example field 23 matches stage part 13.
