@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.Linq;
 using TTypes;
+using UnityEngine;
 using Xunit;
 
 // The chaos cube job: from the city the top menu's account button opens the menu popup, whose chaos
@@ -36,5 +38,26 @@ public class ChaosCubeTests
         Assert.Equal(remains - 1, cube.Cube_remains);
         Assert.Equal(runes - cube.Usual_cost, server.Account.Lord.Rune);
         Assert.Equal(gold + GameServer.Account.ChaosCubeGold, server.Account.Lord.Gold);
+    }
+
+    [Fact]
+    public void TheHelpOfNoCubesFailsNowhere()
+    {
+        var held = new List<MsgChaosCube>(server.Account.ChaosCubes);
+        var errors = new List<string>();
+        LogCallback logged = (text, trace, type) => { if (text.Contains("Exception")) errors.Add(text + "\n" + trace); };
+        server.Account.ChaosCubes.Clear();
+        try {
+            Host.Tap(Host.Find<TopMenu>().buttons, "account");
+            Host.Tap(Host.Shown<MenuPopup>().transform.Find("chaoscube_btn"));
+            ChaosCubePopup cubes = Host.Shown<ChaosCubePopup>();
+            Application.logMessageReceived += logged;
+            Host.Tap(cubes.GetButtonObject(ChaosCubePopup.HELP));
+            for (int i = 0; i < 20; i++) EngineLoop.Frame();
+            Assert.Empty(errors);
+        } finally {
+            Application.logMessageReceived -= logged;
+            server.Account.ChaosCubes.AddRange(held);
+        }
     }
 }
