@@ -70,6 +70,17 @@ public class ChatTests
     }
 
     [Fact]
+    public void TheChannelListShowsTheGlobalChannelFirstByItsName()
+    {
+        Host.Tap(Host.Find<TopMenu>().GetComponentInChildren<ChatLineView>().openButton);
+        var tab = Host.Shown<ChatPopup>().tabs.GetTab<ChannelChatTab>();
+        Host.Tap(tab.channelDropDown.button);
+        ChannelChatCell cell = tab.channelDropDown.grid.GetComponentsInChildren<ChannelChatCell>().First();
+        Assert.Equal(Message.Get("8187"), cell.langName.text);
+        Host.Tap(tab.channelDropDown.button);
+    }
+
+    [Fact]
     public void ALordInALegionPostsInTheLegionTab()
     {
         MsgLegionSingle legion = server.Account.LeadNewLegion("Scribes");
