@@ -387,6 +387,10 @@ namespace com.evlalix.network
 				// lower-cased and parsed as a navigator type. Both names must therefore exist in
 				// those enums.
 				MsgBuilding needBuilding = GetBuilding(EnumClass<BuildingId>.Parse(building.Need_type));
+				// A Need_type that fails to parse means there is no prerequisite building.
+				if (needBuilding == null) {
+					return true;
+				}
 				bool enough = needBuilding.Level >= building.Need_level;
 				if (!enough) {
 					var needBuildingId = EnumClass<NavigatorCondiType>.Parse(needBuilding.Type_building.ToLower());
