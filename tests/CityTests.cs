@@ -159,6 +159,25 @@ public class CityTests
 	}
 
 	[Fact]
+	public void ADevelopmentOfABuildingWithNoPrerequisiteGoesOnToTheHeroChoice()
+	{
+		MsgBuilding farm = server.Account.Buildings.Single(b => b.Type_building == "FARM");
+		farm.Need_type = "";
+		try {
+			Host.ToCity(standIn);
+			city = City();
+			CityInfoPopup info = Tap(CityId.farm);
+			Assert.True(Host.Wait(() => Cells(info).Count == 1));
+			Host.Tap(info.grid.GetCellComponent<CityPopupCell>(0, 0).btn);
+			var tab = (DevTab)Host.Shown<DevPopup>().tabs.GetTab(0);
+			Host.Tap(tab.GetComponent<ButtonHandler>(), "dev_btn");
+			Host.Shown<HeroNewSelectPopup>();
+		} finally {
+			farm.Need_type = "PALACE";
+		}
+	}
+
+	[Fact]
 	public void ThePalacesFinishedDevelopmentEndsWithATapAndRaisesTheLevelTheCitysBackgroundReads()
 	{
 		MsgBuilding palace = server.Account.Buildings.Single(b => b.Type_building == "PALACE");
