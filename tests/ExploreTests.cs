@@ -372,6 +372,30 @@ public class ExploreTests
 	}
 
 	[Fact]
+	public void TheScenesBackButtonLeavesTheMapsArea()
+	{
+		EventComponent.RegisterListener("scene_changing", MakeScene);
+		try {
+			server.Account.Parties.Clear();
+			SlideMenu.GoToStation();
+			Assert.True(Host.Wait(() => Application.loadedLevelName == "explore_map"));
+			var map = Host.Find<ExploreMapScene>();
+			// The scene's own back button, beside its city button.
+			new GameObject("back_btn", typeof(UIButton)).transform.SetParent(map.buttonHandler.transform, false);
+			map.buttonHandler.InitButtons();
+			Assert.True(Host.Wait(() => map.areaGrid.components.Length > 0));
+			ExploreAreaCell first = map.areaGrid.GetCellComponent<ExploreAreaCell>(0, 0);
+			Host.Tap(first.button);
+			Assert.True(Host.Wait(() => ExploreMapScene.areaId == first.Area.Area_id && map.stageCell[2].title.text != ""));
+			Host.Tap(map.buttonHandler, "back_btn");
+			Assert.True(Host.Wait(() => ExploreMapScene.areaId == "OVERVIEW"));
+			Assert.Equal("explore_map", Application.loadedLevelName);
+		} finally {
+			EventComponent.DeregisterListener("scene_changing", MakeScene);
+		}
+	}
+
+	[Fact]
 	public void TheRetreatButtonCallsThePartyHomeToTheCity()
 	{
 		EventComponent.RegisterListener("scene_changing", MakeScene);
