@@ -38,6 +38,22 @@ public class ConnectedRewardTests
     }
 
     [Fact]
+    public void TheLordsGradeIsShownWhenTheServerSendsNoBoxesOfAnother()
+    {
+        server.Account.TimeBoxDue = System.DateTime.UtcNow.AddMinutes(10);
+        MsgVipTimeboxInfo top = server.Account.TimeBoxes.Single(t => t.Reward_grade == "SS");
+        server.Account.TimeBoxes.Remove(top);
+        try {
+            Host.ToCity(standIn);
+            Host.Tap(Host.Find<TopMenu>().buttons, "daily_btn");
+            ConnectedRewardPopup popup = Host.Shown<ConnectedRewardPopup>();
+            Assert.Equal(0, popup.tabs.tabs.IndexOf(popup.tabs.GetActiveTab()));
+        } finally {
+            server.Account.TimeBoxes.Add(top);
+        }
+    }
+
+    [Fact]
     public void TheDueBoxIsTakenOnceTheChatHasToldIt()
     {
         server.Account.TimeBoxDue = System.DateTime.UtcNow;
