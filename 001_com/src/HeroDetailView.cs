@@ -157,11 +157,11 @@ public class HeroDetailView : MonoBehaviour
 
 	void OnProtect()
 	{
-		// Requests the opposite of the current protect flag; the switch is set from the old hero
-		// before the response replaces it.
+		// Requests the opposite of the current protect flag; the response replaces the hero before
+		// the switch is set from it.
 		Net.Instance.ProtectHero(hero.Id, !hero.Is_protected, delegate(MsgHero res) {
-			protect_switch.Set(hero.Is_protected);
 			hero = res;
+			protect_switch.Set(hero.Is_protected);
 		});
 	}
 
