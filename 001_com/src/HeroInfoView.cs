@@ -400,16 +400,16 @@ public class HeroInfoView : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Requests the opposite of the current protection flag. The callback sets the switch from the
-	/// old hero before replacing it with the response.
+	/// Requests the opposite of the current protection flag. The callback replaces the hero with the
+	/// response before setting the switch from it.
 	/// </summary>
 	void OnProtect() {
 		if(hero == null) {
 			return;
 		}
 		Net.Instance.ProtectHero(hero.Id, !hero.Is_protected, delegate (MsgHero res) {
-			protect_switch.Set(hero.Is_protected);
 			this.hero = res;
+			protect_switch.Set(hero.Is_protected);
 		});
 	}
 	
