@@ -89,6 +89,30 @@ public class HeroesTests
     }
 
     [Fact]
+    public void AHeroIsSoldFromTheListLayout()
+    {
+        var held = (MsgHero)server.Account.Heroes[0].Clone();
+        held.Id = "hero-for-sale";
+        server.Account.Heroes.Add(held);
+        // As after a persuade task: the client's hero list is stale until the popup loads it.
+        Net.Instance.GetHeroes().Invalidate();
+        int food = server.Account.Lord.Food;
+        Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.HERO.ToString());
+        HeroSelectPopup list = Host.Shown<HeroSelectPopup>();
+        HeroSelectCell sold = null;
+        Assert.True(Host.Wait(() => {
+            list.selectViewBottom.heroGrid.ForEach<HeroSelectCell>(cell => (sold = cell.Hero != null && cell.Hero.Id == held.Id ? cell : null) == null);
+            return sold != null;
+        }));
+        Host.Tap(sold.button);
+
+        Host.Tap(list.btnSell);
+        Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject(ConfirmPopup.OK));
+        Assert.True(Host.Wait(() => !server.Account.Heroes.Contains(held)));
+        server.Account.Lord.Food = food;
+    }
+
+    [Fact]
     public void AHeroIsTrainedOnAnotherThroughTheTrainPopupsButtons()
     {
         // As the knight hall's train button (BuildingPopup, E_TRAIN) opens it.
