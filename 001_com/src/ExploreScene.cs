@@ -718,7 +718,7 @@ public class ExploreScene : SceneBase {
             //Show Pioneer Clear message
             valvanor.util.TimerControl.CreateTimer(gameObject, ()=> {
                 MsgLandPioneerResponse res = spawnMgr.CurSpawnRes;
-                if(res != null) {
+                if(res != null && res.Gains.IsNotEmpty()) {
                     OnSpawnClear(res.Gains.GetLast().Message);
                 }
                 EnemyAnimByType(field, raid);
