@@ -147,6 +147,22 @@ public class HeroesTests
     }
 
     [Fact]
+    public void AHeroPickedOnTheTrainPopupsOwnGridIsTakenToTraining()
+    {
+        TrainSelectPopup.Open();
+        TrainSelectPopup train = Host.Shown<TrainSelectPopup>();
+        HeroSelectCell cell = null;
+        Assert.True(Host.Wait(() => (cell = train.selectView.heroGrid.GetComponentsInChildren<HeroSelectCell>()
+            .FirstOrDefault(c => c.Hero != null && c.isSelectable)) != null));
+        Host.Tap(cell.button);
+        Assert.True(Host.Wait(() => train.GetButtonObject("confirm_btn").activeInHierarchy));
+        Host.Tap(train.GetButtonObject("confirm_btn"));
+        HeroNewSelectPopup select = Host.Shown<HeroNewSelectPopup>();
+        Assert.True(Host.Wait(() => select.data.type == HERO_SELECT_VIEW_TYPE.TRAIN_CONSUME));
+        Assert.Equal(cell.Hero.Id, ((TrainData)select.data.obj).hero.Id);
+    }
+
+    [Fact]
     public void TheShownHerosUnitGoesUpALevel()
     {
         Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.HERO.ToString());
