@@ -198,7 +198,9 @@ namespace com.evlalix.network
         /// </summary>
         public void GetRaidHistory(string reportId, Action<MsgReportRaidhistoryResponse> callback, ErrorCallback errorCallback = null)
         {
-            new RaidHistoryRequest(this, reportId).Send(callback, OpenErrorPopup);
+            new RaidHistoryRequest(this, reportId).Send(callback, delegate(int c, string m, string mc) {
+                OpenErrorPopup(c, m, mc, errorCallback);
+            });
             
         }
 
