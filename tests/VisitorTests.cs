@@ -80,4 +80,20 @@ public class VisitorTests
 		InvestLogPopup log = Host.Shown<InvestLogPopup>();
 		Assert.True(Host.Wait(() => log.investGrid.components.Length == 2));
 	}
+
+	[Fact]
+	public void AVisitorLeavingWithinTheHourShowsItsCountdown()
+	{
+		Host.Tap(CityTests.City().buttonHandler, CityId.square.ToString());
+		CityInfoPopup info = Host.Shown<CityInfoPopup>();
+		CityPopupCell cell = null;
+		Assert.True(Host.Wait(() => (cell = info.grid.GetCellComponent<CityPopupCell>(0, 0)) != null));
+		Host.Tap(cell.btn);
+		var tab = Host.Shown<VisitorHallPopup>().tabs.GetTab<VisitorSelTab>();
+		Assert.True(Host.Wait(() => tab.visitorGrid.components.Length == 1));
+		Host.Tap(tab.visitorGrid.GetCellComponent<VisitorCell>(0, 0).btn);
+		VisitorStatusView status = Host.Shown<VisitorPopup>().visitorStatus;
+		Assert.Equal(VisitorStatus.Visiting.ToString(), status.statusSwitch.enumType);
+		Assert.NotNull(status.progressUpdater.GetData());
+	}
 }

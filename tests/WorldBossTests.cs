@@ -58,4 +58,22 @@ public class WorldBossTests
 		Assert.Equal(sent, report.Battle_party_attack.Hero_ids);
 		Assert.True(Host.Wait(() => Application.loadedLevelName == "battle"));
 	}
+
+	[Fact]
+	public void TheRankingPagesBackToTheFirstPageAndOnAgain()
+	{
+		WorldBossPopup.Open();
+		WorldBossPopup popup = Host.Shown<WorldBossPopup>();
+		Host.Tap(popup.GetButtonObject(WorldBossPopup.REWARD_BUTTON));
+		var damage = Host.Shown<WorldBossRewardPopup>().tabs.GetTab<WorldBossRankingTab>();
+		Assert.True(Host.Wait(() => damage.topGrid.components.Length == 2));
+		ButtonHandler handler = damage.GetComponent<ButtonHandler>();
+		UIButton prev = handler.GetButton(WorldBossRankingTab.PREV_BUTTON);
+		Host.Tap(handler, WorldBossRankingTab.NEXT_BUTTON);
+		Host.Tap(handler, WorldBossRankingTab.PREV_BUTTON);
+		Assert.True(Host.Wait(() => damage.topGrid.components.Length == 2));
+		Assert.False(prev.isEnabled);
+		Host.Tap(handler, WorldBossRankingTab.NEXT_BUTTON);
+		Assert.True(prev.isEnabled);
+	}
 }
