@@ -159,6 +159,26 @@ public class HireTests
         Assert.Equal(count + bead.Rewards[0].Value, item.Count);
     }
 
+    // A lord with no mastery bead yet: the list comes without beads, and the popup still shows its tab.
+    [Fact]
+    public void TheMasteryPopupShowsWithNoBeadYet()
+    {
+        var beads = server.Account.Mastery.Beads;
+        server.Account.Mastery.Beads = null;
+        try {
+            LeftIconGridCell icon = null;
+            Assert.True(Host.Wait(() => {
+                Host.Find<TopMenu>().left_grid.ForEach<LeftIconGridCell>(c => !(icon = c).mastery_btn.gameObject.activeSelf);
+                return icon != null && icon.mastery_btn.gameObject.activeSelf;
+            }));
+            Host.Tap(icon.mastery_btn);
+            MasteryPopup popup = Host.Shown<MasteryPopup>();
+            Assert.True(Host.Wait(() => popup.tabs.tabs[0].IsVisible()));
+        } finally {
+            server.Account.Mastery.Beads = beads;
+        }
+    }
+
     [Fact]
     public void ATavernSearchBringsBackAHero()
     {
