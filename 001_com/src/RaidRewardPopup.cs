@@ -1,68 +1,99 @@
 using System;
 using System.Collections.Generic;
-using com.evlalix.network;
-using valvanor.ngui;
-using valvanor.log;
-using UnityEngine;
 
 /// <summary>
-/// One row of raid rewards. Basic rows total gold and food across hitCount attacks; special rows
-/// show a single item.
+/// Raid reward popup
 /// </summary>
-public class RaidRewadSet {
-    public E_RAID_REWARD_TYPE eType;
-    public List<MsgReward> listRewards;
-    public int hitCount;
+public class RaidRewardPopup : PopupBase {
+    /// <summary>
+    /// Logger for this popup, shared by all instances.
+    /// </summary>
+    public  static readonly valvanor.log.Loggerx log = valvanor.log.LogManager.GetLogger(typeof(RaidRewardPopup));
 
-    public enum E_RAID_REWARD_TYPE {
-        E_REWARD_BASIC = 0,
-        E_REWARD_SPECIAL,
-        E_REWARD_PERIODIC_CLEAR,
-        E_REWARD_PERIODIC_DAMAGE,
-    }
-}
+    const string REWARD_BUTTON = "btnReward";
+    public RaidData raidData;
+    public                 valvanor.ngui.UIGridLayout rewardGrid;
+    public                 UILabel                  labelDesc;
+    public                 valvanor.scene.ObjSwitch   obj_switch;
 
-public class RaidRewardCell : UIGridCell {
-    public static readonly Loggerx log = LogManager.GetLogger(typeof(RaidRewardCell));
-
-    public valvanor.scene .ObjSwitch rewardSwitch;
-    public UILabel name;
-    public UILabel food;
-    public UILabel gold;
-
-    public RewardItem item;
-
-    protected override void InitCell(System.Object val) {
-        RaidRewadSet rewardSet = (RaidRewadSet)val;
-        if (rewardSet.eType == RaidRewadSet.E_RAID_REWARD_TYPE.E_REWARD_BASIC) {
-            rewardSwitch.Set ("basic");
-            // Only the first GOLD and first FOOD entries are shown. If one is missing, its label
-            // keeps whatever it showed before.
-            name.SetText (Message.Get ("ATTACK_ROUND", Net.Instance.GetLord ().Name, rewardSet.hitCount));
-            MsgReward gain = GetReward (rewardSet, "GOLD");
-            if (gain != null) {
-                this.gold.SetNumber (gain.Value);
-            }
-            gain = GetReward (rewardSet, "FOOD");
-            if (gain != null) {
-                this.food.SetNumber (gain.Value);
-            }
-        } else {
-            rewardSwitch.Set ("special");
-            // A special set must hold at least one reward; only the first one is shown.
-            MsgReward gain = rewardSet.listRewards.Get (0);
-            name.SetText (gain.Title);
-            item.SetReward (gain);
-        }
+    protected override void Init(UIWindow window) {
+        window.AddCallback(REWARD_BUTTON, OnReward);
     }
 
-    protected MsgReward GetReward(RaidRewadSet rewardSet, string type) {
-        for (int i = 0; i < rewardSet.listRewards.Count; i++) {
-            MsgReward gain = rewardSet.listRewards.Get (i);
-            if (gain.Type_reward == type) {
-                return gain;
+    protected override void PreOpen() {        
+    }
+
+    protected override void PreClose() {        
+    }
+
+    protected override void PostOpen() {        
+    }
+
+    protected override void SetContentsLazy() {        
+    }
+
+    /// <summary>
+    /// The seed must be a RaidData, as built by Open; any other type throws on the cast.
+    /// </summary>
+    protected override void GetContents(object seed, Action callback) {
+        raidData = (RaidData)seed;
+        callback();
+    }
+
+    protected override void SetContents() {
+        // Status "FLEE" wins over any result type. With status "REWARD", only "LOSE" and "WIN"
+        // switch the view, so any other value leaves the switch and label unchanged.
+        if (raidData.raidInfo.Status_raid == "FLEE") {
+            obj_switch.Set("flee");
+            labelDesc.SetText(Message.Get("1486"));
+        } else if (raidData.raidInfo.Status_raid == "REWARD") {
+            if (raidData.raidInfo.Type_raid_result == "LOSE") {
+                obj_switch.Set("lose");
+                labelDesc.SetText(Message.Get("3241"));
+            } else if (raidData.raidInfo.Type_raid_result == "WIN") {
+                obj_switch.Set("win");
+                labelDesc.SetText(Message.Get("3221"));
             }
         }
-        return null;
+
+        // Each server reward gets its own set of exactly one entry, always typed special, so the
+        // grid shows one cell per reward.
+        List<RaidRewadSet> rewardSetList = new List<RaidRewadSet>();
+        foreach (var reward in raidData.raidInfo.Rewards) {
+            RaidRewadSet newReward = new RaidRewadSet {
+                listRewards = new List<MsgReward>(),
+                eType = RaidRewadSet.E_RAID_REWARD_TYPE.E_REWARD_SPECIAL
+            };
+            newReward.listRewards.Add(reward);
+
+            rewardSetList.Add(newReward);
+        }
+        rewardGrid.SetModel(this, rewardSetList);
+
+        // With no rewards the button is hidden, and the popup is left to be closed some other way.
+        bool active = rewardSetList.Count > 0;
+        window.GetButton(REWARD_BUTTON).gameObject.SetActive(active);
     }
+
+    protected override void PostClose() {
+        // Runs after closing so the alert state is fetched again once the raid rewards have been
+        // handled.
+        com.evlalix.network.Net.Instance.RefreshAlert();
+    }
+
+    /// <summary>
+    /// Only resInfo drives the display; res is stored on RaidData but SetContents never reads it.
+    /// </summary>
+    public static void Open(MsgLegionRaidrewardResponse res, MsgLegionRaidinfoResponse resInfo, Action<RaidRewardPopup> callback) {
+        RaidData data = new RaidData();
+        data.raidInfo = resInfo;
+        data.reward = res;
+        PopupManager.Open(data, callback);
+    }
+
+    public void OnReward() {
+        Close();
+    }
+
+    protected override void OnFocusImpl(bool focus, object triggerObj) {}
 }
