@@ -3,7 +3,7 @@ using input.ex;
 using UnityEngine;
 using Xunit;
 
-// Faults that stopped jobs (issue 12): the start run flat out (--pace off) to the city, and the
+// Faults that stopped jobs: the start run flat out (--pace off) to the city, and the
 // device's back key there, which the input poller hands to the screen or the popup on top; the
 // count of free developers that the development tab and its develop button read.
 [Collection("UnityEngine")]

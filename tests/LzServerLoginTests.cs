@@ -5,7 +5,7 @@ using TTypes;
 using UnityEngine;
 using Xunit;
 
-// Issue 7: a guest signs in on the platform, then the network layer LzServer takes the planet list,
+// A guest signs in on the platform, then the network layer LzServer takes the planet list,
 // signs up on the planet and logs in against the server stand-in, as the login scene drives it.
 [Collection("UnityEngine")]
 public class LzServerLoginTests

@@ -2,7 +2,7 @@ using input.ex;
 using UnityEngine;
 using Xunit;
 
-// Issue 4: a popup of the sources opens through PopupManager from its view, a
+// A popup of the sources opens through PopupManager from its view, a
 // click on its button runs the popup's handler, and the popup closes and calls back.
 [Collection("UnityEngine")]
 public class PopupManagerTests

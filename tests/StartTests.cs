@@ -3,8 +3,8 @@ using com.evlalix.network;
 using UnityEngine;
 using Xunit;
 
-// The start, run against the server stand-in: from splash to download (issue 2), and, on a device
-// that ran before, on through download and login to the city (issue 7); a data folder keeps its account.
+// The start, run against the server stand-in: from splash to download, and, on a device
+// that ran before, on through download and login to the city; a data folder keeps its account.
 [Collection("UnityEngine")]
 public class StartTests : IDisposable
 {
