@@ -125,9 +125,9 @@ public class LordRankView : MonoBehaviour {
 			lord_grid_me.SetActiveEx(false);
 		}
 
-		// PAGE_SIZE ranks are asked for; btr handles the reply. The "me" view always sends league
+		// PAGE_SIZE ranks are asked for; OnLordRank handles the reply. The "me" view always sends league
 		// 0 and rankStart_me.
-		Net.Instance.GetLordRank( ranker_type == RANKER_TYPE.ALL ? rankStart_all : rankStart_me , leagueNumber, PAGE_SIZE,btr);
+		Net.Instance.GetLordRank( ranker_type == RANKER_TYPE.ALL ? rankStart_all : rankStart_me , leagueNumber, PAGE_SIZE,OnLordRank);
 	}
 	void SetScrollLord()
 	{
@@ -303,7 +303,7 @@ public class LordRankView : MonoBehaviour {
 		obj_btns.SetActiveEx(false);
 	}
 
-	void btr(MsgRankingLordResponse res)
+	void OnLordRank(MsgRankingLordResponse res)
 	{
 		data = res;
 		// A reply with no rows clears the active grid and shows the "no rank" text with the paging

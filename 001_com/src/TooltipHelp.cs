@@ -67,10 +67,10 @@ public class TooltipHelp : MonoBehaviour {
 		bIsPopup = true;
 	}
 
-	private static System.Predicate<TooltipBox> bfs =(box) => {
+	private static System.Predicate<TooltipBox> isActiveBox =(box) => {
 		return box.IsActiveBox();
 	};
 	internal TooltipBox GetActiveBox() {
-		return boxes.FindEx(bfs);
+		return boxes.FindEx(isActiveBox);
 	}
 }
