@@ -126,9 +126,9 @@ public class CleanupResultPopup : PopupBase
 			Sway.trackEvent ("get_reward", arg);
 			Singleton<AudioTable>.Instance.Play("BattleResultPopup.win");
 			resultAnim.Rewind();
-			// dpy runs when the animation signals, which starts SetView and the rest of the
+			// OnResultAnimEnd runs when the animation signals, which starts SetView and the rest of the
 			// sequence.
-			resultAnim.PlayEx(dpy);
+			resultAnim.PlayEx(OnResultAnimEnd);
 			NGUIEx.PlayUI(partcleSuccess);
 			var areaId = data.field.Field_id.GetSuffixNumber();
 			UILabelEx.SetText(labelName, "{0} {1}", data.field.Name, (data.field.Field_id.GetSuffixNumber()-1)%10+1);
@@ -250,7 +250,7 @@ public class CleanupResultPopup : PopupBase
 			PopupManager.Open<CleanupResultPopup>(data, callback);
 		}
 
-		private void dpy(string s)
+		private void OnResultAnimEnd(string s)
 		{
 			SetView();
 		}

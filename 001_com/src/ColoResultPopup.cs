@@ -119,7 +119,7 @@ public class ColoResultPopup : PopupBase
         float time;
         this.battleCounting.SetActiveEx(true);
         time = 5.0f;
-        timerCtl = valvanor.util.TimerControl.CreateTimer(this.gameObject, clo, time);
+        timerCtl = valvanor.util.TimerControl.CreateTimer(this.gameObject, OnCloseTimer, time);
         timerCtl.Begin();
 
         int count = 5;
@@ -139,7 +139,7 @@ public class ColoResultPopup : PopupBase
         timer.Begin();
     }
 
-    void clo()
+    void OnCloseTimer()
     {
         this.Close();
     }
