@@ -154,7 +154,7 @@ public class SwayPackageCell : UIGridCell
                     // it is read as a string and parsed, so "1" and 1 both work.
                     if (swayContent.Keys.Contains("notify") == true && swayContent["notify"].Count > 0)
                     {
-                        post_sway.priority = itoa(swayContent["notify"][itoa(swayContent["product_action_offset"])]["priority"]);
+                        post_sway.priority = ParseInt(swayContent["notify"][ParseInt(swayContent["product_action_offset"])]["priority"]);
                     }
                     is_popup_flag = true;
                     flag_for_only_popup = true;
@@ -174,10 +174,10 @@ public class SwayPackageCell : UIGridCell
             {
                 this.GetContainer<SwayPackagePopup>().DequeueJsonData();
             }
-            else if (swayContent["notify"][this.itoa(swayContent["product_action_offset"])]["action"].ToString() == "alarm")
+            else if (swayContent["notify"][this.ParseInt(swayContent["product_action_offset"])]["action"].ToString() == "alarm")
             {
                 texBg.gameObject.SetActiveEx(false);
-                text.SetText(swayContent["notify"][this.itoa(swayContent["product_action_offset"])]["content"].ToString());
+                text.SetText(swayContent["notify"][this.ParseInt(swayContent["product_action_offset"])]["content"].ToString());
                 if (text.height < 360)
                 {
                     scrollView.contentPivot = UIWidget.Pivot.Center;
@@ -193,14 +193,14 @@ public class SwayPackageCell : UIGridCell
                 bg2.gameObject.SetActiveEx(true);
 
             }
-            else if (swayContent["notify"][this.itoa(swayContent["product_action_offset"])]["action"].ToString() == "popup")
+            else if (swayContent["notify"][this.ParseInt(swayContent["product_action_offset"])]["action"].ToString() == "popup")
             {
                 text.gameObject.SetActiveEx(false);
-                if (swayContent["notify"][this.itoa(swayContent["product_action_offset"])].Keys.Contains("content") == true && ((string)swayContent["notify"][this.itoa(swayContent["product_action_offset"])]["content"]).IsNotEmpty())
+                if (swayContent["notify"][this.ParseInt(swayContent["product_action_offset"])].Keys.Contains("content") == true && ((string)swayContent["notify"][this.ParseInt(swayContent["product_action_offset"])]["content"]).IsNotEmpty())
                 {
-                    // This read parses the offset with itoa like the lookups around it, so "1"
+                    // This read parses the offset with ParseInt like the lookups around it, so "1"
                     // and 1 both work here.
-                    popupText.SetText(swayContent["notify"][this.itoa(swayContent["product_action_offset"])]["content"].ToString());
+                    popupText.SetText(swayContent["notify"][this.ParseInt(swayContent["product_action_offset"])]["content"].ToString());
                     popupText.gameObject.SetActiveEx(true);
                 }
 
@@ -301,7 +301,7 @@ public class SwayPackageCell : UIGridCell
                     }
                 }
 
-                WebCache.Cache.GetTexture(swayContent["notify"][this.itoa(swayContent["product_action_offset"])]["image_url"].ToString(), (t) =>
+                WebCache.Cache.GetTexture(swayContent["notify"][this.ParseInt(swayContent["product_action_offset"])]["image_url"].ToString(), (t) =>
                 {
                     texBg.Target.mainTexture = t;
                 }
@@ -314,7 +314,7 @@ public class SwayPackageCell : UIGridCell
     /// Parses a JSON value through its string form in base 10, so a non-numeric value throws
     /// FormatException.
     /// </summary>
-    private int itoa(LitJson.JsonData input)
+    private int ParseInt(LitJson.JsonData input)
     {
         return Convert.ToInt32(input.ToString(), 10);
     }
@@ -340,7 +340,7 @@ public class SwayPackageCell : UIGridCell
         }
         else
         {
-            destination = (string)swayContent["notify"][itoa(swayContent["product_action_offset"])]["destination"];
+            destination = (string)swayContent["notify"][ParseInt(swayContent["product_action_offset"])]["destination"];
         }
 
         switch (destination)
