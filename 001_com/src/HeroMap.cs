@@ -220,7 +220,7 @@ public class HeroMap : IEnumerable<MsgHero>
     bInvalidate = true;
   }
 
-  public bool IsValid() {
+  public bool IsInvalid() {
     return bInvalidate;
   }
 

@@ -249,12 +249,12 @@ public class HeroSelectPopup : PopupBase {
                 break;
             }
         }
-        var heroes_valid = Net.Instance.IsHeroesValid();
+        var heroes_invalid = Net.Instance.IsHeroesInvalid();
         
-        // Reloads the hero index before opening when a hero is new or IsHeroesValid returns true.
+        // Reloads the hero index before opening when a hero is new or IsHeroesInvalid returns true.
         // The popup is added to the reserved list first so it keeps its place in the popup order
         // while the request runs.
-        if(has_new || heroes_valid) {
+        if(has_new || heroes_invalid) {
             SingletonBehaviour<PopupManager>.Inst.reservedList.Add(typeof(HeroSelectPopup).FullName); //예약순서 처리
             Net.Instance.GetHeroIndex(false, delegate(MsgHeroIndexResponse popup) {
                 heroes = Net.Instance.GetHeroes();

@@ -67,7 +67,7 @@ public class PartySelectPopup : PopupBase
 		data = seed as PartySelectPopupData;
 		// With valid cached heroes, the index is fetched from the server first. Otherwise the
 		// heroes passed in the seed are used.
-		if (Net.Instance.IsHeroesValid()) {
+		if (Net.Instance.IsHeroesInvalid()) {
 			Net.Instance.GetHeroIndex(false, (MsgHeroIndexResponse res) => {
 				selectView.heroes = Net.Instance.GetHeroes();
 				callback.Call();

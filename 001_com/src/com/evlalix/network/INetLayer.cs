@@ -181,7 +181,7 @@ public interface INetLayer {
 	/// Synchronous check. Pair it with GetHeroes so the map is not read while it is reported
 	/// invalid.
 	/// </summary>
-	bool IsHeroesValid();
+	bool IsHeroesInvalid();
 	HeroMap GetHeroes();
 	void GetHeroSellInfo(Action<MsgHeroSellinfoResponse> callback, ErrorCallback errorCallback = null);
 	void SellHeroes(List<MsgHero> heroes, Action<MsgHeroSellResponse> callback, ErrorCallback errorCallback = null);

@@ -93,8 +93,8 @@ namespace com.evlalix.network {
 			}
 		}
 
-		public bool IsHeroesValid() {
-			return heroMap.IsValid();
+		public bool IsHeroesInvalid() {
+			return heroMap.IsInvalid();
 		}
 
 		public HeroMap GetHeroes() {

@@ -591,7 +591,7 @@ namespace com.evlalix.network
 		/// This returns false in the base. GetHeroes below also returns null, so callers should
 		/// treat heroes as not loaded.
 		/// </summary>
-		public virtual bool IsHeroesValid()
+		public virtual bool IsHeroesInvalid()
 		{
 			return default(bool);
 		}
