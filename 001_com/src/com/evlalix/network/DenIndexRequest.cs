@@ -12,8 +12,9 @@ namespace com.evlalix.network
         }
 
         /// <summary>
-        /// Converts server-relative times in each slot and its ranking entries to local time; zero
-        /// personal occupation and post-attack times are skipped, so zero stays as "none".
+        /// Passes the times of each slot and its ranking entries to LocalTime but keeps no result,
+        /// so they stay durations in seconds, as the den popups read them; zero personal occupation
+        /// and post-attack times are skipped.
         /// </summary>
         protected override void Preprocess(MsgDenIndexResponse payload)
         {
