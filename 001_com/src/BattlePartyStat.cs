@@ -13,6 +13,13 @@ public class BattlePartyStat  {
 
 	public BattlePartyStat(MsgBattlePartyInfo ally, MsgBattlePartyInfo enemy) {
 		party=ally;
+		// Attack and skill bars of both parties are scaled by the largest damage of either side.
+		long maxDamage=0;
+		ally.Hero_infos.ForEachEx(delegate(MsgBattleHeroInfo h) { maxDamage=Math.Max(maxDamage, h.Total_damage); });
+		enemy.Hero_infos.ForEachEx(delegate(MsgBattleHeroInfo h) { maxDamage=Math.Max(maxDamage, h.Total_damage); });
+		ally.Hero_infos.ForEachEx(delegate(MsgBattleHeroInfo h) {
+			store[h.Hero_before.Id]=new BattleStatCellData(h, h.Hero_before.Hp, h.Hero_before.Hp_max, maxDamage);
+		});
 	}
 
 	public BattleStatCellData GetData(string heroId) {
