@@ -18,14 +18,13 @@ public class WinState : BattleState {
       if (skel != null) {
         skel.SetEventListener("sub", OnSubEvent);
       }
-      // LEG_HC_0015.Win already calls NextState after 2 seconds, so this hero schedules it twice.
+      // LEG_HC_0015.Win calls NextState after 2 seconds itself, so only the other heroes schedule it here.
       if (hero.GetObjType().EqualsIgnoreCase("LEG_HC_0015")) {
         LEG_HC_0015.Win(hero.GetSkeleton().GetSkelPos(AnimId.VICTORY), hero);
       } else {
         hero.Win();
+        hero.Invoke("NextState", 2);
       }
-
-      hero.Invoke("NextState", 2);
     }
   }
   
