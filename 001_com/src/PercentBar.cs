@@ -51,6 +51,8 @@ public class PercentBar : MonoBehaviour
 
     void Update()
     {
+        // The current value climbs to the target, a whole bar a second.
+        nowPercent = Mathf.Min(nowPercent + targetPercent * Time.deltaTime, targetPercent);
         Refresh();
         if(nowPercent >= targetPercent)
         {
