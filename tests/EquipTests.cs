@@ -79,9 +79,16 @@ public class EquipTests
         Assert.Equal(count - 1, server.Account.Equips.Count);
     }
 
-    [Fact]
-    public void TheEnchantsSpareEquipIsPickedFromTheList()
+    [Theory]
+    [InlineData(null)]
+    [InlineData("")]
+    public void TheEnchantsSpareEquipIsPickedFromTheList(string spareHeroId)
     {
+        // The server may send a spare equip's hero id empty instead of leaving it out.
+        foreach (MsgEquip e in server.Account.Equips.Where(e => string.IsNullOrEmpty(e.Hero_id))) {
+            e.Hero_id = spareHeroId;
+        }
+        Host.ToCity(standIn);
         HeroEquipView view = EquipTab();
         MsgEquip held = view.equip_info.GetEquip();
         Host.Tap(view.upgradeBtn);
@@ -101,6 +108,9 @@ public class EquipTests
         Host.Tap(stuff.GetButtonObject(EquipStuffPopup.USE_BUTTON));
         Assert.True(Host.Wait(() => !stuff.IsVisible() && buttons.GetButton("btn_upgrade").isEnabled));
         Assert.Equal(cell.data.equip.Equip_id, tab.stuffGrid.GetCellComponent<EquipmentCell>(0, 0).data.equip.Equip_id);
+        foreach (MsgEquip e in server.Account.Equips.Where(e => e.Hero_id == "")) {
+            e.Hero_id = null;
+        }
     }
 
     /// <summary>The inventory's tab of that class, tapped open.</summary>

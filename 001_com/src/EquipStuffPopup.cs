@@ -84,8 +84,7 @@ public class EquipStuffPopup : PopupBase
                  int checkcount = 0;
                  foreach (var i in p)
                  {
-                     // Here an empty hero id counts as unequipped, but the filters below skip any
-                     // non-null id.
+                     // An empty hero id counts as unequipped, here and in the filters below.
                      if (i.Hero_id == null || i.Hero_id.Length == 0)
                          checkcount++;
                  }
@@ -136,7 +135,7 @@ public class EquipStuffPopup : PopupBase
                         continue;
                 }
 
-                if (item.Hero_id != null)
+                if (item.Hero_id.IsNotEmpty())
                     continue;
 
                 if (data.upgrade_filter == UPGRADE_TYPE.NONE)
@@ -183,7 +182,7 @@ public class EquipStuffPopup : PopupBase
             {
                 if (item.Type_equip_slot == data.type_filter || data.type_filter == null)
                 {
-                    if (item.Hero_id == null)
+                    if (item.Hero_id.IsEmpty())
                     {
                         Result.Add(new EquipCellData(null, item, EquipSlot.UNSET, OnSelectCell)); 
                     }
@@ -403,7 +402,7 @@ public class EquipStuffPopup : PopupBase
                     continue;
             }
 
-            if (item.Hero_id != null)
+            if (item.Hero_id.IsNotEmpty())
                 continue;
 
             if (data.upgrade_filter == UPGRADE_TYPE.NONE)
