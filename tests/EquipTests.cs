@@ -104,7 +104,9 @@ public class EquipTests
         Assert.True(Host.Wait(() => stuff.grid.GetModel().Count == spare.Count()));
         EquipCell cell = stuff.grid.GetCellComponent<EquipCell>(0, 0);
         Assert.Contains(cell.data.equip.Equip_id, spare);
+        Assert.False(cell.checkEquiped.activeSelf);
         Host.Tap(cell);
+        Assert.False(stuff.equip_info.equiped.activeSelf);
         Host.Tap(stuff.GetButtonObject(EquipStuffPopup.USE_BUTTON));
         Assert.True(Host.Wait(() => !stuff.IsVisible() && buttons.GetButton("btn_upgrade").isEnabled));
         Assert.Equal(cell.data.equip.Equip_id, tab.stuffGrid.GetCellComponent<EquipmentCell>(0, 0).data.equip.Equip_id);

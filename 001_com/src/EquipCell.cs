@@ -46,8 +46,8 @@ public class EquipCell : valvanor.ngui.UILazyGridCell
             equipIcon.gameObject.SetActive(true);
             equipIcon.Init(equip);
 
-            // Any hero id, even an empty one, greys the icon and marks the item as equipped.
-            if (equip.Hero_id != null)
+            // A hero id, unless empty, greys the icon and marks the item as equipped.
+            if (equip.Hero_id.IsNotEmpty())
             {
                 equipIcon.icon.Target.color = Color.gray;
                 checkEquiped.SetActiveEx(true);

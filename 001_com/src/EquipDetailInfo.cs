@@ -63,7 +63,7 @@ public class EquipDetailInfo : MonoBehaviour {
 				icon.Init(equip);
 			}
 			// 장비주인 캐릭터
-			if (texHero != null && equip.Hero_id != null) {
+			if (texHero != null && equip.Hero_id.IsNotEmpty()) {
 				texHero.gameObject.SetActiveEx(true);
 
 				var hero = Net.Instance.GetHeroes().GetHero(equip.Hero_id);
