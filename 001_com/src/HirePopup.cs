@@ -534,7 +534,7 @@ public class HirePopup : PopupBase
 
     public static void Open(List<MsgPickResult> pick, Action callback = null) {
         if (pick != null) {
-            PopupManager.Open<HirePopup>(pick, p => {
+            PopupManager.Open<HirePopup>(pick.ConvertAll(r => new HeroPickData(null, r, "")), p => {
                 callback.Call();
             });
         } else {
