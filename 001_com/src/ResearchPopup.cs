@@ -35,6 +35,7 @@ public class ResearchPopup : PopupBase {
 
 	protected override void GetContents(object seed,Action callback)
 	{
+		(tabs.GetTab(0) as ResearchTab).SetResearchType(seed as ResearchType ?? ResearchType.BATTLE);
 		top_info = new TopMenuInfo (Message.Get ("1233"), string.Empty, "tooltip_lab", "lab");
         callback.Invoke ();
 	}
