@@ -115,9 +115,6 @@ public class ColosseumScene : SceneBase
                     return;
                 
                 friendList = list;
-                // Runs before the player's own entry is added below, and userInfo is still unset
-                // on the first visit.
-                CheckOvertake(list);
                 
                 socialListObj.SetActiveEx(true);
                 var socialUserType = QUARIZAEx.GetSocialType();
@@ -133,6 +130,9 @@ public class ColosseumScene : SceneBase
                         // can join the filtered list below.
                         var sfMe = res.Social_friends.Find(f => f.Lord_id.EqualsEx(me.Id));
                         sfMe.Social_id = userInfo.id;
+                        // Runs once userInfo and the player's own record carry the social id, which
+                        // the brag looks the player up by.
+                        CheckOvertake(list);
                     }
                     var chickFriends = list.ConvertAll(df => {
                                 var socialFriend = res.Social_friends.Find(f => f.Social_id.EqualsEx(df.id));
