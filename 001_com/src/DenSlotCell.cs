@@ -68,12 +68,7 @@ public class DenSlotCell : UIGridCell {
 
     void RefreshCell(object o)
     {
-        StopAllCoroutines();
-
         MsgDenSlotInfo slotInfo = o as MsgDenSlotInfo;
-
-        king_effect.SetActiveEx(false);
-
 
         // Ignores updates meant for a different slot, so a reused cell only accepts data for the
         // slot it is showing.
@@ -81,6 +76,11 @@ public class DenSlotCell : UIGridCell {
         {
             return;
         }
+
+        StopAllCoroutines();
+
+        king_effect.SetActiveEx(false);
+
 
         data.slotInfo = slotInfo;
         slotInfo = data.slotInfo;
