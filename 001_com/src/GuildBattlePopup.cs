@@ -83,9 +83,10 @@ public class GuildBattlePopup : PopupBase
 
 	internal void Refresh()
 	{
-		// The reply is ignored and SetContents redraws from the stored response, so the screen
-		// only changes if the call updates res.
+		// Each opponent takes its member's record from the reply before SetContents redraws from
+		// the stored response; an opponent missing from the reply keeps its old record.
 		Net.Instance.GetOppLegionMembers(res.Legion_pair.Opp_legion.Id, op => {
+			res.Opponents.ForEach(opp => opp.Legion_member = op.Members.Find(m => m.Id == opp.Legion_member.Id) ?? opp.Legion_member);
 			SetContents();
 		});
 	}
