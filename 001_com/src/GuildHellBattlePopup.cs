@@ -71,6 +71,7 @@ public class GuildHellBattlePopup : PopupBase {
 
     internal void Refresh() {
         Net.Instance.GetOppLegionMembers(res.Legion_pair.Opp_legion.Id, op => {
+            res.Opponents.ForEach(opp => opp.Legion_member = op.Members.Find(m => m.Id == opp.Legion_member.Id) ?? opp.Legion_member);
             SetContents();
         });
     }
