@@ -36,7 +36,7 @@ namespace com.evlalix.network {
 			if(payload.Recommend_friends == null) {
 				payload.Recommend_friends = new List<MsgLegionMember>();
 			}
-			// Social_friends is made non-null above but its times are not changed here.
+			payload.Social_friends.ForEach((s)=>s.ToLocalTime());
 			payload.Applicants.ForEach((m)=>m.ToLocalTime());
 			payload.Friends.ForEach((f)=>f.ToLocalTime());
 			payload.Recommend_friends.ForEach((m)=>m.ToLocalTime());
