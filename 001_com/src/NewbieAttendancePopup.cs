@@ -124,10 +124,10 @@ public class NewbieAttendancePopup : PopupBase {
     }
 
     /// <summary>
-    /// The callback is typed for AttendancePopup even though a NewbieAttendancePopup is opened.
+    /// The callback runs when the popup closes.
     /// </summary>
-    public static void Open(Action<AttendancePopup> callback = null) {
-        PopupManager.Open<NewbieAttendancePopup>(callback);
+    public static void Open(Action<NewbieAttendancePopup> callback = null) {
+        PopupManager.Open<NewbieAttendancePopup>(null, callback);
     }
 
 
