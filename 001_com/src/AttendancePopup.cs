@@ -105,7 +105,7 @@ public class AttendancePopup : PopupBase {
     }
 
     public static void Open(Action<AttendancePopup> callback = null) {
-        PopupManager.Open<AttendancePopup>(callback);
+        PopupManager.Open<AttendancePopup>(null, callback);
     }
 
 

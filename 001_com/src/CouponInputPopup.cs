@@ -38,7 +38,7 @@ public class CouponInputPopup : PopupBase {
     }
 
     public static void Open(object seed = null, System.Action<CouponInputPopup> callback = null) {
-        PopupManager.Open<CouponInputPopup>(callback);
+        PopupManager.Open<CouponInputPopup>(seed, callback);
     }
 
     private void OnGenerate() {

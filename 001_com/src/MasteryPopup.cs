@@ -162,7 +162,7 @@ public class MasteryPopup : PopupBase
     }
 	
 	public static void Open(System.Action<MasteryPopup> callback = null) {
-        PopupManager.Open<MasteryPopup>(callback);
+        PopupManager.Open<MasteryPopup>(null, callback);
 	}
 
     public override TopMenu.UI_MODE GetUiMode()

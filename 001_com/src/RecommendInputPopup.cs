@@ -51,11 +51,11 @@ public class RecommendInputPopup : PopupBase
     }
 
     /// <summary>
-    /// seed and callback are accepted but never passed on to PopupManager.
+    /// seed and callback are passed on to PopupManager; the callback runs when the popup closes.
     /// </summary>
     public static void Open(System.Object seed=null, Action<RecommendInputPopup> callback=null)
 	{
-		PopupManager.Open<RecommendInputPopup>();
+		PopupManager.Open<RecommendInputPopup>(seed, callback);
 	}
 
 	void OnButton()
