@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// Holds the quest lists by tab. The constructor sets general and colosseum to the same list until
-/// UpdateQuest replaces one of them.
+/// Holds the quest lists by tab. The constructor leaves colosseum empty until UpdateQuest replaces
+/// it.
 /// </summary>
 public class QuestList
 {
@@ -17,12 +17,11 @@ public class QuestList
         general = quests;
         timeLimited = events;
         this.daily = daily;
-        colosseum = quests;
+        colosseum = new List<MsgQuest>();
     }
     
     /// <summary>
-    /// Order matters: colosseum starts as the general list, so a general quest matches here as
-    /// Colosseum unless the colosseum list has been replaced.
+    /// Checks run in a fixed order; an id found in none of the other lists is General.
     /// </summary>
     public QuestType GetQuestType(string questId)
     {
