@@ -232,6 +232,35 @@ public class HeroesTests
     }
 
     [Fact]
+    public void ATraitOfLevelZeroShowsItsDetailsWhenTapped()
+    {
+        // The heroes' second traits at level zero as the lord signs in.
+        int[] levels = server.Account.Heroes.Select(h => h.Traits[1].Level).ToArray();
+        foreach (MsgHero hero in server.Account.Heroes) {
+            hero.Traits[1].Level = 0;
+        }
+        try {
+            Host.ToCity(standIn);
+            Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.HERO.ToString());
+            HeroSelectPopup list = Host.Shown<HeroSelectPopup>();
+            Assert.True(Host.Wait(() => list.detailView.GetHero() != null));
+            Host.Tap(list.detailView.tabSkill);
+            HeroSkillView skills = list.detailView.skillView;
+            Assert.True(Host.Wait(() => skills.labelCost.text != ""));
+            HeroSkillCell cell = null;
+            skills.skill_grid.ForEach<HeroSkillCell>(c => (cell = c).GetSkill().Level != 0);
+
+            Host.Tap(cell.button);
+            Assert.Equal("Lv.0 " + cell.GetSkill().Name, skills.labelName.text);
+            Assert.Equal("", skills.labelCost.text);
+        } finally {
+            for (int i = 0; i < levels.Length; i++) {
+                server.Account.Heroes[i].Traits[1].Level = levels[i];
+            }
+        }
+    }
+
+    [Fact]
     public void TheShownHerosTraitsAreResetForRunes()
     {
         // The heroes' first traits raised a level, and the runes of the reset, before the lord signs in.

@@ -189,13 +189,20 @@ public class HeroSkillView : MonoBehaviour
 		});
 		this.labelDesc.SetText(trait.Desc, new object[0]);
 		// Slot_id must parse as an integer index into the cost table. Gold is indexed by level
-		// minus one, so level 1 reads entry 0, and level 0 would throw.
+		// minus one, so level 1 reads entry 0; level 0 has no entry and shows no cost.
 		MsgTraitCost msgTraitCost = Net.Instance.GetSetting().Hero_trait_cost[int.Parse(trait.Slot_id)];
-		this.labelCost.SetText("[{0}]{1}[-]", new object[]
+		if (trait.Level > 0)
 		{
-			(msgTraitCost.Need_gold[trait.Level - 1] <= Net.Instance.GetLord().Gold) ? "ffffff" : "ff0000",
-			(msgTraitCost.Need_gold[trait.Level - 1])
-		});
+			this.labelCost.SetText("[{0}]{1}[-]", new object[]
+			{
+				(msgTraitCost.Need_gold[trait.Level - 1] <= Net.Instance.GetLord().Gold) ? "ffffff" : "ff0000",
+				(msgTraitCost.Need_gold[trait.Level - 1])
+			});
+		}
+		else
+		{
+			this.labelCost.SetText(string.Empty, new object[0]);
+		}
 		this.objVip.SetActiveEx(false);
 		if (trait.Is_active)
 		{
