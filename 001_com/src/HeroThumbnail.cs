@@ -63,13 +63,14 @@ public class HeroThumbnail : MonoBehaviour {
 		if (null != leadHero) {
 			SetThumbnail(leadHero.Card_id, leadHero.Grade, leadHero.Villain_grade);
 			SetPIL(leadHero.Has_P, leadHero.Has_I, leadHero.Has_L);
+            GameEx.SetHeroLevelName(this.heroInfo, leadHero.Level, leadHero.Name);
+			this.heroNickName.SetText(leadHero.Nick);
+			this.heroName.SetText(leadHero.Name);
+			GameEx.SetLevel(this.level, leadHero.Level);
+			GameEx.SetLevelValue(this.levelVal, leadHero.Level);
+		} else {
+			Clear();
 		}
-        // leadHero is used here without the null check above, so a null argument throws.
-        GameEx.SetHeroLevelName(this.heroInfo, leadHero.Level, leadHero.Name);
-		this.heroNickName.SetText(leadHero.Nick);
-		this.heroName.SetText(leadHero.Name);
-		GameEx.SetLevel(this.level, leadHero.Level);
-		GameEx.SetLevelValue(this.levelVal, leadHero.Level);
 		if (this.unit != null) {
 			this.unit.spriteName = null;
 		}
