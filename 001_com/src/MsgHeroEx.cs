@@ -71,16 +71,16 @@ public static class MsgHeroEx
         return Net.Instance.GetSetting().GetUnitInfo(hero.Unit.Unit_id);
     }
     /// <summary>
-    /// Uses the type carried by the hero's unit when one is present. A null Unit would make GetUnit
-    /// dereference Unit.Unit_id and fail.
+    /// Uses the type carried by the hero's unit when one is present; a hero with no Unit answers
+    /// its own type, and hero data with no Unit answers none.
     /// </summary>
     public static HeroUnitType GetUnitType(this MsgHero hero)
     {
-        return hero.Unit != null ? HeroUnitType.Parse(hero.Unit.Type_unit) : HeroUnitType.Parse(hero.GetUnit().Type_unit);
+        return hero.Unit != null ? HeroUnitType.Parse(hero.Unit.Type_unit) : HeroUnitType.Parse(hero.Type_unit);
     }
     public static HeroUnitType GetUnitType(this MsgHeroData hero)
     {
-        return hero.Unit != null ? HeroUnitType.Parse(hero.Unit.Type_unit) : HeroUnitType.Parse(hero.GetUnit().Type_unit);
+        return hero.Unit != null ? HeroUnitType.Parse(hero.Unit.Type_unit) : null;
     }
 
     public static HeroStatus GetStatus(this MsgHero hero)
