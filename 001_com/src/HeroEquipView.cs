@@ -215,8 +215,8 @@ public class HeroEquipView : MonoBehaviour
                                 intel = r.Hero.Intel - intel;
                                 vit = r.Hero.Lds - vit;
                                 
-								// SetEquipInfo rebuilds from the new hero; cursorSlot is then set
-								// to the tapped slot object from before the refresh.
+								// SetEquipInfo rebuilds from the new hero; the tapped cell is reused,
+								// so cursorSlot takes its refreshed slot.
 								equipData.hero = r.Hero;
 								equipData.sel = slot.equip_slot;
 								SetEquipInfo(equipData);
