@@ -467,5 +467,11 @@ public class PvpTests : System.IDisposable
         Host.Tap(Host.Shown<ConfirmPopup>().GetButtonObject("ok_button"));
         Assert.True(Host.Wait(() => !server.Account.Prisoners.Contains(other)));
         Assert.Equal(new[] { prisoner }, server.Account.Prisoners);
+
+        // The hero, the prison and the gold as they were, for the other tests.
+        server.Account.Tasks.RemoveAll(t => t.Hero_id == hero.Id);
+        prisoner.Persuading_hero_id = null;
+        server.Account.Prisoners.Add(other);
+        server.Account.Lord.Gold = gold;
     }
 }
