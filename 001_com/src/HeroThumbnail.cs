@@ -63,7 +63,7 @@ public class HeroThumbnail : MonoBehaviour {
 		if (null != leadHero) {
 			SetThumbnail(leadHero.Card_id, leadHero.Grade, leadHero.Villain_grade);
 			SetPIL(leadHero.Has_P, leadHero.Has_I, leadHero.Has_L);
-            GameEx.SetHeroLevelName(this.heroInfo, leadHero.Level, leadHero.Name);
+			GameEx.SetHeroLevelName(this.heroInfo, leadHero.Level, leadHero.Name);
 			this.heroNickName.SetText(leadHero.Nick);
 			this.heroName.SetText(leadHero.Name);
 			GameEx.SetLevel(this.level, leadHero.Level);
