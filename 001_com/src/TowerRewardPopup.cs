@@ -49,8 +49,8 @@ public class TowerRewardPopup : PopupBase {
 
 	protected override void SetContents()
 	{
-		// The format placeholders are passed through without being filled in.
-		labelCount.SetText("[FBD903]{0}[-]/{1}");
+		// The popup holds one reward, so the counter shows it as the first of one.
+		labelCount.SetText("[FBD903]{0}[-]/{1}", 1, 1);
 		labelCount.gameObject.SetActive(true);
 		anim.PlayIgnoreScale(anim.clip);
 	}
