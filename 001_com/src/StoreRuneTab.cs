@@ -212,6 +212,8 @@ public class StoreRuneTab : UITab {
     /// "price" when there is none or prices are not loaded yet.
     /// </summary>
     private string GetPrice(MsgCashItem item) {
+        if (item == null)
+            return "price";
         foreach (MsgMarketInfo m_Item in item.Market_infos) {
             if (QUARIZAEx.GetMarketId() == m_Item.Market_id) {
                 if (product_data != null) {
