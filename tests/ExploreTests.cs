@@ -108,6 +108,14 @@ public class ExploreTests
 		}
 	}
 
+	/// <summary>A field's premium rolls (FieldData) are the WELL512 sequence of the field's seed, as the game server's are.</summary>
+	[Fact]
+	public void TheSpawnRollsAreTheWell512SequenceOfTheFieldsSeed()
+	{
+		var rand = new Well512(12345);
+		Assert.Equal(new uint[] { 1897987916, 3573609752, 2169295560, 347928132 }, new[] { rand.Next(), rand.Next(), rand.Next(), rand.Next() });
+	}
+
 	[Fact]
 	public void ARandomShipOnTheFieldIsSentAwayFromTheBanner()
 	{

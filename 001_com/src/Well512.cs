@@ -22,10 +22,11 @@ public class Well512 {
 		uint y = state[index];                   // 이전 값
 		uint x = state[(index + 13) & 15];      // 16개 전의 값
 		uint z = y ^ x ^ (y << 16) ^ (x << 15);
+		x = state[(index + 9) & 15];
 		x ^= (x >> 11);
 		
 		y = state[index] = z ^ x;               // 최신값을 y로 담고 state에 최신값을 저장
-		uint a = y ^ ((y << 5) & 3661901088u);
+		uint a = y ^ ((y << 5) & 3661901092u);
 		// Adding 15 and masking with 15 steps back by one and wraps 0 to 15.
 		index = (index + 15) & 15;
 		
