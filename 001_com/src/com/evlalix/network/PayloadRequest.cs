@@ -132,11 +132,11 @@ internal abstract class PayloadRequest<T> : Request where T : class, TBase {
 				BlockInput(false);
 				if (payload != null) {
 					try {
-						this.Preprocess(payload);
 						// Taken before ClearCallbacks removes the type from the server, so every
 						// request that joined while this one was pending still gets the payload.
 						List<Request> registeredRequest = server.GetRequest(this.GetType());
 						ClearCallbacks();
+						this.Preprocess(payload);
 						log.Debug("Callback {0}", this);
 						foreach (PayloadRequest<T> request in registeredRequest) {
 							if (request.successCallback != null) {
