@@ -160,8 +160,8 @@ public class PortalScene : SceneBase
             MsgLord myLord = Net.Instance.GetLord();
             
             // The enemy is the first legion in the response that is not the player's own. This is
-            // null when no such legion exists, and SetGuildInfo reads enemyLegion.Name without a
-            // null check.
+            // null when no such legion exists, and SetGuildInfo then leaves the enemy's labels
+            // unfilled.
             enemyLegion = res.Legions.Find(l => l.Id != myLord.Legion_id);
 
             // The entry tutorial takes priority. The peace-mode tutorial can only be queued on a
@@ -244,11 +244,11 @@ public class PortalScene : SceneBase
     private void SetGuildInfo(MsgLegion myLegion, MsgLegion enemyLegion)
     {
         labelGuildNameMy.SetText(myLegion.Name);
-        labelGuildNameEnemy.SetText(enemyLegion.Name);
+        if (enemyLegion != null) labelGuildNameEnemy.SetText(enemyLegion.Name);
         labelGuildMedalMy.SetNumber(myLegion.Medal_count);
-        labelGuildMedalEnemy.SetNumber(enemyLegion.Medal_count);
+        if (enemyLegion != null) labelGuildMedalEnemy.SetNumber(enemyLegion.Medal_count);
         GameEx.SetRank(labelGuildRankMy, myLegion.Rank, myLegion.Rank_delta, "FFFFFF");
-        GameEx.SetRank(labelGuildRankEnemy, enemyLegion.Rank, enemyLegion.Rank_delta, "FFFFFF");
+        if (enemyLegion != null) GameEx.SetRank(labelGuildRankEnemy, enemyLegion.Rank, enemyLegion.Rank_delta, "FFFFFF");
     }
 
     private void RefreshPortal(MsgPortalIndexResponse res)
