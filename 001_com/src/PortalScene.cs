@@ -468,6 +468,7 @@ public class PortalScene : SceneBase
                                      s.SetActiveEx(false);
                                      ObjectEx.DestroyEx(s);
                                  });
+        tradeShips.Clear();
 
         ships.ForEachEx(ship =>
                         {
