@@ -48,7 +48,8 @@ public class BattleTests : IDisposable
 	/// <summary>
 	/// The battle scene as the start builds it, and what the scene holds besides, as the host's part:
 	/// six cards a side, each with its legacy Animation and a thumbnail icon that takes taps; the
-	/// scene's buttons; the auto button's toggle; the colosseum progress grid's cell; the camera on its rig.
+	/// scene's buttons; the auto button's toggle; the colosseum progress grid's cell; the camera on its rig;
+	/// the battle stat's left button, bound to its toggle, and its grids' cell.
 	/// </summary>
 	internal static void BuildBattle(GameStart.Start start)
 	{
@@ -66,9 +67,12 @@ public class BattleTests : IDisposable
 		new GameObject("toggle", typeof(UIToggle)).transform.SetParent(scene.player.autoButton.transform, false);
 		Camera.main.transform.SetParent(new GameObject("camera").transform, false);
 		Fill(scene.player, 3);
+		BattleStat stat = scene.player.battleStat;
+		stat.leftButton.onClick.Add(new EventDelegate(stat, "ToggleLeft"));
+		stat.offenseGrid.cellPrefab = stat.defenseGrid.cellPrefab = Resources.Load<GameObject>("BattleStatCell");
 	}
 
-	/// <summary>The parts under a part of the scene, levels deep: blank where the start left them out.</summary>
+	/// <summary>The parts and clips under a part of the scene, levels deep: blank where the start left them out.</summary>
 	static void Fill(Component part, int levels)
 	{
 		foreach (FieldInfo field in part.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)) {
@@ -77,6 +81,7 @@ public class BattleTests : IDisposable
 				child.transform.SetParent(part.transform, false);
 				field.SetValue(part, child);
 			}
+			if (field.FieldType == typeof(AnimationClip) && field.GetValue(part) == null) field.SetValue(part, new AnimationClip { name = field.Name });
 			if (levels == 0 || !typeof(MonoBehaviour).IsAssignableFrom(field.FieldType) || field.FieldType.IsAbstract) continue;
 			var value = (Component)field.GetValue(part);
 			if (value == null) field.SetValue(part, value = EngineLoop.CreatePlaceholder(field.Name, field.FieldType, part.transform));
@@ -190,6 +195,45 @@ public class BattleTests : IDisposable
 			Assert.Null(server.Account.Field("1").Random_ship);
 			banner = Host.Find<ExploreScene>().spawnMgr.exploreBanner;
 			Assert.True(Until(() => banner.BannerState == SpawnBannerState.SCOUT), banner.BannerState + string.Join("\n", errors));
+		} finally {
+			EventComponent.DeregisterListener("scene_changing", ExploreTests.MakeScene);
+		}
+	}
+
+	[Fact]
+	public void TheStatsLeftButtonInAReplayOpensThePanelWithTheHeroesOfBothParties()
+	{
+		ToCity();
+		EventComponent.RegisterListener("scene_changing", ExploreTests.MakeScene);
+		try {
+			AttackPopup attack = ExploreTests.ToTheBoss(server);
+			FightToItsResult(() => Host.Tap(attack.GetButton(AttackPopup.ATTACK_BUTTON)), () => server.Account.Reports.Values.Last());
+			StageClearPopup clear = Shown<StageClearPopup>();
+			Host.Tap(Shown<CompletePopup>().GetButton(PopupBase.BTN_CLOSE));
+			Assert.True(Until(() => clear.GetButton(PopupBase.BTN_CLOSE).isEnabled));
+			Host.Tap(clear.GetButton(PopupBase.BTN_CLOSE));
+			// The fight's report from the mail's report tab, replayed: the left button opens the stats while it plays.
+			Host.Tap(Host.Find<SlideMenu>().GetComponent<ButtonHandler>(), BottomButton.MAIL.ToString());
+			MailReportTab reports = Shown<MailPopup>().tabs.GetTab<MailReportTab>();
+			Assert.True(Until(() => {
+				if (!reports.gameObject.activeSelf) Host.Tap(reports.tabButton);
+				return reports.gameObject.activeSelf && reports.grid.GetContentsRowCount() == server.Account.Reports.Count;
+			}));
+			MsgBattleReport report = server.Account.Reports.Values.Last();
+			Host.Tap(reports.grid.GetCellComponent<MailReportCell>(server.Account.Reports.Count - 1, 0).button);
+			Host.Tap(Shown<BattleReportPopup>().GetButton("replay_btn"));
+			int turns = 0;
+			Action<object> counted = turn => turns++;
+			EventComponent.RegisterListener("battle.turn", counted);
+			Assert.True(Until(() => turns > 0));
+			EventComponent.DeregisterListener("battle.turn", counted);
+			BattleStat stat = Host.Find<BattleStat>();
+			errors.Clear();
+			Host.Tap(stat.leftButton);
+			Assert.Equal(report.Battle_party_attack.Hero_infos.Select(h => h.Hero_before.Id), stat.offenseGrid.components.Select(c => c.GetComponent<BattleStatCell>().GetId()));
+			Assert.Equal(report.Battle_party_defense.Hero_infos.Select(h => h.Hero_before.Id), stat.defenseGrid.components.Select(c => c.GetComponent<BattleStatCell>().GetId()));
+			Assert.Empty(errors);
+			Played();
 		} finally {
 			EventComponent.DeregisterListener("scene_changing", ExploreTests.MakeScene);
 		}

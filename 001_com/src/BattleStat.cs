@@ -45,6 +45,8 @@ public class BattleStat : SingletonBehaviour<BattleStat>
 	public void Init(MsgBattleReport report)
 	{
 		this.report = report;
+		offenseStat = new BattlePartyStat(report.Battle_party_attack, report.Battle_party_defense);
+		defenseStat = new BattlePartyStat(report.Battle_party_defense, report.Battle_party_attack);
 		raidBuff.Init(report);
 		raidDamage.Init(report);
 		raidDamage.SetActiveEx(report.Type_battle == "RAID");
