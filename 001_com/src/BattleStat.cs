@@ -137,7 +137,7 @@ public class BattleStat : SingletonBehaviour<BattleStat>
 	}
 	
 	public bool IsVisible() {
-		return leftShow || rightShow;
+		return showLeft || showRight;
 	}
 	
 	public BattlePartyStat GetBattlePartyOffense() {
